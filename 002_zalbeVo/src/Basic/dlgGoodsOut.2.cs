@@ -1,0 +1,232 @@
+using System;
+using System.Linq;
+using ZalneNex;
+using zalbeVo.Data.Model;
+using zalbeVo.Data.BLL;
+using zalbeVo.Data;
+using DevExpress.XtraEditors;
+
+namespace zalbeVo.Basic
+{
+    public partial class dlgGoodsOut : zalbeVo.Temp.dlgBaseAddEdit
+    {
+        /// <summary>
+        /// Returns false at the first failing check, so later fields are not checked until the
+        /// earlier one is fixed.
+        /// </summary>
+        protected bool CheckInput()
+        {
+            if (IsEmpty(pdVOnrWGYt, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30576)))
+                return false;
+
+            if (IsNotSelected(me0OPnYmk9,"请选择一个货物！"))
+                return false;
+
+            // A supplier is required only when there is outstanding debt; a fully paid or overpaid
+            // outbound may leave it blank.
+            if (mklO08Xtoq.Value > 0 && IsEmpty(JD7OMHrn2A, "请输入“供应商”！"))
+                return false;
+
+            return true;
+        }
+
+        protected GoodsOutInfo GetInfo()
+        {
+            GoodsOutInfo rs = new GoodsOutInfo();
+            rs.日期 = (DateTime)BYQOlGcmFH.EditValue;
+            rs.单据编号 = mL7ObVmFFc;
+            rs.GoodsID = (long)me0OPnYmk9.EditValue;
+            // Quantity keeps three decimals while prices, payment and amounts are rounded to whole
+            // units, so a quantity of 2.5 at price 13 gives an amount of 32.5 rounded to 32.
+            rs.数量 = (double)Math.Round(UJrOIlIUO8.Value, 3); 
+            rs.出库类别 = GTBOq0arwF.Text.Trim();
+            rs.供应商 = JD7OMHrn2A.Text.Trim();
+            rs.出库价 = (double)Math.Round(c57OBTVBAN.Value); 
+            rs.库存价 = (double)Math.Round(s5vO7eBOam.Value); 
+            // Amounts use the already rounded price and quantity, so they can differ slightly from
+            // the totals shown while editing.
+            rs.库存金额 = Math.Round(rs.库存价 * rs.数量); 
+            rs.金额 = Math.Round(rs.出库价 * rs.数量); 
+            rs.备注 = xqXOcfFe09.Text.Trim(); 
+            rs.付款 = (double)Math.Round(cAMO6ZAvpB.Value); 
+            // Debt is negative when the payment exceeds the amount.
+            rs.尚欠 = rs.金额 - rs.付款;
+            rs.操作员 = DataUser.CurrentUser.姓名;
+            rs.ID = m_nEditID;
+
+            // SupplierID is set only when the typed supplier matches a list item; free text leaves
+            // it at its default.
+            if (rs.供应商 != "" && JD7OMHrn2A.SelectedItem is ItemKeyValue<long, string>)
+            {
+                ItemKeyValue<long, string> pv = (ItemKeyValue<long, string>)JD7OMHrn2A.SelectedItem;
+                rs.SupplierID = pv.Key;
+            }
+            return rs;
+        }
+
+        private void ShowBillNo()
+        {
+            string sb;
+            // An edited record keeps its stored bill number; only a new record asks for one based
+            // on the chosen date.
+            if (m_bIsEdit)
+            {
+                sb = U3xOUFa1fS.单据编号;
+            }
+            else
+            {
+                sb = (string)Bll.Instance.GoodsOutRep.CreateBillNo((DateTime)BYQOlGcmFH.EditValue);
+            }
+            KiXOGvqFNs.Text = string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(109348), sb);
+            mL7ObVmFFc = sb;
+        }
+
+        private void OnCodeChanged(object sender, EventArgs e)
+        {
+            // Code lookups are ignored until the flag is set and while editing an existing record.
+            if (!up4OR7KgNd)
+            {
+                return;
+            }
+            if (m_bIsEdit)
+            {
+                return;
+            }
+            // The flag is cleared during the load so that changes made by LoadGoods cannot trigger
+            // the lookup again.
+            if (JGjOaUlhWV)
+            {
+                JGjOaUlhWV = false;
+                LoadGoods(true);
+                JGjOaUlhWV = true;
+            }
+        }
+
+        private void LoadGoods(bool byCode)
+        {
+            string code = "";
+            long goodsId = 0L;
+            if (byCode)
+            {
+                code = pdVOnrWGYt.Text.Trim();
+            }
+            else
+            {
+                goodsId = (long)me0OPnYmk9.EditValue;
+            }
+            GoodsInfo info = null;
+            // An empty code or zero ID skips the lookup and is treated like an unknown item.
+            if (code != "" || goodsId > 0L)
+            {
+                info = Bll.Instance.GoodsRep.GetGoodsInfo(code, goodsId);
+            }
+            if (info != null)
+            {
+                // Only the field that was not the source is updated, so the user's input is not
+                // overwritten.
+                if (byCode)
+                {
+                    me0OPnYmk9.EditValue = info.GoodsID;
+                }
+                else
+                {
+                    pdVOnrWGYt.Text = info.编号;
+                }
+                DFeOgkBnMB.Text = info.货号;
+                Xr7OLPFNFb.Text = info.规格;
+                XAuOey7vrW.Text = info.类别;
+                JD7OMHrn2A.Text = info.供应商;
+                xqXOcfFe09.Text = info.备注;
+                // The stock price takes the higher of the purchase price and the average stock
+                // price, while the outbound price starts at the average.
+                s5vO7eBOam.Value = (decimal)Math.Max((double)info.进价, (double)info.库存均价);
+                c57OBTVBAN.Value = (decimal)(double)info.库存均价;
+                // The stock quantity is kept as a double in Tag so RecalcCount can subtract the
+                // outbound quantity from it.
+                qiLOkkiR03.Tag = info.库存数量;
+                RecalcCount();
+            }
+            else
+            {
+                if (byCode)
+                {
+                    me0OPnYmk9.EditValue = null;
+                }
+                else
+                {
+                    pdVOnrWGYt.Text = "";
+                }
+                DFeOgkBnMB.Text = "";
+                Xr7OLPFNFb.Text = "";
+                XAuOey7vrW.Text = "";
+                JD7OMHrn2A.Text = "";
+                xqXOcfFe09.Text = "";
+                s5vO7eBOam.Value = new decimal(0);
+                c57OBTVBAN.Value = new decimal(0);
+                qiLOkkiR03.Tag = 0d;
+                RecalcCount();
+            }
+        }
+
+        private void OnPriceChanged(object sender, EventArgs e)
+        {
+            // Runs only when the user edits the price, so programmatic changes do not reset the
+            // amount.
+            if (!c57OBTVBAN.Focused)
+            {
+                return;
+            }
+            UteOYZEV3R.Value = Math.Round(UJrOIlIUO8.Value * c57OBTVBAN.Value);
+        }
+
+        private void OnQuantityChanged(object sender, EventArgs e)
+        {
+            // The three-decimal comparison ignores changes smaller than the stored precision.
+            if (IsValueChanged(UJrOIlIUO8, 3))
+            {
+                UteOYZEV3R.Value = Math.Round(UJrOIlIUO8.Value * c57OBTVBAN.Value);
+                RecalcCount();
+            }
+        }
+
+        private void OnAmountChanged(object sender, EventArgs e)
+        {
+            if (!UteOYZEV3R.Focused)
+            {
+                return;
+            }
+            // A user-entered amount is assumed to be fully paid.
+            cAMO6ZAvpB.Value = UteOYZEV3R.Value;
+        }
+
+        private void OnPaidChanged(object sender, EventArgs e)
+        {
+            if (!cAMO6ZAvpB.Focused)
+            {
+                return;
+            }
+            mklO08Xtoq.Value = UteOYZEV3R.Value - cAMO6ZAvpB.Value;
+        }
+
+        public void RecalcCount()
+        {
+            double num = 0d;
+            // Any Tag that is not a double counts as zero stock, so the remaining stock becomes
+            // the negative quantity.
+            if (qiLOkkiR03.Tag is double)
+            {
+                num = (double)qiLOkkiR03.Tag;
+            }
+            qiLOkkiR03.Text = (num - (double)UJrOIlIUO8.Value).ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(10032));
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && fMwOvDEVeG != null)
+            {
+                fMwOvDEVeG.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,205 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+using zalbeVo.Data.Model;
+
+using ZalneNex;
+using ZalneNex.Dev;
+using ZalneNex.Db;
+
+namespace zalbeVo.Data
+{
+    /// <summary>
+    /// 数据库访问类，主要有对数据的增加，修改，删除，查询操作
+    /// </summary>
+    public partial class DataCRUD
+    {
+        #region 商品入库信息操作
+
+        /// <summary>
+        /// 添加入库主信息和商品明细信息
+        /// </summary>
+        public static bool AddLibIn(string strFlowNo, GoodsInfo gInfo, double dbCount, string strMemo
+            ,bool bUpdateInPrice,bool bRecalcLib)
+        {
+            if (gInfo == null)
+                return false;
+
+            // The average stock price is passed to GetDouble as the second argument, so the
+            // purchase price can fall back to it.
+            double dbIn = gInfo.进价.GetDouble(gInfo.库存均价);
+
+            GoodsInInfo info = new GoodsInInfo();
+            info.日期 = DateTime.Now;
+            info.单据类型 = 0;
+            info.操作员 = DataUser.CurrentUser.姓名;
+            info.单据编号 = strFlowNo;
+            info.数量 = dbCount;
+            info.备注 = strMemo;
+            info.SupplierID = 0;
+            info.优惠金额 = 0;
+            // The amount is rounded to a whole number. For example, 2.35 × 3 = 7.05 becomes 7.
+            // Math.Round rounds halves to even, so 2.5 becomes 2.
+            info.商品金额 = Math.Round(dbIn * info.数量);
+            // There is no discount, so the payable equals the goods amount, it is fully paid, and
+            // nothing is owed.
+            info.应付 = info.商品金额;
+
+            info.付款 = info.商品金额;
+            info.尚欠 = 0;
+
+            // Other code reads these columns by name, so keep the names exactly as they are
+            // spelled here.
+            DataTable dt = new DataTable();
+            dt.Columns.Add("detail_id", typeof(long));
+            dt.Columns.Add("detial_jj", typeof(double));
+            dt.Columns.Add("detail_zxj", typeof(double));
+            dt.Columns.Add("detail_pfj", typeof(double));
+            dt.Columns.Add("detail_count", typeof(double));
+            dt.Columns.Add("detail_money", typeof(double));
+            DataRow dr = dt.NewRow();
+            dr["detail_id"] = gInfo.GoodsID;
+            dr["detail_count"] = dbCount;
+            dr["detail_zxj"] = gInfo.零售价;
+            dr["detail_pfj"] = gInfo.批发价;
+            dr["detial_jj"]=dbIn;
+            dr["detail_money"] = info.商品金额;
+            dt.Rows.Add(dr);
+            info.dtDetail = dt;
+            // The slip carries this single item line and is booked through the GoodsInInfo
+            // overload.
+            return AddLibIn(info,bUpdateInPrice,bRecalcLib);
+        }
+
+
+        public static bool AddLibInInit(long nGoodsID, double dbCount, double dbPrice, double dbSalePrice, 
+            double dbBatchPrice,double dbMoney,string strMemo)
+        {
+            // The stored procedure takes these values by position, so keep the order of the array
+            // slots.
+            object[] objs = new object[9];
+            objs[0] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+
+            string strPro = "InitLibIn";
+            long ret = 0;
+
+            objs[1] = dbCount;
+            objs[2] = dbMoney;
+            objs[3] = 0;
+            objs[4] = dbMoney;
+            objs[5] = dbMoney;
+            objs[6] = 0;
+            objs[7] = strMemo;
+            objs[8] = DataUser.CurrentUser.姓名;
+            // The scalar must come back as a long. The cast throws on null or on any other type.
+            ret = (long)ZalneNex.Dev.FrmMain.DbConnectString.DbExecuteSqlScalar(strPro, objs);
+
+            // Zero or less means no header id was returned, so no line is written.
+            if (ret <= 0)
+                return false;
+
+            strPro = "InitLibIn_Like";
+            objs = new object[7];
+            // The header id from the first call ties this item line to its slip.
+            objs[0] = ret;
+            objs[1] = nGoodsID;
+            objs[2] = dbPrice;
+            objs[3] = dbSalePrice;
+            objs[4] = dbBatchPrice;
+            objs[5] = dbCount;
+            objs[6] = dbMoney;
+            ret = Helper.EXECUTE_PRO(ZalneNex.Dev.FrmMain.DbConnectString, strPro, objs);
+            if (ret <= 0)
+                return false;
+
+            return true;
+        }
+
+       
+        /// <summary>
+        /// 获取指定ID的入库明细
+        /// </summary>
+        public static GoodsInInfo GetGoodsInInfo(long nID)
+        {
+            
+            string strSQL = string.Format("SELECT detail_id, detail_count, detail_zxj, detail_pfj, in_sj, in_dicount "+
+                                         "FROM detail WHERE bill_id={0} ", nID);
+
+            DataTable dt = ZalneNex.Dev.FrmMain.DbConnectString.DbExecuteSqlQuery(strSQL);
+            // A slip with no lines gives null rather than an empty object.
+            if (dt.Rows.Count <= 0)
+                return null;
+
+            GoodsInInfo info = new GoodsInInfo();
+            info.ID = dt.Rows[0]["detail_id"] == DBNull.Value ? 0 : (long)dt.Rows[0]["detail_id"];
+            info.日期 = (DateTime)dt.Rows[0]["in_date"];
+            info.SupplierID = dt.Rows[0]["sp_id"] == DBNull.Value ? 0 : (long)dt.Rows[0]["sp_id"];
+            info.供应商 = dt.Rows[0]["sp_name"].ToString();           
+            info.操作员 = dt.Rows[0]["czy"].ToString();           
+            info.商品金额 = dt.Rows[0]["in_sj"] == DBNull.Value ? 0 : (double)dt.Rows[0]["in_sj"];
+            info.数量 = dt.Rows[0]["detail_count"] == DBNull.Value ? 0 : (double)dt.Rows[0]["detail_count"];
+            info.单据编号 = dt.Rows[0]["flow_id"].ToString();
+            info.优惠金额 = dt.Rows[0]["in_dicount"] == DBNull.Value ? 0 : (double)dt.Rows[0]["in_dicount"];
+            info.尚欠 = dt.Rows[0]["nqk"] == DBNull.Value ?0 : (double)dt.Rows[0]["nqk"];
+            info.备注 = dt.Rows[0]["memo"].ToString();
+            info.应付 = dt.Rows[0]["in_yj"] == DBNull.Value ?0 : (double)dt.Rows[0]["in_yj"];
+            info.付款 = dt.Rows[0]["in_pay"] == DBNull.Value ? 0 : (double)dt.Rows[0]["in_pay"];
+           
+            info.dtDetail = GetGoodsInInfo_Detail(nID);          
+            return info;
+        }
+
+       
+
+        /// <summary>
+        /// 获取入库单的商品明细
+        /// </summary>
+        public static DataTable GetGoodsInInfo_Detail(long nGoodsInID)
+        {
+            // Sorting by detail_id returns the lines in id order.
+            string strSQL = string.Format("SELECT * FROM detail WHERE bill_id = {0} ORDER BY detail_id ", nGoodsInID);
+            return ZalneNex.Dev.FrmMain.DbConnectString.DbExecuteSqlQuery(strSQL);
+        }
+
+
+        /// <summary>
+        /// 检查指定的商品是否已经存在
+        /// </summary>
+        public static bool ExistsGoodsInfo(string strNo)
+        {
+            // Single quotes are doubled so the code stays inside the SQL literal. A null code is
+            // formatted as an empty string.
+            string strSQL = string.Format("SELECT ID FROM goods WHERE Code = '{0}' ", strNo == null ? null : strNo.Replace("'", "''"));
+            object obj = ZalneNex.Dev.FrmMain.DbConnectString.DbExecuteSqlScalar(strSQL);
+            // Only a long above zero counts as a match. Any other result type, or no row, means
+            // the code is free.
+            if ((obj is  long) && ((long)obj > 0))
+                return true;                
+            return false;
+        }
+
+        /// <summary>
+        /// 检查商品编号是否已被其他商品使用
+        /// </summary>
+        public static bool IsExistsGoodsToEdit(long nID, string strNo)
+        {
+            if (DataCRUD.ExistsGoodsInfo("ID", nID, "Code", strNo))
+                return true;
+            else return false;
+        }
+
+      /// <summary>
+        /// 保存货物入库时的商品信息
+      /// </summary>
+        public static long SaveGoodsInfoWhenGoodsIn(GoodsInInfo info)
+        {
+            long nRet = 0;
+            return nRet;
+        }
+        
+        #endregion
+
+       
+    }
+}

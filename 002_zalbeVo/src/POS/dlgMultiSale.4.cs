@@ -1,0 +1,358 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors;
+
+using ZalneNex;
+using ZalneNex.Dev.Temp;
+
+using zalbeVo;
+using zalbeVo.Data;
+using zalbeVo.Data.Model;
+using DevExpress.XtraReports.UI;
+using zalbeVo.POS.Print;
+
+namespace zalbeVo.POS
+{
+    public partial class dlgMultiSale : zalbeVo.Temp.dlgBaseAddEdit
+    {
+        private void OnSaveClick(object sender, EventArgs args)
+        {
+            if (!this.CheckInput())
+            {
+                return;
+            }
+
+            G4OSsrbbkBdUKk8wV7ek(IB11OTbbeI7ZEihfnqwG());
+            this.eUvWNXb6WRSZnGbqSfXi();
+
+            SaleInfo o = this.KXTjWBoRWh();
+            // Zero unless editing; when editing it carries the customer the sale was first saved
+            // under, passed with the new sale info to the save call.
+            long @as = 0;
+            if (this.m_bIsEdit)
+            {
+                @as = this.xtiMT012Vr.CustomerID;
+            }
+
+            rnOr72bb1XSu8bAgdLaS(vE2QWObbxuZGZWRo7AgP());
+
+            // A typed customer name with a negative CustomerID has no stored customer yet, so the
+            // lookup editor's list is handed on and the ID is read back from the editor before
+            // saving.
+            if (o.客户 != "" && o.CustomerID < 0)
+            {
+                XWsp03bbjyW50yZLpjio(
+                    yOaK0tbbNM79DGFmjSwQ(this.rhoMVtNpPJ) as DevGridLookUpEditList);
+                o.CustomerID = (long)this.rhoMVtNpPJ.EditValue;
+            }
+
+            // The sale is saved inside the transaction begun above; on failure it is rolled back
+            // and focus returns to the goods-code box so the cashier can retry without losing the
+            // entered lines.
+            if (!jga6sKbbJrRZmclJMqPg(o, @as))
+            {
+                NcYOLUbbwJYcqVD9RO30(vE2QWObbxuZGZWRo7AgP());
+                RGwPBrb6cdwTapJ8aKRd("买方式，还想散客660");
+                epxG5Nb6v085Cw7GTd5b(this.a4VQJHHwPL);
+                return;
+            }
+
+            UwEe9XbbfEfbLdobAef2(vE2QWObbxuZGZWRo7AgP());
+            w1OMefYure = o.ID;
+
+            // With manual printing off, the receipt prints right after the commit, so a failed
+            // save never prints.
+            if (!SysCfg.m_bManualPrint)
+            {
+                this.Print();
+            }
+
+            // An edited sale closes the dialog; a new sale clears the form and stays open for the
+            // next customer.
+            if (this.m_bIsEdit)
+            {
+                this.DialogResult = DialogResult.OK;
+                MuWKa0bbCMPfdI2bJNt0(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19382));
+                return;
+            }
+
+            MuWKa0bbCMPfdI2bJNt0(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19396));
+            this.Y0Uj72x7MM();
+            LS9BjxbbphGiPavS9Smt(IB11OTbbeI7ZEihfnqwG());
+            epxG5Nb6v085Cw7GTd5b(this.a4VQJHHwPL);
+        }
+
+        private void OnSelectDateClick(object sender, EventArgs args)
+        {
+            DateTime o = TXx7K7bbqvraGwJqIxsa(this.aJjMS4GVmU);
+            // DateTime.MaxValue is returned when the picker is cancelled, so the current date is
+            // kept.
+            if (HiIrrFb6otv6oCR3p1WM(o, DateTime.MaxValue))
+            {
+                return;
+            }
+
+            this.aJjMS4GVmU = o;
+            this.n9Mjs7UyXa();
+        }
+
+        /// <summary>
+        /// Looks goods up by ID or typed code. Returns false when nothing is found; only a code
+        /// search (bByNo) reports the miss and clears the code box.
+        /// </summary>
+        public bool ShowGoodsInfo(long nID, string strInput, bool bByNo)
+        {
+            zalbeVo.Data.Model.GoodsInfo info = 
+                (zalbeVo.Data.Model.GoodsInfo)
+                    Wkang1bbTC7ePvkf6vZH(
+                        strInput,
+                        nID
+                        );
+
+            if (null == info)
+            {
+                if (bByNo == false)
+                {
+                    return false;
+                }
+
+                // A code search that misses may retry once with a second code derived from the
+                // input, only when the goods-query option is on and the input passes the check; an
+                // empty derived code skips the retry.
+                if (SysCfg.m_bPosQueryGoods == true &&
+                    Y7oQAEbbFonnbSrf9Yk8(strInput))
+                {
+                    string strNo = (string)BGqgI9bbvPTkkVLbZWKE(strInput);
+                    if (strNo != "")
+                    {
+                        info = (zalbeVo.Data.Model.GoodsInfo)
+                            Wkang1bbTC7ePvkf6vZH(strNo, 0L);
+                    }
+                }
+
+                if (null == info)
+                {
+                    Y6ux4wbbW5Me1rNUvKS5(this.a4VQJHHwPL, "商品信息" + strInput);
+                    wV9F5Zn2wNxUbm5SukI(this.a4VQJHHwPL, "");
+                    epxG5Nb6v085Cw7GTd5b(this.a4VQJHHwPL);
+                    return false;
+                }
+
+                wV9F5Zn2wNxUbm5SukI(this.a4VQJHHwPL, info.编号);
+            }
+
+            wV9F5Zn2wNxUbm5SukI(this.vRBQXaC1qh, info.规格);
+
+            if (bByNo == true)
+            {
+                kCrslpnaR1Dj48cVhXZ(
+                     this.WVSQ341hRc, info.GoodsID);
+            }
+            else
+            {
+                wV9F5Zn2wNxUbm5SukI(this.a4VQJHHwPL, info.编号);
+            }
+
+            nYsCEVb63V8yA8fC83rG(this.QJXQ1XHPG1, pV5uwEbby9NbEbjJ62gr((double)info.零售价));
+            // The cost kept for this line is derived from both the purchase price and the average
+            // stock price.
+            this.B72MJuwxFT = Vr3bPPbbVmxlbK7gUZZN(info.进价, info.库存均价);
+
+            this.ShowLibNegMsg(
+                info.GoodsID,
+                info.编号,
+                (double)WQjNUGbbZyTLlI2eXe91(this.N0bQM33ski.Value)
+                );
+
+            return true;
+        }
+
+        private void ShowTotals()
+        {
+            wV9F5Zn2wNxUbm5SukI(
+                    this.pp0QrqgZyy,
+                    "总数量：" + USlMlNR1Hh);
+            wV9F5Zn2wNxUbm5SukI(
+                    this.Q6sQ0eMZTZ,
+                    "总金额：" + xnCMM7eWB8);
+            this.SendToDisplay();
+        }
+
+        /// <summary>
+        /// With a row, reprices only that row; with null, reprices every row in the grid. The
+        /// wholesale column ThePrice2 is used only when a positive customer ID is selected and that
+        /// customer's wholesale flag is above zero, otherwise ThePrice.
+        /// </summary>
+        private void ApplyCustomerPrice(DataRow e)
+        {
+            bool bPadWholesale = false;
+
+            if (this.rhoMVtNpPJ.EditValue is long)
+            {
+                long o1 = (long)this.rhoMVtNpPJ.EditValue;
+
+                if (o1 > 0)
+                {
+                    CustomerInfo o2 =
+                        (CustomerInfo)FwcjJFbb5mESOCf9FD0V(o1, "");
+
+                    bPadWholesale = o2.使用批发价 > 0;
+                }
+            }
+
+            if (e != null)
+            {
+                yOnXvUb6IZ7UFtvnnxsW(
+                    e,
+                    "AdjustPrice",
+                    bPadWholesale == true ?
+                        WF4P7Hb6lK1GMNxLEaaD(e, "ThePrice2") :
+                        WF4P7Hb6lK1GMNxLEaaD(e, "ThePrice"));
+                this.QH0j8arIyM(e, false);
+            }
+            else
+            {
+                DataTable dt = this.mdLQuwGGxq.DataSource as DataTable;
+
+                // An empty grid returns before the totals are recalculated.
+                if (dt.Rows.Count == 0)
+                {
+                    return;
+                }
+
+                foreach (DataRow row in dt.Rows)
+                {
+                    yOnXvUb6IZ7UFtvnnxsW(
+                        row, 
+                        "AdjustPrice",
+                        bPadWholesale == true ?
+                            WF4P7Hb6lK1GMNxLEaaD(row, "ThePrice2") :
+                            WF4P7Hb6lK1GMNxLEaaD(row, "ThePrice"));
+                    this.QH0j8arIyM(row, false);
+                }
+            }
+
+            this.MmrjKBjxS1();
+        }
+
+        /// <summary>
+        /// Returns false and leaves the labels untouched when the paid amount does not parse. Paid
+        /// 100.00 against a total of 82.50 shows change 17.50; paid 50.00 shows a shortfall of
+        /// 32.50.
+        /// </summary>
+        private bool CalcChange()
+        {
+            double amt;
+            if (double.TryParse(
+                (string)l2hahsb6nHY5LsbZU7Bi(
+                RRjLOab6Y9QfRO50mpLQ(this.YWKQOE0kER)), out amt))
+            {
+                this.k7vM1Xa2Mm = hGFbUubbsIQnASfFUFqf(amt);
+            }
+            else
+            {
+                return false;
+            }
+
+            wV9F5Zn2wNxUbm5SukI(
+                this.YWKQOE0kER,
+                this.k7vM1Xa2Mm.ToString("0.00"));
+
+            if (this.k7vM1Xa2Mm >= this.xnCMM7eWB8)
+            {
+                // The caption is rewritten only when it differs, avoiding needless repaints while
+                // typing.
+                if ((string)RRjLOab6Y9QfRO50mpLQ(this.zXkQPNBBgT) != "找钱")
+                {
+                    wV9F5Zn2wNxUbm5SukI(this.zXkQPNBBgT, "找钱");
+                }
+                wV9F5Zn2wNxUbm5SukI(this.o7xQYtPUE3,
+                        (this.k7vM1Xa2Mm - this.xnCMM7eWB8).ToString("0.00"));
+            }
+            else
+            {
+                if ((string)RRjLOab6Y9QfRO50mpLQ(this.zXkQPNBBgT) != "余额减少")
+                {
+                    wV9F5Zn2wNxUbm5SukI(this.zXkQPNBBgT, "余额减少");
+                }
+                wV9F5Zn2wNxUbm5SukI(this.o7xQYtPUE3,
+                        (this.xnCMM7eWB8 - this.k7vM1Xa2Mm).ToString("0.00"));
+            }
+
+            return true;
+        }
+
+        private void SendToDisplay()
+        {
+            int[] ch = (int[])ASSGXtbb2Fc4nqfEHBRG(this.pZ7Q4nYh8B);
+            // With no selected row the customer display is not updated at all.
+            if (ch.Length == 0)
+            {
+                return;
+            }
+
+            DataRow row = (DataRow)
+                mtMn88b6RvNdw1rSnoag(this.pZ7Q4nYh8B, ch[0]);
+            // A null row still sends the total, with the unit price shown as 0.
+            double charge = 0.0;
+
+            if (row != null)
+            {
+                charge = (double)
+                    WF4P7Hb6lK1GMNxLEaaD(row, 
+                    "AdjustPrice"
+                    );
+            }
+
+            DisplayHandler.SendData(
+                DisplayHandler.DisplayCommand.MultiCustomerInfo,
+                charge,
+                this.xnCMM7eWB8);
+        }
+
+        /// <summary>
+        /// Rejects an empty sale or an unparsable amount. Paying less than the total is allowed
+        /// only when a customer is chosen, so the shortfall can be booked against that customer.
+        /// </summary>
+        private bool CheckInput()
+        {
+            DataTable dt = this.mdLQuwGGxq.DataSource as DataTable;
+            if (dt.Rows.Count == 0)
+            {
+                Y6ux4wbbW5Me1rNUvKS5(this.WVSQ341hRc, "商品还没添加");
+                epxG5Nb6v085Cw7GTd5b(this.a4VQJHHwPL);
+                return false;
+            }
+
+            double amt = 0.0;
+            if (!double.TryParse(
+                (string)l2hahsb6nHY5LsbZU7Bi(
+                RRjLOab6Y9QfRO50mpLQ(this.t63QEmYUoo)), out amt))
+            {
+                Y6ux4wbbW5Me1rNUvKS5(this.t63QEmYUoo, "收取金额不对");
+                return false;
+            }
+
+            // Both messages here point at the same input box, whichever amount failed to parse.
+            if (!double.TryParse(
+                (string)l2hahsb6nHY5LsbZU7Bi(
+                RRjLOab6Y9QfRO50mpLQ(this.YWKQOE0kER)), out amt))
+            {
+                Y6ux4wbbW5Me1rNUvKS5(this.t63QEmYUoo, "收取金额不足");
+                return false;
+            }
+
+            if (this.k7vM1Xa2Mm < this.xnCMM7eWB8 &&
+                this.rhoMVtNpPJ.EditValue == null)
+            {
+                Y6ux4wbbW5Me1rNUvKS5(this.rhoMVtNpPJ, "户没选择卖货的");
+                return false;
+            }
+
+            return true;
+        }
+    }
+}

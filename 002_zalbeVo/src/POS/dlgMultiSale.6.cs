@@ -1,0 +1,130 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Columns;
+using System.Data.SQLite;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using ZalneNex.DataClass;
+
+namespace zalbeVo.POS
+{
+    public partial class dlgMultiSale : zalbeVo.Temp.dlgBaseAddEdit
+    {
+        /// <summary>
+        /// Wires each menu item to its handler; call it only once, since a second call attaches the
+        /// handlers again and every click then runs twice.
+        /// </summary>
+        public void InitPopMenu()
+        {
+            this.VnYMaNkX9E.Click += new System.EventHandler(this.ResHz_Click);
+            this.cD8MUHW8eY.Click += new System.EventHandler(this.ResBz_Click);
+            this.K8oQKMQSVR.Click += new System.EventHandler(this.MenuHzCalc_Click);
+            this.DZuMFY2dBA.Click += new System.EventHandler(this.MenuSelectInput_Click);
+            this.u1CQzl7iHl.Click += new System.EventHandler(this.MenuDelRow_Click);
+            this.w6TMbegVop.Click += new System.EventHandler(this.CancelSelItem_Click);
+        }
+
+
+        /// <summary>
+        /// 数量合计运算
+        /// </summary>
+        private void MenuHzCalc_Click(object e, EventArgs m)
+        {
+            DataRow drow;
+            drow = (DataRow)(this.pZ7Q4nYh8B.GetFocusedDataRow());
+            // With no focused data row, such as an empty grid or a focused group row, the menu
+            // action does nothing.
+            if (drow == null)
+            {
+                return;
+            }
+            // Same helper as the delete action, with step +1 instead of -1.
+            this.HE1jqR1wj5(drow, 1);
+        } // private void MenuHzCalc_Click(...
+
+
+        private void MenuDelRow_Click(object e, EventArgs m)
+        {
+            DataRow drow;
+            drow = (DataRow)(this.pZ7Q4nYh8B.GetFocusedDataRow());
+            if (drow == null)
+            {
+                return;
+            }
+            this.HE1jqR1wj5(drow, -1);
+        } // private void MenuDelRow_Click(...
+
+
+        private void ResBz_Click(object e, EventArgs m)
+        {
+            this.QOjj3xowBO();
+        } // private void ResBz_Click(...
+
+
+        /// <summary>
+        /// 查询选择输入
+        /// </summary>
+        private void MenuSelectInput_Click(object e, EventArgs m)
+        {
+            this.SelectInput();
+        } // private void MenuSelectInput_Click(...
+
+
+        /// <summary>
+        /// 商品信息汇总
+        /// </summary>
+        private void ResHz_Click(object e, EventArgs m)
+        {
+            WqfcnGb65hInXJMnI34I(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(54780));
+        }
+
+
+        /// <summary>
+        /// 汇总模式 
+        /// </summary>
+        private void CancelSelItem_Click(object e, EventArgs m)
+        {
+            WqfcnGb65hInXJMnI34I(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(54792));
+        } // private void CancelSelItem_Click(...
+
+
+        /// <summary>
+        /// 全屏操作
+        /// </summary>
+        private void SetFullScreen(bool e)
+        {
+            // 是否全屏
+            if (e)
+            {
+                this.TopMost = false;
+                // The border is removed before maximizing so the maximized window fills the whole
+                // screen rather than only the work area.
+                this.FormBorderStyle = FormBorderStyle.None;
+                this.WindowState = FormWindowState.Maximized;
+                this.TopMost = true;
+            } // if (e)
+            else
+            {
+                this.FormBorderStyle = FormBorderStyle.Sizable;
+                this.WindowState = FormWindowState.Normal;
+            } // else if (e)
+        } // private void SetFullScreen(...
+
+
+        private void SellPriceType_Changed(object e, EventArgs m)
+        {
+            // Clear the old selection before reloading so a value from the previous price type
+            // does not stay selected.
+            this.rhoMVtNpPJ.EditValue = null;
+            fSRVE5bbrAICf4PcTdDm(this.rhoMVtNpPJ);
+            // The last argument follows the current check box state.
+            swu8yfb6mND1NGDqrVLM(this.rhoMVtNpPJ, true // IncludeSlbSp
+            , true // CtrlImport
+            , true // IncSlb
+            , this.KwrMDc4ffy.Checked);
+        }
+    }
+} // namespace zalbeVo.POS

@@ -1,0 +1,297 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using zalbeVo.Data;
+using zalbeVo.Basic;
+
+namespace zalbeVo.Report
+{
+    public partial class dlgCustomerList : DevExpress.XtraEditors.XtraForm,
+        ZalneNex.Interface.IRefresh,
+        ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
+    {
+        public dlgCustomerList()
+        {
+            InitializeComponent();
+        }
+
+        private void dlgCustomerList_Load(object sender, EventArgs e)
+        {
+            // The grid view is set up before the menu is bound to it and before any data is
+            // loaded.
+            InitGridView(this.r7Mwdy8PHA);
+            this.QXAwyk0s0B.SelectedIndex = -1;
+            InitData();
+            this.InitPopMenu();
+            BindGridMenu(GetMainForm(), this.r7Mwdy8PHA, this.qgxwmUcvyS, this.Name);
+            // This flag lets Filter and RefreshTheData run. It turns on only once every control is
+            // ready, so filter events raised while the form loads do nothing.
+            iLi2ZqGQjp = true;
+            this.RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void InitData()
+        {
+        }
+
+        #region ZalneNex.Interface
+        public void RefreshTheData(object sender, EventArgs e)
+        {
+            // Skip the refresh while the flag is off, during load or while the filters are being
+            // reset.
+            if (!iLi2ZqGQjp)
+            {
+                return;
+            }
+            // Save the focused row and scroll position so the user keeps their place after the
+            // table is rebound.
+            int n = this.r7Mwdy8PHA.FocusedRowHandle, h = this.r7Mwdy8PHA.TopRowIndex ;
+            DataTable tb = GetCustomerTable();
+            RUFwhDrAKM.DataSource = tb;
+            // A new table has no row filter, so the current filter must be applied to it again.
+            this.Filter();
+            this.r7Mwdy8PHA.FocusedRowHandle = n;
+            this.r7Mwdy8PHA.TopRowIndex = h;
+        }
+        protected void Filter()
+        {
+            if (!iLi2ZqGQjp)
+            {
+                return;
+            }
+            // Each condition adds a leading " and ". The first one is removed below, so category
+            // "A" alone gives "OutInT.客户类别='A'".
+            string sql = "";
+            if (this.QXAwyk0s0B.Text.Trim() != "")
+            {
+                sql += string.Format(" and OutInT.客户类别='{0}'", EscapeFilterValue(QXAwyk0s0B.Text.Trim()));
+            }
+            if (this.e1Y2DV4ciH.EditValue != null && this.e1Y2DV4ciH.Text.Trim() != "")
+            {
+                // Both dates use the editor's display text, so they compare in the format that
+                // text has.
+                sql += string.Format(" and OutInT.日期>='{0}'", EscapeFilterValue(e1Y2DV4ciH.Text.Trim()));
+            }
+            if (this.k402v1EMRM.EditValue != null && this.k402v1EMRM.Text.Trim() != "")
+            {
+                sql += string.Format(" and OutInT.日期<='{0}'", EscapeFilterValue(k402v1EMRM.Text.Trim()));
+            }
+            if (this.yAC2H0DtCg.Text.Trim() != "")
+            {
+                // The '%' on both sides matches the text anywhere in the field.
+                sql += string.Format(" and OutInT.客户名称 like '%{0}%'", EscapeFilterValue(yAC2H0DtCg.Text.Trim()));
+            }
+            if (this.Gji2ow2T9c.Text.Trim() != "")
+            {
+                sql += string.Format(" and OutInT.客户代码 like '%{0}%'", EscapeFilterValue(Gji2ow2T9c.Text.Trim()));
+            }
+            if (this.PTfwrrli8v.EditValue != null && this.PTfwrrli8v.Text.Trim() != "")
+            {
+                sql += string.Format(" and OutInT.手机 like '%{0}%'", EscapeFilterValue(PTfwrrli8v.Text.Trim()));
+            }
+            // With no conditions the string stays empty, and an empty RowFilter shows all rows.
+            if (sql.Length > 0)
+            {
+                sql = sql.Remove(0, " and ".Length);
+            }
+            try
+            {
+                (RUFwhDrAKM.DataSource as DataTable).DefaultView.RowFilter = sql;
+            }
+            catch (Exception e)
+            {
+                // A bad filter expression is reported along with the text that caused it, and the
+                // view stays as it was.
+                ZalneNex.Dev.Dialog.Error(e, System.Reflection.MethodBase.GetCurrentMethod()
+                    , new string[] { sql });
+            }
+        }
+        private static string EscapeFilterValue(string value)
+        {
+            // Quotes are doubled to keep a value inside its quoted literal, so O'Neil becomes
+            // O''Neil.
+            return value.Replace("'", "''");
+        }
+        private void FilterChanged(object sender, EventArgs e)
+        {
+            this.Filter();
+        }
+        public void Print(bool bPreview)
+        {
+            Common.GeneralFunc.GridPrint(RUFwhDrAKM, this.Text);
+        }
+        public void Export()
+        {
+            Common.GeneralFunc.GridExport(RUFwhDrAKM, this.Text);
+        }
+        #endregion
+        #region PopMenu
+        public void InitPopMenu()
+        {
+            this.SGs2B8lpGa.Click += p1mStripMenuItem6_Click;
+            // 添加
+            this.Wr6wpPty1v.Click += mnuAdd_Click;
+            // 修改
+            this.yshwuU9KQs.Click += p1mStripMenuItem8_Click;
+            // 删除
+            this.Es3w4C808c.Click += PostDatt;
+            this.dMPwx0Cygb.Click += p1mStripMenuItem3_Click;
+            this.HapwiLU1WX.Click += p1mStripMenuItem5_Click;
+            this.KSW2VyNbQU.Click += mnuGridSetting_Click;
+        }
+        private void p1mStripMenuItem6_Click(object e, EventArgs m)
+        {
+            this.cfM217waJA.PerformClick();
+        }
+        private void mnuGridSetting_Click(object e, EventArgs m)
+        {
+            ShowGridSetting(this.r7Mwdy8PHA);
+        }
+        private void QueryShortcut_Click(object e, EventArgs m)
+        {
+            this.qd0wE9sS9A.PerformClick();
+        }
+        private void mnuSetFlag_Click(object e, EventArgs m)
+        {
+            DataRow dr = r7Mwdy8PHA.GetFocusedDataRow();
+            if (dr == null)
+            {
+                return;
+            }
+            int h = r7Mwdy8PHA.TopRowIndex, n = r7Mwdy8PHA.FocusedRowHandle;
+            long kehuid = (long)dr["uId"];
+            if (!SetCustomerFlag(kehuid, true))
+            {
+                return;
+            }
+            // RefreshTheData keeps its own row position too, but it does nothing while the flag is
+            // off, so the position is restored here as well.
+            RefreshTheData(null, EventArgs.Empty);
+            r7Mwdy8PHA.FocusedRowHandle = n;
+            r7Mwdy8PHA.TopRowIndex = h;
+        }
+        private void mnuAdd_Click(object e, EventArgs m)
+        {
+            if (false == PowerType.往来管理_客户添加.PowerTest())
+            {
+                return;
+            }
+            dlgCustomer.Show(0L);
+        }
+        private void p1mStripMenuItem8_Click(object e, EventArgs m)
+        {
+            if (false == PowerType.往来管理_客户修改.PowerTest())
+            {
+                return;
+            }
+            DataRow dr = r7Mwdy8PHA.GetFocusedDataRow();
+            if (dr == null)
+            {
+                return;
+            }
+            if (!CanWrite(GetDataStore()))
+            {
+                return;
+            }
+            // Reload only when the edit dialog reports a change.
+            if (dlgCustomer.Show((long)dr["uId"]))
+            {
+                RefreshTheData(null, EventArgs.Empty);
+            }
+        }
+
+        private void p1mStripMenuItem3_Click(object e, EventArgs m)
+        {
+            Print(true);
+        }
+
+        private void p1mStripMenuItem5_Click(object e, EventArgs m)
+        {
+            Export();
+        }
+        #endregion
+        #region 删除
+        
+        private void PostDatt(object e, EventArgs m)
+        {
+            // Checks run in order: permission, selection, write access, then confirmation. Nothing
+            // has been changed when any of them stops the delete.
+            if (false == PowerType.往来管理_客户删除.PowerTest())
+            {
+                return;
+            }
+            if (r7Mwdy8PHA.SelectedRowsCount == 0)
+            {
+                ZalneNex.Dev.Dialog.Warning("请先选择要删除的记录。");
+                return;
+            }
+            if (!CanWrite(GetDataStore()))
+            {
+                return;
+            }
+            if (!Confirm("确定要删除选中的记录吗？"))
+            {
+                return;
+            }
+            bool bOkDel = true;
+            int[] x = r7Mwdy8PHA.GetSelectedRows();
+            int h = r7Mwdy8PHA.TopRowIndex;
+            // The first selected handle is kept so focus can be set near it after the rows are
+            // gone.
+            int n = x[0];
+            // All selected customers are deleted in one transaction, so either every row goes or
+            // none does.
+            BeginTrans(GetDb());
+            DataRow dr;
+            long kehuid;
+            foreach (int j in x)
+            {
+                dr = r7Mwdy8PHA.GetDataRow(j);
+                kehuid = (long)dr["uId"];
+                // A customer that is still referenced stops the whole batch. Rows deleted earlier
+                // in the loop are then rolled back.
+                if (!CanDeleteCustomer(kehuid))
+                {
+                    ZalneNex.Dev.Dialog.Warning(string.Format("引用不允许的错误:数据表<往来结算表>尚有引用此删除的供应商信息的记录。", dr["客户名称"]));
+                    bOkDel = false;
+                    break;
+                }
+                bOkDel = DeleteCustomer(kehuid);
+                if (!bOkDel)
+                {
+                    break;
+                }
+            }
+            if (!bOkDel)
+            {
+                RollbackTrans(GetDb());
+                ZalneNex.Dev.Dialog.Warning("删除失败。");
+                return;
+            }
+            // Other views are notified only after the commit succeeds.
+            CommitTrans(GetDb());
+            NotifyChanged(GetDataStore());
+            r7Mwdy8PHA.FocusedRowHandle = n - 1;
+            r7Mwdy8PHA.TopRowIndex = h;
+            RefreshForms("客户往来结算表");
+        }
+        #endregion
+
+        private void txtReset_Click(object sender, EventArgs e)
+        {
+            // The flag is off while the fields are cleared, so each change does not run Filter on
+            // its own. One refresh follows at the end.
+            iLi2ZqGQjp = false;
+            this.QXAwyk0s0B.Text = "";
+            this.e1Y2DV4ciH.EditValue = null;
+            this.k402v1EMRM.EditValue = null;
+            this.yAC2H0DtCg.Text = "";
+            this.Gji2ow2T9c.Text = "";
+            this.PTfwrrli8v.EditValue = null;
+            iLi2ZqGQjp = true;
+            this.RefreshTheData(null, EventArgs.Empty);
+        }
+    }
+}

@@ -1,0 +1,285 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using zalbeVo.Data;
+using zalbeVo.Base;
+using DevExpress.XtraEditors;
+using ZalneNex.Report;
+
+
+
+namespace zalbeVo.Report
+{
+    /// <summary>
+    /// 入库统计
+    /// </summary>
+    public partial class dlgGoodsInDetail : DevExpress.XtraEditors.XtraForm, ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint,  ZalneNex.Interface.IExport
+    {
+        /// <summary>
+        /// 显示，参数：开始时间、结束时间、商品编号
+        /// </summary>
+        /// <param name="dt1">开始时间</param>
+        /// <param name="dt2">结束时间</param>
+        /// <param name="strGoodsNo">商品编号</param>
+        public static void ShowDetail(DateTime dt1, DateTime dt2, string strGoodsNo)
+        {
+            var f = new dlgGoodsInDetail();
+            // The goods number is put in the filter box before the dialog loads, so the first load
+            // is already filtered by it.
+            f.SSixMvEhLf.Text = strGoodsNo;
+            f.SetDateRange(dt1, dt2);
+            f.ShowDialog();
+        }
+
+        /// <summary>
+        /// 构造
+        /// </summary>
+        public dlgGoodsInDetail()
+        {
+
+            InitializeComponent();
+            InitOption();
+        }
+ 
+
+        /// <summary>
+        /// 窗口已装载
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void XyStockOutSearch_Load(object sender, EventArgs e)
+        {
+            zalbeVo.Data.ThisPublic.InitGridView(this.n7oxIbrSSs);
+            zalbeVo.Data.ThisPublic.InitSuperColumn(this.TDexHjsmSA);
+
+            this.C8kxAVLaiR.SetDataSource(zalbeVo.Data.GoodsPartInfo.规格);
+            this.oNMxTBQWwC.SetDataSource(zalbeVo.Data.GoodsPartInfo.类别);
+            this.BJ4xBDcF90.SetDefault(0);
+            zalbeVo.Data.ThisPublic.InitUnitCombo(this.O00x2sUIxs);
+
+            zalbeVo.Data.ThisPublic.InitGoodsCountPattern(new DevExpress.XtraGrid.Columns.GridColumn[] { this.JHUxVYty9x });
+            // Cost and profit columns are set up according to the user's rights before the data is
+            // loaded.
+            zalbeVo.Data.ThisPublic.HasPowerCostOrProfit(true, this.n7oxIbrSSs, this.MV7xCScRZG, this.DnvxD1hFe2, this.ifFx9pmkmX, this.CB3xz5YW1k);
+
+            InitPopMenu();
+            InitPower();
+
+            zalbeVo.Data.ThisPublic.GridMenu.Bind(this.n7oxIbrSSs, this.aa4x6ECrhU, this.Name);
+
+            // Set only after every control is initialised; from here on date and range changes
+            // reload the data.
+            this.EoDiRq6iQu = true;
+
+            // First load runs once, after the flag is set, so it sees the final date range chosen
+            // by ShowDetail.
+            this.RefreshTheData(null, EventArgs.Empty);
+
+        }
+
+        /// <summary>
+        /// 设置权限
+        /// </summary>
+        void InitPower()
+        {
+            ZalneNex.Login.CurUser.CheckPower(this, ZalneNex.Utility.HelpType.入库明细);
+
+            //如果没有权限，不能导出
+            ZalneNex.Login.CurUser.SetPower(this.hE1x7SI57K, ZalneNex.Utility.HelpType.入库明细);
+            ZalneNex.Login.CurUser.SetPower(this.j7vxmvimvl, ZalneNex.Utility.HelpType.入库明细);
+
+            // Limits which date ranges the user may choose.
+            zalbeVo.Data.ThisPublic.InitDateRangePower(this.qGpxXGaoKK);
+        }
+
+        /// <summary>
+        /// 重查数据
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public void RefreshTheData(object sender, EventArgs e)
+        {
+            // The flag is false until the Load handler finishes, so date edits and the range
+            // selection made in the constructor or in ShowDetail do not hit the database before
+            // the grid and filter controls are set up.
+            if (!EoDiRq6iQu)
+                return;
+
+            string str = string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(147800), new object[0]);
+
+            // The date condition is added only when the range selector is not on the last item
+            // added in InitOption, the same item SetDateRange selects for DateTime.MinValue.
+            if (qGpxXGaoKK.Text != GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452))
+            {
+                str = string.Concat(str, 
+                        string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(44436),
+                        zalbeVo.Data.ThisPublic.GetDateWhere(lkjxhvUDgg, ueexWFHIcE)));
+            }
+
+            str = string.Concat(str, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(148750));
+
+            var dt = (DataTable)zalbeVo.Data.ThisPublic.Db.GetDataTable(str);
+            this.GCnxespx64.DataSource = dt;
+
+            // The grid filter is reapplied to every new table, because RowFilter belongs to the
+            // table that has just been replaced.
+            this.Filter();
+
+           
+            
+        }
+
+        /// <summary>
+        /// 过滤
+        /// </summary>
+        protected void Filter()
+        {
+            if (!EoDiRq6iQu)
+                return;
+
+            string strWhere = "";
+
+            if (this.oNMxTBQWwC.Text.Trim() != "")
+            {
+
+                strWhere = string.Concat(strWhere,
+                    string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(44524),
+                    this.oNMxTBQWwC.Text.Trim()));
+
+            }
+
+            if (SSixMvEhLf.Text.Trim() != "")
+            {
+
+                strWhere = string.Concat(strWhere, 
+                    string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(35198),
+                    SSixMvEhLf.Text.Trim()));
+
+            }
+
+            if (this.C8kxAVLaiR.Text.Trim() != "")
+            {
+                strWhere = string.Concat(strWhere, 
+                    string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(35410),
+                    this.C8kxAVLaiR.Text.Trim()));
+
+            }
+
+
+            // EditValue is checked as well as Text, so an editor showing text without a selected
+            // value adds no condition.
+            if (this.VdBxjHvxb2.EditValue != null && this.VdBxjHvxb2.Text.Trim() != "")
+            {
+                strWhere = string.Concat(strWhere, 
+                string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(148812),
+                this.VdBxjHvxb2.Text.Trim())
+                 );
+            }
+
+            if (this.BJ4xBDcF90.Text.Trim() != "")
+            {
+                strWhere = string.Concat(strWhere,
+                    string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(44616),
+                    this.BJ4xBDcF90.Text.Trim()));
+            }
+
+
+            if (this.zVaxuRauqP.Text.Trim() != "")
+            {
+                strWhere = string.Concat(strWhere, 
+                    string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(12948),
+                    this.zVaxuRauqP.Text.Trim())
+                   );
+            }
+
+
+            if (this.O00x2sUIxs.Text.Trim() != "")
+            {
+                strWhere = string.Concat(strWhere, 
+                string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(148938),
+                this.O00x2sUIxs.Text.Trim())
+                 );
+            }
+          
+
+            // Each appended condition starts with the same joining text; removing that prefix once
+            // from the front leaves a valid expression.
+            if (strWhere.Length > 0)
+            {
+                strWhere = strWhere.Remove(0, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(12992).Length);
+            }
+
+            // A user-typed value can make the row filter expression invalid; the failure is logged
+            // with the expression and the previous filter stays in place.
+            try
+            {
+               
+                (this.GCnxespx64.DataSource as DataTable).DefaultView.RowFilter = strWhere;
+            }
+            catch (Exception ex)
+            {
+			    ZalneNex.Log.WriteException(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { strWhere });
+            }
+
+
+        }
+
+        /// <summary>
+        /// 初始化选项
+        /// </summary>
+        void InitOption()
+        {
+            this.lkjxhvUDgg.DateTime = DateTime.Now;
+            this.ueexWFHIcE.DateTime = DateTime.Now;
+
+            // Both date editors reload on every change; during construction this is a no-op
+            // because the loaded flag is still false.
+            this.lkjxhvUDgg.EditValueChanged += new EventHandler(RefreshTheData);
+            this.ueexWFHIcE.EditValueChanged += new EventHandler(RefreshTheData);
+
+            this.qGpxXGaoKK.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+
+            this.qGpxXGaoKK.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13004));
+            this.qGpxXGaoKK.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13012));
+            this.qGpxXGaoKK.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13024));
+            this.qGpxXGaoKK.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13032));
+            this.qGpxXGaoKK.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13040));
+            this.qGpxXGaoKK.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13048));
+            this.qGpxXGaoKK.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452));
+
+            this.qGpxXGaoKK.SelectedIndexChanged += new EventHandler(DateRange_SelectedIndexChanged);
+            // The handler is attached first so that selecting index 1 applies that range to the
+            // date editors at once.
+            this.qGpxXGaoKK.SelectedIndex = 1;
+
+        }
+
+        /// <summary>
+        /// 增加参数
+        /// </summary>
+        /// <param name="bt"></param>
+        /// <param name="et"></param>
+        void SetDateRange(DateTime bt, DateTime et)
+        {
+            // DateTime.MinValue as the start means no date limit: index 6 is the last range item
+            // and turns the date condition off.
+            if (bt == DateTime.MinValue)
+            {
+                this.qGpxXGaoKK.SelectedIndex = 6;
+                return;
+            }
+            // Index 0 is selected before the dates are written, so the range selector's change
+            // handler cannot overwrite the explicit dates given here.
+            this.qGpxXGaoKK.SelectedIndex = 0;
+            this.lkjxhvUDgg.EditValue = bt;
+            this.ueexWFHIcE.EditValue = et;
+
+        }
+
+
+
+
+
+    }
+}

@@ -1,0 +1,259 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using zalbeVo.App;
+using zalbeVo.Data;
+using DevExpress.XtraGrid.Columns;
+using System.Data;
+using ZalneNex.Dev;
+using ZalneNex.Interface;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+
+namespace zalbeVo.Report
+{
+    public partial class dlgGoodsInDetail : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint,IExport
+    {
+
+        private void Okbtn_Click(object sender, EventArgs e)
+        {
+            Filter();
+        }
+
+        private void Cancelbtn_Click(object sender, EventArgs e)
+        {
+            // The flag is lowered so clearing each filter box does not trigger a refresh per box;
+            // one refresh runs at the end once it is restored.
+            EoDiRq6iQu = false;
+            oNMxTBQWwC.Text = "";
+            C8kxAVLaiR.Text = "";
+            BJ4xBDcF90.Text = "";
+            O00x2sUIxs.Text = "";
+            zVaxuRauqP.Text = "";
+            SSixMvEhLf.Text = "";
+            VdBxjHvxb2.EditValue = null;
+            // Setting the preset fires its own change handler, which refreshes with the flag still
+            // lowered; the explicit refresh below follows.
+            qGpxXGaoKK.SelectedItem = "自定义";
+            EoDiRq6iQu = true;
+            this.RefreshTheData(null, EventArgs.Empty);
+        }
+
+        public void Print(bool bPreview)
+        {
+            zalneNex.PrintGridview(this.GCnxespx64, this.Text);
+        }
+        public void Export()
+        {
+            zalneNex.ExportGridview(this.GCnxespx64, this.Text);
+        }
+
+        private void printToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Print(true);
+        }
+
+        private void exportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Export();
+        }
+
+        public void InitPopMenu()
+        {
+            ULVxOR75IZ.Click += new EventHandler(this.新增单据ToolStripMenuItem_Click);
+            VQxxYZ8Oxy.Click += new EventHandler(this.查看调价记录ToolStripMenuItem_Click);
+            wN6xp7o0NL.Click += new EventHandler(this.修改单据ToolStripMenuItem_Click);
+            qYtxEhlbtO.Click += new EventHandler(this.删除单据ToolStripMenuItem_Click);
+            yC5xNPDUsj.Click += new EventHandler(this.printToolStripMenuItem_Click);
+            ehCxcF84e5.Click += new EventHandler(this.exportToolStripMenuItem_Click);
+        }
+
+        /// <summary>
+        /// 在下拉列表中显示时间
+        /// </summary>
+        private void cmbTimeType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // EoDiRq6iQu is lowered while both date editors are rewritten, so their change
+            // handlers do not each start a refresh; the old value is kept so a caller that had it
+            // off stays off.
+            bool autoRefresh = EoDiRq6iQu;
+            if (autoRefresh)
+            {
+                EoDiRq6iQu = false;
+            }
+            switch (qGpxXGaoKK.Text)
+            {
+                case "今天":
+                    lkjxhvUDgg.EditValue = DateTime.Now.Date;
+                    ueexWFHIcE.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    break;
+                case "本周":
+                    // This preset starts 30 days back rather than at the start of the week.
+                    lkjxhvUDgg.EditValue = DateTime.Now.AddDays(-30).Date;
+                    ueexWFHIcE.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    break;
+                case "本月":
+                    // Parsing a "yyyy-MM" string yields midnight on the first day of the current
+                    // month; the end is one second before the next month starts.
+                    lkjxhvUDgg.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM")).Date;
+                    ueexWFHIcE.EditValue = ((DateTime)lkjxhvUDgg.EditValue).AddMonths(1).AddSeconds(-1);
+                    break;
+                case "三个月":
+                    // Despite the label, this range starts on the first day of last month and ends
+                    // one month later, so it spans exactly one calendar month.
+                    lkjxhvUDgg.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM"));
+                    ueexWFHIcE.EditValue = ((DateTime)lkjxhvUDgg.EditValue).AddMonths(1).AddSeconds(-1);
+                    break;
+                case "本季度":
+                    {
+                        // Maps the current month to the first month of its quarter, e.g. month 8
+                        // gives (7 / 3) * 3 + 1 = 7, so the range is July 1 to the last second of
+                        // September.
+                        int season = (DateTime.Now.Month - 1) / 3 * 3 + 1;
+                        lkjxhvUDgg.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy") + "-" + season.ToString());
+                        ueexWFHIcE.EditValue = ((DateTime)lkjxhvUDgg.EditValue).AddMonths(3).AddSeconds(-1);
+                    }
+                    break;
+                case "今年":
+                    lkjxhvUDgg.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
+                    ueexWFHIcE.EditValue = ((DateTime)lkjxhvUDgg.EditValue).AddYears(1).AddSeconds(-1);
+                    break;
+                case "自定义":
+                    break;
+            }
+
+            // Date editors can only be typed into for the custom preset; every other preset
+            // overwrites them.
+            lkjxhvUDgg.Enabled = qGpxXGaoKK.Text == "自定义";
+            ueexWFHIcE.Enabled = qGpxXGaoKK.Text == "自定义";
+
+            if (autoRefresh)
+            {
+                EoDiRq6iQu = true;
+            }
+            // Runs on every preset change, including a switch to custom that leaves the dates
+            // untouched.
+            this.RefreshTheData(null, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// 新增单据
+        /// </summary>
+        private void 新增单据ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AppData.MainForm.NewGoodsIn();
+        }
+
+        /// <summary>
+        /// 修改单据
+        /// </summary>
+        private void 修改单据ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DataRow dr = n7oxIbrSSs.GetFocusedDataRow();
+            if (dr == null)
+            {
+                return;
+            }
+            if (!AppData.MainForm.CheckLogon())
+            {
+                return;
+            }
+            // The scroll and focus positions are captured before the edit so the grid can return
+            // to the same place after the data is reloaded.
+            int topRow = n7oxIbrSSs.TopRowIndex;
+            int focusedRow = n7oxIbrSSs.FocusedRowHandle;
+            long goods = (long)dr["目录"];
+            long goodsintype = (long)dr["单据类别"];
+            if (AppData.MainForm.EditGoodsIn(goods, (GoodsInType)goodsintype))
+            {
+                AppData.MainForm.RefreshData();
+                zalneNex.RestoreGridPosition(n7oxIbrSSs, focusedRow, topRow);
+            }
+        }
+
+        /// <summary>
+        /// 删除单据信息
+        /// </summary>
+        private void 删除单据ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!AppData.HavePower(PowerType.商品入库_删除))
+            {
+                return;
+            }
+            if (n7oxIbrSSs.SelectedRowsCount == 0)
+            {
+                Uirl.alert("请先选择要删除的单据");
+                return;
+            }
+            if (!AppData.MainForm.CheckLogon())
+            {
+                return;
+            }
+            if (!Uirl.confirm("你真的确认要删除选中的单据吗？"))
+            {
+                return;
+            }
+            int topRow = n7oxIbrSSs.TopRowIndex;
+            // Several selected rows can belong to the same document, so ids already deleted are
+            // skipped instead of deleted twice.
+            int[] rows = n7oxIbrSSs.GetSelectedRows();
+            int firstRow = rows[0];
+            bool success = true;
+            List<long> deleted = new List<long>();
+            // All deletions share one transaction; the first failure stops the loop and rolls
+            // back, so either every selected document is removed or none is.
+            AppData.Db.BeginTransaction();
+            foreach (int rw in rows)
+            {
+                DataRow dr = n7oxIbrSSs.GetDataRow(rw);
+                long goods = (long)dr["目录"];
+                if (deleted.Contains(goods))
+                {
+                    continue;
+                }
+                if (!JxcData.DeleteGoodsInOut(goods))
+                {
+                    success = false;
+                    break;
+                }
+                deleted.Add(goods);
+            }
+            if (!success)
+            {
+                AppData.Db.Rollback();
+                Uirl.alert("删除单据失败");
+                return;
+            }
+            AppData.Db.Commit();
+            AppData.MainForm.RefreshData();
+            // Focus moves to the row just above the first deleted one; when that was row 0 the
+            // handle becomes -1.
+            zalneNex.RestoreGridPosition(n7oxIbrSSs, firstRow - 1, topRow);
+            Uirl.tip("删除单据成功");
+        }
+
+        /// <summary>
+        /// 查看调价记录
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void 查看调价记录ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // With no focused row, goods stays 0 and price history is still opened with that
+            // value.
+            long goods = 0;
+            DataRow dr = n7oxIbrSSs.GetFocusedDataRow();
+            if (dr != null)
+                goods = (long)dr["商品目录"];
+            AppData.MainForm.ShowGoodsPriceLog(goods);
+        }
+
+        private void dateEdit1_EditValueChanged(object sender, EventArgs e)
+        {
+            // Changing a date acts as if the button scgx5eBJnZ were clicked.
+            scgx5eBJnZ.PerformClick();
+        }
+        
+    }
+}

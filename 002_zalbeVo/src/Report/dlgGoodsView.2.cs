@@ -1,0 +1,305 @@
+using System;
+using System.Windows.Forms;
+using System.Data;
+
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+
+
+using ZalneNex;
+
+using ZalneNex.Interface;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using ZalneNex.Jxc;
+
+
+using zalbeVo.Data;
+using DevExpress.Utils;
+
+using zalbeVo.Common;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
+
+
+namespace zalbeVo.Report
+{
+    public partial class dlgGoodsView : DevExpress.XtraEditors.XtraForm,ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint,ZalneNex.Interface.IExport
+    {
+        #region 界面
+        /// <summary>
+        /// 按所选时间段设置起止日期并刷新数据
+        /// </summary>
+        /// <param name="e"></param>
+        /// <param name="m"></param>
+        private void OnPeriodChanged(object e, EventArgs m)
+        {
+            // The flag is cleared while both date editors are rewritten and restored afterwards,
+            // so the editors' own change handling sees it off during the update; it is only
+            // restored if it was set on entry.
+            bool refresh = this.yvJu55pBxf;
+            if (refresh)
+            {
+                this.yvJu55pBxf = false;
+            }
+            string s = this.oZbuLbWY1G.Text;
+            switch (s)
+            {
+                case "本日":
+                    DateTime now = DateTime.Now;
+                    this.U4luQy9XYg.DateTime = now.Date;
+                    DateTime now4 = DateTime.Now;
+                    DateTime date = now4.Date;
+                    // End is the last second of today: midnight tomorrow minus one second, e.g.
+                    // 2024-05-07 00:00:00 gives 2024-05-07 23:59:59.
+                    this.duquj9Q0Tx.DateTime = date.AddDays(1).AddSeconds(-1);
+                    break;
+                case "最近30天":
+                    DateTime now3 = DateTime.Now;
+                    // Start is midnight 30 days back, so the period spans 31 calendar days
+                    // including today.
+                    this.U4luQy9XYg.DateTime = now3.AddDays(-30).Date;
+                    this.duquj9Q0Tx.DateTime = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    break;
+                case "本月":
+                    // Formatting with day "01" and parsing back gives the first of the current
+                    // month; the end is one month later minus one second, the last second of the
+                    // month.
+                    this.U4luQy9XYg.DateTime = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01")).Date;
+                    this.duquj9Q0Tx.DateTime = this.U4luQy9XYg.DateTime.AddMonths(1).AddSeconds(-1);
+                    break;
+                case "本周":
+                    DateTime now5 = DateTime.Now;
+                    // This case takes the first day of the previous month as start and that
+                    // month's last second as end.
+                    string s1 = now5.AddMonths(-1).ToString("yyyy-MM-01");
+                    this.U4luQy9XYg.DateTime = Convert.ToDateTime(s1);
+                    this.duquj9Q0Tx.DateTime = this.U4luQy9XYg.DateTime.AddMonths(1).AddSeconds(-1);
+                    break;
+                case "本季":
+                    // Integer division maps the month to its quarter's first month: months 1-3
+                    // give 1, 4-6 give 4, 7-9 give 7, 10-12 give 10.
+                    int dminth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
+                    string strY = DateTime.Now.ToString("yyyy-");
+                    string sDt =strY + dminth.ToString()+"-01";
+                    this.U4luQy9XYg.DateTime = Convert.ToDateTime(sDt);
+                    this.duquj9Q0Tx.DateTime = this.U4luQy9XYg.DateTime.AddMonths(3).AddSeconds(-1);
+                    break;
+                case "本年":
+                    this.U4luQy9XYg.DateTime = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
+                    this.duquj9Q0Tx.DateTime = this.U4luQy9XYg.DateTime.AddYears(1).AddSeconds(-1);
+                    break;
+                // The dates are left as they were; the editors are disabled below so the stale
+                // values cannot be edited.
+                case "全部":
+                    break;
+                default:
+                    break;
+            }
+            // Any text other than "全部", including unlisted text that hits the default case, keeps
+            // the date editors enabled.
+            this.U4luQy9XYg.Enabled = this.oZbuLbWY1G.Text != "全部";
+            this.duquj9Q0Tx.Enabled = this.oZbuLbWY1G.Text != "全部";
+            if (refresh)
+            {
+                this.yvJu55pBxf = true;
+            }
+            // A reload always follows, even when no case changed the dates.
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void OnResetClick(object e, EventArgs m)
+        {
+            // The flag is held off while every filter is cleared so that the reload happens once,
+            // at the end, rather than per cleared control.
+            this.yvJu55pBxf = false;
+            this.UiBpuHfk3W.Text = "";
+            this.B0PpYxkF6N.Text="";
+            this.LHHp9bBUbF.Text = "";
+            this.Terp56hggA.Text = "";
+            this.WGEpNXpbJS.Text = "";
+            this.hLCpPVcEfQ.EditValue = null;
+            // Selecting "全部" may itself raise the period change; it is done while the flag is off.
+            this.oZbuLbWY1G.SelectedItem = "全部";
+            this.Ujtpij7LD7.Checked = false;
+            this.yvJu55pBxf = true;
+            RefreshTheData(null, EventArgs.Empty);
+
+        }
+
+        private void OnFilterClick(object e, EventArgs m)
+        {
+            this.Filter();
+        }
+        #endregion
+
+        #region  右键菜单
+        private void OnGoodsDetailClick(object e, EventArgs m)
+        {
+            // With no focused row the record window opens with id 0.
+            long k_id = 0;
+            DataRow dr = (DataRow)this.TM9pQTT1Dy.GetFocusedRow();
+            if (dr != null)
+            {
+                k_id = (long)dr["k_id"];
+            }
+            frmOldGoodsManage frm = new frmOldGoodsManage(this.GetStatictDotNetDB(), k_id);
+            frm.Show();
+        }
+        private void OnGoodsEditClick(object e, EventArgs m)
+        {
+            long k_id = 0;
+            DataRow dr = (DataRow)this.TM9pQTT1Dy.GetFocusedRow();
+            if (dr != null)
+            {
+                k_id = (long)dr["k_id"];
+            }
+            frmOldGoodsManage frm = new frmOldGoodsManage(this.GetStatictDotNetDB(), k_id);
+            frm.Show();
+        }
+
+        private void OnAddGoodsClick(object e, EventArgs m)
+        {
+            rIWVdmm6riJAtbWnf48H(this.GetStatictDotNetDB());
+        }
+
+        /// <summary>
+        /// 删除商品
+        /// </summary>
+        /// <param name="e"></param>
+        /// <param name="m"></param>
+        private void OnDeleteGoodsClick(object e, EventArgs m)
+        {
+            if (!j7Gcmam6EPTkJtwobqZR(PowerType.商品管理_删除))
+            {
+                return;
+            }
+            if (this.TM9pQTT1Dy.SelectedRowsCount == 0)
+            {
+                MessageBox.Show("请选择要删除的记录");
+                return;
+            }
+            if (!mwly5Lm6RetjEFUXiyVx(this.GetStatictDotNetDB()))
+            {
+                return;
+            }
+            // The confirmation is asked only after the right, selection and database checks pass,
+            // so nothing is shown to a user who cannot delete.
+            N0hIYdm68BSSIqpg5f00();
+            if (!gFYPTVm6YR6LxgeYuEVw("是否删除选中的记录！！！"))
+            {
+                return;
+            }
+
+            bool ok = true;
+            int[] selectRowHandles = (int[])this.TM9pQTT1Dy.GetSelectedRows();
+            // The first selected handle and the focused handle are kept before deleting, because
+            // the handles change once rows are removed, and they are used to refocus the grid.
+            int firstHandle = selectRowHandles[0];
+            int focusHandle = D83KFim6zNWt32tHQy3o(this.TM9pQTT1Dy);
+            // All deletes run in one transaction; the loop stops at the first failure and the
+            // whole batch is rolled back, so either every selected row goes or none.
+            aL4Np1mb6w6KWt7XHprm(dPo4CYm6w3LYHJCmPsBR());
+            foreach (int rowhandle in selectRowHandles)
+            {
+                DataRow rrDr = (DataRow)this.TM9pQTT1Dy.GetDataRow(rowhandle);
+                long id = (long)rrDr["k_id"];
+                if (!vU3prSmbb0sgqOryvvZT(id))
+                {
+                    ok = false;
+                    break;
+                }
+            }
+            if (ok)
+            {
+                // Commit comes before the reload so the refreshed data reflects the deletes.
+                cQy2bRmbm3oa5TluW9b7(dPo4CYm6w3LYHJCmPsBR());
+                ELbgRLmbPCsvymiQ5DOX(this.GetStatictDotNetDB());
+                LGIfZ6mbZdZka3QCPwrd(this.TM9pQTT1Dy, firstHandle, focusHandle);
+                AWDIZOmbHFnbweDlfUqB("删除成功！");
+            }
+            else
+            {
+                k5wJbxmbsqUb6t1sBjtC(dPo4CYm6w3LYHJCmPsBR());
+                MessageBox.Show("删除失败");
+            }
+
+        }
+        #endregion
+
+        #region 打印导出
+        /// <summary>
+        /// 打印
+        /// </summary>
+        /// <param name="bPreview">打印预览 or 直接打印</param>
+        public void Print(bool bPreview)
+        {
+            // The preview flag is not used; print and preview take the same path.
+            IXroQOmb4jpYKW2tNBD5(this.M4Upj0pbXf, this.Text);
+        }
+        /// <summary>
+        /// 导出 Excel
+        /// </summary>
+        public void Export()
+        {
+            aFXqyxmbeTBFYCk4hegn(this.M4Upj0pbXf, this.Text);
+        }
+        #endregion
+
+
+        private void OnPrintClick(object e, EventArgs m)
+        {
+            this.Print(true);
+        }
+
+        private void OnExportClick(object e, EventArgs m)
+        {
+            this.Export();
+        }
+        public void InitPopMenu()
+        {
+            #region  右键菜单
+            this.aB9uUNP6De.Click += new System.EventHandler(this.QsepH4y9Ff);
+            this.aTHuRfoDEf.Click += new System.EventHandler(this.OnGoodsStatClick);
+            this.alNuavDJyr.Click += new System.EventHandler(this.OnAddGoodsClick);
+            this.Gy0ubdPhfK.Click += new System.EventHandler(this.OnGoodsDetailClick);
+            this.jMYuBa5qWX.Click += new System.EventHandler(this.OnGoodsEditClick);
+            this.dkauHiaWu6.Click += new System.EventHandler(this.jDIpJYeUfV);
+            this.dOnuvFOQri.Click += new System.EventHandler(this.OnDeleteGoodsClick);
+            this.rGtuDAM3au.Click += new System.EventHandler(this.UYhpBBEMLD);
+            this.eJxuVHrwB5.Click += new System.EventHandler(this.OnPrintClick);
+            this.DZNunmDc0i.Click += new System.EventHandler(this.OnExportClick);
+            this.qJiumCbgKJ.Click += new System.EventHandler(this.OnViewSettingClick);
+            this.SRhucyQdum.Click += new System.EventHandler(this.JeTpIU6VLW);
+            #endregion
+        }
+        private void OnViewSettingClick(object e, EventArgs m)
+        {
+            sX7HTVmbxbGVYvBmIaEY(this.TM9pQTT1Dy);
+        }
+        private void OnGoodsStatClick(object e, EventArgs m)
+        {
+            if (j7Gcmam6EPTkJtwobqZR(PowerType.商品销售_统计))
+            {
+                DataRow dr = (DataRow)this.TM9pQTT1Dy.GetFocusedRow();
+
+                if (dr != null)
+                {
+                    string id = dr["k_id"].ToString();
+
+                    DateTime dt = this.U4luQy9XYg.DateTime;
+                    DateTime dtEnd = this.duquj9Q0Tx.DateTime;
+                    // For "全部" the start is widened to DateTime.MinValue so the report covers all
+                    // history up to the end editor's date.
+                    if (this.oZbuLbWY1G.Text == "全部")
+                    {
+                        dt = System.DateTime.MinValue;
+                    }
+                    wHu4V1mb1QbK7RArDb3F(dt, dtEnd, id);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,279 @@
+using System;
+using System.Data;
+
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Base;
+
+using ZalneNex;
+using ZalneNex.Interface;
+using ZalneNex.Dev;
+
+using zalbeVo.Data;
+
+namespace zalbeVo.Report
+{
+    /// <summary>
+    /// 资金记录列表
+    /// </summary>
+    public partial class dlgMoneyList : XtraForm, IRefresh, IPrint, IExport
+    {
+        private void DateRange_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The flag is cleared while both dates are set and is put back afterwards only if it
+            // was set on entry, so a caller that had cleared it finds it still cleared.
+            bool flag = msWmNfyd0s;
+            if (flag)
+            {
+                msWmNfyd0s = false;
+            }
+            switch (Vicm6xAIEV.Text)
+            {
+                case "当天":
+                    uYxmYEBbrw.DateTime = x9UmOQwPj7.DateTime = DateTime.Now;
+                    break;
+                case "今天以前":
+                    // This range covers the last 30 days up to now.
+                    uYxmYEBbrw.DateTime = DateTime.Now.AddDays(-30.0);
+                    x9UmOQwPj7.DateTime = DateTime.Now;
+                    break;
+                case "当月":
+                    uYxmYEBbrw.DateTime = DateTime.Parse(DateTime.Now.ToString("date"));
+                    // The month ends one month after its start, less one day; from February 1 that
+                    // is February 28 or 29.
+                    x9UmOQwPj7.DateTime = uYxmYEBbrw.DateTime.AddMonths(1).AddDays(-1.0);
+                    break;
+                case "上月":
+                    uYxmYEBbrw.DateTime = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("date"));
+                    x9UmOQwPj7.DateTime = uYxmYEBbrw.DateTime.AddMonths(1).AddDays(-1.0);
+                    break;
+                case "当季":
+                    {
+                        // This gives the first month of the current quarter; for May, (5 - 1) / 3
+                        // * 3 + 1 = 4, i.e. April.
+                        var num3 = (DateTime.Now.Month - 1) / 3 * 3 + 1;
+                        var text = DateTime.Now.ToString("date").Replace("date", num3.ToString());
+                        uYxmYEBbrw.DateTime = DateTime.Parse(text);
+                        // The quarter ends three months after its start, less one day; from April
+                        // 1 that is June 30.
+                        x9UmOQwPj7.DateTime = uYxmYEBbrw.DateTime.AddMonths(3).AddDays(-1.0);
+                        break;
+                    }
+                case "当年":
+                    uYxmYEBbrw.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-01-01"));
+                    // January 1 plus one year, less one day, gives December 31 of the same year.
+                    x9UmOQwPj7.DateTime = uYxmYEBbrw.DateTime.AddYears(1).AddDays(-1.0);
+                    break;
+                // A custom range keeps whatever dates are already in the editors.
+                case "自定义":
+                    break;
+            }
+            // The date editors can only be edited for a custom range; presets overwrite them.
+            uYxmYEBbrw.Enabled = Vicm6xAIEV.Text == "自定义";
+            x9UmOQwPj7.Enabled = Vicm6xAIEV.Text == "自定义";
+            if (flag)
+            {
+                msWmNfyd0s = true;
+            }
+            // The data is refreshed once, after both dates are set.
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void gridView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
+        {
+            string[] columns = new string[1];
+            columns[0] = "类别";
+            // Adjacent cells with equal values in the 类别 column are merged when drawn.
+            DevSettings.MergeCells(e, columns);
+        }
+
+        private void btnReset_Click(object sender, EventArgs e)
+        {
+            // Selecting the custom range below raises the range handler while the flag is cleared,
+            // and that handler leaves it cleared. The flag is set again here before the one
+            // refresh at the end.
+            msWmNfyd0s = false;
+            Y5xmJmny7S.Text = "";
+            iYZmtnufGK.Text = "";
+            Vicm6xAIEV.SelectedItem = "自定义";
+            msWmNfyd0s = true;
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void btnQuery_Click(object sender, EventArgs e)
+        {
+            Filter();
+        }
+
+        private void tsmiIncome_Click(object sender, EventArgs e)
+        {
+            MoneyManager.Instance.NewIncome();
+        }
+
+        private void tsmiExpense_Click(object sender, EventArgs e)
+        {
+            MoneyManager.Instance.NewExpense();
+        }
+
+        private void tsmiModify_Click(object sender, EventArgs e)
+        {
+            DataRow row = LagmRdV5SG.GetFocusedDataRow();
+            if (row == null)
+            {
+                return;
+            }
+            if (!MoneyManager.Instance.CheckRight())
+            {
+                return;
+            }
+            // Income and expense rows are opened by their own ID. Sales rows are opened through
+            // the bill ID in DJ_ID. Any other type does nothing.
+            long id = (long)row["ID"];
+            long type = (long)row["MoneyType"];
+            long billId = (long)row["DJ_ID"];
+            switch ((MoneyType)(int)type)
+            {
+                case MoneyType.收入:
+                    MoneyManager.Instance.OpenIncome(id);
+                    break;
+                case MoneyType.商品销售:
+                    MoneyManager.Instance.OpenSale(billId, "");
+                    break;
+                case MoneyType.支出:
+                    MoneyManager.Instance.OpenExpense(id);
+                    break;
+                case MoneyType.其他销售:
+                    MoneyManager.Instance.OpenOtherSale(billId, "");
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The checks run in this order: permission, selection, right, then confirmation. Nothing
+        /// is deleted unless all of them pass.
+        /// </summary>
+        private void tsmiDelete_Click(object sender, EventArgs e)
+        {
+            if (!PowerChecker.HasPower(PowerType.商品入库_删除))
+            {
+                return;
+            }
+            if (LagmRdV5SG.SelectedRowsCount == 0)
+            {
+                MsgBox.ShowError("请选择要删除的记录");
+                return;
+            }
+            if (!MoneyManager.Instance.CheckRight())
+            {
+                return;
+            }
+            if (!MsgBox.ShowQuestion("确定要删除选中的记录吗？"))
+            {
+                return;
+            }
+            // All selected rows are deleted in one transaction. The first failure stops the loop
+            // and rolls back every delete, so a batch is never partly removed.
+            bool success = true;
+            int[] selectedRows = LagmRdV5SG.GetSelectedRows();
+            int firstRow = selectedRows[0];
+            DbHelper.Db.BeginTransaction();
+            for (int i = 0; i < selectedRows.Length; i++)
+            {
+                DataRow row = LagmRdV5SG.GetDataRow(selectedRows[i]);
+                long id = (long)row["ID"];
+                long type = (long)row["MoneyType"];
+                switch ((MoneyType)(int)type)
+                {
+                    // A sales row in the selection fails the whole batch.
+                    case MoneyType.商品销售:
+                    case MoneyType.其他销售:
+                        MsgBox.ShowError("销售记录不能在此删除");
+                        success = false;
+                        break;
+                    case MoneyType.收入:
+                        success = MoneyManager.Instance.DeleteIncome(id);
+                        break;
+                    case MoneyType.支出:
+                        success = MoneyManager.Instance.DeleteExpense(id);
+                        break;
+                }
+                // A type not listed above leaves success as it was, so that row is skipped without
+                // deleting it.
+                if (!success)
+                {
+                    break;
+                }
+            }
+            if (!success)
+            {
+                DbHelper.Db.Rollback();
+                MsgBox.ShowError("错误");
+                return;
+            }
+            DbHelper.Db.Commit();
+            MoneyManager.Instance.Reload();
+            // After reloading, focus moves to the row before the first selected one. If the first
+            // selected row was row 0, the handle becomes -1.
+            LagmRdV5SG.FocusedRowHandle = firstRow - 1;
+            MsgBox.ShowInfo("删除成功");
+        }
+
+        public void Print(bool bPreview)
+        {
+            DevSettings.PrintGrid(QdcmUWaPvR, Text);
+        }
+
+        public void Export()
+        {
+            DevSettings.ExportGrid(QdcmUWaPvR, Text);
+        }
+
+        private void tsmiPrint_Click(object sender, EventArgs e)
+        {
+            Print(true);
+        }
+
+        private void tsmiExport_Click(object sender, EventArgs e)
+        {
+            Export();
+        }
+
+        public void InitPopMenu()
+        {
+            // Each call adds another set of handlers, so this must run only once per form.
+            z4RmbcqVn1.Click += new EventHandler(tsmiIncome_Click);
+            X5pmvZolSa.Click += new EventHandler(tsmiExpense_Click);
+            KUZmom5dxP.Click += new EventHandler(tsmiModify_Click);
+            dY8mGDeQfH.Click += new EventHandler(tsmiDelete_Click);
+            A3nmnQ0E0C.Click += new EventHandler(tsmiPrint_Click);
+            u6rmCZPLn8.Click += new EventHandler(tsmiExport_Click);
+        }
+
+        private void SearchEdit_Triggered(object sender, EventArgs e)
+        {
+            // Triggering the search runs the same path as pressing the button.
+            xdfmlyfvsJ.PerformClick();
+        }
+
+        private void Edit_Changed(object sender, EventArgs e)
+        {
+        }
+
+        private void checkAmountFrom_CheckedChanged(object sender, EventArgs e)
+        {
+            // The amount editor is usable only while its check box is ticked. The list is filtered
+            // again at once.
+            n81m3OPrQH.Enabled = NOAmqmu7GH.Checked;
+            Filter();
+        }
+
+        private void checkAmountTo_CheckedChanged(object sender, EventArgs e)
+        {
+            ce6mSoRjNT.Enabled = sBtmZO2QuJ.Checked;
+            Filter();
+        }
+
+        private void Edit_Validated(object sender, EventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using zalbeVo.Data;
+using zalbeVo.Class;
+
+namespace zalbeVo.Report
+{
+    /// <summary>
+    /// 销售明细
+    /// </summary>
+    public partial class dlgPosDetail : DevExpress.XtraEditors.XtraForm, ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
+    {
+        #region 靠前的方法
+        /// <summary>
+        /// 显示销售明细
+        /// </summary>
+        /// <param name="strGoodsNo"></param>
+        public static void ShowDetail(DateTime dt1, DateTime dt2, string strGoodsNo)
+        {
+            dlgPosDetail dlg = new dlgPosDetail();
+            dlg.hS9WIKTHef.Text = strGoodsNo;
+            dlg.SetDateTime(dt1, dt2);
+            dlg.Show();
+        }
+        /// <summary>
+        /// 根据交易流水号查询
+        /// </summary>
+        /// <param name="strFlowNo"></param>
+        public static void ShowDetail(string strFlowNo)
+        {
+            dlgPosDetail dlg = new dlgPosDetail();
+            dlg.jJMXNnQx3t.Text = strFlowNo;
+            // A MinValue start makes SetDateTime select "全部", so a record number is found whatever
+            // its date.
+            dlg.SetDateTime(DateTime.MinValue, DateTime.MinValue);
+            dlg.Show();
+        }
+        #endregion
+
+        public dlgPosDetail()
+        {
+            InitializeComponent();
+            this.InitDate();
+        }
+
+        #region 初始化
+
+        void dlgPosDetail_Load(object sender, EventArgs e)
+        {
+            ThisPublic.InitGridView(this.wICX8KGArO);
+            ThisPublic.InitTgFS(this.LSkXE8V7WD);
+            InitSingleType(this.FhuWMAi2dN);
+            ThisPublic.InitGoodsClass(this.UEPWreE6xS, 0L);
+
+            foreach (PosType k in (PosType[])Enum.GetValues(typeof(PosType)))
+            {
+                this.MnoWyBIStF.Properties.Items.Add((long)k, k.ToString(), CheckState.Checked, true);
+            }
+
+            DevExpress.XtraGrid.Columns.GridColumn[] colsCountPattern = new DevExpress.XtraGrid.Columns.GridColumn[] { this.NdeWRpTPU1 };
+            ThisPublic.InitGoodsCountPattern(colsCountPattern);
+
+            ThisPublic.HasPowerCostOrProfit(true, this.wICX8KGArO, this.WRnWFPkWXj);
+            ThisPublic.HasPowerCostOrProfit(false, this.wICX8KGArO, this.sWlWb1M7Og, this.A7OWOK6Dwp);
+
+            InitPopMenu();
+
+            GridPattern.initGridPattern(ThisPublic.GetGridPatternDispkey(), wICX8KGArO, HHYX9tJyDb, this.CreateMenu());
+
+            this.FBiWPj6R6d = true;
+            RefreshTheData(null, EventArgs.Empty);
+            InitHelp();
+        }
+        #endregion
+
+        #region 查询
+        public void RefreshTheData(object sender, EventArgs e)
+        {
+            // The flag is set only at the end of the load handler, so the EditValueChanged
+            // handlers hooked in InitDate and the preset dates from SetDateTime do not query
+            // before the grid and filter controls are initialised.
+            if (!this.FBiWPj6R6d)
+                return;
+
+            string sql = null;
+
+            DataTable tb = null;
+            // The "where 1=1" lets each optional condition be appended with a leading " and "
+            // without checking whether it is the first.
+            sql = string.Format("select a.* from vPosDetail a where 1=1");
+            // With "全部" selected the date condition is dropped, so every row of vPosDetail is
+            // loaded.
+            if (this.GAvWtWWSOh.Text != "全部")
+                sql += string.Format(" and a.dDate {0}", ThisPublic.GetDateRangeSql(this.O0GWqxQnAY, this.nxKW3t4AT4));
+            sql += " order by a.dDate";
+            tb = jxcsystemDAO.ExecTable(sql);
+            this.kBUWvHqSZU.DataSource = tb;
+            // Loading replaces the DataTable, which starts with no RowFilter, so the current
+            // filter fields must be applied again.
+            Filter();
+        }
+
+        protected void Filter()
+        {
+            if (!this.FBiWPj6R6d)
+                return;
+
+            string filter = "";
+            if (this.LSkXE8V7WD.Text.Trim() != "")
+                filter += " and a.iTgFS=" + this.LSkXE8V7WD.Text.Trim() + " ";
+
+            if (this.TZWWjj3RxS.Text.Trim() != "")
+                filter += " and a.iPosType=" + this.TZWWjj3RxS.Text.Trim() + " ";
+
+            if (this.jJMXNnQx3t.Text.Trim() != "")
+                filter += " and a.sFlowNo='" + this.jJMXNnQx3t.Text.Trim() + "' ";
+
+            if (this.hS9WIKTHef.Text.Trim() != "")
+                filter += " and a.iGdGID=" + this.hS9WIKTHef.Text.Trim() + " ";
+
+            if (this.Fs4WA4dab8.Text.Trim() != "")
+                filter += " and a.sTallyMan='" + this.Fs4WA4dab8.Text.Trim() + "' ";
+
+            if (this.WFwWHu4dRw.EditValue != null && this.WFwWHu4dRw.Text.Trim() != "")
+                filter += " and (a.iBillTgFS&262144)=" + this.WFwWHu4dRw.Text.Trim() + " ";
+
+            // The mask 262144*3 covers two adjacent bits; the chosen value is shifted by the same
+            // factor, e.g. a value of 2 compares against 524288.
+            if (this.FhuWMAi2dN.Text.Trim() != "")
+                filter += " and ((a.iBillTgFS&(262144*3))=(262144*" + this.FhuWMAi2dN.Text.Trim() + ")) ";
+
+            // The checked list starts with every PosType checked, so by default all movement kinds
+            // pass this condition.
+            if (( this.MnoWyBIStF.EditValue as string) != "")
+                filter += " and a.iPosType in (" + this.MnoWyBIStF.EditValue + ") ";
+
+            if(this.UEPWreE6xS.Text.Trim() != "")
+                filter += " and a.iClass=" + this.UEPWreE6xS.Text.Trim() + " ";
+
+            // Every condition is written with a leading " and ", so only the first one is
+            // stripped, leaving an expression that RowFilter accepts.
+            if (filter.Length > 0)
+                filter = filter.Remove(0, " and ".Length);
+
+            try
+            {
+                (this.kBUWvHqSZU.DataSource as DataTable).DefaultView.RowFilter = filter;
+
+            }
+            catch (Exception e)
+            {
+                // An expression RowFilter rejects is logged rather than thrown, and the grid keeps
+                // whatever filter it had before.
+                ErrorLog.WriteLog(e, System.Reflection.MethodBase.GetCurrentMethod(), filter);
+            }
+        }
+        #endregion
+        
+        /// <summary>
+        /// 初始化日期选择
+        /// </summary>
+        void InitDate()
+        {
+            this.O0GWqxQnAY.DateTime = DateTime.Now;
+            this.nxKW3t4AT4.DateTime = DateTime.Now;
+            this.GAvWtWWSOh.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.O0GWqxQnAY.EditValueChanged += new EventHandler(RefreshTheData);
+            this.nxKW3t4AT4.EditValueChanged += new EventHandler(RefreshTheData);
+            this.GAvWtWWSOh.Properties.Items.Add("自定义");
+            this.GAvWtWWSOh.Properties.Items.Add("当天");
+            this.GAvWtWWSOh.Properties.Items.Add("本周");
+            this.GAvWtWWSOh.Properties.Items.Add("本月");
+            this.GAvWtWWSOh.Properties.Items.Add("本季");
+            this.GAvWtWWSOh.Properties.Items.Add("本年");
+            this.GAvWtWWSOh.Properties.Items.Add("全部");
+            this.GAvWtWWSOh.SelectedIndexChanged += new EventHandler(FR7XS0QKfM);
+            // Index 1 is "当天", so a newly opened window covers today unless SetDateTime changes
+            // it.
+            this.GAvWtWWSOh.SelectedIndex = 1;
+        }
+
+        void SetDateTime(DateTime dtBegin, DateTime dtEnd)
+        {
+            if (dtBegin != DateTime.MinValue)
+            {
+                // Both date editors raise RefreshTheData, which does nothing until the load
+                // handler has run, so presetting them before Show does not query early.
+                this.O0GWqxQnAY.EditValue = dtBegin;
+                this.nxKW3t4AT4.EditValue = dtEnd;
+                return;
+            }
+            // Index 6 is "全部", the last item added in InitDate; the two must stay in step.
+            this.GAvWtWWSOh.SelectedIndex = 6;
+        }
+
+        void gridView_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
+        {
+            DataRow row = this.wICX8KGArO.GetDataRow(e.RowHandle) as DataRow;
+
+            if (row == null)
+                return;
+        }
+
+        void InitHelp()
+        {
+            XmlLoader(FrmMsg.ThisAccount, this, ZalneNex.Utility.HelpType.销售明细);
+
+            FillShopList(this.GAvWtWWSOh);
+        }
+    }
+}

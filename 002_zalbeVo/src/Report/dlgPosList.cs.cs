@@ -1,0 +1,103 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using ZalneNex.Db;
+using ZalneNex.Dev;
+using ZalneNex.Func;
+using ZalneNex.Interface;
+using zalbeVo.Data;
+using zalbeVo.Printer;
+
+using Dm = zalbeVo.MainService;
+using Jxc = zalbeVo.MainService.dmDate;
+using sys = zalbeVo.MainService.dmSys;
+using Db = ZalneNex.DbOld.Sqlite;
+
+namespace zalbeVo.Report
+{
+    public partial class dlgPosList : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
+    {
+        #region 内部代码
+
+        void mnuDeleteClick(object sender, EventArgs e)
+        {
+            // Without the receipt-print permission nothing is reprinted.
+            if (!PowerService.checkPower2(Data.PowerType.商品销售_打印小票))
+                return;
+            var row = (DataRow)GridViewHelper.GetFocusedRowData(pZY5ZZnGlO);
+            // No focused row, such as an empty list, means there is nothing to print.
+            if (row == null)
+                return;
+
+            //打印小票列表
+            long sale_key = (long)row["sale_key"];
+            // The column holds a long, so it is unboxed as long first; casting the boxed value
+            // straight to int would throw InvalidCastException.
+            PosType posType = (PosType)(int)((long)row["expType"]);
+            PrintHelper.posAPrint(sale_key, posType);
+        }
+
+        private void SaleC_Load(object sender, EventArgs e)
+        {
+            // Clicking this button on load fills the list before the user acts.
+            YMd5J56mc2.PerformClick();
+        }
+
+        /// <summary>
+        /// Each date box is ticked back on when both are cleared, so at least one stays ticked;
+        /// re-ticking raises this handler again and that pass runs Filter.
+        /// </summary>
+        private void chEdtDateEnable_CheckedChanged(object sender, EventArgs e)
+        {
+            if (SiT5cnJriB.Checked || tDI5NRFbVY.Checked)
+            {
+                Filter();
+            }
+            else
+            {
+                tDI5NRFbVY.Checked = true;
+            }
+        }
+
+        private void chEdtDate2Enable_CheckedChanged(object sender, EventArgs e)
+        {
+            if (SiT5cnJriB.Checked || tDI5NRFbVY.Checked)
+            {
+                Filter();
+            }
+            else
+            {
+                SiT5cnJriB.Checked = true;
+            }
+        }
+
+        private void panel4_Paint(object sender, PaintEventArgs e)
+        {
+
+        }
+        #endregion
+
+        #region 必须重载
+
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            // Dispose is only called here on a disposing pass, and only when the field is not
+            // null.
+            if (disposing && (QPn5aMgOwM != null))
+            {
+                QPn5aMgOwM.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        #endregion
+    }
+}

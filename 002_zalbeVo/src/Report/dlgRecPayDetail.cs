@@ -1,0 +1,288 @@
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using ZalneNex;
+using ZalneNex.Excel;
+using ZalneNex.Reflection;
+using System;
+using System.Windows.Forms;
+
+using ZalneNex.UI;
+using zalbeVo.Data;
+using ZalneNex.Db;
+
+namespace zalbeVo.Report
+{
+    public partial class dlgRecPayDetail : DevExpress.XtraEditors.XtraForm, ZalneNex.Interface.IRefresh,
+        ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
+    {
+        private void ktht6XWuIy(object sender, EventArgs e)
+        {
+            var o_ = PHv3I4cvyt.GetFocusedDataRow();
+            if (o_ == null) return;
+
+            int top = PHv3I4cvyt.TopRowIndex;
+            int focus = PHv3I4cvyt.FocusedRowHandle;
+            long id = (long)o_["tran_id"];
+            var tran_type = o_["tran_type"] as string;
+            // Opening-balance rows (期初) have no source bill, so id 0 is passed to ShowSource in
+            // place of their tran_id.
+            if (tran_type == "期初") id = 0;
+
+            // The grid is reloaded only when ShowSource reports a change, and the saved top row
+            // and focus are then restored so the user keeps their place.
+            if (RecPayAction.ShowSource(id, false))
+            {
+                RefreshTheData(null, EventArgs.Empty);
+                GridHelper.RestoreRows(PHv3I4cvyt, top, focus);
+            }
+        }
+
+        private void EJMtOC1sEu(object sender, EventArgs e)
+        {
+            var o_ = PHv3I4cvyt.GetFocusedDataRow();
+            if (o_ == null) return;
+
+            int top = PHv3I4cvyt.TopRowIndex;
+            int focus = PHv3I4cvyt.FocusedRowHandle;
+            // Edit works on the entry's own id, while the source view above uses tran_id.
+            long id = (long)o_["id"];
+
+            if (RecPayAction.Edit(id))
+            {
+                RefreshTheData(null, EventArgs.Empty);
+                GridHelper.RestoreRows(PHv3I4cvyt, top, focus);
+            }
+        }
+
+        private void KuTtYmt1FZ(object sender, EventArgs e)//删除应收应付
+        {
+            // Without the delete permission the handler returns with no message.
+            if (!LPackage.Authentication.isAuthorized(PowerType.往来管理_应收应付删除))
+                return;
+
+            if (PHv3I4cvyt.SelectedRowsCount == 0)
+            {
+                MsgBox.Show("请先选择要删除的记录");
+                return;
+            }
+
+            // The connection is opened before the confirm prompt, so a cancel at the prompt leaves
+            // it open.
+            if (!ConnectionDB.Current.Open())
+                return;
+            ConnectionDB.ClearError();
+
+            if (!MsgBox.Confirm("确定要删除选中的应收应付记录吗？"))
+                return;
+
+            bool bOk = true;
+            // The selection was checked as non-empty above, so rows[0] exists.
+            int[] rows = PHv3I4cvyt.GetSelectedRows();
+            // The first selected handle and the top row are saved before deleting so the grid can
+            // be put back near the same place afterwards.
+            int first = rows[0];
+            int top = PHv3I4cvyt.TopRowIndex;
+
+            // All selected rows are deleted in one transaction, so either every row goes or none
+            // does.
+            ConnectionDB.Transaction.Begin();
+            for (int i = 0; i < rows.Length; i++)
+            {
+                var o_ = PHv3I4cvyt.GetDataRow(rows[i]);
+                long id = (long)o_["id"];
+                var bill_no = o_["bill_no"] as string;
+                // The cell is read as long first because the column holds a 64-bit value; casting
+                // the boxed value straight to int would throw.
+                var type = (RecPayType)(int)(long)o_["type"];//类型
+                var bill = string.Format("单据[{0}]", bill_no);
+                string source = "";//开单类型
+
+                // Any type given a source here came from a sales, purchase or outbound bill and
+                // must be removed through that bill; 往来应付 and unlisted types stay deletable.
+                switch (type)
+                {
+                    case RecPayType.批量采购应付:
+                        source = "批量采购";
+                        break;
+
+                    case RecPayType.批量销售应收:
+                        source = "批量销售";
+                        break;
+
+                    case RecPayType.往来应付:
+                        break;
+
+                    case RecPayType.单品销售应收:
+                        source = "单品销售";
+                        break;
+
+                    case RecPayType.商品出库应付:
+                        source = "商品出库";
+                        break;
+
+                    case RecPayType.其他销售应收:
+                        source = "其他销售";
+                        break;
+
+                    case RecPayType.单品采购应付:
+                        source = "单品采购";
+                        break;
+
+                    default:
+                        break;
+                }
+
+                // One protected entry stops the whole loop, and the rollback below then undoes any
+                // rows already deleted in this transaction.
+                if (source.Length > 0)
+                {
+                    MsgBox.Show(bill + "由以下单据生成，不能直接删除：" + source);
+                    bOk = false;
+                    break;
+                }
+
+                if (!RecPayAction.Delete(id, true))
+                {
+                    bOk = false;
+                    break;
+                }
+            }
+
+            // On failure the connection is not closed here, only the transaction is rolled back.
+            if (!bOk)
+            {
+                ConnectionDB.Transaction.Rollback();
+                MsgBox.Show("删除失败");
+                return;
+            }
+
+            ConnectionDB.Transaction.Commit();
+            ConnectionDB.Current.Close();
+            GridHelper.RestoreRows(PHv3I4cvyt, first, top);
+            MsgBox.ShowInfo("删除成功");
+        }
+
+        private void u1FtEksfds(object sender, EventArgs e)
+        {
+            RefreshTheData(null, e);
+        }
+        
+        private void Q0stPhovoc(object sender, EventArgs e)
+        {
+            // The flag is cleared while the filters are reset, so that any handler checking it can
+            // skip work per field; one refresh runs at the end.
+            dS4tdpqAX5 = false;
+
+            sUv36PaHxM.Text = "全部";
+            s1a3N0bHNV.EditValue = "";
+            qN83fB2F3J.Text = "";
+            OYGth5c9ff.Text = "";
+            Lkh3uvYQLr.Text = "";
+            uh43kL2xgv.Text = "";
+            dik3mVX5L0.Text = "";
+            Jsg3ZRmoTu.Text = "";
+
+            dS4tdpqAX5 = true;
+
+            RefreshTheData(null, EventArgs.Empty);
+        }
+
+        private void mnuPrintPreview_Click(object sender, EventArgs e)//打印预览
+        {
+            Print(true);
+        }
+
+        private void mnuExport_Click(object sender, EventArgs e)
+        {
+            Export();
+        }
+
+        /// <summary>
+        /// bPreview is not used, so preview and print produce the same output.
+        /// </summary>
+        public void Print(bool bPreview)
+        {
+            GridHelper.Print(BlY3TyuXk5, Text);
+        }
+
+        public void Export()
+        {
+            ExcelHelper.Export(BlY3TyuXk5, Text);
+        }
+
+        public void InitPopMenu()
+        {
+            Uf43sFHPHy.Click += new EventHandler(mnuGroupPanel_Click);
+            E2l3GTcHWO.Click += new EventHandler(mnuPrint_Click);
+            Ja23nOYiW4.Click += new EventHandler(mnuCustomize_Click);
+            sgE3CAeK39.Click += new EventHandler(mnuRefresh_Click);
+            X383gakksQ.Click += new EventHandler(mnuPrintPreview_Click);
+            kAg3oltyII.Click += new EventHandler(mnuExport_Click);
+            v5L31mI8Dg.Click += new EventHandler(mnuGridCustomization_Click);
+        }
+
+        private void mnuGroupPanel_Click(object sender, EventArgs e)
+        {
+            eJD33o5yPw.PerformClick();
+        }
+
+        private void mnuPrint_Click(object sender, EventArgs e)
+        {
+            TNX3RSevO1.PerformClick();
+        }
+
+        private void mnuCustomize_Click(object sender, EventArgs e)
+        {
+            eZh3UVIJrM.PerformClick();
+        }
+
+        private void mnuRefresh_Click(object sender, EventArgs e)
+        {
+            VMZtzs6x5S.PerformClick();
+        }
+
+        private void mnuGridCustomization_Click(object sender, EventArgs e)
+        {
+            PHv3I4cvyt.ShowCustomization();
+        }
+
+        private void mlht4eodbu()
+        {
+            Gw93Yw6LMx.DateTime = DateTime.Now;
+            Ggm3OfrhSv.DateTime = DateTime.Now;
+            Gw93Yw6LMx.EditValueChanged += new EventHandler(RefreshTheData);
+            Ggm3OfrhSv.EditValueChanged += new EventHandler(RefreshTheData);
+
+            // Hiding the text editor limits the period box to the listed items.
+            sUv36PaHxM.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            sUv36PaHxM.Properties.Items.Add("自定义");
+            sUv36PaHxM.Properties.Items.Add("今天");
+            sUv36PaHxM.Properties.Items.Add("本周");
+            sUv36PaHxM.Properties.Items.Add("本月");
+            sUv36PaHxM.Properties.Items.Add("本季度");
+            sUv36PaHxM.Properties.Items.Add("本年");
+            sUv36PaHxM.Properties.Items.Add("全部");
+            sUv36PaHxM.SelectedIndexChanged += new EventHandler(BBStxw749K);
+            // Index 0 is "自定义"; the date pickers were set to today before the handler was
+            // attached.
+            sUv36PaHxM.SelectedIndex = 0;
+        }
+
+        private void dRXt9yeujL(DateTime start, DateTime end)
+        {
+            // DateTime.MinValue as the start means no lower bound, so the period is set to index
+            // 6, "全部".
+            if (start == DateTime.MinValue)
+            {
+                sUv36PaHxM.SelectedIndex = 6;
+                return;
+            }
+
+            // Selecting "自定义" first keeps the period handler from overwriting the dates set next.
+            sUv36PaHxM.SelectedIndex = 0;
+            Gw93Yw6LMx.EditValue = start;
+            Ggm3OfrhSv.EditValue = end;
+        }
+    }
+}

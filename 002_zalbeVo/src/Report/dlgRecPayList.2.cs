@@ -1,0 +1,223 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Grid;
+using ZalneNex;
+using ZalneNex.Dev;
+using ZalneNex.Interface;
+
+namespace zalbeVo.Report
+{
+    public partial class dlgRecPayList : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
+    {
+        /// <summary>
+        /// Runs before Load sets the ready flag, so the selection change in InitPeriodCombo does
+        /// not query or filter yet.
+        /// </summary>
+        public dlgRecPayList()
+        {
+            r72hAD0c4o4CeM6vCTO();
+            Uykcgs0I15MKeqCqia9(this);
+            MeABeYHquj();
+            InitPeriodCombo();
+        }
+        private void dlgRecPayList_Load(object sender, EventArgs e)
+        {
+            RA3Luy0o5i6kn0Ff0ha(kiDBwO4l7U);
+            kiDBwO4l7U.DoubleClick += IY7B6LriZq;
+            A8mJGqt4dP.SelectedIndexChanged += hqNBsw3WFr;
+            InitHelp();
+            InitPopMenu();
+            E2SwhW0BkwkxGlmmSwF(NmxAV403D42w1HXJYoE(), kiDBwO4l7U, ppSBkdiFgw, HOYxei0aVNRoAdg3Ouu(this));
+            // Refreshing and filtering do nothing until this flag is set, so all setup above runs
+            // without loading data. The first load happens on the next line.
+            JbOJBUNnty = true;
+            RefreshTheData(null, EventArgs.Empty);
+        }
+        private void InitHelp()
+        {
+            ql6HJq0rt7YV3YGRXrt(P2FjaG0AGqFb6Zv3iYq(), this, ZalneNex.Utility.HelpType.应收应付);
+            odaKIh0EWTuWZb4dv6G(P2FjaG0AGqFb6Zv3iYq(), h7tBECFlwl, ZalneNex.Utility.HelpType.应收应付);
+            odaKIh0EWTuWZb4dv6G(P2FjaG0AGqFb6Zv3iYq(), ECGBiomme6, ZalneNex.Utility.HelpType.应收应付);
+        }
+        private void InitPeriodCombo()
+        {
+            LFNJalNoCh.DateTime = DateTime.Now;
+            GvvJFwNLdY.DateTime = DateTime.Now;
+            LFNJalNoCh.DateTimeChanged += RefreshTheData;
+            GvvJFwNLdY.DateTimeChanged += RefreshTheData;
+            mruJR534tp.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13004));
+            mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13012));
+            mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13024));
+            mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13032));
+            mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13040));
+            mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13048));
+            mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452));
+            mruJR534tp.SelectedIndexChanged += eCqBMDpwYm;
+            // Index 6 is the seventh item, the same text RefreshTheData compares against. That
+            // item picks the query that takes no date range.
+            mruJR534tp.SelectedIndex = 6;
+        }
+        public void RefreshTheData(object sender, EventArgs e) //IRefresh
+        {
+            string wSql;
+            DataTable dt;
+            if (!JbOJBUNnty)
+                return;
+            // The period is chosen by comparing the displayed text, so this key must match the
+            // item added last in InitPeriodCombo.
+            if (mruJR534tp.Text == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452))
+            {
+                wSql = string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(40256));
+            }
+            else
+            {
+                // Both dates are formatted into the query as yyyy-MM-dd. The time of day is
+                // dropped, so a one-day period has equal start and end dates.
+                wSql = string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(40886), LFNJalNoCh.DateTime.ToString("yyyy-MM-dd"), GvvJFwNLdY.DateTime.ToString("yyyy-MM-dd"));
+            }
+            dt = (DataTable)vJsTxF0z58EQ6387rIg(XF9SuV0n4qRXutkbgOw(), wSql);
+            Ldh7CTl6EuUsxi5335l(dt, new string[] { GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(23988), GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(38512) });
+            eQ3BXtt7QQ.DataSource = dt;
+            // Every reload replaces the DataTable, so the current filter has to be applied again
+            // to the new table's DefaultView.
+            Filter();
+        }
+        protected void Filter()
+        {
+            string wFilter = "";
+            if (!JbOJBUNnty)
+                return;
+            if (QiDJVwiEat.Text.Trim() != "")
+                wFilter += string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(42600), QiDJVwiEat.Text.Trim());
+            // The XOR adds a condition only when exactly one box of the pair is checked. When both
+            // or neither are checked, no rows are excluded by that pair.
+            if (QxQJCZSrvH.Checked ^ xFAJnMr9J7.Checked)
+            {
+                if (QxQJCZSrvH.Checked)
+                    wFilter += "净欠款>0 or ";
+                else
+                    wFilter += "(净欠款=0 and  本期欠款=0) or ";
+            }
+            if (TUFJgJKwLp.Checked ^ SZrJDGOS7g.Checked)
+            {
+                if (TUFJgJKwLp.Checked)
+                    wFilter += "(本期收款>0 or 本期欠款>0) or ";
+                else
+                    wFilter += "(本期收款>0 or 本期欠款>0) or ";
+            }
+            // Each clause ends in " or ". The last "or" is cut off so the expression does not end
+            // with a dangling operator. An empty string clears the filter.
+            if (wFilter.Length > 0)
+            {
+                int cut = wFilter.LastIndexOf("or");
+                if (cut >= 0)
+                    wFilter = wFilter.Substring(0, cut);
+            }
+            try
+            {
+                (eQ3BXtt7QQ.DataSource as DataTable).DefaultView.RowFilter = wFilter;
+            }
+            catch (Exception ex)
+            {
+                // A filter expression that fails to parse is reported together with its text, and
+                // the previous RowFilter stays in place.
+                URC3eglNMdBoTJLYtvk(ex, PVDDJElDP9b92tJXjbZ(), new string[] { wFilter });
+            }
+        }
+        private void FilterChanged(object sender, EventArgs e)
+        {
+            Filter();
+        }
+        public void Print(bool bPreview) //IPrint__Implementation
+        {
+            VG6dvXlj0wSZQ7p3L35(eQ3BXtt7QQ, this.Text);
+        }
+        public void Export() //IExport__Implementation
+        {
+            Eo2YPqlJUuFVatLSAxc(eQ3BXtt7QQ, this.Text);
+        }
+        public void InitPopMenu()
+        {
+            sCrB8U5Mkm.Click += RefreshOnTotalRow;
+            B9SBmE4eCX.Click += RefreshOnDetailRow;
+            JS9BpEe0FY.Click += ClickRefreshButton;
+            PggB4tpkUG.Click += tGQB30fsWr;
+            fpjB9ycHAe.Click += yFPBqBv1ZA;
+            OewBhZVinM.Click += ShowChart;
+        }
+        private void RefreshOnTotalRow(object sender, EventArgs e)
+        {
+            long num;
+            int rowHandle;
+            int topRowIndex;
+            System.Data.DataRow dr = kiDBwO4l7U.GetFocusedDataRow();
+            string rowName;
+            bool isTotal;
+            if (dr == null) return;
+            topRowIndex = Gsij4OlCumhwPTuLJMm(kiDBwO4l7U);
+            rowHandle = gtmD4JlpuojhSSnJOe2(kiDBwO4l7U);
+            // The cast needs NUM to be a non-null Int64 in the row, or it throws.
+            num = (long)dr["NUM"];
+            rowName = dr["NAME"] as string;
+            isTotal = rowName == "合计";
+            // Only the total row ("合计") keeps its number here. A detail row passes 0, so this
+            // entry acts on the whole total.
+            if (!isTotal)
+                num = 0;
+            // If the call returns false, nothing is reloaded and the grid keeps its position.
+            if (!fca9i4lq4wy0uYP5x5s(num, isTotal))
+                return;
+            RefreshTheData(null, EventArgs.Empty);
+            // The focused row and scroll position were captured before the reload. They are
+            // restored here because replacing the DataSource resets them.
+            GXmpy3l5XeWcWXoPW6x(kiDBwO4l7U, rowHandle, topRowIndex);
+        }
+        private void RefreshOnDetailRow(object sender, EventArgs e)
+        {
+            long num;
+            int rowHandle;
+            int topRowIndex;
+            System.Data.DataRow dr = kiDBwO4l7U.GetFocusedDataRow();
+            string rowName;
+            bool isTotal;
+            if (dr == null) return;
+            topRowIndex = Gsij4OlCumhwPTuLJMm(kiDBwO4l7U);
+            rowHandle = gtmD4JlpuojhSSnJOe2(kiDBwO4l7U);
+            num = (long)dr["NUM"];
+            rowName = dr["NAME"] as string;
+            isTotal = rowName == "合计";
+            // The opposite of RefreshOnTotalRow: the total row passes 0 and a detail row passes
+            // its own NUM.
+            if (isTotal)
+                num = 0;
+            if (!fca9i4lq4wy0uYP5x5s(num, isTotal))
+                return;
+            RefreshTheData(null, EventArgs.Empty);
+            GXmpy3l5XeWcWXoPW6x(kiDBwO4l7U, rowHandle, topRowIndex);
+        }
+        private void ShowChart(object sender, EventArgs e)
+        {
+            y0gjtFlMkL2rpuj8hxX(kiDBwO4l7U);
+        }
+        private void ClickRefreshButton(object sender, System.EventArgs e)
+        {
+            vBlJO6lLv1wxfeP12U1(r6jJHk0w05);
+        }
+        private void SetPeriod(DateTime dt, DateTime dt2)
+        {
+            // A MinValue start means no explicit period. Selecting item 6 switches to the undated
+            // query, and the date editors are left as they are.
+            if (dt == DateTime.MinValue)
+            {
+                mruJR534tp.SelectedIndex = 6;
+                return;
+            }
+            LFNJalNoCh.EditValue = dt;
+            GvvJFwNLdY.EditValue = dt2;
+        }
+    }
+}

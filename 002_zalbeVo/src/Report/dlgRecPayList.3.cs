@@ -1,0 +1,244 @@
+using System;
+using System.Data;
+using DevExpress.XtraEditors;
+using ZalneNex.Interface;
+using zalbeVo.Data.SafeQuery;
+using zalbeVo.GlobalInfo;
+using zalbeVo.Strings;
+
+namespace zalbeVo.Report
+{
+	public partial class dlgRecPayList : XtraForm, IRefresh, IPrint, IExport
+	{
+		/// <summary>
+		/// Applies the chosen preset date range to the begin and end editors, then reloads once.
+		/// The end value is always one second before the next period starts, so a whole last day is
+		/// included.
+		/// </summary>
+		private void cmrbTDate_Click(object e, EventArgs m)
+		{
+			// Loading is switched off while both editors change, so their own change handlers
+			// cannot reload with one date new and the other old; it is switched back on only if it
+			// was on before.
+			bool blLoaded = JbOJBUNnty;
+			if (blLoaded)
+				JbOJBUNnty = false;
+
+			switch (mruJR534tp.Text)
+			{
+				case GC.DEFINE.QUERY_AIMDATE_TODAY:
+					LFNJalNoCh.EditValue = DateTime.Now.Date;
+					GvvJFwNLdY.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+					break;
+
+				case GC.DEFINE.QUERY_AIMDATE_RECENTMONTH:
+					LFNJalNoCh.EditValue = DateTime.Now.AddDays(-30).Date;
+					GvvJFwNLdY.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+					break;
+
+				case GC.DEFINE.QUERY_AIMDATE_THISMONTH:
+				{
+					// Begins the month at day 1 through the format string, for example 2024-5-1,
+					// so the range runs from the 1st to the last second of the month.
+					string datStr = $"{DateTime.Now:yyyy-M-1}";
+					LFNJalNoCh.EditValue = datStr.ToDateTime().Date;
+					GvvJFwNLdY.EditValue = LFNJalNoCh.DateTime.AddMonths(1).AddSeconds(-1);
+				}
+					break;
+
+				case GC.DEFINE.QUERY_AIMDATE_LASTMONTH:
+				{
+					string datStr = $"{DateTime.Now.AddMonths(-1):yyyy-M}-1";
+					LFNJalNoCh.EditValue = datStr.ToDateTime();
+					GvvJFwNLdY.EditValue = LFNJalNoCh.DateTime.AddMonths(1).AddSeconds(-1);
+				}
+					break;
+
+				// 本季度
+				case GC.DEFINE.QUERY_AIMDATE_THISQUARTER:
+				{
+					DateTime now = DateTime.Now;
+					// Rounds down to the first month of the quarter: month 8 gives (7 / 3) * 3 + 1
+					// = 7, so July.
+					int quarterMonth = (now.Month - 1) / 3 * 3 + 1;
+					string datStr = $"{now.Year}-{quarterMonth}-1";
+					LFNJalNoCh.EditValue = datStr.ToDateTime();
+					GvvJFwNLdY.EditValue = LFNJalNoCh.DateTime.AddMonths(3).AddSeconds(-1);
+				}
+					break;
+
+				case GC.DEFINE.QUERY_AIMDATE_THISYEAR:
+				{
+					string datStr = $"{DateTime.Now:yyyy}-1-1";
+					LFNJalNoCh.EditValue = datStr.ToDateTime();
+					GvvJFwNLdY.EditValue = LFNJalNoCh.DateTime.AddYears(1).AddSeconds(-1);
+				}
+					break;
+
+				// The dates are left as they are; the editors are only disabled below.
+				case GC.DEFINE.QUERY_AIMDATE_ALL:
+					break;
+			}
+
+			LFNJalNoCh.Enabled = mruJR534tp.Text != GC.DEFINE.QUERY_AIMDATE_ALL;
+			GvvJFwNLdY.Enabled = mruJR534tp.Text != GC.DEFINE.QUERY_AIMDATE_ALL;
+
+			if (blLoaded)
+				JbOJBUNnty = true;
+
+			RefreshTheData(null, EventArgs.Empty);
+		}
+
+		// 清除所有查询条件
+		private void cmBtnClear_Click(object	e, EventArgs	m)
+		{
+			// Loading stays off while every filter resets, so the list reloads once at the end
+			// instead of once per control.
+			JbOJBUNnty						= false;
+
+			mruJR534tp.Text					= GC.DEFINE.QUERY_AIMDATE_ALL;
+
+			QiDJVwiEat.Text						= "";
+			QxQJCZSrvH.Checked				= true;
+
+			xFAJnMr9J7.Checked = true;
+
+			SZrJDGOS7g.Checked				= true;
+			TUFJgJKwLp.Checked				= true;
+			JbOJBUNnty						= true;
+
+			RefreshTheData(null, EventArgs.Empty);
+		}
+
+		private void cmcbQuery_CheckedChange(object e, EventArgs m)
+		{
+			RefreshTheData(null, EventArgs.Empty);
+		}
+
+		private void cmrbDetail_Click(object e, EventArgs m)
+		{
+			DataRow row = kiDBwO4l7U.GetFocusedDataRow();
+			if (row == null)
+				return;
+
+			long id = (long)row[GC.DEFINE.FIELD_ID];
+			long recPayFlag = (long)row[GC.DEFINE.FIELD_RECPAY_FLAG];
+			bool isRec = recPayFlag == 1;
+			// MinValue for both dates tells the detail view that no date range applies when the
+			// preset is "all".
+			DateTime dtBegin = DateTime.MinValue;
+			DateTime dtEnd = DateTime.MinValue;
+
+			if (mruJR534tp.Text != GC.DEFINE.QUERY_AIMDATE_ALL)
+			{
+				dtBegin = (DateTime)LFNJalNoCh.EditValue;
+				dtEnd = (DateTime)GvvJFwNLdY.EditValue;
+			}
+
+			ShowRecPayDetail(id, isRec, dtBegin, dtEnd);
+		}
+
+		private void cmrbRec_Click(object e, EventArgs m)
+		{
+			DataRow row = kiDBwO4l7U.GetFocusedDataRow();
+			if (row == null)
+				return;
+
+			int topRow = kiDBwO4l7U.TopRowIndex;
+			int focusedRow = kiDBwO4l7U.FocusedRowHandle;
+			long id = (long)row[GC.DEFINE.FIELD_ID];
+			string kind = row[GC.DEFINE.FIELD_BILL_KIND] as string;
+
+			// An opening-balance row opens a new receipt with id 0 rather than an existing bill.
+			if (kind == GC.DEFINE.REC_OPENING_KIND)
+				id = 0;
+
+			if (ShowRecPayBill(id, true))
+			{
+				RefreshTheData(null, EventArgs.Empty);
+				// Puts back the scroll position and focused row that were saved before the reload.
+				RestoreGridPosition(kiDBwO4l7U, topRow, focusedRow);
+			}
+		}
+
+		private void cmrbPay_Click(object e, EventArgs m)
+		{
+			DataRow row = kiDBwO4l7U.GetFocusedDataRow();
+			if (row == null)
+				return;
+
+			int topRow = kiDBwO4l7U.TopRowIndex;
+			int focusedRow = kiDBwO4l7U.FocusedRowHandle;
+			long id = (long)row[GC.DEFINE.FIELD_ID];
+			string kind = row[GC.DEFINE.FIELD_BILL_KIND] as string;
+
+			if (kind == GC.DEFINE.PAY_OPENING_KIND)
+				id = 0;
+
+			if (ShowRecPayBill(id, false))
+			{
+				RefreshTheData(null, EventArgs.Empty);
+				RestoreGridPosition(kiDBwO4l7U, topRow, focusedRow);
+			}
+		}
+
+		void PRINT_DLG_Click(object	e,	 EventArgs	m)
+		{
+			Print(true);
+		}
+
+		void cmrbEXPORT_Click(object e, EventArgs m)
+		{
+			Export();
+		}
+
+		private void Type_SelectedIndexChanged(object	e,	 EventArgs	m)
+		{
+			switch (A8mJGqt4dP.SelectedIndex)
+			{
+				case 1:
+					LoadCustomerList(QiDJVwiEat, -1L);
+					break;
+				case 2:
+					LoadSupplierList(QiDJVwiEat, 1L);
+					break;
+				default:
+					QiDJVwiEat.Properties.Items.Clear();
+					QiDJVwiEat.Text = "";
+					break;
+			}
+		}
+
+		void xCmrbDtId_CheckedChanged(object	e,	 EventArgs	m)
+		{
+			// These four handlers keep at least one box of each pair checked, so a filter can
+			// never exclude every row.
+			if (!QxQJCZSrvH.Checked && !xFAJnMr9J7.Checked)
+				xFAJnMr9J7.Checked = true;
+		}
+
+		void xCmrbOtherId_CheckedChanged(object	e,	 EventArgs	m)
+		{
+			if (!QxQJCZSrvH.Checked && !xFAJnMr9J7.Checked)
+				QxQJCZSrvH.Checked = true;
+		}
+
+		void xCmrbMthId_CheckedChanged(object	e,  EventArgs	m)
+		{
+			if (!TUFJgJKwLp.Checked && !SZrJDGOS7g.Checked)
+				SZrJDGOS7g.Checked = true;
+		}
+
+		void xCmrbYearId_CheckedChanged(object	e,  EventArgs	m)
+		{
+			if (!TUFJgJKwLp.Checked && !SZrJDGOS7g.Checked)
+				TUFJgJKwLp.Checked = true;
+		}
+
+		void cmrbFreshList_Click(object e, EventArgs m)
+		{
+			r6jJHk0w05.PerformClick();
+		}
+
+	}
+}

@@ -1,0 +1,215 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using ZalneNex.Interface;
+using System;
+using System.Data;
+using zalbeVo.Data;
+namespace zalbeVo.Report {
+    public partial class dlgRecPayStat : XtraForm, IRefresh, IPrint, IExport {
+        private void menuPrintPreview_Click(object sender, EventArgs e) {
+            Print(true);
+        }
+        private void menuExport_Click(object sender, EventArgs e) {
+            Export();
+        }
+        /// <summary>
+        /// Each call adds another handler to every item, so a second call would make one click run
+        /// its action twice.
+        /// </summary>
+        public void InitPopMenu() {
+            pHorM84jl3.Click += menuRecordAction_Click;
+            q36rc38cBP.Click += menuMarkOn_Click;
+            KLLrZaoldK.Click += menuPrintPreview_Click;
+            c1nr1axAhD.Click += menuDelete_Click;
+            hVhrf2V5NS.Click += menuExport_Click;
+            lcirOaoyO9.Click += menuGridAction_Click;
+            BRCrjf9G8F.Click += menuMarkOff_Click;
+        }
+        /// <summary>
+        /// Marks the focused record only when its state column is 1; otherwise the id sent is 0.
+        /// </summary>
+        private void menuMarkOn_Click(object sender, EventArgs e) {
+            int viewPosition = q4M2mEb2ud4bAys8SCtu(Nrarq3Rb49);
+            int rowHandle = r3yA9rb2gjZ8duXVn4LD(Nrarq3Rb49);
+            // With no focused row the id stays 0, so the call below is never given a real record.
+            long recordId = 0L;
+            long state = 1L;
+            DataRow row = Nrarq3Rb49.GetFocusedDataRow();
+            if (row != null) {
+                recordId = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(97880)];
+                state = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(115940)];
+            }
+            // A record whose state is not 1 is sent with id 0 rather than skipped, and the call's
+            // result still decides whether to refresh.
+            if (state != 1L) {
+                recordId = 0L;
+            }
+            if (TNpdxnb2lhhmRInGZU9e(recordId, true)) {
+                RefreshTheData(null, EventArgs.Empty);
+                // Position and handle were read before the refresh, so focus goes back to where
+                // the user was once the rows are reloaded.
+                GQSZ3ub29gKkTaD0OHRw(Nrarq3Rb49, rowHandle, viewPosition);
+            }
+        }
+        /// <summary>
+        /// Mirror of the mark-on handler: acts only when the state column is 0 and passes false
+        /// instead of true.
+        /// </summary>
+        private void menuMarkOff_Click(object sender, EventArgs e) {
+            int viewPosition = q4M2mEb2ud4bAys8SCtu(Nrarq3Rb49);
+            int rowHandle = r3yA9rb2gjZ8duXVn4LD(Nrarq3Rb49);
+            long recordId = 0L;
+            long state = 1L;
+            DataRow row = Nrarq3Rb49.GetFocusedDataRow();
+            if (row != null) {
+                recordId = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(97880)];
+                state = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(115940)];
+            }
+            if (state != 0L) {
+                recordId = 0L;
+            }
+            if (TNpdxnb2lhhmRInGZU9e(recordId, false)) {
+                RefreshTheData(null, EventArgs.Empty);
+                GQSZ3ub29gKkTaD0OHRw(Nrarq3Rb49, rowHandle, viewPosition);
+            }
+        }
+        /// <summary>
+        /// This action reads its id from a different column than the mark handlers.
+        /// </summary>
+        private void menuRecordAction_Click(object sender, EventArgs e) {
+            DataRow row = Nrarq3Rb49.GetFocusedDataRow();
+            if (row == null) {
+                return;
+            }
+            int viewPosition = q4M2mEb2ud4bAys8SCtu(Nrarq3Rb49);
+            int rowHandle = r3yA9rb2gjZ8duXVn4LD(Nrarq3Rb49);
+            long recordId = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4352)];
+            if (uCLkDnb2chPRggHHsKGj(recordId)) {
+                RefreshTheData(null, EventArgs.Empty);
+                GQSZ3ub29gKkTaD0OHRw(Nrarq3Rb49, viewPosition, rowHandle);
+            }
+        }
+        /// <summary>
+        /// The order of checks is permission, a non-empty selection, then confirmation; each
+        /// failure returns before anything is changed.
+        /// </summary>
+        private void menuDelete_Click(object sender, EventArgs e) {
+            if (!U8uebEb2I5igHDAeXiRM(PowerType.往来管理_应收应付删除)) {
+                return;
+            }
+            if (UpshJQb2oNv77oSnXQSW(Nrarq3Rb49) == 0) {
+                EFDFHwb2hWJYNGNdo2b3(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(106924));
+                return;
+            }
+            if (!D1KUOEb23NVdxXLy8RGk(RLThckb2O5FwWPwE9lcA())) {
+                return;
+            }
+            STBLqMb2aSMuyUbnI5QM();
+            if (!k4uoS5b2BKSBM5NJXwyU(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(106954))) {
+                return;
+            }
+            bool success = true;
+            int[] selectedRows = Nrarq3Rb49.GetSelectedRows();
+            // Safe to index because an empty selection already returned above. The first handle is
+            // kept so focus can be restored after the rows are removed.
+            int firstRow = selectedRows[0];
+            int viewPosition = q4M2mEb2ud4bAys8SCtu(Nrarq3Rb49);
+            // The call here, paired with the success and failure calls after the loop, wraps every
+            // delete in the loop so the batch stands or falls as a whole.
+            LYlDxHb2rgRjfYgGGjPJ(onMKEib2jm29wxJXLkh6());
+            string message = "";
+            foreach (int rowHandle in selectedRows) {
+                DataRow row = Nrarq3Rb49.GetDataRow(rowHandle);
+                long recordId = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4352)];
+                string billNo = row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(29312)] as string;
+                // The type column holds a long that is cast to the enum. Only the five types
+                // listed below carry a source document, and any other type falls through with an
+                // empty source and is deleted.
+                RecPayType recPayType = (RecPayType)(long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(76796)];
+                message = (string)jD2pYMb2LRelgrSRsfnq(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(107032), billNo);
+                string source = "";
+                switch (recPayType) {
+                    case RecPayType.单品采购应付:
+                        source = GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(107126);
+                        break;
+                    case RecPayType.批量采购应付:
+                        source = GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(107138);
+                        break;
+                    case RecPayType.单品销售应收:
+                        source = GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(20932);
+                        break;
+                    case RecPayType.批量销售应收:
+                        source = GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(23822);
+                        break;
+                    case RecPayType.其他销售应收:
+                        source = GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(23554);
+                        break;
+                    default:
+                        break;
+                }
+                // The first row with a source document stops the whole batch. Rows already deleted
+                // earlier in the loop are rolled back in the failure branch, so none of the
+                // selection is removed.
+                if (source.Length > 0) {
+                    EFDFHwb2hWJYNGNdo2b3(fFgl6bb2G5L6uhZ9LbaE(message, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(107150), source));
+                    success = false;
+                    break;
+                }
+                // A failed delete of any single row also ends the loop and undoes the batch.
+                if (!jWOqwub2SS0dPuag5U02(recordId, true)) {
+                    success = false;
+                    break;
+                }
+            }
+            if (success) {
+                Yf8P11b2RMTgdUgsaiME(onMKEib2jm29wxJXLkh6());
+                EPZmgAb28HVhyYaiRPFW(RLThckb2O5FwWPwE9lcA());
+                GQSZ3ub29gKkTaD0OHRw(Nrarq3Rb49, firstRow, viewPosition);
+                JvsuLUb2Y25qqFaUmSwE(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13206));
+            } else {
+                GNkwUjb2nubIx7jFUTFD(onMKEib2jm29wxJXLkh6());
+                EFDFHwb2hWJYNGNdo2b3(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13220));
+            }
+        }
+        private void menuGridAction_Click(object sender, EventArgs e) {
+            NxxhZFb2zLXGLWOmJJpV(Nrarq3Rb49);
+        }
+        private void menuItemAction_Click(object sender, EventArgs e) {
+            wZ907GbX6MjwO3I0YyaX(pHorM84jl3);
+        }
+        /// <summary>
+        /// Both date editors start with the same value, so the initial range covers that one day.
+        /// </summary>
+        private void InitDateFilter() {
+            QbprKugrsw.EditValue = DhaVuXbXbZbt5GkQlqXN();
+            oFOr8saVXd.EditValue = DhaVuXbXbZbt5GkQlqXN();
+            QbprKugrsw.DateTimeChanged += RefreshTheData;
+            oFOr8saVXd.DateTimeChanged += RefreshTheData;
+            kWBrhXwqKe.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            kWBrhXwqKe.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13004));
+            kWBrhXwqKe.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13012));
+            kWBrhXwqKe.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13024));
+            kWBrhXwqKe.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13032));
+            kWBrhXwqKe.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13040));
+            kWBrhXwqKe.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13048));
+            kWBrhXwqKe.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452));
+            // The handler is attached before the index is set, so choosing index 0 here runs it
+            // for the initial choice.
+            kWBrhXwqKe.SelectedIndexChanged += S8CrH1JXf8;
+            kWBrhXwqKe.SelectedIndex = 0;
+        }
+        /// <summary>
+        /// DateTime.MinValue as the start means there is no explicit range. In that case the
+        /// seventh item, the last one added above, is selected instead, and the end date is
+        /// ignored.
+        /// </summary>
+        private void SetDateRange(DateTime startDate, DateTime endDate) {
+            if (startDate != DateTime.MinValue) {
+                QbprKugrsw.EditValue = startDate;
+                oFOr8saVXd.EditValue = endDate;
+            } else {
+                kWBrhXwqKe.SelectedIndex = 6;
+            }
+        }
+    }
+}

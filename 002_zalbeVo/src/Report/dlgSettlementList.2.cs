@@ -1,0 +1,261 @@
+namespace zalbeVo.Report
+{
+	using System;
+	using System.Data;
+	using System.Runtime.CompilerServices;
+	using DevExpress.Data;
+	using DevExpress.Utils;
+	using DevExpress.Utils.Menu;
+	using DevExpress.XtraBars;
+	using DevExpress.XtraCharts;
+	using DevExpress.XtraEditors;
+	using DevExpress.XtraEditors.Repository;
+	using DevExpress.XtraGrid;
+	using DevExpress.XtraGrid.Columns;
+	using DevExpress.XtraGrid.Views.BandedGrid;
+	using DevExpress.XtraGrid.Views.Layout;
+	using DevExpress.XtraPrinting;
+	using DevExpress.XtraReports.UI;
+	using DevExpress.XtraTreeList;
+	using DevExpress.XtraTreeList.Columns;
+	using ZalneNex;
+	using ZalneNex.Control;
+	using ZalneNex.Data;
+	using ZalneNex.Db;
+	using ZalneNex.Dev;
+	using ZalneNex.Interface;
+	using ZalneNex.Print;
+	using System.Data.SQLite;
+	using System.Windows.Forms;
+	using NPOI;
+	using zalbeVo;
+	using zalbeVo.Data;
+	
+	public partial class dlgSettlementList : XtraForm, IRefresh, IPrint, IExport
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnPeriodChanged(object e, EventArgs m)
+		{
+			// The flag is cleared while both date editors are rewritten and restored only if it
+			// was set on entry, so a caller that had it cleared leaves it cleared; the data is
+			// refreshed once at the end either way.
+			bool wasLoaded = this.zCjGnjRQ8s;
+			if (wasLoaded)
+			{
+				this.zCjGnjRQ8s = false;
+			}
+			string period = this.saxVRmGseu.Text;
+			if (period != null)
+			{
+				switch (period)
+				{
+				case "Today":
+					this.IkeVaywkpA.EditValue = DateTime.Now.Date;
+					// The range runs from midnight to 23:59:59 of the same day, so every time on
+					// that day falls inside it.
+					this.sqpVFsKBip.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
+					break;
+				case "Last30Days":
+					this.IkeVaywkpA.EditValue = DateTime.Now.AddDays(-30.0).Date;
+					this.sqpVFsKBip.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
+					break;
+				case "ThisMonth":
+					this.IkeVaywkpA.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).Date;
+					this.sqpVFsKBip.EditValue = ((DateTime)this.IkeVaywkpA.EditValue).AddMonths(1).AddSeconds(-1.0);
+					break;
+				case "LastMonth":
+					this.IkeVaywkpA.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
+					this.sqpVFsKBip.EditValue = ((DateTime)this.IkeVaywkpA.EditValue).AddMonths(1).AddSeconds(-1.0);
+					break;
+				case "ThisQuarter":
+				{
+					// First month of the current quarter, e.g. May gives (5-1)/3*3+1 = 4 and
+					// November gives 10.
+					int quarterMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
+					// "QQ" is not a date format specifier, so it passes through ToString literally
+					// and is then replaced with the quarter's first month, which is not
+					// zero-padded.
+					string quarterStart = DateTime.Now.ToString("yyyy-QQ-01").Replace("QQ", quarterMonth.ToString());
+					this.IkeVaywkpA.EditValue = DateTime.Parse(quarterStart);
+					// The range ends one second before the next quarter starts, so the whole last
+					// day of the quarter is included.
+					this.sqpVFsKBip.EditValue = ((DateTime)this.IkeVaywkpA.EditValue).AddMonths(3).AddSeconds(-1.0);
+					break;
+				}
+				case "ThisYear":
+					this.IkeVaywkpA.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-01-01"));
+					this.sqpVFsKBip.EditValue = ((DateTime)this.IkeVaywkpA.EditValue).AddYears(1).AddSeconds(-1.0);
+					break;
+				}
+			}
+			// The date editors can only be edited for "Custom"; every named period overwrites
+			// them. An unrecognized period leaves the dates as they were.
+			this.IkeVaywkpA.Enabled = this.saxVRmGseu.Text == "Custom";
+			this.sqpVFsKBip.Enabled = this.saxVRmGseu.Text == "Custom";
+			if (wasLoaded)
+			{
+				this.zCjGnjRQ8s = true;
+			}
+			this.RefreshTheData(null, EventArgs.Empty);
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnResetClick(object e, EventArgs m)
+		{
+			// The flag stays false while the filters and period are changed and is set again
+			// before a single explicit refresh.
+			this.zCjGnjRQ8s = false;
+			this.t6sGmDFVWv.EditValue = "";
+			this.dmZGgBL3fT.EditValue = "";
+			this.saxVRmGseu.Text = "Custom";
+			this.zCjGnjRQ8s = true;
+			this.RefreshTheData(null, EventArgs.Empty);
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnFilterClick(object e, EventArgs m)
+		{
+			this.Filter();
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnNewSettlementClick(object e, EventArgs m)
+		{
+			InterfaceMgr.Instance.NewSettlement();
+			RefreshTheData(null, EventArgs.Empty);
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnViewClick(object e, EventArgs m)
+		{
+			this.ViewFocusedSettlement();
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ViewFocusedSettlement()
+		{
+			// Without the statistics permission the method returns silently, without a message.
+			if (!Operator.IsHave(PowerType.系统管理_交班结算统计))
+			{
+				return;
+			}
+			DataRow dataRow = (DataRow)this.uaQGske4k1.GetFocusedDataRow();
+			if (dataRow == null)
+			{
+				return;
+			}
+			long num = (long)dataRow["id"];
+			InterfaceMgr.ShowSettlementInfo(num);
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnOpenSettlementClick(object e, EventArgs m)
+		{
+			InterfaceMgr.Instance.OpenSettlementInfo();
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnDeleteClick(object e, EventArgs m)
+		{
+			if (!Operator.IsHave(PowerType.系统管理_交班结算删除))
+			{
+				return;
+			}
+			if (this.uaQGske4k1.RowCount == 0)
+			{
+				MsgBox.ShowWarning("There is no record to delete.");
+				return;
+			}
+			// Permission, password and confirmation are all checked before the transaction starts,
+			// so cancelling at any step touches no data.
+			if (!InterfaceMgr.Instance.CheckPassword())
+			{
+				return;
+			}
+			if (!MsgBox.Confirm("Delete the selected records?"))
+			{
+				return;
+			}
+			// All selected rows are deleted in one transaction; the first failure stops the loop
+			// and rolls back every deletion made so far.
+			bool flag = true;
+			int[] array = this.uaQGske4k1.GetSelectedRows();
+			// The first selected row is remembered so that focus moves to the row above it after
+			// the deletion.
+			int firstRow = array[0];
+			DbHelper.Instance.BeginTransaction();
+			for (int num = 0; num < array.Length; num++)
+			{
+				DataRow row = (DataRow)this.uaQGske4k1.GetDataRow(array[num]);
+				long id = (long)row["id"];
+				if (!SettlementData.Delete(id))
+				{
+					flag = false;
+					break;
+				}
+			}
+			if (!flag)
+			{
+				DbHelper.Instance.Rollback();
+				MsgBox.ShowWarning("Delete failed.");
+				return;
+			}
+			DbHelper.Instance.Commit();
+			// The summary is rebuilt only after a successful commit, never after a rollback.
+			InterfaceMgr.Instance.ReSummary();
+			this.uaQGske4k1.FocusedRowHandle = firstRow - 1;
+			MsgBox.ShowInfo("Deleted.");
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Print(bool bPreview)
+		{
+			this.wRHGq4QwVp.ShowPrintPreview(this.Text);
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Export()
+		{
+			this.wRHGq4QwVp.ShowExportExcelDialog(this.Text);
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnPrintClick(object e, EventArgs m)
+		{
+			Print(true);
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnExportClick(object e, EventArgs m)
+		{
+			Export();
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void InitPopMenu()
+		{
+			this.KMWGLtDfJC.Click += new EventHandler(this.OnOpenSettlementClick);
+			this.Xf8GjJ3USG.Click += new EventHandler(this.OnNewSettlementClick);
+			this.kOyG3FWBBh.Click += new EventHandler(this.OnViewClick);
+			this.k3aGQfKXs1.Click += new EventHandler(this.OnDeleteClick);
+			this.AHNG16OJcg.Click += new EventHandler(this.OnPrintClick);
+			this.PWiGSXJRRx.Click += new EventHandler(this.OnExportClick);
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnPanelPaint(object e, PaintEventArgs m)
+		{
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void Dispose(bool disposing)
+		{
+			// The component is disposed only on an explicit Dispose, not during finalization.
+			if (disposing && this.OKOGCMvUm0 != null)
+			{
+				this.OKOGCMvUm0.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using ZalneNex;
+using ZalneNex.Dev;
+using ZalneNex.Interface;
+using ZalneNex.UI;
+using cyveToLib;
+using zalbeVo.App;
+
+namespace zalbeVo.Report
+{
+    public partial class dlgSettlementList : DevExpress.XtraEditors.XtraForm
+        , IRefresh
+        , IPrint
+        , IExport
+    {
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Windows.Forms;
+using zalbeVo.Data;
+using DevExpress.XtraEditors;
+using ZalneNex.Dev;
+using ZalneNex.Db;
+using ZalneNex.Utility;
+
+namespace zalbeVo.Temp
+{
+    public partial class dlgBaseAddEdit : XtraForm
+    {
+        /// <summary>
+        /// The dialog treats a value above zero as the record being edited; zero or below means a
+        /// new record.
+        /// </summary>
+        protected long m_EditID;
+
+        public dlgBaseAddEdit()
+        {
+            InitializeComponent();
+        }
+
+        #region EditID - 变量
+        public long EditID { set { m_EditID = value; } }
+        #endregion
+
+        #region dlgBaseAddEdit_Load
+        /// <summary>
+        /// SetControl is called last, after help registration, so derived dialogs do their setup
+        /// once the form is loaded.
+        /// </summary>
+        private void dlgBaseAddEdit_Load(object sender, EventArgs e)
+        {
+            HelpManager.Instance.Init();
+            HelpManager.Instance.Add(this, HelpType.Page);
+            HelpManager.Instance.Add(tbData, HelpType.Page);
+
+            HelpManager.Instance.AddClick(btnCancel, HelpType.Cancel);
+            HelpManager.Instance.AddClick(btnSave, HelpType.Save);
+            HelpManager.Instance.Add(tpBase, HelpType.Base);
+
+            SetControl();
+        }
+        #endregion
+
+        #region SetControl
+        protected virtual void SetControl()
+        {
+        }
+        #endregion
+
+        #region btnSave_Click - 保存事件
+        /// <summary>
+        /// The designer wires this to the Click event, so only a derived override does any saving.
+        /// </summary>
+        protected virtual void btnSave_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region btnCancel_Click - 取消操作
+        /// <summary>
+        /// Closing here backs up the designer-set Cancel result for non-modal use.
+        /// </summary>
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,11 @@
+using DevExpress.XtraEditors;
+using DevExpress.Utils;
+using zalbeVo.Data;
+namespace zalbeVo
+{
+    public partial class frmCashMgr :Temp.frmBase
+    {
+
+
+    }
+}
