@@ -204,7 +204,7 @@ namespace ZalneNex.Db
                     cmd.CommandText = strSql;
                     // Only the first element decides the mode: if it is an SQLiteParameter the
                     // whole array is added as parameters, otherwise every element becomes a
-                    // positional "?" value in array order.
+                    // positional value in array order, filling the placeholders in text order.
                     if (pars.Length > 0 && pars[0] is SQLiteParameter)
                     {
                         //如果类型是SQLiteParameter类型,直接赋到parameters
@@ -212,9 +212,16 @@ namespace ZalneNex.Db
                     }
                     else
                     {
+                        string[] names = GetParameterNames(strSql);
+                        int nIndex = 0;
                         foreach (var par in pars)
                         {
                             SQLiteParameter dbParameter = new SQLiteParameter();
+                            // Named placeholders (@x, :x, $x, ?N) take the values in the order they
+                            // first appear in the text; plain "?" stays unnamed.
+                            if (nIndex < names.Length && names[nIndex] != "?")
+                                dbParameter.ParameterName = names[nIndex];
+                            nIndex++;
                             dbParameter.Value = par;
                             cmd.Parameters.Add(dbParameter);
                         }
@@ -260,9 +267,16 @@ namespace ZalneNex.Db
                     }
                     else
                     {
+                        string[] names = GetParameterNames(strSql);
+                        int nIndex = 0;
                         foreach (var par in pars)
                         {
                             SQLiteParameter dbParameter = new SQLiteParameter();
+                            // Named placeholders (@x, :x, $x, ?N) take the values in the order they
+                            // first appear in the text; plain "?" stays unnamed.
+                            if (nIndex < names.Length && names[nIndex] != "?")
+                                dbParameter.ParameterName = names[nIndex];
+                            nIndex++;
                             dbParameter.Value = par;
                             cmd.Parameters.Add(dbParameter);
                         }
@@ -335,9 +349,16 @@ namespace ZalneNex.Db
                     }
                     else
                     {
+                        string[] names = GetParameterNames(strSql);
+                        int nIndex = 0;
                         foreach (var par in pars)
                         {
                             SQLiteParameter dbParameter = new SQLiteParameter();
+                            // Named placeholders (@x, :x, $x, ?N) take the values in the order they
+                            // first appear in the text; plain "?" stays unnamed.
+                            if (nIndex < names.Length && names[nIndex] != "?")
+                                dbParameter.ParameterName = names[nIndex];
+                            nIndex++;
                             dbParameter.Value = par;
                             cmd.Parameters.Add(dbParameter);
                         }
@@ -354,6 +375,48 @@ namespace ZalneNex.Db
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// SQL 文本中的参数占位符（同名只取第一次出现，字符串常量内的不算）
+        /// </summary>
+        private static string[] GetParameterNames(string strSql)
+        {
+            var names = new System.Collections.Generic.List<string>();
+            int i = 0;
+            while (strSql != null && i < strSql.Length)
+            {
+                char ch = strSql[i];
+                if (ch == '\'' || ch == '"' || ch == '[')
+                {
+                    int nEnd = strSql.IndexOf(ch == '[' ? ']' : ch, i + 1);
+                    i = nEnd < 0 ? strSql.Length : nEnd + 1;
+                    continue;
+                }
+                if (ch == '?' || ch == '@' || ch == ':' || ch == '$')
+                {
+                    int j = i + 1;
+                    while (j < strSql.Length && (char.IsLetterOrDigit(strSql[j]) || strSql[j] == '_'))
+                        j++;
+                    string name = strSql.Substring(i, j - i);
+                    if (name == "?")
+                        names.Add(name);
+                    else if (name.Length > 1 && !names.Contains(name))
+                        names.Add(name);
+                    i = j;
+                    continue;
+                }
+                i++;
+            }
+            return names.ToArray();
+        }
+
+        /// <summary>
+        /// 标量查询（ExecuteScale 的另一叫法）
+        /// </summary>
+        public virtual object ExecuteScalar(string strSql, params object[] pars)
+        {
+            return ExecuteScale(strSql, pars);
         }
 
         /// <summary>

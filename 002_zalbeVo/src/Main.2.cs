@@ -8,7 +8,6 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraTreeList;
-using ZalneNex.Db.Sqlite;
 using ZalneNex;
 using ZalneNex.Msg;
 
@@ -135,7 +134,7 @@ namespace zalbeVo
 		// -----------------------------------------------------	
 		private void Show欢迎()
 		{
-			ZalneNex.Utility.ShowHelp(eXomMSMWfUJrv3S0Wn4(), this, ZalneNex.Utility.HelpType.欢迎使用);
+			CallShowHelp(eXomMSMWfUJrv3S0Wn4(), this, ZalneNex.Utility.HelpType.欢迎使用);
 		}
 		
 		private void Main_FormClosing(object sender, FormClosingEventArgs e)
@@ -167,7 +166,7 @@ namespace zalbeVo
 
             LyOKIeMgrPy4TCV90fN(FAKvIFMThYR9MEVRn4h());
 
-			tpQnuJD54K();
+			StopTimer();
 
 			// 关闭前窗体是否保存
 			CloseAllChild();
@@ -326,12 +325,12 @@ namespace zalbeVo
 		/// </summary>
 		public void RefreshAllForm()
 		{
-			Form[] ownedForms = this.OwnedForms;
+			Form[] ownedForms = this.MdiChildren;
 			foreach (Form form in ownedForms)
 			{
 				if (form is ZalneNex.Interface.IRefresh)
 				{
-					(form as ZalneNex.Interface.IRefresh).Refresh(null, EventArgs.Empty);
+					(form as ZalneNex.Interface.IRefresh).RefreshTheData(null, EventArgs.Empty);
 				}
 			}
 		}
@@ -344,7 +343,7 @@ namespace zalbeVo
 			ZalneNex.Interface.IRefresh refresh = form as ZalneNex.Interface.IRefresh;
 			if (refresh != null)
 			{
-				refresh.Refresh(null, EventArgs.Empty);
+				refresh.RefreshTheData(null, EventArgs.Empty);
 			}
 		}
 		/// <summary>
@@ -363,7 +362,7 @@ namespace zalbeVo
 					if ((form as ZalneNex.Interface.IRefresh)==send)
 						continue;
 
-					(form as ZalneNex.Interface.IRefresh).Refresh(null, EventArgs.Empty);
+					(form as ZalneNex.Interface.IRefresh).RefreshTheData(null, EventArgs.Empty);
 				}
 			}
 		}
@@ -373,11 +372,11 @@ namespace zalbeVo
 		/// </summary>
 		public void CloseAllChild()
 		{
-			// Walks backwards and re-reads OwnedForms each time, because a closed form leaves the
-			// owned list and the array shrinks while the loop runs.
-			for (int i = this.OwnedForms.Length - 1; i >= 0; i--)
+			// Walks backwards and re-reads MdiChildren each time, because a closed form leaves the
+			// child list and the array shrinks while the loop runs.
+			for (int i = this.MdiChildren.Length - 1; i >= 0; i--)
 			{
-				Form frmTmp = this.OwnedForms[i];
+				Form frmTmp = this.MdiChildren[i];
 				frmTmp.Close();
 			}
 		}

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using System.Resources;
 using DevExpress.XtraTreeList;
 using System.Data.OleDb;
-using ZalneNex.Pos;
-using ZalneNex.Pos.SUNMI;
-using ZalneNex.Db.Sqlite;
 using ZalneNex;
 using ZalneNex.Interface;
 using System.Runtime.ExceptionServices;
@@ -200,17 +197,17 @@ namespace zalbeVo
         #region 公共函数
         public void Welcome()
         {
-            ShowMdiChild(typeof(zalbeVo.Report.Welcome));
+            ShowMdiChild(typeof(zalbeVo.dlgWelcome));
         }
         //商品留言建议反馈
         public void 留言反馈()
         {
-            this.OpenWeb(zalbeVo.Config.ConstWeb.weHelp);
+            OpenWeb(zalbeVo.Config.ConstWeb.weHelp);
         }
 
         public void 官方网站()
         {
-            this.OpenWeb("https://www.example.example/");
+            OpenWeb("https://www.example.example/");
         }
 
         public void 客户服务()
@@ -235,12 +232,12 @@ namespace zalbeVo
         }
         public void 退出()
         {
-            Utility.ExitCloseGui(this);
+            Close();
         }
 
         public void 关于()
         {
-            zalbeVo.SysManage.dlgAbout About = new zalbeVo.SysManage.dlgAbout();
+            zalbeVo.Forms.AboutBox About = new zalbeVo.Forms.AboutBox();
             About.ShowDialog();
         }
 
@@ -248,7 +245,7 @@ namespace zalbeVo
         {
             // The help command shows the welcome homepage through the shared Welcome instance, not
             // a new window.
-            zalbeVo.Report.Welcome.sObj.ShowHomepage(this, ZalneNex.Utility.HelpType.欢迎使用);
+            CallShowHelp(ZalneNex.Utility.HelpManager.Instance, this, ZalneNex.Utility.HelpType.欢迎使用);
         }
 
         public void 刷新()
@@ -261,7 +258,7 @@ namespace zalbeVo
                 IRefresh i = obj as IRefresh;
                 if (i != null)
                 {
-                    i.ForceRefresh(null, EventArgs.Empty);
+                    i.RefreshTheData(null, EventArgs.Empty);
                 }
             }
         }
@@ -276,7 +273,7 @@ namespace zalbeVo
             {
                 return;
             }
-            view.PrintView(true);
+            view.Print(true);
         }
 
         //导出报表
@@ -289,7 +286,7 @@ namespace zalbeVo
             {
                 return;
             }
-            view.ExportToExcel();
+            view.Export();
         }
 
         public void 帮助教程()
@@ -313,17 +310,17 @@ namespace zalbeVo
             bool bHavePower;
             if (bMsg.Length > 0 && bMsg[0] == false)
             {
-                bHavePower = Utility.HavePower(PowerType.商品管理_浏览);
+                bHavePower = DataUser.HasPower(PowerType.商品管理_浏览);
             }
             else
             {
-                bHavePower = Utility.ExistPower(PowerType.商品管理_浏览);
+                bHavePower = DataUser.HasPowerWithMsg(PowerType.商品管理_浏览);
             }
             if (bHavePower == false)
             {
                 return;
             }
-            ShowMdiChild(typeof(zalbeVo.Report.GoodsView));
+            ShowMdiChild(typeof(zalbeVo.Report.dlgGoodsView));
         }
 
         /// <summary>
@@ -336,19 +333,19 @@ namespace zalbeVo
             bool bCheckOk = true;
             if (bAutoRun)
             {
-                if (Utility.HavePower(PowerType.商品管理_保质期提醒) == false)
+                if (DataUser.HasPower(PowerType.商品管理_保质期提醒) == false)
                 { return false; }
                 else
-                { bCheckOk = zalbeVo.Report.GoodsCheckValidView.CheckValidDate(); }
+                { bCheckOk = CallGoodsExpirationNeedToShow(); }
             }
             else
             {
-                if (Utility.ExistPower(PowerType.商品管理_保质期提醒) == false)
+                if (DataUser.HasPowerWithMsg(PowerType.商品管理_保质期提醒) == false)
                 { return false; }
             }
             if (bCheckOk)
             {
-                ShowMdiChild(typeof(zalbeVo.Report.GoodsCheckValidView));
+                ShowMdiChild(typeof(zalbeVo.Report.dlgGoodsExpiration));
             }
             return bCheckOk;
         }
@@ -357,7 +354,7 @@ namespace zalbeVo
         {
             // The edit right is checked before ModifyGoods runs. Without it the call returns
             // silently.
-            if (Utility.ExistPower(PowerType.商品管理_修改) == false)
+            if (DataUser.HasPowerWithMsg(PowerType.商品管理_修改) == false)
             {
                 return;
             }
@@ -368,7 +365,7 @@ namespace zalbeVo
         public void 商品入库(long nGoodsID)
         {
             // Adding stock needs the add right; no message is shown here when it is missing.
-            if (Utility.ExistPower(PowerType.商品入库_添加) == false)
+            if (DataUser.HasPowerWithMsg(PowerType.商品入库_添加) == false)
             {
                 return;
             }
@@ -381,7 +378,7 @@ namespace zalbeVo
             // starts a new batch and needs the add right. Both paths make the same call.
             if (nID > 0)
             {
-                if (Utility.ExistPower(PowerType.商品入库_修改) == false)
+                if (DataUser.HasPowerWithMsg(PowerType.商品入库_修改) == false)
                 {
                     return;
                 }
@@ -389,7 +386,7 @@ namespace zalbeVo
             }
             else
             {
-                if (Utility.ExistPower(PowerType.商品入库_添加) == false)
+                if (DataUser.HasPowerWithMsg(PowerType.商品入库_添加) == false)
                 {
                     return;
                 }
@@ -402,7 +399,7 @@ namespace zalbeVo
         {
             // Both entry types need the edit right. Only 入库 goes to the single-item editor; every
             // other GoodsInType goes to the batch editor.
-            if (Utility.ExistPower(PowerType.商品入库_修改) == false)
+            if (DataUser.HasPowerWithMsg(PowerType.商品入库_修改) == false)
             {
                 return false;
             }
@@ -436,7 +433,7 @@ namespace zalbeVo
                 // Only the first entry of Application.OpenForms is checked, and only its exact
                 // type. A SaleGoodsByArgWithListView open in any other position does not stop a
                 // new sale.
-                if (childForm.GetType() == typeof(SaleGoodsByArgWithListView))
+                if (childForm.GetType() == typeof(zalbeVo.POS.dlgSale))
                 {
                     return;
                 }
@@ -444,7 +441,7 @@ namespace zalbeVo
 
             // The sale right is checked last, after the open-window check, so a user without
             // rights is refused silently.
-            if (Utility.ExistPower(PowerType.商品销售_商品销售) == false)
+            if (DataUser.HasPowerWithMsg(PowerType.商品销售_商品销售) == false)
             {
                 return;
             }
@@ -456,7 +453,7 @@ namespace zalbeVo
         public void 单品销售_修改(long nID)
         {
             // Editing a single-item sale needs its own right, separate from the right to sell.
-            if (Utility.ExistPower(PowerType.商品销售_商品销售修改) == false)
+            if (DataUser.HasPowerWithMsg(PowerType.商品销售_商品销售修改) == false)
             {
                 return;
             }
@@ -472,15 +469,15 @@ namespace zalbeVo
             SaleInfo info = null;
             if (nID > 0)
             {
-                info = (SaleInfo)zalbeVo.Report.SaleInfoBrowse.sObj.GetModelInfo(nID);
+                info = (SaleInfo)CallGetSaleInfoById(nID);
             }
             else
             {
-                info = (SaleInfo)zalbeVo.Report.SaleInfoBrowse.sObj.GetModelInfo(strFlowNo);
+                info = (SaleInfo)CallGetSaleInfoByCode(strFlowNo);
             }
             // The routing uses the stored sale type, not the ID. Any type other than 单品销售 goes to
             // the batch editor.
-            if (info.GetSaleType() == PosType.单品销售)
+            if (CallGetSalePosType(info) == PosType.单品销售)
             {
                 单品销售_修改(info.ID);
             }

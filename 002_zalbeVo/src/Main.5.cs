@@ -9,10 +9,8 @@ using DevExpress.XtraBars.Ribbon;
 using NPOI.DDF;
 using NPOI.HSSF.UserModel;
 
-using ZalneNex.Up;
 using ZalneNex.Dev.Utility;
 using ZalneNex.Utility;
-using ZalneNex.Config;
 
 using zalbeVo.Data;
 using zalbeVo.Data.Model;
@@ -81,10 +79,10 @@ namespace zalbeVo
             // A positive ID goes straight to QuerySingle. For zero or a negative ID the flow
             // number is tried first, and the ID is used only when that lookup returns null.
             if (nID <= 0)
-                info = dbQuery.GetOtherSale(strFlowNo);
+                info = (SaleInfo)CallGetOtherSaleInfoByCode(strFlowNo);
 
             if (info == null)
-                info = (SaleInfo)dbQuery.QuerySingle(nID);
+                info = (SaleInfo)CallGetOtherSaleInfoById(nID);
 
             // Nothing is opened when neither lookup finds a sale; the caller gets no signal either
             // way.
@@ -101,21 +99,21 @@ namespace zalbeVo
             if (!CheckPower(PowerType.商品销售_统计))
                 return;
 
-            ShowMdiChild(typeof(zalbeVo.MdiChildForm_Tongji));
+            ShowMdiChild(typeof(zalbeVo.Report.dlgPosList));
         }
         public void 销售明细()
         {
             if (!CheckPower(PowerType.商品销售_明细))
                 return;
 
-            ShowMdiChild(typeof(zalbeVo.MdiChildForm_CheckSale));
+            ShowMdiChild(typeof(zalbeVo.Report.dlgPosDetail));
         }
         public void 销售分析()
         {
             if (!CheckPower(PowerType.商品销售_分析))
                 return;
 
-            ShowMdiChild(typeof(MdiChildForm_SaleAnalysis));
+            ShowMdiChild(typeof(zalbeVo.Report.dlgPosAnalyse));
         }
         #endregion
 
@@ -125,14 +123,14 @@ namespace zalbeVo
             if (!CheckPower(PowerType.商品入库_统计))
                 return;
 
-            ShowMdiChild(typeof(zalbeVo.MdiChildForm_Tongji2));
+            ShowMdiChild(typeof(zalbeVo.Report.dlgGoodsInList));
         }
         public void 入库明细()
         {
             if (!CheckPower(PowerType.商品入库_明细))
                 return;
 
-            ShowMdiChild(typeof(MdiChildForm_CheckIn));
+            ShowMdiChild(typeof(zalbeVo.Report.dlgGoodsInDetail));
         }
         #endregion
 
@@ -157,7 +155,7 @@ namespace zalbeVo
             if (!CheckPower(PowerType.商品出库_统计))
                 return;
 
-            ShowMdiChild(typeof(MdiChildForm_Tongji3));
+            ShowMdiChild(typeof(zalbeVo.Report.dlgGoodsOutDetail));
         }
         #endregion
 
@@ -217,7 +215,7 @@ namespace zalbeVo
             if (!CheckPower(PowerType.现金管理_收支统计))
                 return;
 
-            ShowMdiChild(typeof(MdiChildForm_CashStat));
+            ShowMdiChild(typeof(zalbeVo.Report.dlgMoneyList));
         }
         /// <summary>
         /// Reads the cash balance and shows it on the caption with two decimals, for example 1234.5
@@ -228,14 +226,14 @@ namespace zalbeVo
         {
             try
             {
-                double dbCash = dbQuery.CashGetBalance();
+                double dbCash = CallGetTotalMoney();
                 string strText = "现金余额：" + dbCash.ToString("F2");
                 if (strText != C0egGt0klh.Caption)
                     C0egGt0klh.Caption = strText;
             }
             catch (Exception eX)
             {
-                objLog.Error("Main.TimerCheckTimeout()-2:", eX);
+                Logger.Instance.Error("Main.TimerCheckTimeout()-2:", eX);
             }
         }
         #endregion
@@ -246,14 +244,14 @@ namespace zalbeVo
             if (!CheckPower(PowerType.往来管理_供应商统计))
                 return;
 
-            ShowMdiChild(typeof(MdiChildForm_SupplierStat));
+            ShowMdiChild(typeof(zalbeVo.Report.dlgSupplierList));
         }
         public void 客户信息()
         {
             if (!CheckPower(PowerType.往来管理_客户统计))
                 return;
 
-            ShowMdiChild(typeof(MdiChildForm_CustomerStat));
+            ShowMdiChild(typeof(zalbeVo.Report.dlgCustomerList));
         }
 
         public void 应收应付()
@@ -261,7 +259,7 @@ namespace zalbeVo
             if (!CheckPower(PowerType.往来管理_应收应付查询))
                 return;
 
-            ShowMdiChild(typeof(MdiChildForm_Aarp));
+            ShowMdiChild(typeof(zalbeVo.Report.dlgRecPayList));
         }
         public void 应收()
         {
@@ -284,14 +282,14 @@ namespace zalbeVo
             if (!CheckPower(PowerType.往来管理_往来对账))
                 return;
 
-            ShowMdiChild(typeof(MdiChildForm_AarpScll));
+            ShowMdiChild(typeof(zalbeVo.Report.dlgRecPayStat));
         }
         public void 往来明细()
         {
             if (!CheckPower(PowerType.往来管理_往来明细))
                 return;
 
-            ShowMdiChild(typeof(MdiChildForm_AarpCheck));
+            ShowMdiChild(typeof(zalbeVo.Report.dlgRecPayDetail));
         }
         #endregion
 
@@ -385,21 +383,21 @@ namespace zalbeVo
             if (!CheckPower(PowerType.系统管理_交班结算统计))
                 return;
 
-            ShowMdiChild(typeof(zalbeVo.MdiChildForm_AccountBalance));
+            ShowMdiChild(typeof(zalbeVo.Report.dlgSettlementList));
         }
         public void 库存盘点()
         {
             if (!CheckPower(PowerType.系统管理_盘点增加))
                 return;
 
-            ShowMdiChild(typeof(zalbeVo.MdiChildForm_StockCheck));
+            ShowMdiChild(typeof(zalbeVo.Report.dlgStocktaking));
         }
         public void 盘点统计()
         {
             if (!CheckPower(PowerType.系统管理_盘点统计))
                 return;
 
-            ShowMdiChild(typeof(MdiChildForm_StockCheck_Stat));
+            ShowMdiChild(typeof(zalbeVo.Report.dlgStocktakingList));
         }
 
         /// <summary>
@@ -424,7 +422,7 @@ namespace zalbeVo
             dlg.m_strMsgFailed = "数据检查失败，请联系技术人员！";
             // Wires the background job before the dialog is shown, so the job starts when
             // ShowDialog opens the progress window.
-            CommonFormCross.Form_RunBackProcess(dlg, dlg_eProgressFunc);
+            CallAddProgressFunc(dlg, dlg_eProgressFunc);
 
             // A result other than OK leaves the open child forms untouched.
             if (ShowDialog(dlg) != DialogResult.OK)
@@ -439,9 +437,9 @@ namespace zalbeVo
             // Clears the database before Common.RunProcess runs, so the check runs on a cleared
             // store; if the dialog returns OK, every open child is closed and the window list is
             // rebuilt.
-            dbDirect.DbClearDb();
+            DataMgr.Instance.ShrinkDb();
 
-            return Common.RunProcess(true, true, true, true);
+            return CallRecalcDataInfo(true, true, true, true);
         }
         #endregion
     }

@@ -15,10 +15,10 @@ namespace zalbeVo
         /// </summary>
         internal static bool CallDlWebExecWeb(string url)
         {
-            return DlWeb.ExecWeb(url);
+            return OpenWeb(url);
         }
 
-        internal static bool CallPublicFuncExecWeb(string url)
+        internal static bool OpenWeb(string url)
         {
             return ZalneNex.PublicFunc.ExecWeb(url);
         }
@@ -27,7 +27,7 @@ namespace zalbeVo
         /// This blocks the caller until the form closes. The result is whatever the form set as its
         /// DialogResult.
         /// </summary>
-        internal static DialogResult CallShowDialog(Form form)
+        internal static DialogResult ShowDialog(Form form)
         {
             return form.ShowDialog();
         }
@@ -53,7 +53,7 @@ namespace zalbeVo
         /// <summary>
         /// The "WithMsg" checks return a bool. The message they show is left to DataUser.
         /// </summary>
-        internal static bool CallHasPowerWithMsg(zalbeVo.Data.PowerType ptType)
+        internal static bool CheckPower(zalbeVo.Data.PowerType ptType)
         {
             return zalbeVo.Data.DataUser.HasPowerWithMsg(ptType);
         }
@@ -63,22 +63,22 @@ namespace zalbeVo
             return zalbeVo.Report.dlgGoodsExpiration.NeedToShow();
         }
 
-        internal static void CallShowGoods(long nID)
+        internal static void ModifyGoods(long nID)
         {
             zalbeVo.Basic.dlgGoods.Show(nID);
         }
 
-        internal static void CallShowGoodsIn2(long nGoodsID)
+        internal static void AddGoodsIn(long nGoodsID)
         {
             zalbeVo.Basic.dlgGoodsIn.Show2(nGoodsID);
         }
 
-        internal static bool CallShowGoodsInBatch(long nEditID)
+        internal static bool GoodsInByList(long nEditID)
         {
             return zalbeVo.Basic.dlgGoodsIn_Batch.Show(nEditID);
         }
 
-        internal static bool CallShowGoodsIn(long nEditID)
+        internal static bool ModifyGoodsIn(long nEditID)
         {
             return zalbeVo.Basic.dlgGoodsIn.Show(nEditID);
         }
@@ -93,7 +93,7 @@ namespace zalbeVo
             return form.OwnedForms;
         }
 
-        internal static bool CallShowSale(long nEditID)
+        internal static bool SaleGoodsByList(long nEditID)
         {
             return zalbeVo.POS.dlgSale.Show(nEditID);
         }
@@ -120,22 +120,22 @@ namespace zalbeVo
             return info.单据类型;
         }
 
-        internal static bool CallDeleteSaleInfo(long nID)
+        internal static bool 商品销售_删除(long nID)
         {
             return zalbeVo.Data.DataCRUD.DeleteSaleInfo(nID);
         }
 
-        internal static bool CallDeleteOtherSaleInfo(long nID)
+        internal static bool 商品销售_其他销售_删除(long nID)
         {
             return zalbeVo.Data.DataCRUD.DeleteOtherSaleInfo(nID);
         }
 
-        internal static bool CallShowMultiSale(long nEditID)
+        internal static bool DoShowMdiChildFormOpenBillManage(long nEditID)
         {
             return zalbeVo.POS.dlgMultiSale.Show(nEditID);
         }
 
-        internal static bool CallShowOtherSale(long nEditID)
+        internal static bool DoShowMdiChildFormOtherSale(long nEditID)
         {
             return zalbeVo.POS.dlgOtherSale.Show(nEditID);
         }
@@ -154,22 +154,22 @@ namespace zalbeVo
             return zalbeVo.Data.DataCRUD.GetOtherSaleInfo(code);
         }
 
-        internal static void CallShowGoodsOut2(long nPrepareID)
+        internal static void DoShowMdiChildFormOut(long nPrepareID)
         {
             zalbeVo.Basic.dlgGoodsOut.Show2(nPrepareID);
         }
 
-        internal static void CallShowGoodsOut(long nEditID)
+        internal static void DoShowMdiChildFormOutEdit(long nEditID)
         {
             zalbeVo.Basic.dlgGoodsOut.Show(nEditID);
         }
 
-        internal static void CallShowMoney(bool bIn, long nEditID)
+        internal static void DoCashEdit(bool bIn, long nEditID)
         {
             zalbeVo.Basic.dlgMoney.Show(bIn, nEditID);
         }
 
-        internal static bool CallDeleteMoneyInfo(long nID)
+        internal static bool DoCashDel(long nID)
         {
             return zalbeVo.Data.DataCRUD.DeleteMoneyInfo(nID);
         }
@@ -193,12 +193,12 @@ namespace zalbeVo
             return left != right;
         }
 
-        internal static bool CallShowRecPay(long nCompanyID, bool bRec)
+        internal static bool DoAarpEditShow(long nCompanyID, bool bRec)
         {
             return zalbeVo.Basic.dlgRecPay.Show(nCompanyID, bRec);
         }
 
-        internal static bool CallHasAdminPowerWithMsg()
+        internal static bool CheckPowerChangePassword()
         {
             return zalbeVo.Data.DataUser.HasAdminPowerWithMsg();
         }
@@ -212,7 +212,7 @@ namespace zalbeVo
             item.PerformClick();
         }
 
-        internal static void CallShowSettlement(long nID)
+        internal static void DoDayBalance(long nID)
         {
             zalbeVo.Basic.dlgSettlement.Show(nID);
         }

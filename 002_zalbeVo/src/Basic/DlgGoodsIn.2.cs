@@ -5,10 +5,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZalneNex.Utility;
-using ZalneNex.Public;
+using ZalneNex.Dev;
+using ZalneNex.Dev.TempInstance;
 using zalbeVo.Data.Model;
 using zalbeVo.Temp;
-using ZalneNex.Report;
 
 namespace zalbeVo.Basic
 {
@@ -22,57 +22,57 @@ namespace zalbeVo.Basic
 
             // The supplier lookup and the insert share one transaction, so a supplier created from
             // the typed name is rolled back together with a failed entry.
-            GlobalData.Db.BeginTransaction();
+            DataMgr.Instance.BeginTrans();
 
             // A zero SupplierID with a non-empty name means the supplier was typed rather than
             // picked. It is resolved to an ID before inserting, and the combo is reloaded so it
             // lists that supplier.
             if (eInfo.SupplierID == 0 && eInfo.供应商 != "")
             {
-                eInfo.SupplierID = Supplier.GetIDFromName(eInfo.供应商);
-                Supplier.LoadCombo(YWXoz8pXdI, eInfo.SupplierID);
+                eInfo.SupplierID = DataCRUD.SaveSupplierInfo(eInfo.供应商);
+                ThisPublic.InitSupplierInfo(YWXoz8pXdI, eInfo.SupplierID);
             }
 
-            if (!GoodsIn.Insert(eInfo))
+            if (!DataCRUD.SaveGoodsIn(eInfo))
             {
-                GlobalData.Db.Rollback();
-                Msg.ShowError(GlobalData.LoadString(28542));
+                DataMgr.Instance.Rollback();
+                PublicFunc.MsgError(GlobalData.LoadString(28542));
                 return false;
             }
 
-            GlobalData.Db.Commit();
-            GlobalData.MainForm.RefreshGoods();
-            Msg.ShowInfo(GlobalData.LoadString(28528));
+            DataMgr.Instance.Commit();
+            Main.Instance.RefreshAllForm();
+            PublicFunc.MsgSuccess(GlobalData.LoadString(28528));
 
             // A negative value triggers a full reload of the goods lookup. The cache is cleared
             // first so the reload does not return the old list. The cast assumes EditValue holds a
             // long.
             if ((long)jtIoNNmfCq.EditValue < 0)
             {
-                Goods.ClearLookUpCache(jtIoNNmfCq);
-                Goods.LoadLookUp(jtIoNNmfCq, true);
+                DevGridLookUpEditListInstance.Reset(jtIoNNmfCq);
+                DevGridLookUpEditListInstance.GoodsQuery(jtIoNNmfCq, true);
             }
 
             // A combo with no selection holds typed text that is not in its list. It is reloaded
             // so that value now appears; combos with a selection are left as they are.
             if (ti8ojRWNw0.SelectedIndex < 0)
             {
-                GoodsPart.LoadCombo(ti8ojRWNw0, GoodsPartInfo.类别);
+                ThisPublic.InitGoodsPartInfo(ti8ojRWNw0, GoodsPartInfo.类别);
             }
 
             if (f0Jo7JmP9U.SelectedIndex < 0)
             {
-                GoodsPart.LoadCombo(f0Jo7JmP9U, GoodsPartInfo.规格);
+                ThisPublic.InitGoodsPartInfo(f0Jo7JmP9U, GoodsPartInfo.规格);
             }
 
             if (Mb6HGbX3Ip.SelectedIndex < 0)
             {
-                GoodsPart.LoadCombo(Mb6HGbX3Ip, GoodsPartInfo.品牌);
+                ThisPublic.InitGoodsPartInfo(Mb6HGbX3Ip, GoodsPartInfo.品牌);
             }
 
             if (jFIHLkab69.SelectedIndex < 0)
             {
-                GoodsPart.LoadCombo(jFIHLkab69, GoodsPartInfo.单位);
+                ThisPublic.InitGoodsPartInfo(jFIHLkab69, GoodsPartInfo.单位);
             }
 
             // After a successful add the form is reset rather than closed, so further deliveries
@@ -83,7 +83,7 @@ namespace zalbeVo.Basic
 
         private void clearUI()
         {
-            GBXo3DEf0J.EditValue = GlobalDate.GetDateTime();
+            GBXo3DEf0J.EditValue = DateTime.Now;
             AI9oBXaCJj.Text = "";
             m5lolKajuD.Text = "";
             hXro1TSrto.Value = 0;
@@ -122,25 +122,25 @@ namespace zalbeVo.Basic
             long nSupplierID;
             DataRow row;
 
-            Csl.InitDateEdit(GBXo3DEf0J);
+            DevDateEdit.InitDateTime(GBXo3DEf0J);
             KeyDown += new KeyEventHandler(dlgGoodsIn_KeyDown);
             GBXo3DEf0J.EditValueChanged += new EventHandler(dateEdit日期_EditValueChanged);
-            Goods.LoadLookUp(jtIoNNmfCq, true);
+            DevGridLookUpEditListInstance.GoodsQuery(jtIoNNmfCq, true);
             jtIoNNmfCq.EditValueChanged += new EventHandler(OnSearchTxt2KeyDown);
 
-            BHEHevSVuL.EditValue = GlobalDate.GetDateTime();
-            WJEHbobhwr.EditValue = GlobalDate.GetDateTime();
+            BHEHevSVuL.EditValue = DateTime.Now;
+            WJEHbobhwr.EditValue = DateTime.Now;
 
             InitHelp();
 
-            GoodsPart.LoadCombo(f0Jo7JmP9U, GoodsPartInfo.规格);
-            GoodsPart.LoadCombo(ti8ojRWNw0, GoodsPartInfo.类别);
-            GoodsPart.LoadCombo(Mb6HGbX3Ip, GoodsPartInfo.品牌);
-            GoodsPart.LoadCombo(jFIHLkab69, GoodsPartInfo.单位);
+            ThisPublic.InitGoodsPartInfo(f0Jo7JmP9U, GoodsPartInfo.规格);
+            ThisPublic.InitGoodsPartInfo(ti8ojRWNw0, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(Mb6HGbX3Ip, GoodsPartInfo.品牌);
+            ThisPublic.InitGoodsPartInfo(jFIHLkab69, GoodsPartInfo.单位);
 
             // Cost, profit and payment fields are masked and locked unless the user has both the
             // view-cost and view-profit rights.
-            if (!GlobalData.CheckPower(PowerType.其他功能_查看成本) || !GlobalData.CheckPower(PowerType.其他功能_查看利润))
+            if (!DataUser.HasPower(PowerType.其他功能_查看成本) || !DataUser.HasPower(PowerType.其他功能_查看利润))
             {
                 hXro1TSrto.Properties.ReadOnly = true;
                 hXro1TSrto.Properties.PasswordChar = '*';
@@ -158,7 +158,7 @@ namespace zalbeVo.Basic
 
             if (m_bIsEdit)
             {
-                T26HjI56hh = (GoodsInInfo)GoodsIn.GetInfo(m_nEditID);
+                T26HjI56hh = (GoodsInInfo)DataCRUD.GetGoodsInInfo(m_nEditID);
                 // Edit mode assumes the loaded entry has at least one detail row. An empty
                 // dtDetail throws here.
                 row = T26HjI56hh.dtDetail.Rows[0];
@@ -191,7 +191,7 @@ namespace zalbeVo.Basic
             }
 
             fMEoUmn4XP();
-            Supplier.LoadCombo(YWXoz8pXdI, nSupplierID);
+            ThisPublic.InitSupplierInfo(YWXoz8pXdI, nSupplierID);
             // YZoHQMZopc is set only after all controls are filled during load.
             YZoHQMZopc = true;
 
@@ -277,7 +277,7 @@ namespace zalbeVo.Basic
             strCode = AI9oBXaCJj.Text.Trim();
             if (strCode != "")
             {
-                eGoods = (GoodsInfo)Goods.GetInfo(strCode, 0L);
+                eGoods = (GoodsInfo)DataCRUD.GetGoodsInfo(strCode, 0L);
                 if ((object)eGoods == null)
                 {
                     return;
@@ -306,8 +306,8 @@ namespace zalbeVo.Basic
 
         private void InitHelp()
         {
-            HelpProviderManager.Instance.SetHelpKeyword(this, HelpType.单品入库);
-            HelpProviderManager.Instance.SetHelpKeyword(this.hmMory8IBy, HelpType.单品入库);
+            HelpManager.Instance.Add(this, HelpType.单品入库);
+            HelpManager.Instance.Add(this.hmMory8IBy, HelpType.单品入库);
         }
     }
 }

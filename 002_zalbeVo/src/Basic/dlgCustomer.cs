@@ -22,6 +22,10 @@ namespace zalbeVo.Basic
         private bool m_bViewOnly = false;
         private System.ComponentModel.IContainer components;
 
+        public dlgCustomer()
+        {
+            InitializeComponent();
+        }
 
         #region 静态函数
         /// <summary>
@@ -834,10 +838,12 @@ namespace zalbeVo.Basic
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(449, 475);
-            this.Controls.Add(this.btnCancel);
-            this.Controls.Add(this.btnOK);
-            this.Controls.Add(this.grpCustomer);
+            this.ClientSize = new System.Drawing.Size(449, 505);
+            base.btnSave.Visible = false;
+            base.btnCancel.Visible = false;
+            this.tpBase.Controls.Add(this.btnCancel);
+            this.tpBase.Controls.Add(this.btnOK);
+            this.tpBase.Controls.Add(this.grpCustomer);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

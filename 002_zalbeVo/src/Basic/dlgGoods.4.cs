@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
-using ZalneNex.Forms;
 using ZalneNex;
 using ZalneNex.Db;
 using DevExpress.XtraEditors.DXErrorProvider;
 using ZalneNex.Dev;
-using ZalneNex.Func;
 namespace zalbeVo.Basic
 {
     public partial class dlgGoods : zalbeVo.Temp.dlgBaseAddEdit
@@ -54,6 +52,32 @@ namespace zalbeVo.Basic
         internal static void ResumeFormLayout(object form, bool performLayout)
         {
             ((DevExpress.XtraEditors.XtraForm)form).ResumeLayout(performLayout);
+        }
+
+        private static void InitEdit(dlgGoods dlg, long nID)
+        {
+            dlg.SetEditID(nID);
+        }
+
+        private static void ShowDlgAddEdit(dlgGoods dlg)
+        {
+            dlg.ShowDialog();
+        }
+
+        private bool IsCodeExist(long nID, string strCode)
+        {
+            return zalbeVo.Data.DataCRUD.IsExistsGoodsToEdit(nID, strCode);
+        }
+
+        /// <summary>
+        /// 输入文本整理：去掉首尾空格，单引号换成全角
+        /// </summary>
+        private static class SqlString
+        {
+            public static string WithQuote(string strText)
+            {
+                return strText.Trim().Replace('\'', '＇');
+            }
         }
     }
 }

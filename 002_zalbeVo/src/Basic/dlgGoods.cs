@@ -5,6 +5,7 @@ using System.ComponentModel;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using ZalneNex.Utility;
+using ZalneNex.Dev;
 
 namespace zalbeVo.Basic
 {
@@ -69,6 +70,11 @@ namespace zalbeVo.Basic
         private DevExpress.XtraEditors.LabelControl labelControl26;
         private DevExpress.XtraEditors.ComboBoxEdit cmbUnit;
 
+        public dlgGoods()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Creates the dialog, marks it for editing the given ID, then shows it; every field is
         /// loaded later in dlgGoods_Load.
@@ -87,16 +93,16 @@ namespace zalbeVo.Basic
             //绑定帮助
             InitHelp();
             //绑定规格
-            ZalneNex.DbManager.AppendComboEdit(cmbModel, GoodsPartInfo.规格);
+            ThisPublic.InitGoodsPartInfo(cmbModel, GoodsPartInfo.规格);
             //绑定单位
-            ZalneNex.DbManager.AppendComboEdit(cmbUnit, GoodsPartInfo.单位);
+            ThisPublic.InitGoodsPartInfo(cmbUnit, GoodsPartInfo.单位);
             //绑定品牌
-            ZalneNex.DbManager.AppendComboEdit(cmbBrand, GoodsPartInfo.品牌);
+            ThisPublic.InitGoodsPartInfo(cmbBrand, GoodsPartInfo.品牌);
             //绑定类别
-            ZalneNex.DbManager.AppendComboEdit(cmbType, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(cmbType, GoodsPartInfo.类别);
 
             //成本权限
-            if (!BllUsers.IsHaveAuthority(PowerType.其他功能_查看成本) || !BllUsers.IsHaveAuthority(PowerType.其他功能_查看利润))
+            if (!DataUser.HasPower(PowerType.其他功能_查看成本) || !DataUser.HasPower(PowerType.其他功能_查看利润))
             {
                 // Users missing either the cost right or the profit right get a read-only purchase
                 // price shown as asterisks. The value is still loaded, so saving keeps it.
@@ -104,8 +110,11 @@ namespace zalbeVo.Basic
                 txtCost.Properties.PasswordChar = '*';
             }
 
+            if (!m_bIsEdit)
+                return;
+
             //将信息绑定到界面
-            m_info = BllBusiTradeInfo.GetGoodsInfoByID(m_nEditID);
+            m_info = DataCRUD.GetGoodsInfo("", m_nEditID);
 
             txtCode.Text = m_info.编号;
             txtName.Text = m_info.品名;
@@ -134,7 +143,7 @@ namespace zalbeVo.Basic
 
             // Stock is only displayed, in the shared stock format; GetInfo never reads it back, so
             // this dialog cannot change it.
-            labStock.Text = m_info.库存数量.ToString(ZalneNex.DevHelper.bllCurData.KStockFormat);
+            labStock.Text = m_info.库存数量.ToString(ThisPublic.GetGoodsCountPattern());
 
             cmbSupplier.EditValue = m_info.供应商;
 
@@ -145,8 +154,8 @@ namespace zalbeVo.Basic
         private void InitHelp()
         {
             //绑定帮助按钮
-            RegHelpButton(this, HelpType.商品浏览);
-            RegHelpControl(labelControl10, HelpType.商品浏览);
+            HelpManager.Instance.Add(this, HelpType.商品浏览);
+            HelpManager.Instance.AddClick(labelControl10, HelpType.商品浏览);
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -173,24 +182,24 @@ namespace zalbeVo.Basic
 
             // The goods save runs inside this transaction. It is committed only when SaveGoods
             // returns true and rolled back otherwise.
-            ZalneNex.DbManager.Current.BeginTransaction();
+            DataMgr.Instance.BeginTrans();
 
-            if (BllBusiTradeInfo.SaveGoods(info))
+            if (DataCRUD.SaveGoodsInfo(info))
             {
-                ZalneNex.DbManager.Current.Commit();
+                DataMgr.Instance.Commit();
                 // Clearing happens only after a commit, so the dialog stays open with empty fields
                 // for the next product.
                 ClearAll();
-                GoodsCache.Instance.Refresh();
-                MsgBox.ShowInfo("");
+                Main.Instance.RefreshAllForm();
+                PublicFunc.MsgSuccess("");
                 txtCode.Focus();
 
                 return true;
             }
             else
             {
-                ZalneNex.DbManager.Current.Rollback();
-                MsgBox.ShowError("");
+                DataMgr.Instance.Rollback();
+                PublicFunc.MsgError("");
                 return false;
             }
 
@@ -201,29 +210,29 @@ namespace zalbeVo.Basic
         {
             GoodsInfo info = GetInfo();
 
-            ZalneNex.DbManager.Current.BeginTransaction();
+            DataMgr.Instance.BeginTrans();
 
             //没有选择供应商时按名称查找供应商
             if (info.SupplierID == 0 && (info.供应商 != ""))  //判断没有选择ID 有选择Text
             {
                 // A supplier typed by hand has no key, so its ID is looked up by name inside the
                 // same transaction before saving.
-                info.SupplierID = BllSupplier.GetSupplierID(info.供应商);
+                info.SupplierID = DataCRUD.SaveSupplierInfo(info.供应商);
             }
 
-            if (BllBusiTradeInfo.SaveGoods(info))
+            if (DataCRUD.SaveGoodsInfo(info))
             {
-                ZalneNex.DbManager.Current.Commit();
-                GoodsCache.Instance.Refresh();
-                MsgBox.ShowInfo("");
+                DataMgr.Instance.Commit();
+                Main.Instance.RefreshAllForm();
+                PublicFunc.MsgSuccess("");
                 // Unlike Add, a successful edit closes the dialog with OK.
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 return true;
             }
             else
             {
-                ZalneNex.DbManager.Current.Rollback();
-                MsgBox.ShowError("");
+                DataMgr.Instance.Rollback();
+                PublicFunc.MsgError("");
                 return false;
             }
 
@@ -237,15 +246,15 @@ namespace zalbeVo.Basic
         protected  bool CheckInput()
         {
             //检查非为空项目
-            if (kCheckIsNull(txtCode, "")) return false;
-            if (kCheckIsNull(txtName, "")) return false;
+            if (DevFunc.TextEditMsgEmpty(txtCode, "")) return false;
+            if (DevFunc.TextEditMsgEmpty(txtName, "")) return false;
 
             //检查编号是否重复
             if (IsCodeExist(m_nEditID, SqlString.WithQuote(txtCode.Text)))
             {
                 // The duplicate check uses the same quoted code that GetInfo stores, and it passes
                 // the edited ID along.
-                kShowError(txtCode, "");
+                DevFunc.TextEditMsgError(txtCode, "");
                 return false;
             }
 
@@ -260,7 +269,7 @@ namespace zalbeVo.Basic
             info.编号 = SqlString.WithQuote(txtCode.Text);
             info.品名 = SqlString.WithQuote(txtName.Text);
             // The short spelling is built from the quoted name, so it matches what is saved in 品名.
-            info.简拼 = bllSess.WrapString(SqlString.WithQuote(txtName.Text));  //外写函数来代替转换简拼的功能
+            info.简拼 = ZalneNex.PublicFunc.Get拼音简码(SqlString.WithQuote(txtName.Text));  //外写函数来代替转换简拼的功能
             info.货号 = SqlString.WithQuote(txtXingHao.Text);
             info.单位 = SqlString.WithQuote(cmbUnit.Text);
             info.规格 = SqlString.WithQuote(cmbModel.Text);

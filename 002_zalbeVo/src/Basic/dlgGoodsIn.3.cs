@@ -25,32 +25,32 @@ namespace zalbeVo.Basic
             zalbeVo.Data.Model.GoodsInInfo goods = GetInfo();
             // Every write from here to Commit belongs to one transaction; each early exit must
             // roll back, as the failed update does.
-            DB.Instance.BeginTransaction();
+            DataMgr.Instance.BeginTrans();
             // A supplier name typed without a picked entry has SupplierID 0, so it is registered
             // first and the receipt is saved with the new ID.
             if (goods.SupplierID == 0L && goods.供应商 != "")
             {
-                goods.SupplierID = DataSupplier.AddSupplier(goods.供应商);
+                goods.SupplierID = DataCRUD.SaveSupplierInfo(goods.供应商);
             }
             //更新
-            if (!DataGoodsIn.Update(goods))
+            if (!DataCRUD.SaveGoodsIn(goods))
             {
-                DB.Instance.Rollback();
-                MsgBox.ShowError("");
+                DataMgr.Instance.Rollback();
+                ZalneNex.PublicFunc.MsgError("");
                 return false;
             }
             // When the receipt moves to another supplier, the previous supplier's balance is
             // recalculated, since the save alone does not change it.
             if (T26HjI56hh.SupplierID > 0L && goods.SupplierID != T26HjI56hh.SupplierID)
             {
-                DataSupplier.UpdateDebt(T26HjI56hh.SupplierID);
+                DataCRUD.RecalcSupplier(T26HjI56hh.SupplierID);
             }
-            DB.Instance.Commit();
-            MsgBox.ShowInfo("");
+            DataMgr.Instance.Commit();
+            ZalneNex.PublicFunc.MsgSuccess("");
             this.DialogResult = DialogResult.OK;
             // Cached shared data is reloaded only after a successful commit, so it reflects the
             // saved receipt.
-            GlobalData.Reload(GlobalData.Current);
+            Main.Instance.RefreshAllForm();
             return true;
         }
         /// <summary>
@@ -59,20 +59,20 @@ namespace zalbeVo.Basic
         /// <returns></returns>
         protected bool CheckInput()
         {
-            if (DevHelper.IsEmpty(AI9oBXaCJj, ""))
+            if (DevFunc.TextEditMsgEmpty(AI9oBXaCJj, ""))
                 return false;
-            if (DevHelper.IsEmpty(jtIoNNmfCq, "供应商不能为空!"))
+            if (DevFunc.TextEditMsgEmpty(jtIoNNmfCq, "供应商不能为空!"))
                 return false;
             if (jtIoNNmfCq.Text.Trim() == "")
             {
-                DevHelper.ShowError(jtIoNNmfCq, "供应商不能为空!");
+                DevFunc.TextEditMsgError(jtIoNNmfCq, "供应商不能为空!");
                 return false;
             }
             if (!((long)jtIoNNmfCq.EditValue > 0L))
             {
-                if (DataHelper.IsExist("", "", AI9oBXaCJj.Text.Trim()))
+                if (DataCRUD.ExistsGoodsInfo(AI9oBXaCJj.Text.Trim()))
                 {
-                    DevHelper.ShowError(AI9oBXaCJj, "");
+                    DevFunc.TextEditMsgError(AI9oBXaCJj, "");
                     return false;
                 }
             }
@@ -80,7 +80,7 @@ namespace zalbeVo.Basic
             // leave it empty.
             if (u3po9DKcY8.Value > 0m)
             {
-                if (DevHelper.IsEmpty(YWXoz8pXdI, ""))
+                if (DevFunc.TextEditMsgEmpty(YWXoz8pXdI, ""))
                 {
                     // The flag is cleared while the tab switches and focus moves, then set again
                     // before returning false.
@@ -107,7 +107,7 @@ namespace zalbeVo.Basic
             info.备注 = SATotDGgOB.Text.Trim();
             // Amounts are rounded before the decimal-to-double conversion, so the stored values
             // match the rounded display.
-            info.商品金额 = (double)DataHelper.Round(x4Po2rwLmT.Value);
+            info.商品金额 = (double)ThisPublic.Round(x4Po2rwLmT.Value);
             info.供应商 = YWXoz8pXdI.Text.Trim();
             // SupplierID is set only when the editor holds a picked key-value item; free text
             // leaves it at its default.
@@ -117,10 +117,10 @@ namespace zalbeVo.Basic
                 info.SupplierID = k.Key;
             }
             info.数量 = (double)qJBoQJp55y.Value;
-            info.应付 = (double)DataHelper.Round(FQ8ouw2gmC.Value);
-            info.优惠金额 = (double)DataHelper.Round(x8moi7Ujj0.Value);
-            info.付款 = (double)DataHelper.Round(AXGo5k9XUb.Value);
-            info.尚欠 = (double)DataHelper.Round(u3po9DKcY8.Value);
+            info.应付 = (double)ThisPublic.Round(FQ8ouw2gmC.Value);
+            info.优惠金额 = (double)ThisPublic.Round(x8moi7Ujj0.Value);
+            info.付款 = (double)ThisPublic.Round(AXGo5k9XUb.Value);
+            info.尚欠 = (double)ThisPublic.Round(u3po9DKcY8.Value);
             info.单据编号 = tdGHSnrn2y;
             info.dtDetail = GetGoodsDetailTable();
             info.ID = m_nEditID;

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using zalbeVo.Data;
 using zalbeVo.Data.Model;
 using zalbeVo.Temp;
 
@@ -10,7 +11,7 @@ namespace zalbeVo.Basic
         /// <summary>
         ///   表格数据
         /// </summary>
-        private DataTable gridDataTable()
+        private DataTable GetGoodsDetailTable()
         {
             DataTable dt = new DataTable();
             DataRow dr;
@@ -89,7 +90,7 @@ namespace zalbeVo.Basic
         /// <summary>
         ///   生成单据编号
         /// </summary>
-        private void makeNoteSN()
+        private void fMEoUmn4XP()
         {
             string sTempData;
 
@@ -130,5 +131,13 @@ namespace zalbeVo.Basic
             mtboFXnXcc(true);
             r2kH1fuPDZ = true;
         }
+
+        private static decimal KJs1lEWBVRmOEdfgsmB(decimal value) { return ThisPublic.Round(value); }
+        private static double e3GwEMWz93n39U3Fyoo(decimal value) { return (double)value; }
+        private static object AnPAxPWTIpsvAoF6xu7(string strNo, long nID) { return DataCRUD.GetGoodsInfo(strNo, nID); }
+        private static bool Ccu9YFW7GEBuBJxvDtd(string a, string b) { return a != b; }
+        private static void c7XGLWyb5pAxPsdMMp3(DataRow dr) { dr.AcceptChanges(); }
+        private static void XYQCIqymKnJf4P0sKhI(DataRow dr) { dr.SetModified(); }
+        private static object MHiKTsyPDU39YC8fWg8(DateTime dt) { return DataCRUD.GetNewFlowNo_GoodsIn(dt); }
     }
 }

@@ -429,7 +429,7 @@ namespace zalbeVo.Basic
 
         internal static decimal RoundMoney(decimal value)
         {
-            return ZalneNex.Utility.DlMath.Round(value);
+            return zalbeVo.Data.ThisPublic.Round(value);
         }
 
         /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZalneNex;
-using ZalneNex.Data;
+using zalbeVo.Data;
 using DevExpress.XtraEditors.Controls;
 
 namespace zalbeVo.Basic
@@ -13,20 +13,20 @@ namespace zalbeVo.Basic
         {
             zalbeVo.Data.Model.GoodsInInfo info = this.GetInfo();
 
-            zalbeVo.Data.ParamMany.Db.BeginTransaction();
+            zalbeVo.Data.DataMgr.Instance.BeginTrans();
 
             // A typed supplier name that matches no combo item leaves SupplierID at 0, so the ID
             // is looked up by name here. This runs inside the transaction so the lookup and the
             // save see the same data.
             if (info.SupplierID == 0 && info.供应商 != "")
             {
-                info.SupplierID = zalbeVo.Data.TableSupplier.GetSupplierID(info.供应商);
+                info.SupplierID = zalbeVo.Data.DataCRUD.SaveSupplierInfo(info.供应商);
             }
 
-            if (!zalbeVo.Data.TableGoodsIn.Save(info))
+            if (!zalbeVo.Data.DataCRUD.SaveGoodsIn(info))
             {
-                zalbeVo.Data.ParamMany.Db.RollbackTransaction();
-                zalbeVo.DlgMsg.Show("保存失败！");
+                zalbeVo.Data.DataMgr.Instance.Rollback();
+                ZalneNex.PublicFunc.MsgError("保存失败！");
                 return false;
             }
 
@@ -35,17 +35,17 @@ namespace zalbeVo.Basic
             // the receipt away from a previously set supplier.
             if (this.m_oldInfo.SupplierID > 0 && info.SupplierID != this.m_oldInfo.SupplierID)
             {
-                zalbeVo.Data.TableGoodsOutBatch.DeleteUnreceived(this.m_oldInfo.SupplierID);
+                zalbeVo.Data.DataCRUD.RecalcSupplier(this.m_oldInfo.SupplierID);
             }
 
-            zalbeVo.Data.ParamMany.Db.CommitTransaction();
+            zalbeVo.Data.DataMgr.Instance.Commit();
 
-            zalbeVo.DlgMsg.ShowTip("保存成功！");
+            ZalneNex.PublicFunc.MsgSuccess("保存成功！");
 
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
 
             // The main form is refreshed only after commit, so it never shows uncommitted data.
-            zalbeVo.Program.MainForm.RefreshData();
+            zalbeVo.Main.Instance.RefreshAllForm();
 
             return true;
         }
@@ -57,7 +57,7 @@ namespace zalbeVo.Basic
             // This assumes the grid is bound to a DataTable; any other source makes dt null.
             if (dt.Rows.Count == 0)
             {
-                zalbeVo.DlgMsg.Show("请添加进货商品！");
+                ZalneNex.PublicFunc.MsgError("请添加进货商品！");
                 return false;
             }
 
@@ -65,7 +65,7 @@ namespace zalbeVo.Basic
             {
                 // This loop never runs twice; it returns false at once when the user declines, and
                 // falls through to true when they confirm.
-                while (ZalneNex.Forms.MessageDlg.Confirm("您未输入进货金额，继续将默认付款为零，是否继续？") == false)
+                while (ZalneNex.PublicFunc.MsgQuestion("您未输入进货金额，继续将默认付款为零，是否继续？") == false)
                 {
                     return false;
                 }
@@ -122,7 +122,7 @@ namespace zalbeVo.Basic
                 long lGoodsId = System.Convert.ToInt64(dr["GoodsId"]);
                 if (lGoodsId > 0)
                 {
-                    goodsInfo = zalbeVo.Data.TableGoods.GetGoodsInfo("", lGoodsId);
+                    goodsInfo = zalbeVo.Data.DataCRUD.GetGoodsInfo("", lGoodsId);
                     // A row whose stored GoodsId now resolves to goods with a different code than
                     // the row's ID is unlinked by setting GoodsId to 0. This edits the table that
                     // was already assigned to info.dtDetail, so the saved detail sees the change.
@@ -142,7 +142,7 @@ namespace zalbeVo.Basic
             return info;
         }
 
-        private void ShowDjbh()
+        private void xoeskgOOZU()
         {
             string sDjbh = "";
 
@@ -154,7 +154,7 @@ namespace zalbeVo.Basic
             }
             else
             {
-                sDjbh = zalbeVo.Data.TableGoodsIn.CreateDjbh((DateTime)this.m_deRQ.EditValue);
+                sDjbh = zalbeVo.Data.DataCRUD.GetNewFlowNo_GoodsIn((DateTime)this.m_deRQ.EditValue);
             }
 
             this.m_lblDjbh.Text = "单据编号：" + sDjbh;
@@ -207,7 +207,7 @@ namespace zalbeVo.Basic
                 lGoodsId = (long)this.m_lueGoods.EditValue;
             }
 
-            zalbeVo.Data.Model.GoodsInfo goodsInfo = zalbeVo.Data.TableGoods.GetGoodsInfo(sCode, lGoodsId);
+            zalbeVo.Data.Model.GoodsInfo goodsInfo = zalbeVo.Data.DataCRUD.GetGoodsInfo(sCode, lGoodsId);
 
             if (goodsInfo != null)
             {
@@ -288,7 +288,7 @@ namespace zalbeVo.Basic
 
         private void txtSL_ValueChanged(object sender, EventArgs e)
         {
-            if (!ZalneNex.Forms.FormHelper.IsInputFocus(this.txtSL, 3))
+            if (!ZalneNex.Dev.DevFunc.Round(this.txtSL, 3))
             {
                 return;
             }

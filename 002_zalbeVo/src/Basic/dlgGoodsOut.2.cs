@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using ZalneNex;
 using zalbeVo.Data.Model;
-using zalbeVo.Data.BLL;
+using ZalneNex.Dev;
 using zalbeVo.Data;
 using DevExpress.XtraEditors;
 
@@ -75,7 +75,7 @@ namespace zalbeVo.Basic
             }
             else
             {
-                sb = (string)Bll.Instance.GoodsOutRep.CreateBillNo((DateTime)BYQOlGcmFH.EditValue);
+                sb = (string)DataCRUD.GetNewFlowNo_GoodsOut((DateTime)BYQOlGcmFH.EditValue);
             }
             KiXOGvqFNs.Text = string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(109348), sb);
             mL7ObVmFFc = sb;
@@ -118,7 +118,7 @@ namespace zalbeVo.Basic
             // An empty code or zero ID skips the lookup and is treated like an unknown item.
             if (code != "" || goodsId > 0L)
             {
-                info = Bll.Instance.GoodsRep.GetGoodsInfo(code, goodsId);
+                info = DataCRUD.GetGoodsInfo(code, goodsId);
             }
             if (info != null)
             {

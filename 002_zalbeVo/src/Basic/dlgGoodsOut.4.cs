@@ -10,9 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using ZalneNex.Common;
-using ZalneNex.DataLib;
-using ZalneNex.Net;
 using ZalneNex.Print;
 using zalbeVo.Temp;
 

@@ -2,7 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using zalbeVo.Data;
-using zalbeVo.Utils;
+using ZalneNex.Dev;
+using ZalneNex.Dev.TempInstance;
+using ZalneNex.Utility;
 using zalbeVo.Data.Model;
 
 namespace zalbeVo.Basic
@@ -101,25 +103,25 @@ namespace zalbeVo.Basic
             GoodsOutInfo info = GetInfo() as GoodsOutInfo;
             // Resolving the supplier and saving happen inside one transaction; every exit after
             // this point ends it with either Rollback or Commit.
-            DataAccess.Instance.BeginTransaction();
+            DataMgr.Instance.BeginTrans();
             // A supplier typed as free text has no id yet, so it is resolved by name before
             // saving; an empty name leaves the id at zero.
             if (info.SupplierID == 0L && info.供应商 != "")
             {
-                info.SupplierID = DataTransfer.GetSupplierInfo(info.供应商);
+                info.SupplierID = DataCRUD.SaveSupplierInfo(info.供应商);
                 // Reloads the supplier combo with the newly resolved id, so the next entry in this
                 // dialog can pick that supplier.
-                SupplierMag.LoadToCombo(cbSupplier, info.SupplierID);
+                ThisPublic.InitSupplierInfo(cbSupplier, info.SupplierID);
             }
-            if (!GoodsOutMag.Save(info))
+            if (!DataCRUD.SaveGoodsOut(info))
             {
-                DataAccess.Instance.Rollback();
-                MessageBoxEx.ShowError("Save failed.");
+                DataMgr.Instance.Rollback();
+                ZalneNex.PublicFunc.MsgError("Save failed.");
                 return false;
             }
-            DataAccess.Instance.Commit();
-            MainForm.Instance.RefreshGoodsOut();
-            MessageBoxEx.ShowInfo("Saved.");
+            DataMgr.Instance.Commit();
+            Main.Instance.RefreshAllForm();
+            ZalneNex.PublicFunc.MsgSuccess("Saved.");
             // After a successful add the dialog stays open for the next entry; only the code,
             // prices, count and supplier are cleared.
             ClearInput();
@@ -133,15 +135,15 @@ namespace zalbeVo.Basic
         {
             #region Edit 
             GoodsOutInfo info = GetInfo() as GoodsOutInfo;
-            DataAccess.Instance.BeginTransaction();
+            DataMgr.Instance.BeginTrans();
             if (info.SupplierID == 0L && info.供应商 != "")
             {
-                info.SupplierID = DataTransfer.GetSupplierInfo(info.供应商);
+                info.SupplierID = DataCRUD.SaveSupplierInfo(info.供应商);
             }
-            if (!GoodsOutMag.Save(info))
+            if (!DataCRUD.SaveGoodsOut(info))
             {
-                DataAccess.Instance.Rollback();
-                MessageBoxEx.ShowError("Save failed.");
+                DataMgr.Instance.Rollback();
+                ZalneNex.PublicFunc.MsgError("Save failed.");
                 return false;
             }
             // Runs only when the record already had a supplier and the save changed it; the call
@@ -149,13 +151,13 @@ namespace zalbeVo.Basic
             // same transaction.
             if (version.SupplierID > 0 && info.SupplierID != version.SupplierID)
             {
-                GoodsOutMag.ChangeSupplierID(version.SupplierID);
+                DataCRUD.RecalcSupplier(version.SupplierID);
             }
-            DataAccess.Instance.Commit();
-            MessageBoxEx.ShowInfo("Saved.");
+            DataMgr.Instance.Commit();
+            ZalneNex.PublicFunc.MsgSuccess("Saved.");
             // The dialog closes before the main list refreshes.
             DlgCloseAuto(DialogResult.OK);
-            MainForm.Instance.RefreshGoodsOut();
+            Main.Instance.RefreshAllForm();
             return true;
             #endregion
         }
@@ -168,20 +170,20 @@ namespace zalbeVo.Basic
         private void dlgGoodsOut_Load(object sender, EventArgs e)
         {
             #region Load
-            XtraTools.SetupDateEdit(date);
-            XtraTools.LoadGoodsLookup(lookupGoods);
+            DevDateEdit.InitDateTime(date);
+            DevGridLookUpEditListInstance.GoodsQuery(lookupGoods);
             lookupGoods.EditValueChanged += new EventHandler(lookupGoods_EditValueChanged);
             SetupHelp();
-            GoodsPartMag.LoadToCombo(cbRules, GoodsPartInfo.规格);
-            GoodsPartMag.LoadToCombo(cbType, GoodsPartInfo.类别);
-            XtraTools.LoadOutType(cbOutType);
+            ThisPublic.InitGoodsPartInfo(cbRules, GoodsPartInfo.规格);
+            ThisPublic.InitGoodsPartInfo(cbType, GoodsPartInfo.类别);
+            ThisPublic.InitOutTypeInfo(cbOutType);
             txtHuohao.Properties.ReadOnly = true;
             cbRules.Properties.ReadOnly = true;
             cbType.Properties.ReadOnly = true;
             calcStockPrice.Properties.ReadOnly = true;
             // Lacking either the cost right or the profit right masks and locks all five money
             // fields, the sale price and payment included.
-            if (!BasePage.CheckPower(PowerType.其他功能_查看成本) || !BasePage.CheckPower(PowerType.其他功能_查看利润))
+            if (!DataUser.HasPower(PowerType.其他功能_查看成本) || !DataUser.HasPower(PowerType.其他功能_查看利润))
             {
                 calcStockPrice.Properties.ReadOnly = true;
                 calcStockPrice.Properties.PasswordChar = '*';
@@ -198,14 +200,15 @@ namespace zalbeVo.Basic
             long supplierID = -1L;
             if (m_bIsEdit)
             {
-                version = (GoodsOutInfo)GoodsOutMag.GetInfo(m_nEditID);
+                version = (GoodsOutInfo)DataCRUD.GetGoodsOutInfo(m_nEditID);
                 lookupGoods.EditValue = version.GoodsID;
                 supplierID = version.SupplierID;
                 txtCode.Text = version.编号;
                 // The change handler returns early while this flag is false, so loading the stored
                 // goods here does not trigger a second load through the lookup's change event.
                 autoGetSupplier = false;
-                LoadSelectedGoods(false);
+                LoadGoods(
+false);
                 autoGetSupplier = true;
                 date.EditValue = version.日期;
                 txtHuohao.Text = version.货号;
@@ -229,7 +232,7 @@ namespace zalbeVo.Basic
                 RecalcCount();
                 btnAdd.Text = "Save(F2)";
             }
-            SupplierMag.LoadToCombo(cbSupplier, supplierID);
+            ThisPublic.InitSupplierInfo(cbSupplier, supplierID);
             InitInput();
             // Set only after all fields are filled, so changes made during loading are kept apart
             // from later user input.
@@ -239,15 +242,16 @@ namespace zalbeVo.Basic
             if (m_nPrepareID > 0)
             {
                 lookupGoods.EditValue = m_nPrepareID;
-                LoadSelectedGoods(true);
+                LoadGoods(
+true);
             }
             txtCode.Focus();
             #endregion
         }
         private void SetupHelp()
         {
-            StringFinance.Instance.SetupHelpEditor(this, ZalneNex.Utility.HelpType.商品出库);
-            StringFinance.Instance.LoadHelpFromDB(lbHelp, ZalneNex.Utility.HelpType.商品出库);
+            HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.商品出库);
+            HelpManager.Instance.Add(lbHelp, ZalneNex.Utility.HelpType.商品出库);
         }
         /// <summary>
         /// 商品变化检测
@@ -267,10 +271,11 @@ namespace zalbeVo.Basic
             // The code is read before LoadSelectedGoods runs and is written back further down if
             // the lookup holds a negative id and no goods match that code.
             string code = txtCode.Text.Trim();
-            LoadSelectedGoods(false);
+            LoadGoods(
+false);
             if (code != "" && (long)lookupGoods.EditValue < 0L)
             {
-                GoodsInfo goods = (GoodsInfo)GoodsMag.GetInfo(code, 0L);
+                GoodsInfo goods = (GoodsInfo)DataCRUD.GetGoodsInfo(code, 0L);
                 if (goods == null)
                 {
                     txtCode.Text = code;

@@ -30,6 +30,11 @@ namespace zalbeVo.Basic
 		private MoneyInfo m_item;
 		private bool m_bIn;
 
+		public dlgMoney()
+		{
+			InitializeComponent();
+		}
+
 		/// <summary>
 		/// 释放所有正在使用的资源。
 		/// </summary>

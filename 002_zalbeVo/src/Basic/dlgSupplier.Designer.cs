@@ -491,10 +491,12 @@ namespace zalbeVo.Basic
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(449, 481);
-            this.Controls.Add(this.btnCancel);
-            this.Controls.Add(this.btnOK);
-            this.Controls.Add(this.groupControl1);
+            this.ClientSize = new System.Drawing.Size(449, 511);
+            base.btnSave.Visible = false;
+            base.btnCancel.Visible = false;
+            this.tpBase.Controls.Add(this.btnCancel);
+            this.tpBase.Controls.Add(this.btnOK);
+            this.tpBase.Controls.Add(this.groupControl1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -24,6 +24,11 @@ namespace zalbeVo.Basic
 {
     public partial class dlgSupplier : zalbeVo.Temp.dlgBaseAddEdit
     {
+        public dlgSupplier()
+        {
+            InitializeComponent();
+        }
+
         public static bool Show(long nEditID, params bool[] bShow)
         {
             dlgSupplier dlg = new dlgSupplier();

@@ -33,7 +33,7 @@ namespace zalbeVo.Data
                 paraValues = new object[] { strNo };
             }
             // True only when at least one row changed. An unknown product number gives false.
-            return ZalneNex.Db.Sqlite.ExecuteNonQuery(null, strSql, paraValues) > 0;
+            return DataMgr.Instance.ExecuteNonQuery(strSql, paraValues) > 0;
         }
         #endregion
         #region 收银员结算 ---------------------------------------------------------------------
@@ -42,10 +42,10 @@ namespace zalbeVo.Data
             string strSql = "";
             object[] paraValues = null;
 
-            strSql = ZalneNex.General.String.Format(@"insert into ccgxjldsdzb
+            strSql = string.Format(@"insert into ccgxjldsdzb
 (jssj,skymc,ksscsj,jzsscsj,rkspsl,rgzje,fmrkfy,gzeyf,shdj,shje,xsspsl,xszje,xszqzje,xsshzje,mjll,shspsl,rkspzs,xskj,mjzye,yjdhsje,xssszfsje,hfhje,byly)
 values
-(@jssj,@skymc,@ksscsj,@jzsscsj,@rkspsl,@rgzje,@fmrkfy,@gzeyf,@shdj,@shje,@xsspsl,@xszje,@xszqzje,@xsshzje,@mjll,@shspsl,@rkspzs,@xskj,@mjzye,@yjdhsje,@xssszfsje,@hfhje,@byly);");
+(@jssj,@skymc,@ksscsj,@jzsscsj,@rkspsl,@rgzje,@fmrkfy,@gzeyf,@shdj,@shje,@xsspsl,@xszje,@xszqzje,@xsshzje,@mjll,@shspsl,@rkspzs,@xskj,@mjzye,@yjdhsje,@xssszfsje,@hfhje,@byly);select last_insert_rowid();");
             // Values are positional and must follow the column list. Some columns do not match
             // their fields by name: 入库_实付金额 goes to shdj and 销售_小票数量 goes to rkspzs.
             // GetSettlementInfo reads these back by the same mapping.
@@ -76,7 +76,7 @@ values
             };
             // info.ID changes only when the call returns a long. Otherwise it keeps its earlier
             // value, and the return value depends on that value.
-            object pFindValue = ZalneNex.Db.Sqlite.pDbSearchX(null, strSql, paraValues);
+            object pFindValue = DataMgr.Instance.ExecuteScale(strSql, paraValues);
             if (pFindValue is long)
             {
                 info.ID = (long)pFindValue;
@@ -92,7 +92,7 @@ values
 
             // nID is a long, so only digits go into the SQL text.
             strSql = string.Format(@"select * from ccgxjldsdzb where id = {0}", nID.ToString());
-            pRow = ZalneNex.Db.Sqlite.GetDataRow("ccgxjldsdzb", strSql, "");
+            pRow = GetDataRow(strSql);
             if (pRow == null) {
                 return null;
             }
@@ -104,32 +104,32 @@ values
             info.下班时间=(DateTime)pRow["jzsscsj"];
             // The unboxing casts need the stored value to be of exactly that type. A cell holding
             // a long where a double is expected throws InvalidCastException.
-            info.入库_商品数量=(double)ZalneNex.General.String.iif(pRow["rkspsl"],0d);
-            info.入库_商品金额=(double)ZalneNex.General.String.iif(pRow["rgzje"],0d);
-            info.入库_应付金额=(double)ZalneNex.General.String.iif(pRow["gzeyf"],0d);
-            info.入库_优惠金额=(double)ZalneNex.General.String.iif(pRow["fmrkfy"],0d);
-            info.出库_商品数量=(double)ZalneNex.General.String.iif(pRow["xsspsl"],0d);
-            info.出库_商品金额=(double)ZalneNex.General.String.iif(pRow["xszje"],0d);
-            info.出库_应收金额=(double)ZalneNex.General.String.iif(pRow["xszqzje"],0d);
-            info.出库_实收金额=(double)ZalneNex.General.String.iif(pRow["xsshzje"],0d);
-            info.出库_尚欠金额=(double)ZalneNex.General.String.iif(pRow["mjll"],0d);
-            info.销售_零售金额=(double)ZalneNex.General.String.iif(pRow["xskj"],0d);
-            info.销售_实收金额=(double)ZalneNex.General.String.iif(pRow["xssszfsje"],0d);
-            info.销售_应收金额=(double)ZalneNex.General.String.iif(pRow["yjdhsje"],0d);
-            info.销售_优惠金额=(double)ZalneNex.General.String.iif(pRow["mjzye"],0d);
-            info.销售_尚欠金额=(double)ZalneNex.General.String.iif(pRow["hfhje"],0d);
+            info.入库_商品数量=(double)IsNull(pRow["rkspsl"],0d);
+            info.入库_商品金额=(double)IsNull(pRow["rgzje"],0d);
+            info.入库_应付金额=(double)IsNull(pRow["gzeyf"],0d);
+            info.入库_优惠金额=(double)IsNull(pRow["fmrkfy"],0d);
+            info.出库_商品数量=(double)IsNull(pRow["xsspsl"],0d);
+            info.出库_商品金额=(double)IsNull(pRow["xszje"],0d);
+            info.出库_应收金额=(double)IsNull(pRow["xszqzje"],0d);
+            info.出库_实收金额=(double)IsNull(pRow["xsshzje"],0d);
+            info.出库_尚欠金额=(double)IsNull(pRow["mjll"],0d);
+            info.销售_零售金额=(double)IsNull(pRow["xskj"],0d);
+            info.销售_实收金额=(double)IsNull(pRow["xssszfsje"],0d);
+            info.销售_应收金额=(double)IsNull(pRow["yjdhsje"],0d);
+            info.销售_优惠金额=(double)IsNull(pRow["mjzye"],0d);
+            info.销售_尚欠金额=(double)IsNull(pRow["hfhje"],0d);
             info.备注=pRow["byly"].ToString();
             // The receipt count is kept as an integer, not a double like the other figures.
-            info.销售_小票数量=(long)ZalneNex.General.String.iif(pRow["rkspzs"],0L);
-            info.入库_实付金额 = (double)ZalneNex.General.String.iif(pRow["shdj"], 0d);
-            info.入库_尚欠金额 = (double)ZalneNex.General.String.iif(pRow["shje"], 0d);
-            info.销售_商品数量 = (double)ZalneNex.General.String.iif(pRow["shspsl"], 0d);
+            info.销售_小票数量=(long)IsNull(pRow["rkspzs"],0L);
+            info.入库_实付金额 = (double)IsNull(pRow["shdj"], 0d);
+            info.入库_尚欠金额 = (double)IsNull(pRow["shje"], 0d);
+            info.销售_商品数量 = (double)IsNull(pRow["shspsl"], 0d);
 
             return info;
         }
         public static bool DeleteSettlementInfo(long nID)
         {
-            return ZalneNex.Db.Sqlite.DbDeleteIfExists("ccgxjldsdzb", nID);
+            return ZalneNex.Db.Sqlite.DeleteRecordByID("ccgxjldsdzb", nID);
         }
         #endregion
         #region 库存盘点 --------------------------------------------------------------------------
@@ -138,9 +138,9 @@ values
             string strSql = "";
             string strNewNo = "";
 
-            strSql = ZalneNex.General.String.Format("select max(bh) from sjpdztb;");
+            strSql = string.Format("select max(bh) from sjpdztb;");
 
-            object pGet = ZalneNex.Db.Sqlite.pDbSearchX(null, strSql);
+            object pGet = DataMgr.Instance.ExecuteScale(strSql);
             long nNewNo = 0;
             if (pGet is long)
             {
@@ -170,13 +170,13 @@ values
             if (info.ID > 0)
             {
                 // A failed delete stops the save, so the old session is not duplicated.
-                if (!DeleteStocktaking(info.ID))
+                if (!DeleteStocktakingInfo(info.ID))
                 {
                     return false;
                 }
             }
-            strSql = ZalneNex.General.String.Format(@"insert into sjpdztb(bh,skymc,ksscsj,jzsscsj,pyspzs,pyjesjy,beizhu,pdlx)
-values(@bh,@skymc,@ksscsj,@jzsscsj,@pyspzs,@pyjesjy,@beizhu,@pdlx);");
+            strSql = string.Format(@"insert into sjpdztb(bh,skymc,ksscsj,jzsscsj,pyspzs,pyjesjy,beizhu,pdlx)
+values(@bh,@skymc,@ksscsj,@jzsscsj,@pyspzs,@pyjesjy,@beizhu,@pdlx);select last_insert_rowid();");
             paraValues = new object[] {
                     info.编号,
                     info.收银员,
@@ -187,7 +187,7 @@ values(@bh,@skymc,@ksscsj,@jzsscsj,@pyspzs,@pyjesjy,@beizhu,@pdlx);");
                     info.备注,
                     info.类型
             };
-            object pFind = ZalneNex.Db.Sqlite.pDbSearchX(null, strSql, paraValues);
+            object pFind = DataMgr.Instance.ExecuteScale(strSql, paraValues);
             if (pFind is long)
             {
                 info.ID = (long)pFind;
@@ -199,7 +199,8 @@ values(@bh,@skymc,@ksscsj,@jzsscsj,@pyspzs,@pyjesjy,@beizhu,@pdlx);");
 
                 // Clears any rows already stored under this id, so the table holds only the rows
                 // saved here.
-                ZalneNex.Db.Sqlite.ExecuteNonQuery(null, string.Format("delete from {0}", strTableName));
+                DataMgr.Instance.ExecuteNonQuery(string.Format("create table if not exists {0}(balx,spdh TEXT,htiao TEXT,khuo TEXT,smshuo TEXT,sjsl REAL,qzbmshuo TEXT,zjsl REAL,spsl REAL,sppyj REAL,spykje REAL)", strTableName));
+                DataMgr.Instance.ExecuteNonQuery(string.Format("delete from {0}", strTableName));
 
                 SQLiteCommand pDbCommand = new SQLiteCommand(ZalneNex.Db.Sqlite.Connection);
                 // The command joins the shared transaction, so the item inserts commit or roll
@@ -248,9 +249,9 @@ values(?,?,?,?,?,?,?,?,?,?,?)",
         public static long GetTempStocktaking()
         {
             string strSql = "";
-            strSql = ZalneNex.General.String.Format("select max(id) from sjpdztb;");
+            strSql = string.Format("select max(id) from sjpdztb;");
 
-            object pFind = ZalneNex.Db.Sqlite.pDbSearchX(null, strSql);
+            object pFind = DataMgr.Instance.ExecuteScale(strSql);
 
             if (pFind is long) {
                 return (long)pFind;

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using ZalneNex.Db.Sqlite;
 using ZalneNex;
 using log4net;
 using zalbeVo.Data.Model;
@@ -17,7 +16,7 @@ namespace zalbeVo.Data {
         public static StocktakingInfo GetStocktakingInfo(long nID) {
 
             //得到StocktakingInfo
-            System.Data.DataRow rowStock = DbLib.FillOne("SELECT * FROM StocktakingInfo WHERE ID=" + nID.ToString(), "");
+            System.Data.DataRow rowStock = DbLib.FillOne("SELECT id as ID, bh as 编号, pdlx as 类型ID, ksscsj as 开始时间, jzsscsj as 结束时间, pyjesjy as 盈亏金额, pyspzs as 盈亏数量, beizhu as 备注, skymc as 收银员 FROM sjpdztb WHERE ID=" + nID.ToString(), "");
             // A missing ID gives null, not an empty record.
             if (rowStock != null) {
                 StocktakingInfo stocktakingInfo = new StocktakingInfo();
@@ -35,7 +34,7 @@ namespace zalbeVo.Data {
                 //得到StocktakingData
                 string sql = string.Format("SELECT sd.*,bp.名称 AS 商品名称,bp.单位 AS 商品单位 " +
                     "FROM StocktakingData sd LEFT JOIN BaseProductInfo bp ON sd.商品ID=bp.ID " +
-                    "WHERE sd.[单据ID]={0}", ZalneNex.SqlFormater.Format(nID));
+                    "WHERE sd.[单据ID]={0}", nID);
                 System.Data.DataTable dt = DbLib.Fill(sql);
 
                 // The LEFT JOIN keeps rows whose product is missing, with 商品名称 and 商品单位 as DBNull.
@@ -54,8 +53,8 @@ namespace zalbeVo.Data {
         /// <param name="nID"></param>
         /// <returns></returns>
         public static bool DeleteStocktakingInfo(long nID) {
-            string sql = string.Format("DELETE FROM StocktakingInfo WHERE ([ID]={0})",
-                nID, ZalneNex.SqlFormater.Format(nID));
+            string sql = string.Format("DELETE FROM sjpdztb WHERE ([ID]={0})",
+                nID, nID);
 
             return DbLib.Execute(sql) > 0;
         }
@@ -67,7 +66,7 @@ namespace zalbeVo.Data {
         public static bool DeleteStocktaking() {
             string sql = "";
 
-            sql = string.Format("SELECT ID FROM StocktakingInfo");
+            sql = string.Format("SELECT ID FROM sjpdztb");
 
             DataTable dt = DbLib.Fill(sql);
             bool bOpStatus = true;
@@ -93,13 +92,13 @@ namespace zalbeVo.Data {
             int nRet = 0;
             if (info.ID <= 0) //插入
             {
-                sql = string.Format("INSERT INTO [xy_MoneyInfo] ([单据编号],[类型ID],[收支类别],[金额],[日期],[收银员],[备注]) VALUES (@单据编号,@类型ID,@收支类别,@金额,@日期,@收银员,@备注)");
+                sql = string.Format("INSERT INTO [xy_MoneyInfo] ([单据编号],[类型ID],[收支类别],[金额],[日期],[收银员],[备注],[BillID]) VALUES (@单据编号,@类型ID,@收支类别,@金额,@日期,@收银员,@备注,@BillID)");
             }
             else//修改
             {
-                sql = string.Format("UPDATE [xy_MoneyInfo] SET [单据编号]=@单据编号,[类型ID]=@类型ID,[收支类别]=@收支类别,[金额]=@金额,[日期]=@日期,[收银员]=@收银员,[备注]=@备注 WHERE ([ID]=@ID)");
+                sql = string.Format("UPDATE [xy_MoneyInfo] SET [单据编号]=@单据编号,[类型ID]=@类型ID,[收支类别]=@收支类别,[金额]=@金额,[日期]=@日期,[收银员]=@收银员,[备注]=@备注,[BillID]=@BillID WHERE ([ID]=@ID)");
             }
-            object[] param = new object[] { info.日期, info.单据编号, info.收支类别, info.类型ID, info.金额, info.备注, info.收银员, info.BillID, info.ID };
+            object[] param = new object[] { info.单据编号, info.类型ID, info.收支类别, info.金额, info.日期, info.收银员, info.备注, info.BillID, info.ID };
             nRet = DbLib.Execute(sql, param);
             // The cash balance is recomputed only when a row was actually written.
             if (nRet > 0) {
@@ -220,8 +219,8 @@ namespace zalbeVo.Data {
                 // last_insert_rowid() runs in the same command, so the scalar result is the new
                 // supplier's ID.
                 sql = string.Format("INSERT INTO [xy_SupplierInfo] ([名称],[简拼],[联系人],[电话],[手机],[邮箱],[地址],[备注],[QQ],[类型],[开户行],[户名],[账号],[初始欠额]) VALUES (@名称,@简拼,@联系人,@电话,@手机,@邮箱,@地址,@备注,@QQ,@类型,@开户行,@户名,@账号,@初始欠额);SELECT last_insert_rowid()");
-                object[] param = new object[] { info.类型, info.名称, info.简拼, info.联系人, info.电话, info.手机, info.邮箱,
-                                                info.地址, info.QQ, info.备注, info.开户行, info.户名, info.账号, info.初始欠额 };
+                object[] param = new object[] { info.名称, info.简拼, info.联系人, info.电话, info.手机, info.邮箱,
+                                                info.地址, info.备注, info.QQ, info.类型, info.开户行, info.户名, info.账号, info.初始欠额 };
                 object objID = DbLib.ExecuteScalar(sql, param);
                 // If no ID comes back, nRet stays 0 and the method returns 0.
                 if (objID is long) {
@@ -231,8 +230,8 @@ namespace zalbeVo.Data {
             } else//修改
             {
                 sql = string.Format("UPDATE [xy_SupplierInfo] SET [名称]=@名称,[简拼]=@简拼,[联系人]=@联系人,[电话]=@电话,[手机]=@手机,[邮箱]=@邮箱,[地址]=@地址,[备注]=@备注,[QQ]=@QQ,[类型]=@类型,[开户行]=@开户行,[户名]=@户名,[账号]=@账号,[初始欠额]=@初始欠额 WHERE ([ID]=@ID)");
-                object[] param = new object[] { info.类型, info.名称, info.简拼, info.联系人, info.电话, info.手机, info.邮箱,
-                                                info.地址, info.QQ, info.备注, info.开户行, info.户名, info.账号, info.初始欠额, info.ID };
+                object[] param = new object[] { info.名称, info.简拼, info.联系人, info.电话, info.手机, info.邮箱,
+                                                info.地址, info.备注, info.QQ, info.类型, info.开户行, info.户名, info.账号, info.初始欠额, info.ID };
                 nRet = DbLib.Execute(sql, param);
             }
             // 0 is the failure result, since a stored supplier always has an ID above 0.

@@ -2,12 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using ZalneNex.Base;
 using ZalneNex.Dev;
-using ZalneNex.Data;
-using ZalneNex.Data.Db;
 using zalbeVo.Data.Model;
-using zalbeVo.Data.Util;
 
 namespace zalbeVo.Data
 {
@@ -30,7 +26,7 @@ namespace zalbeVo.Data
                 return -1;
             }
 
-            nID = GetIDByField(ADOHelper.AppData, "名称", strName);
+            nID = GetIDByField("xy_SupplierInfo", "名称", strName);
             if (nID > 0)
             {
                 return nID;
@@ -121,7 +117,7 @@ namespace zalbeVo.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetSupplierTypeInfo()
         {
-            DataTable dt = M.GetMDetail("", "类型", "", M.CategoryType.供应商类型);
+            DataTable dt = GetFieldValueList("xy_SupplierInfo", "类型", "", "类型");
             return dt;
         }
 
@@ -133,7 +129,7 @@ namespace zalbeVo.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool DeleteSupplierInfo(long nID)
         {
-            return DeleteByID(ADOHelper.AppData, nID);
+            return DeleteByID("xy_SupplierInfo", nID);
         }
 
         /// <summary>
@@ -207,7 +203,7 @@ namespace zalbeVo.Data
 
             if (info.ID <= 0)
             {   // 新增
-                strSQL = string.Format(@"pPgFrIbJ5smvCSdfVff1");
+                strSQL = string.Format(@"insert into Customer(类型,名称,简拼,联系人,电话,手机,证件号码,邮箱,地址,QQ,开户行,户名,账号,卡号,初始欠额,使用批发价,备注) values(?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?);select last_insert_rowid();");
                 o = ADOHelper.ExecScalar(ADOHelper.AppData, strSQL, param);
                 if (o is long)
                 {
@@ -217,7 +213,7 @@ namespace zalbeVo.Data
             }
             else
             {   // 修改
-                strSQL = string.Format(@"b3kSJJbJPV9P20UlUhFM");
+                strSQL = string.Format(@"update Customer set 类型=?,名称=?,简拼=?,联系人=?,电话=?,手机=?,证件号码=?,邮箱=?,地址=?,QQ=?,开户行=?,户名=?,账号=?,卡号=?,初始欠额=?,使用批发价=?,备注=? where ID=?");
                 nRet = ADOHelper.ExecSql(ADOHelper.AppData, strSQL, param);
             }
 
@@ -251,7 +247,7 @@ namespace zalbeVo.Data
             }
 
             // 存在则返回
-            if (IsExists(ADOHelper.AppData, "名称", strName))
+            if (IsExists("Customer", "名称", strName))
             {
                 return -1;
             }
@@ -290,7 +286,7 @@ namespace zalbeVo.Data
             dr = ADOHelper.ExecDataRow(ADOHelper.AppData, strSQL, "");
             if (dr != null)
             {
-                info = GetCustomerInfo(dr);
+                info = ToCustomerInfo(dr);
             }
 
             return info;

@@ -59,7 +59,7 @@ namespace zalbeVo.Data
         {
             // The batch filter adds a condition on the type's wholesale rate being 1.00. Otherwise
             // an empty string fills the placeholder, so all customers are returned.
-            String sql = String.Format(Data.SQLs.客户资料,
+            String sql = String.Format(SQLs.客户资料,
                 bOnlyBatch ? String.Format("AND {0} = {1}", "type.批发折率", 1.00) : "");
 
             var dt = DBHelper.GetData(sql);
@@ -105,7 +105,7 @@ namespace zalbeVo.Data
             if (nID <= 0)
                 return true;
 
-            String sql = String.Format(Data.SQLs.客户余额, nID);
+            String sql = String.Format(SQLs.客户余额, nID);
 
             // Reports failure when the balance statement affects no row, for example when the ID
             // does not exist.
@@ -116,7 +116,7 @@ namespace zalbeVo.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool CanDeleteCustomer(long nID)
         {
-            String sql = String.Format(Data.SQLs.统计客户往来账, nID);
+            String sql = String.Format(SQLs.统计客户往来账, nID);
 
             // The customer can be deleted only when the count of ledger entries referencing them
             // is zero.
@@ -298,13 +298,13 @@ namespace zalbeVo.Data
             {
                 if (info.CompanyID > 0)
                 {
-                    sql = String.Format(Data.SQLs.更新往来应收应付);
+                    sql = String.Format(SQLs.更新往来应收应付);
                     nRet = DBHelper.ExecuteSql(sql, param);
                 }
             }
             else if (info.CompanyID > 0)
             {
-                sql = String.Format(Data.SQLs.新增往来应收应付);
+                sql = String.Format(SQLs.新增往来应收应付);
                 object obj = DBHelper.ExecuteScalar(sql, param);
                 if (obj is long)
                     nRet = (long)obj;

@@ -1,14 +1,9 @@
 using System;
 using System.Data;
-using zalbeVo.Data.Data;
 using ZalneNex;
 using zalbeVo.Data.Model;
-using ZalneNex.Db.Sqlite;
 using System.Windows.Forms;
-using zalbeVo.Data.UIData;
 using System.Management;
-using zalbeVo.Data.Interface.UI;
-using zalbeVo.CommonInfo;
 
 namespace zalbeVo.Data
 {

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using zalbeVo.Data.Model;
-using zalbeVo.GUI;
 using DevExpress.XtraGrid.Columns;
 
 namespace zalbeVo.Data
@@ -37,7 +36,7 @@ namespace zalbeVo.Data
                 {
                     // A new supplier must get a positive ID, because the goods, voucher and
                     // payable rows all store it.
-                    info.SupplierID = AddSupplier(info.供应商);
+                    info.SupplierID = SaveSupplierInfo(info.供应商);
                     if (info.SupplierID <= 0)
                         return -1;
                 }

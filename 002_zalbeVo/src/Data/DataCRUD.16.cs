@@ -36,11 +36,6 @@ namespace zalbeVo.Data
 			return ((DataTable)table).Columns;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static RuntimeTypeHandle ResolveTypeHandle(int token)
-		{
-			return TokenResolver.GetTypeHandle(token);
-		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
 		{
 			// A default handle gives back null rather than a Type, so callers must not pass an
@@ -234,19 +229,9 @@ namespace zalbeVo.Data
 			return GetOtherSaleInfo((DataRow)row);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetObjectValueCall(object value)
-		{
-			return GetObjectValue(value);
-		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool DeleteRecordByIDCall(object table,Int64 nID)
 		{
 			return Sqlite.DeleteRecordByID((string)table,nID);
-		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetNumTextCall(object value)
-		{
-            return GetNumText(value);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool DeleteStocktakingInfoCall(Int64 nID)
@@ -342,11 +327,6 @@ namespace zalbeVo.Data
             return SaveSupplierInfo((SupplierInfo)info);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetCustomerInfoDetailUsedCall(object value)
-		{
-            return GetCustomerInfo_Detail_Used(value);
-		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Int64 SaveCustomerInfoRecalc(object info,bool bNeedRecalc)
 		{
             return SaveCustomerInfo((CustomerInfo)info,bNeedRecalc);
@@ -360,11 +340,6 @@ namespace zalbeVo.Data
 		internal static Int64 SaveCustomerInfoCall(object info)
 		{
 			return SaveCustomerInfo((CustomerInfo)info);
-		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetSelectedIndexCall(object value)
-		{
-			return GetSelectedIndex(value);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetCustomerInfoList(bool bOnlyBatch)
@@ -422,11 +397,6 @@ namespace zalbeVo.Data
 			return DeleteRecPay(nID,bCalcCompany);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetRecPayTextCall(object value)
-		{
-			return GetRecPayText(value);
-		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetRecPaySubjectCall(bool bRec)
 		{
 			return ThisPublic.GetRecPaySubjectStr(bRec);
@@ -465,7 +435,8 @@ namespace zalbeVo.Data
 		internal static object ShowExceptionErr(object ex,object method,object args)
 		{
             // The args array must be string[]. An object[] of values will not cast.
-            return ZalneNex.PublicFunc.ShowExceptionErr((Exception)ex,(MethodBase)method,(string[])args);
+            ZalneNex.PublicFunc.ShowExceptionErr((Exception)ex,(MethodBase)method,(string[])args);
+            return null;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void MsgError(object message)
@@ -507,7 +478,7 @@ namespace zalbeVo.Data
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void RunGuard()
 		{
-			RuntimeGuard.Check();
+			dibDlDuDQjY38yJZBn.l0iXGyVbaluT7nnMkm.gG2HWavzYlRER();
 		}
 	}
 }

@@ -81,7 +81,7 @@ namespace zalbeVo.Data
             object[] objs = new object[9];
             objs[0] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
-            string strPro = "InitLibIn";
+            string strPro = "insert into Goods_In(日期,数量,商品金额,优惠金额,应付,付款,尚欠,备注,操作员,单据类型) values(?,?,?,?,?,?,?,?,?,-1);select last_insert_rowid();";
             long ret = 0;
 
             objs[1] = dbCount;
@@ -93,13 +93,13 @@ namespace zalbeVo.Data
             objs[7] = strMemo;
             objs[8] = DataUser.CurrentUser.姓名;
             // The scalar must come back as a long. The cast throws on null or on any other type.
-            ret = (long)ZalneNex.Dev.FrmMain.DbConnectString.DbExecuteSqlScalar(strPro, objs);
+            ret = (long)DB.ExecuteScale(strPro, objs);
 
             // Zero or less means no header id was returned, so no line is written.
             if (ret <= 0)
                 return false;
 
-            strPro = "InitLibIn_Like";
+            strPro = "insert into Goods_In_Detail(I_ID,ItemID,单价,零售价,批发价,数量,金额) values(?,?,?,?,?,?,?)";
             objs = new object[7];
             // The header id from the first call ties this item line to its slip.
             objs[0] = ret;
@@ -109,7 +109,7 @@ namespace zalbeVo.Data
             objs[4] = dbBatchPrice;
             objs[5] = dbCount;
             objs[6] = dbMoney;
-            ret = Helper.EXECUTE_PRO(ZalneNex.Dev.FrmMain.DbConnectString, strPro, objs);
+            ret = DB.ExecuteNonQuery(strPro, objs);
             if (ret <= 0)
                 return false;
 
@@ -126,7 +126,7 @@ namespace zalbeVo.Data
             string strSQL = string.Format("SELECT detail_id, detail_count, detail_zxj, detail_pfj, in_sj, in_dicount "+
                                          "FROM detail WHERE bill_id={0} ", nID);
 
-            DataTable dt = ZalneNex.Dev.FrmMain.DbConnectString.DbExecuteSqlQuery(strSQL);
+            DataTable dt = GetDataTable(strSQL);
             // A slip with no lines gives null rather than an empty object.
             if (dt.Rows.Count <= 0)
                 return null;
@@ -159,7 +159,7 @@ namespace zalbeVo.Data
         {
             // Sorting by detail_id returns the lines in id order.
             string strSQL = string.Format("SELECT * FROM detail WHERE bill_id = {0} ORDER BY detail_id ", nGoodsInID);
-            return ZalneNex.Dev.FrmMain.DbConnectString.DbExecuteSqlQuery(strSQL);
+            return GetDataTable(strSQL);
         }
 
 
@@ -170,8 +170,8 @@ namespace zalbeVo.Data
         {
             // Single quotes are doubled so the code stays inside the SQL literal. A null code is
             // formatted as an empty string.
-            string strSQL = string.Format("SELECT ID FROM goods WHERE Code = '{0}' ", strNo == null ? null : strNo.Replace("'", "''"));
-            object obj = ZalneNex.Dev.FrmMain.DbConnectString.DbExecuteSqlScalar(strSQL);
+            string strSQL = string.Format("SELECT GoodsID FROM Goods WHERE 编号 = '{0}' ", strNo == null ? null : strNo.Replace("'", "''"));
+            object obj = DB.ExecuteScale(strSQL);
             // Only a long above zero counts as a match. Any other result type, or no row, means
             // the code is free.
             if ((obj is  long) && ((long)obj > 0))
@@ -184,7 +184,7 @@ namespace zalbeVo.Data
         /// </summary>
         public static bool IsExistsGoodsToEdit(long nID, string strNo)
         {
-            if (DataCRUD.ExistsGoodsInfo("ID", nID, "Code", strNo))
+            if (DataCRUD.ExistsGoodsInfo("GoodsID", nID, "编号", strNo))
                 return true;
             else return false;
         }

@@ -111,7 +111,7 @@ namespace zalbeVo.Data
 
         public static DataTable GetGoods()
         {
-            String strSQL = "SELECT * FROM ICGoodsInfo [_Goods_]";
+            String strSQL = "SELECT * FROM Goods";
 
             DataTable dt = DataModel.GetDataTableBySqlCmd(strSQL);
             return dt;

@@ -58,7 +58,7 @@ namespace zalbeVo.Data {
         /// <param name="nID"></param>
         /// <returns></returns>
         public static bool DeleteGoodsIn(long nID) {
-            zalbeVo.Data.Model.GoodsInInfo gInfo = (zalbeVo.Data.Model.GoodsInInfo)GetDataInfo(GdApp, TableEnum.GoodsIn, nID);
+            zalbeVo.Data.Model.GoodsInInfo gInfo = (zalbeVo.Data.Model.GoodsInInfo)GetGoodsInInfo(nID);
             if (gInfo == null)
                 return false;
 
@@ -95,7 +95,7 @@ namespace zalbeVo.Data {
         public static string GetNewFlowNo_GoodsIn(DateTime dtBill) {
             // Numbers are built from the "GIR" prefix and the bill date with a 4-digit sequence,
             // checked against GoodsIn.Flowno.
-            return NewFlow.GetFlowNo("GIR", dtBill, 4, "GoodsIn", new string[] { "Flowno" });
+            return NewFlow.GetFlowNo("GIR", dtBill, 4, "单据编号", new string[] { "Goods_In" });
         }
 
         #endregion

@@ -5,12 +5,9 @@ using System.Windows.Forms;
 
 using ZalneNex;
 using ZalneNex.Db;
-using ZalneNex.Db.Sqlite;
 using ZalneNex.Dev;
-using ZalneNex.Dev.Resx;
 using zalbeVo.Data;
 using zalbeVo.Data.Model;
-using zalbeVo.LogManager;
 
 namespace zalbeVo.Data
 {
@@ -41,27 +38,27 @@ namespace zalbeVo.Data
                 info.编号 = dt.Rows[0]["LogicNo"].ToString();
                 info.日期 = (DateTime)dt.Rows[0]["BillDate"];
                 // Numeric fields fall back to 0 when the value cannot be converted.
-                info.ID = (long)ZalneNex.Convert.ToInt64(dt.Rows[0]["ID"], 0);
+                info.ID = GetDB(dt.Rows[0]["ID"], 0L);
                 info.单据编号 = dt.Rows[0]["BillNo"].ToString();
-                info.SupplierID = (long)ZalneNex.Convert.ToInt64(dt.Rows[0]["CustomerID"], 0);
+                info.SupplierID = GetDB(dt.Rows[0]["CustomerID"], 0L);
                 info.类别 = dt.Rows[0]["TypeName"].ToString();
                 info.品名 = dt.Rows[0]["GoodsName"].ToString();
                 info.简拼 = dt.Rows[0]["Snap"].ToString();
                 info.规格 = dt.Rows[0]["Spec"].ToString();
-                info.GoodsID = (long)ZalneNex.Convert.ToInt64(dt.Rows[0]["GoodsID"], 0);
-                info.数量 = ZalneNex.Convert.ToDouble(dt.Rows[0]["Numb"], 0);
-                info.出库价 = ZalneNex.Convert.ToDouble(dt.Rows[0]["OutPrice"], 0);
-                info.金额 = ZalneNex.Convert.ToDouble(dt.Rows[0]["Amount"], 0);
-                info.付款 = ZalneNex.Convert.ToDouble(dt.Rows[0]["Payment"], 0);
-                info.尚欠 = ZalneNex.Convert.ToDouble(dt.Rows[0]["OweMoney"], 0);
+                info.GoodsID = GetDB(dt.Rows[0]["GoodsID"], 0L);
+                info.数量 = GetDB(dt.Rows[0]["Numb"], 0d);
+                info.出库价 = GetDB(dt.Rows[0]["OutPrice"], 0d);
+                info.金额 = GetDB(dt.Rows[0]["Amount"], 0d);
+                info.付款 = GetDB(dt.Rows[0]["Payment"], 0d);
+                info.尚欠 = GetDB(dt.Rows[0]["OweMoney"], 0d);
                 info.出库类别 = dt.Rows[0]["OutKind"].ToString();
                 info.货号 = dt.Rows[0]["Barcode"].ToString();
                 info.备注 = dt.Rows[0]["Remark"].ToString();
-                info.库存数量 = ZalneNex.Convert.ToDouble(dt.Rows[0]["StockNumb"], 0);
+                info.库存数量 = GetDB(dt.Rows[0]["StockNumb"], 0d);
                 info.操作员 = dt.Rows[0]["OP"].ToString();
 
-                info.库存价 = ZalneNex.Convert.ToDouble( dt.Rows[0]["StockPrice"], 0);
-                info.库存金额 = ZalneNex.Convert.ToDouble(dt.Rows[0]["StockAmount"], 0);
+                info.库存价 = GetDB( dt.Rows[0]["StockPrice"], 0d);
+                info.库存金额 = GetDB(dt.Rows[0]["StockAmount"], 0d);
             }
 
             return info;
@@ -93,8 +90,8 @@ namespace zalbeVo.Data
 
             // Read the item and customer before the delete, because the row is gone afterwards and
             // both are needed for the recounts.
-            goodsID = (long)ZalneNex.Convert.ToInt64(dt.Rows[0]["GoodsID"], 0);
-            supplierID = (long)ZalneNex.Convert.ToInt64(dt.Rows[0]["CustomerID"], 0);
+            goodsID = GetDB(dt.Rows[0]["GoodsID"], 0L);
+            supplierID = GetDB(dt.Rows[0]["CustomerID"], 0L);
 
             szSql = GlobalEnviroment.GetString(GlobalEnviroment.Sql.deleteGoodsOut, nID, 4L);
 
@@ -121,14 +118,14 @@ namespace zalbeVo.Data
         /// <returns></returns>
         public static DataTable GetOutTypeInfo()
         {
-            return GetFieldValueList("GoodsOut", "OutKind", "", "OutKind ASC");
+            return GetFieldValueList("GoodsOut", "出库类别", "", "出库类别 ASC");
         }
 
         #endregion
 
         public static string GetNewFlowNo_GoodsOut(DateTime dtBill)
         {
-            return BillNoMan.GetNewFlowNo(GlobalEnviroment.BillType.XSBill, dtBill, 4, "BillNo", new string[] { "GoodsOut" });
+            return BillNoMan.GetNewFlowNo(GlobalEnviroment.BillType.XSBill, dtBill, 4, "单据编号", new string[] { "GoodsOut" });
         }
 
         /// <summary>

@@ -55,6 +55,7 @@ namespace zalbeVo.Data
             {
                 return false;
             }
+            info.ID = ZalneNex.Db.Sqlite.GetLastInsertRowID();
             foreach (DataRow row in info.DataPosDetail.Rows)
             {
                 strSql = "insert into PosDetail(编号,PosID,销售额,数量,优惠额)values(@编号,@PosID,@销售额,@数量,@优惠额)";
@@ -78,30 +79,27 @@ namespace zalbeVo.Data
                 if ((info.CustomerID > 0) || (nOldCustomerID > 0))
                 {
                     RecPayInfo recInfo = new RecPayInfo();
-                    recInfo.Date = info.日期;
-                    recInfo.FlowNo = info.流水号;
-                    recInfo.ID = info.ID;
+                    recInfo.日期 = info.日期;
+                    recInfo.编号 = info.流水号;
+                    recInfo.BillID = info.ID;
                     // A CustomerID of 0 falls back to the previous customer, so the unpaid balance
                     // is still booked to someone.
                     if (info.CustomerID == 0)
                     {
-                        recInfo.CustomerID = nOldCustomerID;
+                        recInfo.CompanyID = nOldCustomerID;
                     }
                     else
                     {
-                        recInfo.CustomerID = info.CustomerID;
+                        recInfo.CompanyID = info.CustomerID;
                     }
-                    recInfo.Password = "";
-                    recInfo.StuffID = 0;
-                    recInfo.recType = RecPayType.销售应收;
+                    recInfo.单据类型 = RecPayType.销售应收;
+                    recInfo.CompanyType = 1;
                     // The cast to int drops any fraction. For example, 应收额 10.75 with 收款额 0 books
                     // 10.
-                    recInfo.Receivable = (int)(info.应收额 - info.收款额);
-                    recInfo.Received = 0;
-                    recInfo.Memo = "";
-                    recInfo.PerFormed = 0;
-                    recInfo.DeptID = 0;
-                    if (DataCRUD.SaveRecPayInfo(recInfo, true) == false)//save recpayfield
+                    recInfo.应收应付 = (int)(info.应收额 - info.收款额);
+                    recInfo.收入 = 0;
+                    recInfo.备注 = "";
+                    if (DataCRUD.SaveRecPayInfo(recInfo) <= 0)//save recpayfield
                     {
                         return false;
                     }
@@ -176,7 +174,7 @@ namespace zalbeVo.Data
             info.DataPosDetail = dt;
             // A single-item sale takes GoodsID and 利润 from the first detail row, so at least one
             // detail row must exist here.
-            if (info.SaleInfoType == PosType.单品销售)
+            if (info.单据类型 == PosType.单品销售)
             {
                 info.GoodsID = DataCRUD.GetDB(dt.Rows[0]["GoodsID"], 0);
                 info.利润 = DataCRUD.GetDB(dt.Rows[0]["利润"], 0);
@@ -223,7 +221,7 @@ namespace zalbeVo.Data
             {
                 // Only receivable rows of these three type values are removed for this sale. Rows
                 // of other types with the same posID stay.
-                strSql = "delete from "+  JxcDB.TABLE_RecPayInfo + " where posID=@posID and (Type=2 or Type=5 or Type=6)";
+                strSql = "delete from "+  JxcDB.TABLE_RecPayInfo + " where BillID=@posID and 单据类型ID in (8,9,12)";
                 i = MainDB.ExecuteNonQuery(strSql, new object[] { nPosID });
             }
             if (nID > 0)

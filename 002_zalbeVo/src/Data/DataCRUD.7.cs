@@ -31,7 +31,7 @@ namespace zalbeVo.Data
 				{
 					// The first failed goods delete stops the loop and makes the method return
 					// false. The master delete above has already run by then.
-					if (!DeleteSaleGoods((long) row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30514)]))
+					if (!UpdateGoodsStock((long) row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30514)]))
 					{
 						nCount = 0;
 						break;
@@ -47,9 +47,9 @@ namespace zalbeVo.Data
 			// Both the default type and 单品销售 load only the master record, with no detail lines.
 			if ((ptType != default(PosType)) && (ptType != PosType.单品销售))
 			{
-				return BuildModel.GetSaleInfo_MainAndDetail(nID);
+				return GetSaleInfo(nID);
 			}
-			return BuildModel.GetSaleInfo_Masker_NoDetail(nID);
+			return GetSaleInfo(nID);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -139,13 +139,13 @@ namespace zalbeVo.Data
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static DataTable GetOtherSaleTypeInfo()
 		{
-			return TableLogic.GetTableInfo(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(78116), GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(78618), "", "");
+			return GetFieldValueList(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(78116), GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(78618), "", "");
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static DataTable GetOtherSaleBrandInfo()
 		{
-			return TableLogic.GetTableInfo(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(78116), GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30730), "", "");
+			return GetFieldValueList(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(78116), GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30730), "", "");
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -189,8 +189,8 @@ namespace zalbeVo.Data
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static SaleInfo GetOtherSaleInfo(long nID)
 		{
-			DataRow infoByID = TableLogic.GetInfoByID(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(78116), string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(79382), nID), "");
-			return BuildModel.SaleInfo(infoByID);
+			DataRow infoByID = ZalneNex.Db.Sqlite.GetRowValue(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(78116), string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(79382), nID), "");
+			return GetOtherSaleInfo(infoByID);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -199,8 +199,8 @@ namespace zalbeVo.Data
 			// Single quotes are doubled because the flow number is placed directly into the SQL
 			// text.
 			string strSafeFlowNo = (strFlowNo == null) ? null : strFlowNo.Replace("'", "''");
-			DataRow infoByID = TableLogic.GetInfoByID(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(78116), string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(76670), strSafeFlowNo), "");
-			return BuildModel.SaleInfo(infoByID);
+			DataRow infoByID = ZalneNex.Db.Sqlite.GetRowValue(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(78116), string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(76670), strSafeFlowNo), "");
+			return GetOtherSaleInfo(infoByID);
 		}
 	}
 }

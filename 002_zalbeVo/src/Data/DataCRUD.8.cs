@@ -35,50 +35,50 @@ namespace zalbeVo.Data
 
             //处理表头信息
             Info = new SaleInfo();
-            Info.ID = (long)dr[""];
-            Info.流水号 = dr[""].ToString();
-            Info.日期 = (DateTime)dr[""];
-            Info.收银员 = dr[""].ToString();
-            Info.品名 = dr[""].ToString();
-            Info.简拼 = dr[""].ToString();
-            Info.销售类别 = dr[""].ToString();
+            Info.ID = (long)dr["ID"];
+            Info.流水号 = dr["流水号"].ToString();
+            Info.日期 = (DateTime)dr["日期"];
+            Info.收银员 = dr["收银员"].ToString();
+            Info.品名 = dr["品名"].ToString();
+            Info.简拼 = dr["简拼"].ToString();
+            Info.销售类别 = dr["销售类别"].ToString();
             // A database null becomes zero here; a non-null value must already be a double, since
             // the cast unboxes it rather than converting.
-            Info.数量 = (double)(Convert.IsDBNull(dr[""]) ? 0d : dr[""]);
-            Info.成本价 = (double)(Convert.IsDBNull(dr[""]) ? 0d : dr[""]);
-            Info.零售价 = (double)(Convert.IsDBNull(dr[""]) ? 0d : dr[""]);
-            Info.销售额 = (double)(Convert.IsDBNull(dr[""]) ? 0d : dr[""]);
+            Info.数量 = (double)(Convert.IsDBNull(dr["数量"]) ? 0d : dr["数量"]);
+            Info.成本价 = (double)(Convert.IsDBNull(dr["成本价"]) ? 0d : dr["成本价"]);
+            Info.零售价 = (double)(Convert.IsDBNull(dr["零售价"]) ? 0d : dr["零售价"]);
+            Info.销售额 = (double)(Convert.IsDBNull(dr["销售额"]) ? 0d : dr["销售额"]);
             // The receivable always equals the sales amount for these records.
             Info.应收额 = Info.销售额;
-            Info.收款额 = (double)(Convert.IsDBNull(dr[""]) ? 0d : dr[""]);
-            Info.尚欠额 = (double)(Convert.IsDBNull(dr[""]) ? 0d : dr[""]);
-            Info.利润 = (double)(Convert.IsDBNull(dr[""]) ? 0d : dr[""]);
+            Info.收款额 = (double)(Convert.IsDBNull(dr["收款额"]) ? 0d : dr["收款额"]);
+            Info.尚欠额 = (double)(Convert.IsDBNull(dr["尚欠额"]) ? 0d : dr["尚欠额"]);
+            Info.利润 = (double)(Convert.IsDBNull(dr["利润"]) ? 0d : dr["利润"]);
             // Zero stands for no customer and no document type when the column is null.
-            Info.CustomerID = (long)(Convert.IsDBNull(dr[""]) ? 0L : dr[""]);
-            Info.单据类型ID = (long)(Convert.IsDBNull(dr[""]) ? 0L : dr[""]);
-            Info.品牌 = dr[""].ToString();
-            Info.备注 = dr[""].ToString();
+            Info.CustomerID = (long)(Convert.IsDBNull(dr["CustomerID"]) ? 0L : dr["CustomerID"]);
+            Info.单据类型ID = (long)(Convert.IsDBNull(dr["单据类型ID"]) ? 0L : dr["单据类型ID"]);
+            Info.品牌 = dr["品牌"].ToString();
+            Info.备注 = dr["备注"].ToString();
 
             //商品数据
             dtDetail = new DataTable();
-            dtDetail.Columns.Add("", typeof(string));
-            dtDetail.Columns.Add("", typeof(string));
-            dtDetail.Columns.Add("", typeof(string));
-            dtDetail.Columns.Add("", typeof(double));
-            dtDetail.Columns.Add("", typeof(double));
-            dtDetail.Columns.Add("", typeof(double));
-            dtDetail.Columns.Add("", typeof(double));
+            dtDetail.Columns.Add("品名", typeof(string));
+            dtDetail.Columns.Add("商品名称", typeof(string));
+            dtDetail.Columns.Add("规格", typeof(string));
+            dtDetail.Columns.Add("零售价", typeof(double));
+            dtDetail.Columns.Add("优惠额", typeof(double));
+            dtDetail.Columns.Add("数量", typeof(double));
+            dtDetail.Columns.Add("销售额", typeof(double));
 
             drDetail = dtDetail.NewRow();
-            drDetail[""] = "";
-            drDetail[""] = Info.品名;
-            drDetail[""] = "";
-            drDetail[""] = Info.零售价;
+            drDetail["品名"] = "";
+            drDetail["商品名称"] = Info.品名;
+            drDetail["规格"] = "";
+            drDetail["零售价"] = Info.零售价;
             // The discount is never read from the row, so this holds whatever the new SaleInfo
             // starts with.
-            drDetail[""] = Info.优惠额;
-            drDetail[""] = Info.数量;
-            drDetail[""] = Info.销售额;
+            drDetail["优惠额"] = Info.优惠额;
+            drDetail["数量"] = Info.数量;
+            drDetail["销售额"] = Info.销售额;
             dtDetail.Rows.Add(drDetail);
 
             Info.DataPosDetail = dtDetail;
@@ -98,9 +98,9 @@ namespace zalbeVo.Data
 
             // The customer is read before the delete because the record that holds it is gone
             // afterwards; a zero customer skips the account recalculation.
-            customerID = (long)SQLiteHelper.ExecuteScalar(GetDbConnection(), string.Format("", nID));
+            customerID = (long)SQLiteHelper.ExecuteScalar(GetDbConnection(), string.Format("select CustomerID from 其他销售 where ID={0}", nID));
 
-            sql = string.Format("", nID, 3L, 7L);
+            sql = string.Format("delete from 其他销售 where ID={0}", nID, 3L, 7L);
             res = SQLiteHelper.ExecuteNonQuery(GetDbConnection(), sql) > 0;
 
             // Recalculation and the change event run only when at least one row was deleted, so an
@@ -130,7 +130,7 @@ namespace zalbeVo.Data
 
             // Single quotes are doubled because the flow number is formatted into the SQL text; a
             // null flow number is passed through as null.
-            sql = string.Format("", strFlowNo == null ? null : strFlowNo.Replace("'", "''"));
+            sql = string.Format("delete from 其他销售 where 流水号='{0}'", strFlowNo == null ? null : strFlowNo.Replace("'", "''"));
 
             res = SQLiteHelper.ExecuteNonQuery(GetDbConnection(), sql) > 0;
 
@@ -149,7 +149,7 @@ namespace zalbeVo.Data
         /// <returns>一个装有对应类型信息的DataTable</returns>
         public static DataTable GetGoodsPartInfo(GoodsPartInfo infoType)
         {
-            string sql = string.Format("", infoType.ToString());
+            string sql = string.Format("select distinct {0} from Goods where ifnull({0},'')<>'' order by {0}", infoType.ToString());
 
             DataTable tb = SQLiteHelper.ExecuteDataTable(GetDbConnection(), sql);
 
@@ -162,7 +162,7 @@ namespace zalbeVo.Data
         /// <returns>一个装有操作员信息的DataTable</returns>
         public static DataTable GetOperatorInfo()
         {
-            string sql = "";
+            string sql = "select ID, 姓名 from 用户 order by ID";
 
             DataTable tb = SQLiteHelper.ExecuteDataTable(GetDbConnection(), sql);
 
@@ -183,16 +183,16 @@ namespace zalbeVo.Data
 
             // The services, accounts and sale details that reference the goods are collected
             // before the delete, since after it they can no longer be found by this ID.
-            sql = string.Format("", nID);
+            sql = string.Format("select distinct CustomerID from SaleInfo where CustomerID>0 and ID in (select PosID from PosDetail where GoodsID={0})", nID);
             dtServices = SQLiteHelper.ExecuteDataTable(GetDbConnection(), sql);
 
-            sql = string.Format("", nID);
+            sql = string.Format("select distinct SupplierID from GoodsOut where SupplierID>0 and GoodsID={0}", nID);
             dtAccount = SQLiteHelper.ExecuteDataTable(GetDbConnection(), sql);
 
-            sql = string.Format("", nID);
+            sql = string.Format("select distinct CustomerID from SaleInfo where CustomerID>0 and 0", nID);
             dtSaleDetail = SQLiteHelper.ExecuteDataTable(GetDbConnection(), sql);
 
-            sql = string.Format("", nID);
+            sql = string.Format("delete from Goods where GoodsID={0}", nID);
             res = SQLiteHelper.ExecuteNonQuery(GetDbConnection(), sql);
 
             // Each recalculation stage runs only while the earlier ones succeeded; the first
@@ -202,7 +202,7 @@ namespace zalbeVo.Data
             {
                 foreach (DataRow drServices in dtServices.Rows)
                 {
-                    if (RecalcServiceAccount((long)drServices[""]))
+                    if (RecalcServiceAccount((long)drServices[0]))
                     {
                         continue;
                     }
@@ -216,7 +216,7 @@ namespace zalbeVo.Data
             {
                 foreach (DataRow drAccount in dtAccount.Rows)
                 {
-                    if (RecalcAccount((long)drAccount[""]))
+                    if (RecalcAccount((long)drAccount[0]))
                     {
                         continue;
                     }
@@ -230,7 +230,7 @@ namespace zalbeVo.Data
             {
                 foreach (DataRow drSaleDetail in dtSaleDetail.Rows)
                 {
-                    if (RecalcCustomerAccount((long)drSaleDetail[""]))
+                    if (RecalcCustomerAccount((long)drSaleDetail[0]))
                     {
                         continue;
                     }
@@ -249,9 +249,7 @@ namespace zalbeVo.Data
         /// <returns>成功true，失败false</returns>
         public static bool RecalcGoodsAccount(long nID)
         {
-            string sql = string.Format("", nID);
-
-            return SQLiteHelper.ExecuteNonQuery(GetDbConnection(), sql) > 0;
+            return LibraryCore.CalcLibrary(nID);
         }
 
         /// <summary>
@@ -268,11 +266,11 @@ namespace zalbeVo.Data
             // An ID of zero or less marks a new user; a positive ID updates the existing one.
             if (info.ID <= 0)
             {
-                sql = "";
+                sql = "insert into 用户(姓名,密码,备注,权限) values(@姓名,@密码,@备注,@权限)";
             }
             else
             {
-                sql = "";
+                sql = "update 用户 set 姓名=@姓名,密码=@密码,备注=@备注,权限=@权限 where ID=@ID";
             }
 
             // The same parameter set is bound for both statements, so the parameter names and
@@ -295,11 +293,11 @@ namespace zalbeVo.Data
             SQLiteParameter[] m = new SQLiteParameter[5];
             int n = 0;
 
-            m[n++] = new SQLiteParameter("", ((UserInfo)e).姓名);
-            m[n++] = new SQLiteParameter("", ((UserInfo)e).密码);
-            m[n++] = new SQLiteParameter("", ((UserInfo)e).备注);
-            m[n++] = new SQLiteParameter("", ((UserInfo)e).权限);
-            m[n++] = new SQLiteParameter("", ((UserInfo)e).ID);
+            m[n++] = new SQLiteParameter("@姓名", ((UserInfo)e).姓名);
+            m[n++] = new SQLiteParameter("@密码", ((UserInfo)e).密码);
+            m[n++] = new SQLiteParameter("@备注", ((UserInfo)e).备注);
+            m[n++] = new SQLiteParameter("@权限", ((UserInfo)e).权限);
+            m[n++] = new SQLiteParameter("@ID", ((UserInfo)e).ID);
 
             return m;
         }
@@ -314,7 +312,7 @@ namespace zalbeVo.Data
         {
             // The password is formatted into the SQL text with single quotes doubled; a null
             // password is passed through as null.
-            string sql = string.Format("", info.密码 == null ? null : info.密码.Replace("'", "''"), info.ID);
+            string sql = string.Format("update 用户 set 密码='{0}' where ID={1}", info.密码 == null ? null : info.密码.Replace("'", "''"), info.ID);
 
             int res = SQLiteHelper.ExecuteNonQuery(GetDbConnection(), sql);
 

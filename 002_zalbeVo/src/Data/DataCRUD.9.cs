@@ -29,7 +29,7 @@ namespace zalbeVo.Data
 
             info = new Model.UserInfo();
 
-            string sqltext = (string)Connection.ConnHelper.GetSqlText("select * from iuser ", strQuery);
+            string sqltext = (string)Connection.ConnHelper.GetSqlText("select * from 用户 {0}", strQuery);
             DataTable dt = (DataTable)Connection.ConnHelper.Query(Connection.ConnHelper.dbConn, sqltext);
             if (dt.Rows.Count == 0)
                 return null;
@@ -49,7 +49,7 @@ namespace zalbeVo.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool DeleteUser(long nID)
         {
-            return DeleteData("User", nID);
+            return DeleteData("用户", nID);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -71,13 +71,13 @@ namespace zalbeVo.Data
             if (info.ID <= 0)
             {
                 strQuery = (string)Connection.ConnHelper.GetSqlText("InsertMember");
-                nRet = Connection.ConnHelper.ExcuteNOQuery(Connection.ConnHelper.dbConn, strQuery, info.开卡日期.ToString("longTime"), info.卡号, info.姓名, info.简拼, info.电话, info.生日, info.证件号码, info.类型, info.地址, info.邮箱, info.QQ,
+                nRet = Connection.ConnHelper.ExcuteNOQuery(Connection.ConnHelper.dbConn, strQuery, info.开卡日期, info.卡号, info.姓名, info.简拼, info.电话, info.生日, info.证件号码, info.类型, info.地址, info.邮箱, info.QQ,
                      info.状态, info.备注, info.初始积分, info.积分, info.会员折扣);
             }
             else
             {
                 strQuery = (string)Connection.ConnHelper.GetSqlText("updateMember");
-                nRet = Connection.ConnHelper.ExcuteNOQuery(Connection.ConnHelper.dbConn, strQuery, info.开卡日期.ToString("longTime"), info.卡号, info.姓名, info.简拼, info.电话, info.生日, info.证件号码, info.类型, info.地址, info.邮箱, info.QQ,
+                nRet = Connection.ConnHelper.ExcuteNOQuery(Connection.ConnHelper.dbConn, strQuery, info.开卡日期, info.卡号, info.姓名, info.简拼, info.电话, info.生日, info.证件号码, info.类型, info.地址, info.邮箱, info.QQ,
                      info.状态, info.备注, info.初始积分, info.积分, info.会员折扣, info.ID);
             }
             return nRet > 0;
@@ -92,7 +92,7 @@ namespace zalbeVo.Data
             if (dr == null)
                 return null;
 
-            return (Model.MemberInfo)Serializable.Helper.TransFrom(dr);
+            return (Model.MemberInfo)MemberInfoTransFrom(dr);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Model.MemberInfo GetMemberInfo(string strQuery)
@@ -101,7 +101,7 @@ namespace zalbeVo.Data
             DataTable dt = (DataTable)Connection.ConnHelper.Query(Connection.ConnHelper.dbConn, sqltext);
             if (dt.Rows.Count != 1)
                 return null;
-            return (Model.MemberInfo)Serializable.Helper.TransFrom(dt.Rows[0]);
+            return (Model.MemberInfo)MemberInfoTransFrom(dt.Rows[0]);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

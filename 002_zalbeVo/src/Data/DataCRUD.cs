@@ -1,9 +1,7 @@
 namespace zalbeVo.Data {
-    using Common;
     using Data;
     using Data.Model;
     using ZalneNex;
-    using ZalneNex.FlyRecord;
     using System;
     using System.Data;
     using System.Globalization;
@@ -54,7 +52,7 @@ namespace zalbeVo.Data {
             // The price update is appended to the same batch, so one ExecuteNonQuery runs both
             // statements and returns their combined row count.
             if (bUpdateInPrice) {
-                sql = sql + string.Format(";Update Goods Set 进价={0} Where ItemID={1}", ToSqlNumber(dr["单价"]), Convert.ToInt64(dr["ItemID"]));
+                sql = sql + string.Format(";Update Goods Set 进价={0} Where GoodsID={1}", ToSqlNumber(dr["单价"]), Convert.ToInt64(dr["ItemID"]));
             }
             recid = (int) FlyRecord.ExecuteNonQuery(FlyRecord.GetCurrentConnection(), sql, new object[0]);
             if (recid <= 0) {
@@ -85,9 +83,9 @@ namespace zalbeVo.Data {
             string sql = string.Empty;
             int recid = 0;
             if (info.ID > 0L) {
-                // SupplierName is copied from Customer inside the statement, so it follows the
-                // chosen SupplierID.
-                sql = "Update Goods_In Set 单据编号=@单据编号,日期=@日期,商品金额=@商品金额,数量=@数量,优惠金额=@优惠金额,应付=@应付,付款=@付款,尚欠=@尚欠,备注=@备注,单据类型=@单据类型,SupplierID=@SupplierID,SupplierName=(select s.客户名称 From Customer As s Where s.CustomerID=@SupplierID),操作员=@操作员 Where ID=@ID";
+                // SupplierName is copied from the supplier inside the statement, so it follows the
+                // chosen SupplierID; the SET list follows the order of the values.
+                sql = "Update Goods_In Set 日期=@日期,单据编号=@单据编号,数量=@数量,商品金额=@商品金额,优惠金额=@优惠金额,应付=@应付,付款=@付款,尚欠=@尚欠,备注=@备注,SupplierID=@SupplierID,SupplierName=(select s.名称 From xy_SupplierInfo As s Where s.ID=@SupplierID),操作员=@操作员,单据类型=@单据类型 Where ID=@ID";
                 recid = (int) FlyRecord.ExecuteNonQuery(FlyRecord.GetCurrentConnection(), sql, new object[] {
                     info.日期.ToString("yyyy-MM-dd"),
                     info.单据编号,
@@ -156,7 +154,7 @@ namespace zalbeVo.Data {
             DataTable dtAdd = info.dtDetail.GetChanges(DataRowState.Added);
             if (dtOld != null) {
                 foreach (DataRow dr in dtOld.Rows) {
-                    sql = "Update Goods_In_Detail Set 删除='1' Where I_ID=" + Convert.ToInt64(dr["ID"]).ToString(CultureInfo.InvariantCulture);
+                    sql = "Update Goods_In_Detail Set 删除='1' Where ID=" + Convert.ToInt64(dr["ID"]).ToString(CultureInfo.InvariantCulture);
                     recid = (int) FlyRecord.ExecuteNonQuery(FlyRecord.GetCurrentConnection(), sql, new object[0]);
                     if (recid <= 0) {
                         return false;

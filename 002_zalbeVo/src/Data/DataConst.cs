@@ -3,7 +3,7 @@ using ZalneNex.Utility;
 namespace zalbeVo.Data
 {
 	/// <summary>
-	/// Shared settings that stay empty until they are set elsewhere.
+	/// Shared settings: the data file, the backup extension and the unknown-user name are set here.
 	/// </summary>
 	public class DataConst
 	{
@@ -19,11 +19,11 @@ namespace zalbeVo.Data
 
 		static DataConst()
 		{
-			DataConst.DB_FILE = "";
+			DataConst.DB_FILE = "zalbeVo.s3db";
 			DataConst.DB_PASS = "";
 			DataConst.操作员 = "";
-			DataConst.DB_BACKUP_FILE_EXT = "";
-			DataConst.UNKNOWN_USER = "";
+			DataConst.DB_BACKUP_FILE_EXT = ".s3db";
+			DataConst.UNKNOWN_USER = "未注册用户";
 			DataConst.MSG_NOT_HAS_POWER = "";
 		}
 
@@ -43,5 +43,17 @@ namespace zalbeVo.Data
 		/// Readonly, so it keeps the value set by the static constructor.
 		/// </summary>
 		public static readonly string MSG_NOT_HAS_POWER;
+
+		//ValidateDb 检查的数据表（类别、单位是商品表的列）
+		public const string ATTRIBUTE_CATEGORIES = "Goods";
+		public const string ATTRIBUTE_MEASURES = "Goods";
+		public const string ATTRIBUTE_PROVIDERS = "xy_SupplierInfo";
+		public const string GOODS_MGR = "Goods";
+		public const string STOCKTAKING_DETAIL = "sjpdztb";
+		public const string STOCKTAKING_RECORD = "sjpdztb";
+		public const string USER_ACCOUNT = "用户";
+		public const string LOG_OPER = "Config";
+		public const string WERHOUSE_IN = "Goods_In";
+		public const string WERHOUSE_OUT = "GoodsOut";
 	}
 }

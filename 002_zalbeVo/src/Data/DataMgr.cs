@@ -27,7 +27,12 @@ namespace zalbeVo.Data
         #region Override
         public virtual bool OpenDb()
         {
-            return base.OpenDb(DataConst.DbFilePath);
+            // A missing data file is created from schema.sql beside the program (first start).
+            bool bNew = !File.Exists(DataConst.DbFilePath);
+            bool bRes = base.OpenDb(DataConst.DbFilePath);
+            if (bNew && IsOpened)
+                ExecuteNonQuery(File.ReadAllText(ZalneNex.Utility.Ini.IniAppPath() + "schema.sql"));
+            return bRes;
         }
 		#endregion
 		#region Public Func

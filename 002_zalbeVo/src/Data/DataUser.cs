@@ -60,7 +60,7 @@ namespace zalbeVo.Data
             {
                 // Shows the error only on denial; the result is still returned so callers can stop
                 // the action.
-                PublicFunc.MsgError(DataConst.MSG_NOT_HAS_POWER);
+                ZalneNex.PublicFunc.MsgError(DataConst.MSG_NOT_HAS_POWER);
 
             }
             return bResult;
@@ -74,7 +74,7 @@ namespace zalbeVo.Data
         {
             if (!IsAdmin())
             {
-                PublicFunc.MsgError("必须为管理员用户才能操作！");
+                ZalneNex.PublicFunc.MsgError("必须为管理员用户才能操作！");
                 return false;
             }
             return true;

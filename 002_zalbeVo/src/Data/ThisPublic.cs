@@ -1,8 +1,6 @@
-using zalbeVo.DetailInfo;
 using System;
 using System.Data;
 using System.Drawing;
-using zalbeVo.PublicForm;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -585,12 +583,12 @@ namespace zalbeVo.Data
             try
             {
                 grid.CopyToClipboard();
-                PublicFunc.PlayOKSound();
+                ZalneNex.PublicFunc.PlayOKSound();
             }
             catch (Exception ex)
             {
-                PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod(), new string[0]);
-                PublicFunc.PlayErrorSound();
+                ZalneNex.PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod(), new string[0]);
+                ZalneNex.PublicFunc.PlayErrorSound();
             }
         }
         #endregion

@@ -14,7 +14,7 @@ namespace JxhgKX1wmC5WPOmdbe
         /// operating system, 5 processor. Code 0 is also returned when every source is empty, so
         /// callers must check for an empty serial rather than rely on the code.
         /// </summary>
-        public static int GetHardwareSerial(ref string serial)
+        public static int ReadHardID(ref string serial)
         {
             int m_Result = 0;
             // Each reader returns "" on failure instead of throwing, so one unavailable source

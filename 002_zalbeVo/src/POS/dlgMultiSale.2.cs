@@ -20,7 +20,7 @@ namespace zalbeVo.POS
             // An ID of zero or less opens a new sale; a positive ID loads the stored sale for
             // editing.
             if (nEditID > 0)
-                dlg.InitInfo(nEditID);
+                dlg.SetEditID(nEditID);
 
             // Only the OK result counts as success; closing with Escape or in any other way
             // returns false.
@@ -29,10 +29,10 @@ namespace zalbeVo.POS
         }
         private void dlgMultiSale_Load(object sender, EventArgs e)
         {
-            ThisPublic.InitGoodsLookUp(this.WVSQ341hRc);
-            this.WVSQ341hRc.EditValueChanged += new EventHandler(lHSjEsa0x2);
-            this.WVSQ341hRc.KeyDown += new KeyEventHandler(RP6jrjTWOC);
-            ThisPublic.InitCustomerLookUp(this.rhoMVtNpPJ, true, true, true, false);
+            QueryGoods(this.WVSQ341hRc);
+            this.WVSQ341hRc.EditValueChanged += new EventHandler(goodsLookUp_EditValueChanged);
+            this.WVSQ341hRc.KeyDown += new KeyEventHandler(goodsLookUp_KeyDown);
+            QueryCompany(this.rhoMVtNpPJ, true, true, true, false);
             this.rhoMVtNpPJ.EditValueChanged += new EventHandler(pglj6CZtYa);
 
             zalbeVo.Data.ThisPublic.InitGoodsCountPattern(new DevExpress.XtraGrid.Columns.GridColumn[] { this.BxjQ2UiFKi });
@@ -40,72 +40,72 @@ namespace zalbeVo.POS
 
             this.KeyDown += new KeyEventHandler(dlgMultiSale_KeyDown);
 
-            ThisPublic.InitGridView(this.pZ7Q4nYh8B);
+            InitGridView(this.pZ7Q4nYh8B);
             this.pZ7Q4nYh8B.OptionsView.ShowFooter = true;
             this.pZ7Q4nYh8B.OptionsNavigation.EnterMoveNextColumn = true;
 
             //绑定事件-不管修改还是增加
-            this.pZ7Q4nYh8B.CellValueChanged += new CellValueChangedEventHandler(O8Oj0iVRQc);
-            this.pZ7Q4nYh8B.KeyDown += new KeyEventHandler(w1Fjy4pYel);
-            this.t63QEmYUoo.EditValueChanged += new EventHandler(JDkjuvnjLC);
+            this.pZ7Q4nYh8B.CellValueChanged += new CellValueChangedEventHandler(gridView_CellValueChanged);
+            this.pZ7Q4nYh8B.KeyDown += new KeyEventHandler(gridView_KeyDown);
+            this.t63QEmYUoo.EditValueChanged += new EventHandler(txtDiscount_EditValueChanged);
             this.YWKQOE0kER.EditValueChanged += new EventHandler(wAEjc8ZPdn);
             this.N0bQM33ski.KeyDown += new KeyEventHandler(y1GjPSvE3P);
             this.KwrMDc4ffy.KeyDown += new KeyEventHandler(CheckEdit_KeyDown);
-            this.o7xQYtPUE3.KeyDown += new KeyEventHandler(LVjjkIGore);
-            this.j0SMgtmhV2.Click += new EventHandler(uZxjm1xfEy);
-            this.a4VQJHHwPL.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(kqrjOhjTYH);
-            this.KZYQlUHPyS.DoubleClick += new EventHandler(o0RjxFB4aU);
+            this.o7xQYtPUE3.KeyDown += new KeyEventHandler(edit_KeyDown);
+            this.j0SMgtmhV2.Click += new EventHandler(payMethod_EditValueChanged);
+            this.a4VQJHHwPL.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(txtQuery_ButtonClick);
+            this.KZYQlUHPyS.DoubleClick += new EventHandler(OnSelectDateClick);
 
             DataTable t = new DataTable();
-            t.Columns.Add("ColorPos", System.Type.GetType("System.Int32"));
-            t.Columns.Add("cGoodsName", System.Type.GetType("System.String"));
-            t.Columns.Add("", System.Type.GetType("System.String"));
-            t.Columns.Add("", System.Type.GetType("System.String"));
-            t.Columns.Add("", System.Type.GetType("System.Double"));
-            t.Columns.Add("", System.Type.GetType("System.Double"));
-            t.Columns.Add("", System.Type.GetType("System.Double"));
-            t.Columns.Add("", System.Type.GetType("System.Double"));
-            t.Columns.Add("0.0", System.Type.GetType("System.Double"));
-            t.Columns.Add("", System.Type.GetType("System.Double"));
-            t.Columns.Add("", System.Type.GetType("System.Double"));
-            t.Columns.Add("", System.Type.GetType("System.String"));
+            t.Columns.Add("ID", System.Type.GetType("System.Int64"));
+            t.Columns.Add("编号", System.Type.GetType("System.String"));
+            t.Columns.Add("品名", System.Type.GetType("System.String"));
+            t.Columns.Add("规格", System.Type.GetType("System.String"));
+            t.Columns.Add("批发价", System.Type.GetType("System.Double"));
+            t.Columns.Add("零售价", System.Type.GetType("System.Double"));
+            t.Columns.Add("进价", System.Type.GetType("System.Double"));
+            t.Columns.Add("库存均价", System.Type.GetType("System.Double"));
+            t.Columns.Add("销售数量", System.Type.GetType("System.Double"));
+            t.Columns.Add("销售额", System.Type.GetType("System.Double"));
+            t.Columns.Add("优惠额", System.Type.GetType("System.Double"));
+            t.Columns.Add("备注", System.Type.GetType("System.String"));
             // The sale starts on an empty detail table; in edit mode it is replaced further down
             // by the stored rows.
             this.mdLQuwGGxq.DataSource = t;
 
             this.InitPopMenu();
-            this.n9Mjs7UyXa();
-            this.MmrjKBjxS1();
-            this.dCrjwaKgeL();
+            this.ShowBirthday();
+            this.CalcTotal();
+            this.CalcChange();
 
             if (m_bIsEdit)
             {
                 this.XqXQsWXBJe.Text = "";
-                this.xtiMT012Vr = (zalbeVo.Data.Model.SaleInfo)BLL.Data.Sale.SaleBLL.GetInfo(this.m_nEditID);
+                this.xtiMT012Vr = (zalbeVo.Data.Model.SaleInfo)GetSaleInfo(this.m_nEditID);
                 this.KZYQlUHPyS.Text = this.xtiMT012Vr.流水号;
-                this.YWKQOE0kER.Text = this.xtiMT012Vr.收款额.ToString("&.6+6");
-                this.o7xQYtPUE3.Text = this.xtiMT012Vr.尚欠额.ToString("&.6+6");
+                this.YWKQOE0kER.Text = this.xtiMT012Vr.收款额.ToString("0.00");
+                this.o7xQYtPUE3.Text = this.xtiMT012Vr.尚欠额.ToString("0.00");
                 this.rhoMVtNpPJ.EditValue = this.xtiMT012Vr.CustomerID;
                 this.dPMQm2WBwm.Text = this.xtiMT012Vr.备注;
                 this.mdLQuwGGxq.DataSource = this.xtiMT012Vr.DataPosDetail;
                 // Runs again because the data source was just replaced by the saved detail rows,
                 // so the footer totals must be rebuilt from them.
-                this.MmrjKBjxS1();
+                this.CalcTotal();
 
                 xnCMM7eWB8 = xtiMT012Vr.应收额;
                 // In edit mode the stored due amount replaces the value the detail grid computed;
                 // the difference from qwIMLq8L97 is kept in Tf7MjRKBGL.
                 Tf7MjRKBGL = qwIMLq8L97 - xnCMM7eWB8;
-                this.t63QEmYUoo.Text = xnCMM7eWB8.ToString("&.6+6");
+                this.t63QEmYUoo.Text = xnCMM7eWB8.ToString("0.00");
                 k7vM1Xa2Mm = xtiMT012Vr.收款额;
-                this.YWKQOE0kER.Text = k7vM1Xa2Mm.ToString("&.6+6");
-                this.dCrjwaKgeL();
-                this.pcbj24tyho();
+                this.YWKQOE0kER.Text = k7vM1Xa2Mm.ToString("0.00");
+                this.CalcChange();
+                this.ShowTotals();
             }
 
             // Attached after the data source is final, so the saved layout applies to the columns
             // actually shown.
-            GridLayoutManager.Instance.Attach(this.pZ7Q4nYh8B, this.twZQ870gPP, this.Name);
+            InitGridColumnConfig((ZalneNex.Dev.DevColumnConfig)GetColumnConfig(), this.pZ7Q4nYh8B, this.twZQ870gPP, this.Name);
             // Set last, so handlers that check WMqMHZpkL4 can tell the loading is over.
             this.WMqMHZpkL4 = true;
         }
@@ -115,17 +115,17 @@ namespace zalbeVo.POS
             {
                 // Return is handled as a key press on this check box, so it does not reach the
                 // form.
-                SendKeys.Send("");
+                SendKeys.Send("{TAB}");
                 e.Handled = true;
             }
         }
         private void InitHelp()
         {
-            HelpManager.Instance.SetFormHelp(this, ZalneNex.Utility.HelpType.批量销售);
-            HelpManager.Instance.SetHelp(this.JTpQAmoSes, ZalneNex.Utility.HelpType.批量销售);
-            HelpManager.Instance.SetHelp(this.mxCMGCkWLO, ZalneNex.Utility.HelpType.批量销售);
-            HelpManager.SetHelpStyle(this.JTpQAmoSes);
-            HelpManager.SetHelpStyle(this.a4VQJHHwPL);
+            HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.批量销售);
+            HelpManager.Instance.AddClick(this.JTpQAmoSes, ZalneNex.Utility.HelpType.批量销售);
+            HelpManager.Instance.AddClick(this.mxCMGCkWLO, ZalneNex.Utility.HelpType.批量销售);
+            ZalneNex.Dev.Help.TipManager.SetTipInfo(this.JTpQAmoSes);
+            ZalneNex.Dev.Help.TipManager.SetTipInfo(this.a4VQJHHwPL);
         }
         public void ClearInput()
         {
@@ -145,16 +145,16 @@ namespace zalbeVo.POS
             {
                 return;
             }
-            if (ClassFactory.ShowQuestion(""))
+            if (ZalneNex.Dev.PublicFunc.MsgQuestion(""))
             {
                 (this.mdLQuwGGxq.DataSource as DataTable).Rows.Remove(dr);
                 // Totals are rebuilt only when the user confirms and the row is actually removed.
-                this.MmrjKBjxS1();
+                this.CalcTotal();
             }
         }
         private void AddCounter(DataRow row, double count)
         {
-            double counter = Convert.ToDouble(row["0.0"]);
+            double counter = Convert.ToDouble(row["销售数量"]);
             counter += count;
             // Rounded to three decimals so repeated adds do not build up floating-point error in
             // the quantity.
@@ -163,15 +163,15 @@ namespace zalbeVo.POS
             // plus -2 gives 0 and only an error is shown.
             if (counter <= 0.0)
             {
-                ClassFactory.ShowError("");
+                ZalneNex.Dev.PublicFunc.MsgError("");
                 return;
             }
-            row["0.0"] = counter;
-            QH0j8arIyM(row, true);
+            row["销售数量"] = counter;
+            CalcRowAmount(row, true);
             // Runs only after the new quantity has been stored and the row recalculated by
-            // QH0j8arIyM.
-            ShowLibNegMsg(Convert.ToInt64(row[""])
-                , row["cGoodsName"] as string, counter);
+            // CalcRowAmount.
+            ShowLibNegMsg(Convert.ToInt64(row["ID"])
+                , row["编号"] as string, counter);
         }
         private void dlgMultiSale_KeyDown(object sender, KeyEventArgs e)
         {
@@ -184,7 +184,7 @@ namespace zalbeVo.POS
                     // the dialog.
                     if (this.FormBorderStyle == FormBorderStyle.None)
                     {
-                        this.dQlQG2bSUy(false);
+                        this.SetFullScreen(false);
                     }
                     else
                     {
@@ -209,7 +209,7 @@ namespace zalbeVo.POS
                 case Keys.F3:
                     // F3 fills in the amount due as the amount received and then moves focus
                     // there, so the received amount can be confirmed or changed.
-                    this.YWKQOE0kER.Text = xnCMM7eWB8.ToString("&.6+6");
+                    this.YWKQOE0kER.Text = xnCMM7eWB8.ToString("0.00");
                     this.YWKQOE0kER.Focus();
                     break;
                 case Keys.F4:
@@ -219,14 +219,14 @@ namespace zalbeVo.POS
                     this.mdLQuwGGxq.Focus();
                     break;
                 case Keys.F8:
-                    ThisPublic.OpenCashBox();
+                    zalbeVo.POS.Print.BoxHandler.OpenBox();
                     break;
                 case Keys.F9:
                     this.Print();
                     break;
                 case Keys.F11:
                     // F11 toggles: borderless style counts as full-screen mode.
-                    this.dQlQG2bSUy(!(this.FormBorderStyle == FormBorderStyle.None));
+                    this.SetFullScreen(!(this.FormBorderStyle == FormBorderStyle.None));
                     break;
             }
         }

@@ -15,13 +15,13 @@ namespace zalbeVo.POS
     public partial class dlgMultiSale : Temp.dlgBaseAddEdit
     {
         #region 私有方法
-        //显示客户生日
+        //显示流水号
         private void ShowBirthday()
         {
-            string birthday = "";
-            // DateTime.MinValue means no birthday is known, and the label is then left blank.
+            string birthday = DataCRUD.GetNewFlowNo();
+            // DateTime.MinValue means no sale date was picked, and the number is drawn for today.
             if (aJjMS4GVmU != DateTime.MinValue)
-                birthday = aJjMS4GVmU.ToShortDateString();
+                birthday = DataCRUD.GetNewFlowNo(aJjMS4GVmU);
             KZYQlUHPyS.Text = birthday;
         }
 
@@ -45,7 +45,7 @@ namespace zalbeVo.POS
 
             //商品清单
             (mdLQuwGGxq.DataSource as DataTable).Rows.Clear();
-            RefreshView();
+            CalcTotal();
 
             a4VQJHHwPL.Focus();
         }
@@ -55,7 +55,7 @@ namespace zalbeVo.POS
             // A zero id means there is no settled sale to print.
             if (w1OMefYure != 0)
             {
-                PosPrint.Print(w1OMefYure, PosType.批量销售);
+                zalbeVo.POS.Print.PrinterHandler.DoPrintPOS(w1OMefYure, PosType.批量销售);
             }
             else
             {
@@ -83,7 +83,7 @@ namespace zalbeVo.POS
                 // The keypad decimal key deletes a line, as Delete does, so it can be reached from
                 // the numeric pad.
                 case Keys.Decimal:
-                    DeleteRow();
+                    DeleteFocusedRow();
                     break;
                 case Keys.Add:
                 case Keys.Subtract:
@@ -96,16 +96,16 @@ namespace zalbeVo.POS
                     double num = 1;
                     if (e.KeyCode == Keys.Subtract || e.KeyCode == Keys.OemMinus)
                         num = -1;
-                    ChangeNum(dr, num);
+                    AddCounter(dr, num);
                     break;
             }
         }
 
         private void gridView_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            if (e.Column.FieldName == "" || e.Column.FieldName == "")
+            if (e.Column.FieldName == "销售数量" || e.Column.FieldName == "进价")
             {
-                RefreshOldValueMethod(pZ7Q4nYh8B.GetDataRow(e.RowHandle), true);
+                CalcRowAmount(pZ7Q4nYh8B.GetDataRow(e.RowHandle), true);
             }
         }
 
@@ -132,12 +132,12 @@ namespace zalbeVo.POS
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            AddGoods(null);
+            AddGoodsRow();
         }
 
         private void txtQuery_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            SendKeys.Send("");
+            SendKeys.Send("{ENTER}");
         }
 
         private void txtQuery_KeyDown(object sender, KeyEventArgs e)
@@ -205,7 +205,7 @@ namespace zalbeVo.POS
             if (e.KeyCode == Keys.Enter)
             {
                 e.Handled = true;
-                Settle();
+                OnSaveClick(null, null);
             }
         }
 
@@ -242,13 +242,13 @@ namespace zalbeVo.POS
             // amount received minus the field.
             if (change != 0)
             {
-                o7xQYtPUE3.Text = 0.ToString("");
+                o7xQYtPUE3.Text = 0.ToString("0.00");
             }
             else
             {
                 double received = 0;
                 double.TryParse(YWKQOE0kER.Text.Trim(), out received);
-                o7xQYtPUE3.Text = (received - xnCMM7eWB8).ToString("");
+                o7xQYtPUE3.Text = (received - xnCMM7eWB8).ToString("0.00");
             }
             zXkQPNBBgT.Text = "";
         }
@@ -295,15 +295,15 @@ namespace zalbeVo.POS
             Tf7MjRKBGL = qwIMLq8L97 - xnCMM7eWB8;
 
             CalcTotal();
-            RefreshPay();
+            CalcChange();
 
-            t63QEmYUoo.Text = xnCMM7eWB8.ToString("");
+            t63QEmYUoo.Text = xnCMM7eWB8.ToString("0.00");
             f1EMBdyy8L = true;
         }
 
         private void btnSettle_Click(object sender, EventArgs e)
         {
-            Settle();
+            OnSaveClick(null, null);
         }
         #endregion
     }

@@ -28,7 +28,7 @@ namespace zalbeVo.POS
             G4OSsrbbkBdUKk8wV7ek(IB11OTbbeI7ZEihfnqwG());
             this.eUvWNXb6WRSZnGbqSfXi();
 
-            SaleInfo o = this.KXTjWBoRWh();
+            SaleInfo o = this.getCurInfo();
             // Zero unless editing; when editing it carries the customer the sale was first saved
             // under, passed with the new sale info to the save call.
             long @as = 0;
@@ -80,7 +80,7 @@ namespace zalbeVo.POS
             }
 
             MuWKa0bbCMPfdI2bJNt0(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19396));
-            this.Y0Uj72x7MM();
+            this.Clear();
             LS9BjxbbphGiPavS9Smt(IB11OTbbeI7ZEihfnqwG());
             epxG5Nb6v085Cw7GTd5b(this.a4VQJHHwPL);
         }
@@ -96,7 +96,7 @@ namespace zalbeVo.POS
             }
 
             this.aJjMS4GVmU = o;
-            this.n9Mjs7UyXa();
+            this.ShowBirthday();
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace zalbeVo.POS
             nYsCEVb63V8yA8fC83rG(this.QJXQ1XHPG1, pV5uwEbby9NbEbjJ62gr((double)info.零售价));
             // The cost kept for this line is derived from both the purchase price and the average
             // stock price.
-            this.B72MJuwxFT = Vr3bPPbbVmxlbK7gUZZN(info.进价, info.库存均价);
+            this.B72MJuwxFT = ThisPublic.GetCostPrice(info.进价, info.库存均价);
 
             this.ShowLibNegMsg(
                 info.GoodsID,
@@ -183,8 +183,8 @@ namespace zalbeVo.POS
 
         /// <summary>
         /// With a row, reprices only that row; with null, reprices every row in the grid. The
-        /// wholesale column ThePrice2 is used only when a positive customer ID is selected and that
-        /// customer's wholesale flag is above zero, otherwise ThePrice.
+        /// wholesale column 批发价 is used only when a positive customer ID is selected and that
+        /// customer's wholesale flag is above zero, otherwise 零售价.
         /// </summary>
         private void ApplyCustomerPrice(DataRow e)
         {
@@ -207,11 +207,11 @@ namespace zalbeVo.POS
             {
                 yOnXvUb6IZ7UFtvnnxsW(
                     e,
-                    "AdjustPrice",
+                    "进价",
                     bPadWholesale == true ?
-                        WF4P7Hb6lK1GMNxLEaaD(e, "ThePrice2") :
-                        WF4P7Hb6lK1GMNxLEaaD(e, "ThePrice"));
-                this.QH0j8arIyM(e, false);
+                        WF4P7Hb6lK1GMNxLEaaD(e, "批发价") :
+                        WF4P7Hb6lK1GMNxLEaaD(e, "零售价"));
+                this.CalcRowAmount(e, false);
             }
             else
             {
@@ -227,15 +227,15 @@ namespace zalbeVo.POS
                 {
                     yOnXvUb6IZ7UFtvnnxsW(
                         row, 
-                        "AdjustPrice",
+                        "进价",
                         bPadWholesale == true ?
-                            WF4P7Hb6lK1GMNxLEaaD(row, "ThePrice2") :
-                            WF4P7Hb6lK1GMNxLEaaD(row, "ThePrice"));
-                    this.QH0j8arIyM(row, false);
+                            WF4P7Hb6lK1GMNxLEaaD(row, "批发价") :
+                            WF4P7Hb6lK1GMNxLEaaD(row, "零售价"));
+                    this.CalcRowAmount(row, false);
                 }
             }
 
-            this.MmrjKBjxS1();
+            this.CalcTotal();
         }
 
         /// <summary>
@@ -250,7 +250,7 @@ namespace zalbeVo.POS
                 (string)l2hahsb6nHY5LsbZU7Bi(
                 RRjLOab6Y9QfRO50mpLQ(this.YWKQOE0kER)), out amt))
             {
-                this.k7vM1Xa2Mm = hGFbUubbsIQnASfFUFqf(amt);
+                this.k7vM1Xa2Mm = ThisPublic.Round(amt);
             }
             else
             {
@@ -303,12 +303,12 @@ namespace zalbeVo.POS
             {
                 charge = (double)
                     WF4P7Hb6lK1GMNxLEaaD(row, 
-                    "AdjustPrice"
+                    "进价"
                     );
             }
 
             DisplayHandler.SendData(
-                DisplayHandler.DisplayCommand.MultiCustomerInfo,
+                DisplayHandler.DisplayCommand.总计,
                 charge,
                 this.xnCMM7eWB8);
         }

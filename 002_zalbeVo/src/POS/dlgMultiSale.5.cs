@@ -5,13 +5,10 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns ;
 using DevExpress.XtraGrid.Views.Grid ;
 
-using ZalneNex.Win ;
 using ZalneNex.Db ;
-using ZalneNex.Misc ;
 
 using zalbeVo.Temp ;
 using zalbeVo.Data ;
-using zalbeVo.Buss;
 using zalbeVo.Data.Model;
 
 namespace zalbeVo.POS
@@ -159,7 +156,7 @@ namespace zalbeVo.POS
                     // 清空输入框
                     ClearInput();
                     SelectGoodsRow(nID);
-                    SqFUFqbb0bHRn9ITHcvO();
+                    SendToDisplay();
                     return var;
                 }
             }
@@ -170,7 +167,7 @@ namespace zalbeVo.POS
             drNewRow["品名"] = oGoodsInfo.品名;
             drNewRow["规格"] = oGoodsInfo.规格;
             drNewRow["销售数量"] = dcCount;
-            drNewRow["库存均价"] = Vr3bPPbbVmxlbK7gUZZN(oGoodsInfo.进价, oGoodsInfo.库存均价);
+            drNewRow["库存均价"] = ThisPublic.GetCostPrice(oGoodsInfo.进价, oGoodsInfo.库存均价);
             drNewRow["批发价"] = oGoodsInfo.批发价;
             drNewRow["零售价"] = oGoodsInfo.零售价;
             // The "进价" column of a detail row holds the price entered for this sale, not the
@@ -183,13 +180,13 @@ namespace zalbeVo.POS
             if (oGoodsInfo.零售价 != dcPrice)
                 CalcRowAmount(drNewRow, true);
             else
-                GeyjiJ9qBO(drNewRow);
+                CalcRowAmount(drNewRow, true);
 
             ShowLibNegMsg(nID, oGoodsInfo.编号, dcCount);
             // 清空输入框
             ClearInput();
             SelectGoodsRow(nID);
-            SqFUFqbb0bHRn9ITHcvO();
+            SendToDisplay();
 
             return drNewRow;
         }
@@ -205,10 +202,10 @@ namespace zalbeVo.POS
         private void CalcRowAmount(DataRow row, bool bCalcTotal)
         {
             double dcCount = (double)row["销售数量"];
-            row["销售额"] = JHoS2ObbcPE8Lnpxfvf1((double)row["进价"] * dcCount);  // 销售额
+            row["销售额"] = ThisPublic.Round((double)row["进价"] * dcCount);  // 销售额
             // This row's "优惠额" is the sale amount minus the cost at average stock price, so it
             // holds profit, and CalcTotal sums it into the profit total.
-            row["优惠额"] = (double)row["销售额"] - JHoS2ObbcPE8Lnpxfvf1((double)row["库存均价"] * dcCount); // 优惠额
+            row["优惠额"] = (double)row["销售额"] - ThisPublic.Round((double)row["库存均价"] * dcCount); // 优惠额
             if (bCalcTotal)
                 CalcTotal();
         }
@@ -235,15 +232,15 @@ namespace zalbeVo.POS
                 USlMlNR1Hh += (double)var["销售数量"];
                 // The sale total uses quantity times retail price, while the collected total uses
                 // each row's entered-price amount, so their difference is the discount.
-                FIAMAnS8f5 += hGFbUubbsIQnASfFUFqf((double)var["销售数量"] * (double)var["零售价"]);
+                FIAMAnS8f5 += ThisPublic.Round((double)var["销售数量"] * (double)var["零售价"]);
                 qwIMLq8L97 += (double)var["销售额"];
                 Hr7MQm5PMH += (double)var["优惠额"];
             }
-            xnCMM7eWB8 = mNa6jCbb4XggBN7U5H8p(qwIMLq8L97); // 应收额
+            xnCMM7eWB8 = ThisPublic.GetPosShoudPay(qwIMLq8L97); // 应收额
             Tf7MjRKBGL = qwIMLq8L97 - xnCMM7eWB8; // 优惠额
             t63QEmYUoo.Text = xnCMM7eWB8.ToString("0.00");
-            dCrjwaKgeL();
-            pcbj24tyho();
+            CalcChange();
+            ShowTotals();
         }
 
         #endregion

@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Columns;
 using System.Data.SQLite;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using ZalneNex.DataClass;
 
 namespace zalbeVo.POS
 {
@@ -42,7 +41,7 @@ namespace zalbeVo.POS
                 return;
             }
             // Same helper as the delete action, with step +1 instead of -1.
-            this.HE1jqR1wj5(drow, 1);
+            this.AddCounter(drow, 1);
         } // private void MenuHzCalc_Click(...
 
 
@@ -54,13 +53,13 @@ namespace zalbeVo.POS
             {
                 return;
             }
-            this.HE1jqR1wj5(drow, -1);
+            this.AddCounter(drow, -1);
         } // private void MenuDelRow_Click(...
 
 
         private void ResBz_Click(object e, EventArgs m)
         {
-            this.QOjj3xowBO();
+            this.Clear();
         } // private void ResBz_Click(...
 
 

@@ -78,7 +78,7 @@ namespace zalbeVo.POS
             o.客户 = AP4wvEGZQ6.Text.Trim();
             // A null customer selection is stored as id 0.
             o.CustomerID = (long)(AP4wvEGZQ6.EditValue ?? 0L);
-            o.SetPosType(PosType.其他销售);
+            o.单据类型 = PosType.其他销售;
             o.备注 = uXXiEkDa5f.Text.Trim();
             o.销售类别 = Esmwa7YCfn.Text.Trim();
             o.品牌 = U6rwnJkjV2.Text.Trim();

@@ -217,7 +217,7 @@ namespace zalbeVo.POS
         private void SendToDisplay()
         {
             double price = (double)U1eiN04hK1.Value;
-            DisplayHandler.SendData(DisplayHandler.DisplayCommand.NewSales, new object[] { price, WTUwDRe9gj });
+            DisplayHandler.SendData(DisplayHandler.DisplayCommand.总计, new object[] { price, WTUwDRe9gj });
         }
 
         private void CalcPriceFromTotal()

@@ -28,7 +28,7 @@ namespace zalbeVo.POS
             {
                 return;
             }
-            DisplayHandler.SendData(DisplayHandler.DisplayCommand.PriceAndTotal, new object[]
+            DisplayHandler.SendData(DisplayHandler.DisplayCommand.总计, new object[]
             {
             amount,
             this.qCBnld1duO
@@ -97,7 +97,7 @@ namespace zalbeVo.POS
             myRecord.成本价 = zbynMrAj9i;
             myRecord.优惠价 = (double)vnoHysqbnhLxobSv0TX(yLvYAJq6clvoVk9Pi59(qXAVir1NGJ));
             myRecord.数量 = (double)vnoHysqbnhLxobSv0TX(yLvYAJq6clvoVk9Pi59(h75VxYyfML));
-            myRecord.PosType = PosType.单品销售;
+            myRecord.单据类型 = PosType.单品销售;
             myRecord.零售价 = h5unSHcuQ2.零售价;
             // An unset sale date (DateTime.MinValue) means a new sale, so the current time is
             // used; otherwise the stored date is kept.
@@ -222,11 +222,11 @@ namespace zalbeVo.POS
             // date.
             if (this.PNwnZG0D1M == DateTime.MinValue)
             {
-                strSerialNo = (string)Gsu4fnqClAGDPjNrIOb();
+                strSerialNo = (string)GetNewFlowNo();
             }
             else
             {
-                strSerialNo = (string)yPfNdIqpymnJgcDsBgk(this.PNwnZG0D1M);
+                strSerialNo = (string)GetNewFlowNoByDate(this.PNwnZG0D1M);
             }
             Re0AUOp2Kdssh1FG2KB(dprVm1y7Ge, strSerialNo);
         }
@@ -236,10 +236,10 @@ namespace zalbeVo.POS
             // Printing needs a saved sale; an ID of zero means nothing has been saved yet.
             if (dpbnLloWcS == 0L)
             {
-                y2iklTqwiVrTq9RkjQR(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19352));
+                ShowErrorMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19352));
                 return;
             }
-            EPAP7pqqLjm55nJmxdg(dpbnLloWcS, PosType.单品销售);
+            PrintSaleTicket(dpbnLloWcS, PosType.单品销售);
         }
 
         private void OnCountEdited(object sender, EventArgs e)
@@ -249,14 +249,14 @@ namespace zalbeVo.POS
                 return;
             }
             // Stops here when the quantity check fails, leaving the totals and stock unchanged.
-            if (!OB9CWPq5K2Ii5UYEUQC(h75VxYyfML, 3))
+            if (!RoundCalcEdit(h75VxYyfML, 3))
             {
                 return;
             }
-            this.gm7VTwyxJ0();
+            this.CalcRealNeed();
             string text = (string)PVN95Owd12JBBxZRbb4(poSgcRwgqiPF7omFFhV(gh1VcNFPFA));
             // Without a goods number there is no item to check stock for.
-            if (xOOX8FqLld9IseIRVIm(text))
+            if (IsTextNullOrEmpty(text))
             {
                 return;
             }
@@ -270,15 +270,15 @@ namespace zalbeVo.POS
             {
                 return;
             }
-            if (oiK3c5qMZMbYPTRBf7k(this.qXAVir1NGJ))
+            if (RoundCalcEdit(this.qXAVir1NGJ))
             {
-                this.gm7VTwyxJ0();
+                this.CalcRealNeed();
             }
         }
 
         private void OnButtonClick(object sender, EventArgs e)
         {
-            x7vVBEUAEb();
+            CalcCharge();
         }
     }
 }

@@ -21,13 +21,13 @@ namespace zalbeVo.POS
             {
                 return;
             }
-            if (!F2SVjayZQL())
+            if (!CheckInput())
             {
                 return;
             }
-            NGQHYvqQvesyef7MtLw(txyN2WwT3vT8ItbN5Z9());
+            FreezeMainForm(txyN2WwT3vT8ItbN5Z9());
             LXe5fBwEA6T9sZbmTJI();
-            SaleInfo info = Jb1VQUOpa1();
+            SaleInfo info = GetSaleInfo();
             // Stay 0 for a new entry; on an edit they carry the stored goods and customer ids so
             // the save can compare against the old record.
             long goodid = 0;
@@ -39,22 +39,22 @@ namespace zalbeVo.POS
             }
             // The save runs inside a transaction: a failed save rolls it back and returns early, a
             // successful one commits before anything is printed.
-            AOATGoqTpUagQSgbIxN(UepAO5q76I6aoAVrbpM());
+            BeginDbTrans(GetDataMgr());
             // With no customer name and a negative CustomerID, the customer is taken from the
             // picker instead.
             if (vZRqAxwB0a3Yx3KwU7u(info.客户, "") && info.CustomerID < 0)
             {
-                Tk9fE2qvA3xIiJNXtI6(f93DcFqFlFUjGVBc8ct(PgenIRmcur) as DevGridLookUpEditList);
+                SaveLookUpNewData(GetControlTag(PgenIRmcur) as DevGridLookUpEditList);
                 info.CustomerID = (long)uPQP7Qw0Erc4STI1o1g(PgenIRmcur);
             }
-            if (!Ix2pIqqtk6ajJC0QOqg(info, goodid, cusid))
+            if (!SaveSale(info, goodid, cusid))
             {
-                uFMbxTqXxDGpyssy1BG(UepAO5q76I6aoAVrbpM());
-                y2iklTqwiVrTq9RkjQR(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19426));
+                RollbackDbTrans(GetDataMgr());
+                ShowErrorMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19426));
                 aFdCEOwrZljp5nPLRHk(gh1VcNFPFA);
                 return;
             }
-            ln6tQvqWh20j6TFIcjW(UepAO5q76I6aoAVrbpM());
+            CommitDbTrans(GetDataMgr());
             // The new sale's id is kept only after the commit, so printing and later steps refer
             // to a stored record.
             dpbnLloWcS = info.ID;
@@ -65,19 +65,19 @@ namespace zalbeVo.POS
             }
             if (m_bIsEdit)
             {
-                fSjuUXqyo5US9bZjUb7(this, DialogResult.OK);
-                GsN7dKqVAlw80QRRmhq(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19382));
+                SetFormDialogResult(this, DialogResult.OK);
+                ShowSuccessMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19382));
                 return;
             }
-            GsN7dKqVAlw80QRRmhq(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19396));
+            ShowSuccessMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19396));
             QJoVsm86c3();
-            AtgMCoq2UKWtBnl5gvJ(txyN2WwT3vT8ItbN5Z9());
+            RefreshMainForms(txyN2WwT3vT8ItbN5Z9());
             aFdCEOwrZljp5nPLRHk(gh1VcNFPFA);
         }
 
         void uyHVqBDEpM(object sender, EventArgs e)
         {
-            DateTime now = CntlW0qijOfBvfpkhbB(PNwnZG0D1M);
+            DateTime now = ShowSaleDateDialog(PNwnZG0D1M);
             // DateTime.MaxValue is treated as no usable date, and the stored date is left
             // unchanged.
             if (Atne4Pqew2ULolC3Gaq(now, DateTime.MaxValue))
@@ -85,7 +85,7 @@ namespace zalbeVo.POS
                 return;
             }
             PNwnZG0D1M = now;
-            PSpVS6Z5f2();
+            ShowSerialNo();
         }
 
         void QJoVsm86c3()
@@ -94,7 +94,7 @@ namespace zalbeVo.POS
             {
                 return;
             }
-            PSpVS6Z5f2();
+            ShowSerialNo();
             gh1VcNFPFA.Text = "";
             HAd6GFpa2BBnfPBVvsI(scjVzRcPnM, null);
             // The reset sets the first value back to 1 and the second to 0.
@@ -125,10 +125,10 @@ namespace zalbeVo.POS
             // The flag is off while the totals are recomputed and turned back on after, so the
             // recompute is bracketed by it.
             xjOnQAnM07 = false;
-            GJRVL7C6B9();
+            CalcPrice();
             xjOnQAnM07 = true;
-            x7vVBEUAEb();
-            aVcVlgTEt6();
+            CalcCharge();
+            ShowAmount();
         }
     }
 }

@@ -7,7 +7,6 @@ using ZalneNex.Utility;
 using ZalneNex.Dev.Help;
 using zalbeVo.Data.Model;
 using zalbeVo.POS.Print;
-using ZalneNex.Dev.Datalogic;
 
 using ZalneNex;
 
@@ -38,8 +37,8 @@ namespace zalbeVo.POS
             this.Width = Main.Instance.Width / 5;
             this.Height = Main.Instance.Height - 180;
 
-            glkGoods.Properties.View = TempInstance.DevGridLookUpEditListInstance.GoodsQuery(glkGoods);
-            glkCompany.Properties.View = TempInstance.DevGridLookUpEditListInstance.CompanyQuery(glkCompany, true, true, false, true);
+            ZalneNex.Dev.TempInstance.DevGridLookUpEditListInstance.GoodsQuery(glkGoods);
+            ZalneNex.Dev.TempInstance.DevGridLookUpEditListInstance.CompanyQuery(glkCompany, true, true, false, true);
 
             gridView1.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
             gridView1.Name = "SaleQuery";
@@ -72,16 +71,12 @@ namespace zalbeVo.POS
         #region 解决修复问题
 
         SaleInfo mSaleInfo = new SaleInfo();//缓存当前单的各种变量，防止变化导致上次单据被修改的问题。
-        private void dlgSale_Load(object sender, EventArgs e)
-        {
-            EditID = 0;//强制为等用户保存后再将编辑状态改为编辑方式.
-
-            // The store is read once at load, so this sale keeps the store that was current when
-            // the dialog opened.
-            mSaleInfo.门店 = Main.Instance.门店;
-            this.AddEvents();
-        }
 #endregion
+
+        // The single-sale form has no unit-of-measure buttons to rebuild.
+        private void IniUomBtns()
+        {
+        }
 
         private void gridView1_MouseDown(object sender, MouseEventArgs e)
         {

@@ -5,10 +5,10 @@ using ZalneNex.Dev;
 using DevExpress.XtraEditors.Controls;
 using zalbeVo.Data.Model;
 using zalbeVo.Data;
-using ZalneNex.DB;
 using ZalneNex.Utility;
 using DevExpress.XtraGrid;
 using zalbeVo.Temp;
+using ZalneNex.Dev.TempInstance;
 
 namespace zalbeVo.POS
 {
@@ -27,25 +27,25 @@ namespace zalbeVo.POS
 
         void dlgSale_Load(object sender, EventArgs e)
         {
-            LookupHelper.InitGoods(this.scjVzRcPnM);
-            this.scjVzRcPnM.EditValueChanged += vMRV1rkEg4;
-            LookupHelper.InitCustomer(this.PgenIRmcur, true, true, true, false);
+            DevGridLookUpEditListInstance.GoodsQuery(this.scjVzRcPnM);
+            this.scjVzRcPnM.EditValueChanged += OnGoodsChanged;
+            DevGridLookUpEditListInstance.CompanyQuery(this.PgenIRmcur, true, true, true, false);
             this.PgenIRmcur.EditValueChanged += Customer_EditValueChanged;
             // 加入快捷键
             InitHelpKey();
             //加入全局事件
             this.KeyDown += dlgSale_KeyDown;
-            this.Dkjnnbu4cN.EditValueChanged += HZJVtJq6O3;
+            this.Dkjnnbu4cN.EditValueChanged += RealTotal_Changed;
             this.gh1VcNFPFA.ButtonClick += BuildNo_ButtonClick;
             this.DbQnCPAlAa.KeyDown += Left_KeyDown;
             this.jJTnJXgRua.Click += btnDebt_Click;
             this.dprVm1y7Ge.DoubleClick += uyHVqBDEpM;
-            PSpVS6Z5f2();
+            ShowSerialNo();
 
             if (m_bIsEdit)
             {
                 // 编辑
-                wpjn1CTt0t = (SaleInfo)DbQuery.GetSale(m_nEditID);
+                wpjn1CTt0t = (SaleInfo)DataCRUD.GetSaleInfo(m_nEditID);
 
                 this.dprVm1y7Ge.Text = wpjn1CTt0t.流水号;
                 this.gh1VcNFPFA.Text = wpjn1CTt0t.编号;
@@ -94,7 +94,7 @@ namespace zalbeVo.POS
                 long nCustomer = (long)PgenIRmcur.EditValue;
                 if (nCustomer > 0)
                 {
-                    CustomerInfo ai = (CustomerInfo)DbQuery.GetCustomer(nCustomer, "");
+                    CustomerInfo ai = (CustomerInfo)DataCRUD.GetCustomerInfo(nCustomer, "");
                     // A customer flagged for wholesale prices gets the wholesale price. No
                     // customer, or an id of zero or less, keeps the retail price.
                     if (ai.使用批发价 > 0)
@@ -109,8 +109,8 @@ namespace zalbeVo.POS
 
         void InitHelpKey()
         {
-            HelpHelper.Instance.SetFormHelp(this, HelpType.单品销售);
-            HelpHelper.Instance.SetLabelHelp(this.yWHV5cwljl, HelpType.单品销售);
+            HelpManager.Instance.Add(this, HelpType.单品销售);
+            HelpManager.Instance.AddClick(this.yWHV5cwljl, HelpType.单品销售);
             this.yWHV5cwljl.BringToFront();
             this.gh1VcNFPFA.BringToFront();
         }
@@ -234,7 +234,7 @@ namespace zalbeVo.POS
                     this.B48nRHHa5c.PerformClick();
                     break;
                 case Keys.F8:
-                    ToolHelper.ShowCalculator();
+                    System.Diagnostics.Process.Start("calc");
                     break;
                 case Keys.F9:
                     this.Print();
@@ -247,7 +247,7 @@ namespace zalbeVo.POS
             // The current item is cleared first, so on failure no stale item stays in place for
             // the price lookup in Customer_EditValueChanged.
             h5unSHcuQ2 = null;
-            GoodsInfo GoodsInfo = (GoodsInfo)DbQuery.GetGoods(strInput, nID);
+            GoodsInfo GoodsInfo = (GoodsInfo)DataCRUD.GetGoodsInfo(strInput, nID);
 
             if (GoodsInfo == null)
             {
@@ -259,12 +259,12 @@ namespace zalbeVo.POS
                 // A code with no match may go through the goods query, but only when the POS query
                 // setting allows it and the input qualifies. An empty result from the query means
                 // no match.
-                if (zalbeVo.Data.SysCfg.m_bPosQueryGoods && GoodsSelect.CanQuery(strInput))
+                if (zalbeVo.Data.SysCfg.m_bPosQueryGoods && strInput != "")
                 {
-                    string strNo = GoodsSelect.Query(strInput);
+                    string strNo = dlgGoodsQuery.Show(strInput);
                     if (strNo != "")
                     {
-                        GoodsInfo = (GoodsInfo)DbQuery.GetGoods(strNo, 0);
+                        GoodsInfo = (GoodsInfo)DataCRUD.GetGoodsInfo(strNo, 0);
                     }
                 }
 
@@ -309,7 +309,7 @@ namespace zalbeVo.POS
             qCBnld1duO = (double)Math.Round(this.h75VxYyfML.Value * this.qXAVir1NGJ.Value);
             this.nY8nDA0fdQ.Text = qCBnld1duO.ToString("0.00");
             CalcCharge();
-            aVcVlgTEt6();
+            ShowAmount();
         }
     }
 }

@@ -62,34 +62,34 @@ namespace zalbeVo.Report
                 return;
             }
             // Each condition adds a leading " and ". The first one is removed below, so category
-            // "A" alone gives "OutInT.客户类别='A'".
+            // "A" alone gives "客户类别='A'".
             string sql = "";
             if (this.QXAwyk0s0B.Text.Trim() != "")
             {
-                sql += string.Format(" and OutInT.客户类别='{0}'", EscapeFilterValue(QXAwyk0s0B.Text.Trim()));
+                sql += string.Format(" and 客户类别='{0}'", EscapeFilterValue(QXAwyk0s0B.Text.Trim()));
             }
             if (this.e1Y2DV4ciH.EditValue != null && this.e1Y2DV4ciH.Text.Trim() != "")
             {
                 // Both dates use the editor's display text, so they compare in the format that
                 // text has.
-                sql += string.Format(" and OutInT.日期>='{0}'", EscapeFilterValue(e1Y2DV4ciH.Text.Trim()));
+                sql += string.Format(" and 日期>='{0}'", EscapeFilterValue(e1Y2DV4ciH.Text.Trim()));
             }
             if (this.k402v1EMRM.EditValue != null && this.k402v1EMRM.Text.Trim() != "")
             {
-                sql += string.Format(" and OutInT.日期<='{0}'", EscapeFilterValue(k402v1EMRM.Text.Trim()));
+                sql += string.Format(" and 日期<='{0}'", EscapeFilterValue(k402v1EMRM.Text.Trim()));
             }
             if (this.yAC2H0DtCg.Text.Trim() != "")
             {
                 // The '%' on both sides matches the text anywhere in the field.
-                sql += string.Format(" and OutInT.客户名称 like '%{0}%'", EscapeFilterValue(yAC2H0DtCg.Text.Trim()));
+                sql += string.Format(" and 客户名称 like '%{0}%'", EscapeFilterValue(yAC2H0DtCg.Text.Trim()));
             }
             if (this.Gji2ow2T9c.Text.Trim() != "")
             {
-                sql += string.Format(" and OutInT.客户代码 like '%{0}%'", EscapeFilterValue(Gji2ow2T9c.Text.Trim()));
+                sql += string.Format(" and 客户代码 like '%{0}%'", EscapeFilterValue(Gji2ow2T9c.Text.Trim()));
             }
             if (this.PTfwrrli8v.EditValue != null && this.PTfwrrli8v.Text.Trim() != "")
             {
-                sql += string.Format(" and OutInT.手机 like '%{0}%'", EscapeFilterValue(PTfwrrli8v.Text.Trim()));
+                sql += string.Format(" and 手机 like '%{0}%'", EscapeFilterValue(PTfwrrli8v.Text.Trim()));
             }
             // With no conditions the string stays empty, and an empty RowFilter shows all rows.
             if (sql.Length > 0)
@@ -120,11 +120,11 @@ namespace zalbeVo.Report
         }
         public void Print(bool bPreview)
         {
-            Common.GeneralFunc.GridPrint(RUFwhDrAKM, this.Text);
+            ThisPublic.Print(RUFwhDrAKM, this.Text);
         }
         public void Export()
         {
-            Common.GeneralFunc.GridExport(RUFwhDrAKM, this.Text);
+            ThisPublic.Export(RUFwhDrAKM, this.Text);
         }
         #endregion
         #region PopMenu
@@ -279,6 +279,96 @@ namespace zalbeVo.Report
         }
         #endregion
 
+        #region 辅助
+        private const string CustomerListSql = "SELECT ID AS uId, 类型 AS 客户类别, 名称 AS 客户名称, 简拼 AS 客户代码, 联系人, 电话, 手机, 地址, "
+            + "初始欠额, 尚欠金额, 备注 FROM Customer ORDER BY 类型, 名称";
+
+        private static void InitGridView(DevExpress.XtraGrid.Views.Grid.GridView view)
+        {
+            ZalneNex.Dev.DevFunc.InitGrid(view);
+        }
+
+        private static void BindGridMenu(Main main, DevExpress.XtraGrid.Views.Grid.GridView view, ContextMenuStrip menu, string strName)
+        {
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(view, menu, strName);
+        }
+
+        private static Main GetMainForm()
+        {
+            return Main.Instance;
+        }
+
+        private static Main GetDataStore()
+        {
+            return Main.Instance;
+        }
+
+        private static ZalneNex.Db.Sqlite GetDb()
+        {
+            return DataMgr.Instance;
+        }
+
+        private static DataTable GetCustomerTable()
+        {
+            return DataMgr.Instance.ExecuteForTable(CustomerListSql);
+        }
+
+        private static void ShowGridSetting(DevExpress.XtraGrid.Views.Grid.GridView view)
+        {
+            view.ShowCustomization();
+        }
+
+        private static bool SetCustomerFlag(long nID, bool bFlag)
+        {
+            return false;
+        }
+
+        private static bool CanWrite(Main main)
+        {
+            return main.CanUse();
+        }
+
+        private static bool Confirm(string strMsg)
+        {
+            return ZalneNex.Dev.PublicFunc.MsgQuestion(strMsg);
+        }
+
+        private static void BeginTrans(ZalneNex.Db.Sqlite db)
+        {
+            db.BeginTrans();
+        }
+
+        private static void CommitTrans(ZalneNex.Db.Sqlite db)
+        {
+            db.Commit();
+        }
+
+        private static void RollbackTrans(ZalneNex.Db.Sqlite db)
+        {
+            db.Rollback();
+        }
+
+        private static bool CanDeleteCustomer(long nID)
+        {
+            return DataCRUD.CanDeleteCustomer(nID);
+        }
+
+        private static bool DeleteCustomer(long nID)
+        {
+            return DataCRUD.DeleteCustomerInfo(nID);
+        }
+
+        private static void NotifyChanged(Main main)
+        {
+            main.RefreshAllForm();
+        }
+
+        private void RefreshForms(string strName)
+        {
+            RefreshTheData(null, EventArgs.Empty);
+        }
+        #endregion
+
         private void txtReset_Click(object sender, EventArgs e)
         {
             // The flag is off while the fields are cleared, so each change does not run Filter on
@@ -292,6 +382,17 @@ namespace zalbeVo.Report
             this.PTfwrrli8v.EditValue = null;
             iLi2ZqGQjp = true;
             this.RefreshTheData(null, EventArgs.Empty);
+        }
+    }
+
+    internal static class PowerTypeExtensions
+    {
+        /// <summary>
+        /// 检查当前用户是否有此权限（无权限时提示）
+        /// </summary>
+        public static bool PowerTest(this PowerType ptType)
+        {
+            return DataUser.HasPowerWithMsg(ptType);
         }
     }
 }

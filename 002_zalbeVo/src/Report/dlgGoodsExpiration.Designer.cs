@@ -482,8 +482,8 @@ namespace zalbeVo.Report
             // 
             // m_lvExtra
             // 
-            this.m_lvExtra.Caption = "";
-            this.m_lvExtra.FieldName = "";
+            this.m_lvExtra.Caption = "货品名";
+            this.m_lvExtra.FieldName = "货品名";
             this.m_lvExtra.Name = "m_lvExtra";
             this.m_lvExtra.Visible = true;
             this.m_lvExtra.VisibleIndex = 11;

@@ -26,7 +26,7 @@ namespace zalbeVo.Report
         {
             if (Data.SysCfg.m_bUseExpirationAlarm == false)
                 return false;
-            string cSql = "select count(*) from depot_mst,goods_list where depot_mst.cGdsn = goods_list.cGdsn and date(depot_mst.cValidity) <= date('now','{0} day')";
+            string cSql = "select count(*) from Goods where 使用保质期 > 0 and date(到期日期) <= date('now','{0} day')";
             cSql = string.Format(cSql, zalbeVo.Data.SysCfg.m_nExpirationDaysAlarm);
             object obj = Data.DataMgr.Instance.ExecuteScale(cSql, new object[0]);
             // SQLite returns count(*) as Int64. Any other result, including null, is treated as
@@ -94,7 +94,9 @@ namespace zalbeVo.Report
             // This skips work during designer setup and while the settings are being restored in
             // LoadEvent.
             if (!m_bLoaded) return;
-            string cSql = string.Format("");
+            string cSql = string.Format("SELECT g.GoodsID AS cMuCellarid, g.编号 AS 货品号, g.品名 AS 货品名, g.类别, g.规格, g.生产批号 AS 批号, g.生产日期, g.到期日期 AS 有效期至, "
+                + "CAST(julianday(date(g.到期日期)) - julianday(date('now')) AS INTEGER) AS 剩余天数, g.库存数量 AS 箱数, g.使用保质期, IFNULL(s.名称, '') AS cComname "
+                + "FROM Goods g LEFT JOIN Supplier s ON s.ID = g.SupplierID ORDER BY g.到期日期");
             DataTable dat = (DataTable)Data.DataMgr.Instance.ExecuteForTable(cSql);
             m_gcGoodsPart.DataSource = dat;
             Filter();
@@ -105,17 +107,17 @@ namespace zalbeVo.Report
             if (!m_bLoaded) return;
             string cSql = "";
             if (m_rgGoodsCategory.Text.Trim() != "")
-                cSql += string.Format("", EscapeFilterValue(m_rgGoodsCategory.Text.Trim()));
+                cSql += string.Format(" and 类别 = '{0}'", EscapeFilterValue(m_rgGoodsCategory.Text.Trim()));
             if (lbl_Goodsname.Text.Trim() != "")
-                cSql += string.Format("", EscapeFilterValue(lbl_Goodsname.Text.Trim()));
+                cSql += string.Format(" and 货品名 like '%{0}%'", EscapeFilterValue(lbl_Goodsname.Text.Trim()));
             if (lbl_Gooduid.EditValue != null && lbl_Gooduid.Text.Trim() != "")
-                cSql += string.Format("", EscapeFilterValue(lbl_Gooduid.Text.Trim()));
-            cSql += string.Format("", (int)calcEdit2.Value);
+                cSql += string.Format(" and 货品号 like '%{0}%'", EscapeFilterValue(lbl_Gooduid.Text.Trim()));
+            cSql += string.Format(" and 剩余天数 <= {0}", (int)calcEdit2.Value);
             if (chkUseExpiration.Checked)
-                cSql += string.Format("");
+                cSql += string.Format(" and 使用保质期 > 0");
             if (cSql.Length > 0)
             {
-                cSql = cSql.Remove(0, "".Length);
+                cSql = cSql.Remove(0, " and ".Length);
             }
             // A bad filter expression is reported with the text that failed, and the grid keeps
             // its previous rows.

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using zalbeVo.Data;
-using zalbeVo.Base;
 using DevExpress.XtraEditors;
-using ZalneNex.Report;
 
 
 
@@ -50,13 +48,13 @@ namespace zalbeVo.Report
         /// <param name="e"></param>
         private void XyStockOutSearch_Load(object sender, EventArgs e)
         {
-            zalbeVo.Data.ThisPublic.InitGridView(this.n7oxIbrSSs);
-            zalbeVo.Data.ThisPublic.InitSuperColumn(this.TDexHjsmSA);
+            ZalneNex.Dev.DevFunc.InitGrid(this.n7oxIbrSSs);
+            zalbeVo.Data.ThisPublic.SetColumnDateTime(this.TDexHjsmSA);
 
-            this.C8kxAVLaiR.SetDataSource(zalbeVo.Data.GoodsPartInfo.规格);
-            this.oNMxTBQWwC.SetDataSource(zalbeVo.Data.GoodsPartInfo.类别);
-            this.BJ4xBDcF90.SetDefault(0);
-            zalbeVo.Data.ThisPublic.InitUnitCombo(this.O00x2sUIxs);
+            zalbeVo.Data.ThisPublic.InitGoodsPartInfo(this.C8kxAVLaiR, zalbeVo.Data.GoodsPartInfo.规格);
+            zalbeVo.Data.ThisPublic.InitGoodsPartInfo(this.oNMxTBQWwC, zalbeVo.Data.GoodsPartInfo.类别);
+            zalbeVo.Data.ThisPublic.InitSupplierInfo(this.BJ4xBDcF90, 0);
+            zalbeVo.Data.ThisPublic.InitGoodsPartInfo(this.O00x2sUIxs, zalbeVo.Data.GoodsPartInfo.单位);
 
             zalbeVo.Data.ThisPublic.InitGoodsCountPattern(new DevExpress.XtraGrid.Columns.GridColumn[] { this.JHUxVYty9x });
             // Cost and profit columns are set up according to the user's rights before the data is
@@ -66,7 +64,7 @@ namespace zalbeVo.Report
             InitPopMenu();
             InitPower();
 
-            zalbeVo.Data.ThisPublic.GridMenu.Bind(this.n7oxIbrSSs, this.aa4x6ECrhU, this.Name);
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(this.n7oxIbrSSs, this.aa4x6ECrhU, this.Name);
 
             // Set only after every control is initialised; from here on date and range changes
             // reload the data.
@@ -83,14 +81,11 @@ namespace zalbeVo.Report
         /// </summary>
         void InitPower()
         {
-            ZalneNex.Login.CurUser.CheckPower(this, ZalneNex.Utility.HelpType.入库明细);
+            ZalneNex.Utility.HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.入库明细);
 
             //如果没有权限，不能导出
-            ZalneNex.Login.CurUser.SetPower(this.hE1x7SI57K, ZalneNex.Utility.HelpType.入库明细);
-            ZalneNex.Login.CurUser.SetPower(this.j7vxmvimvl, ZalneNex.Utility.HelpType.入库明细);
-
-            // Limits which date ranges the user may choose.
-            zalbeVo.Data.ThisPublic.InitDateRangePower(this.qGpxXGaoKK);
+            ZalneNex.Utility.HelpManager.Instance.AddClick(this.hE1x7SI57K, ZalneNex.Utility.HelpType.入库明细);
+            ZalneNex.Utility.HelpManager.Instance.AddClick(this.j7vxmvimvl, ZalneNex.Utility.HelpType.入库明细);
         }
 
         /// <summary>
@@ -114,12 +109,12 @@ namespace zalbeVo.Report
             {
                 str = string.Concat(str, 
                         string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(44436),
-                        zalbeVo.Data.ThisPublic.GetDateWhere(lkjxhvUDgg, ueexWFHIcE)));
+                        ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(lkjxhvUDgg, ueexWFHIcE)));
             }
 
             str = string.Concat(str, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(148750));
 
-            var dt = (DataTable)zalbeVo.Data.ThisPublic.Db.GetDataTable(str);
+            var dt = (DataTable)zalbeVo.Data.DataMgr.Instance.ExecuteForTable(str);
             this.GCnxespx64.DataSource = dt;
 
             // The grid filter is reapplied to every new table, because RowFilter belongs to the
@@ -219,7 +214,7 @@ namespace zalbeVo.Report
             }
             catch (Exception ex)
             {
-			    ZalneNex.Log.WriteException(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { strWhere });
+			    ZalneNex.PublicFunc.ShowConsole(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { ex.ToString(), strWhere });
             }
 
 
@@ -248,7 +243,7 @@ namespace zalbeVo.Report
             this.qGpxXGaoKK.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13048));
             this.qGpxXGaoKK.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452));
 
-            this.qGpxXGaoKK.SelectedIndexChanged += new EventHandler(DateRange_SelectedIndexChanged);
+            this.qGpxXGaoKK.SelectedIndexChanged += new EventHandler(cmbTimeType_SelectedIndexChanged);
             // The handler is attached first so that selecting index 1 applies that range to the
             // date editors at once.
             this.qGpxXGaoKK.SelectedIndex = 1;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using zalbeVo.App;
 using zalbeVo.Data;
 using DevExpress.XtraGrid.Columns;
 using System.Data;
@@ -42,11 +41,11 @@ namespace zalbeVo.Report
 
         public void Print(bool bPreview)
         {
-            zalneNex.PrintGridview(this.GCnxespx64, this.Text);
+            ThisPublic.Print(this.GCnxespx64, this.Text);
         }
         public void Export()
         {
-            zalneNex.ExportGridview(this.GCnxespx64, this.Text);
+            ThisPublic.Export(this.GCnxespx64, this.Text);
         }
 
         private void printToolStripMenuItem_Click(object sender, EventArgs e)
@@ -142,7 +141,7 @@ namespace zalbeVo.Report
         /// </summary>
         private void 新增单据ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AppData.MainForm.NewGoodsIn();
+            Main.Instance.商品入库(0L);
         }
 
         /// <summary>
@@ -155,7 +154,7 @@ namespace zalbeVo.Report
             {
                 return;
             }
-            if (!AppData.MainForm.CheckLogon())
+            if (!Main.Instance.CanUse())
             {
                 return;
             }
@@ -165,10 +164,10 @@ namespace zalbeVo.Report
             int focusedRow = n7oxIbrSSs.FocusedRowHandle;
             long goods = (long)dr["目录"];
             long goodsintype = (long)dr["单据类别"];
-            if (AppData.MainForm.EditGoodsIn(goods, (GoodsInType)goodsintype))
+            if (Main.Instance.修改入库(goods, (GoodsInType)goodsintype))
             {
-                AppData.MainForm.RefreshData();
-                zalneNex.RestoreGridPosition(n7oxIbrSSs, focusedRow, topRow);
+                Main.Instance.RefreshAllForm();
+                DevFunc.SelectGridRow(n7oxIbrSSs, focusedRow, topRow);
             }
         }
 
@@ -177,20 +176,20 @@ namespace zalbeVo.Report
         /// </summary>
         private void 删除单据ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!AppData.HavePower(PowerType.商品入库_删除))
+            if (!DataUser.HasPowerWithMsg(PowerType.商品入库_删除))
             {
                 return;
             }
             if (n7oxIbrSSs.SelectedRowsCount == 0)
             {
-                Uirl.alert("请先选择要删除的单据");
+                ZalneNex.PublicFunc.MsgWarning("请先选择要删除的单据");
                 return;
             }
-            if (!AppData.MainForm.CheckLogon())
+            if (!Main.Instance.CanUse())
             {
                 return;
             }
-            if (!Uirl.confirm("你真的确认要删除选中的单据吗？"))
+            if (!ZalneNex.PublicFunc.MsgQuestion("你真的确认要删除选中的单据吗？"))
             {
                 return;
             }
@@ -203,7 +202,7 @@ namespace zalbeVo.Report
             List<long> deleted = new List<long>();
             // All deletions share one transaction; the first failure stops the loop and rolls
             // back, so either every selected document is removed or none is.
-            AppData.Db.BeginTransaction();
+            DataMgr.Instance.BeginTrans();
             foreach (int rw in rows)
             {
                 DataRow dr = n7oxIbrSSs.GetDataRow(rw);
@@ -212,7 +211,7 @@ namespace zalbeVo.Report
                 {
                     continue;
                 }
-                if (!JxcData.DeleteGoodsInOut(goods))
+                if (!DataCRUD.DeleteGoodsIn(goods))
                 {
                     success = false;
                     break;
@@ -221,16 +220,16 @@ namespace zalbeVo.Report
             }
             if (!success)
             {
-                AppData.Db.Rollback();
-                Uirl.alert("删除单据失败");
+                DataMgr.Instance.Rollback();
+                ZalneNex.PublicFunc.MsgWarning("删除单据失败");
                 return;
             }
-            AppData.Db.Commit();
-            AppData.MainForm.RefreshData();
+            DataMgr.Instance.Commit();
+            Main.Instance.RefreshAllForm();
             // Focus moves to the row just above the first deleted one; when that was row 0 the
             // handle becomes -1.
-            zalneNex.RestoreGridPosition(n7oxIbrSSs, firstRow - 1, topRow);
-            Uirl.tip("删除单据成功");
+            DevFunc.SelectGridRow(n7oxIbrSSs, firstRow - 1, topRow);
+            ZalneNex.PublicFunc.MsgSuccess("删除单据成功");
         }
 
         /// <summary>
@@ -246,7 +245,7 @@ namespace zalbeVo.Report
             DataRow dr = n7oxIbrSSs.GetFocusedDataRow();
             if (dr != null)
                 goods = (long)dr["商品目录"];
-            AppData.MainForm.ShowGoodsPriceLog(goods);
+            Main.Instance.修改商品(goods);
         }
 
         private void dateEdit1_EditValueChanged(object sender, EventArgs e)

@@ -323,7 +323,7 @@ namespace zalbeVo.Report
         /// dialog.
         /// </summary>
         internal static void RunStartupCheck() {
-            StartupHelper.Instance.Initialize();
+            XrJSMSRb3Ll5LcyhTl.UxUwCmo5rsTjGSwUya.kLjw4iIsCLsZtxc4lksN0j();
         }
 
         internal static void InitGrid(object e) {

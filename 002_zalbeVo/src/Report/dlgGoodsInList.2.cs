@@ -10,7 +10,7 @@ namespace zalbeVo.Report
 
     public partial class dlgGoodsInList : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
     {
-        private void DateType_SelectedIndexChanged(object e, EventArgs m)
+        private void cboDateType_SelectedIndexChanged(object e, EventArgs m)
         {
             // The flag is saved and cleared so that assigning the date editors below does not run
             // work tied to it, and it is restored only if it was set before. When ResetFilter has
@@ -98,7 +98,7 @@ namespace zalbeVo.Report
 
         private void miAdd_Click(object e, EventArgs m)
         {
-            Global.MainForm.ShowGoodsIn(0L);
+            Main.Instance.商品入库(0L);
         }
 
         private void miEdit_Click(object e, EventArgs m)
@@ -110,7 +110,7 @@ namespace zalbeVo.Report
             }
             // Editing and deleting go through the same main-form editability check. Deleting also
             // needs its own permission and a confirmation first.
-            if (!Global.MainForm.CheckEditable())
+            if (!Main.Instance.CanUse())
             {
                 return;
             }
@@ -120,34 +120,34 @@ namespace zalbeVo.Report
             int focusedRowHandle = this.FQZd0tdxKo.FocusedRowHandle;
             long id = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4352)];
             long type = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(76796)];
-            if (Global.MainForm.EditGoodsIn(id, (GoodsInType)type))
+            if (Main.Instance.修改入库(id, (GoodsInType)type))
             {
-                Global.MainForm.RefreshData();
-                GridHelper.SetFocusedRow(this.FQZd0tdxKo, focusedRowHandle, topRowIndex);
+                Main.Instance.RefreshAllForm();
+                DevFunc.SelectGridRow(this.FQZd0tdxKo, focusedRowHandle, topRowIndex);
             }
         }
 
         private void BillCopy_Click(object e, EventArgs m)
         {
-            Global.MainForm.CopyGoodsIn();
+            Main.Instance.商品入库_批量(0L);
         }
 
         private void miDel_Click(object e, EventArgs m)
         {
-            if (!Global.HasPower(PowerType.商品入库_删除))
+            if (!DataUser.HasPowerWithMsg(PowerType.商品入库_删除))
             {
                 return;
             }
             if (this.FQZd0tdxKo.SelectedRowsCount == 0)
             {
-                MsgBox.ShowWarning(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(149006));
+                ZalneNex.PublicFunc.MsgWarning(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(149006));
                 return;
             }
-            if (!Global.MainForm.CheckEditable())
+            if (!Main.Instance.CanUse())
             {
                 return;
             }
-            if (!MsgBox.ShowQuestion(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(149040)))
+            if (!ZalneNex.PublicFunc.MsgQuestion(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(149040)))
             {
                 return;
             }
@@ -159,12 +159,12 @@ namespace zalbeVo.Report
             // All selected receipts are deleted in one transaction. The first failed delete stops
             // the loop and rolls back every delete made so far, so a batch is removed completely
             // or not at all.
-            Global.Db.BeginTransaction();
+            DataMgr.Instance.BeginTrans();
             foreach (int rowHandle in selectedRows)
             {
                 DataRow row = this.FQZd0tdxKo.GetDataRow(rowHandle);
                 long id = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4352)];
-                if (!GoodsInBll.Delete(id))
+                if (!DataCRUD.DeleteGoodsIn(id))
                 {
                     success = false;
                     break;
@@ -172,28 +172,28 @@ namespace zalbeVo.Report
             }
             if (success)
             {
-                Global.Db.Commit();
-                Global.MainForm.RefreshData();
+                DataMgr.Instance.Commit();
+                Main.Instance.RefreshAllForm();
                 // Focus goes to the row just above the first deleted one, keeping the earlier
                 // scroll position.
-                GridHelper.SetFocusedRow(this.FQZd0tdxKo, firstRowHandle - 1, topRowIndex);
-                MsgBox.ShowInfo(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13206));
+                DevFunc.SelectGridRow(this.FQZd0tdxKo, firstRowHandle - 1, topRowIndex);
+                ZalneNex.PublicFunc.MsgSuccess(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13206));
             }
             else
             {
-                Global.Db.Rollback();
-                MsgBox.ShowWarning(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13220));
+                DataMgr.Instance.Rollback();
+                ZalneNex.PublicFunc.MsgWarning(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13220));
             }
         }
 
         public void Print(bool bPreview)
         {
-            GridHelper.Print(this.cR6dyUmQ37, this.Text);
+            ThisPublic.Print(this.cR6dyUmQ37, this.Text);
         }
 
         public void Export()
         {
-            GridHelper.ExportToExcel(this.cR6dyUmQ37, this.Text);
+            ThisPublic.Export(this.cR6dyUmQ37, this.Text);
         }
 
         private void miToPrint_Click(object e, EventArgs m)

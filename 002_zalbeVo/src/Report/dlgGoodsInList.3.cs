@@ -36,7 +36,7 @@ namespace zalbeVo.Report
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CallQueryByDate(object form, System.DateTime dtStart, System.DateTime dtEnd) {
-            ((zalbeVo.Report.dlgGoodsInList)form).zMPdoFH6MX(dtStart, dtEnd);
+            ((zalbeVo.Report.dlgGoodsInList)form).dt1SetDate(dtStart, dtEnd);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Windows.Forms.DialogResult ShowFormDialog(object form) {
@@ -236,7 +236,8 @@ namespace zalbeVo.Report
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.Object ShowExceptionErr(object ex, object method, object args) {
-            return ZalneNex.PublicFunc.ShowExceptionErr((System.Exception)ex, (System.Reflection.MethodBase)method, (System.String[])args);
+            ZalneNex.PublicFunc.ShowExceptionErr((System.Exception)ex, (System.Reflection.MethodBase)method, (System.String[])args);
+            return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.DateTime GetNow() {

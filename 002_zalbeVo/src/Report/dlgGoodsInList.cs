@@ -93,10 +93,10 @@ namespace zalbeVo.Report
 
         private void dlgGoodsInList_Load(object sender, EventArgs e)
         {
-            UIGrid.InitGridView(gvInList);
-            UIGrid.SetSumColumn(gcSubNum);
-            UIData.InitSupplier(cboSupplier, 0L);
-            dlgStorages.Init(cboStorages);
+            ZalneNex.Dev.DevFunc.InitGrid(gvInList);
+            SetSumColumn(gcSubNum);
+            ThisPublic.InitSupplierInfo(cboSupplier, 0L);
+            cboStorages.Properties.Items.Clear();
             cboGoodsType.Properties.Items.AddRange(new string[] { "全部", "进货", "退货" });
 
             // Called before the grid menu is built, so the cost and price columns are hidden for
@@ -105,7 +105,7 @@ namespace zalbeVo.Report
 
             InitPopMenu();
             SetPower();
-            UIGrid.Instance.InitMenu(gvInList, contextMenuStrip1, this.Name);
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gvInList, contextMenuStrip1, this.Name);
 
             // Cleared only after the combos, power settings and menu are ready, so the first real
             // query below sees fully initialised filters.
@@ -116,12 +116,10 @@ namespace zalbeVo.Report
 
         private void SetPower()
         {
-            frmMdiMain.SetHelpName(this, HelpType.入库统计);
-            frmMdiMain.SetHelpName(this.btnHelp, HelpType.入库统计);
+            HelpManager.Instance.Add(this, HelpType.入库统计);
+            HelpManager.Instance.Add(this.btnHelp, HelpType.入库统计);
             //设置报表部分的帮助
-            frmMdiMain.SetHelpName(this.商品进货统计表ToolStripMenuItem, HelpType.入库统计);
-            // Runs after the date type items exist, since it works on the combo built in SetUI.
-            ThisPublic.SetDateTypePower(cboDateType);
+            HelpManager.Instance.Add(this.商品进货统计表ToolStripMenuItem, HelpType.入库统计);
         }
 
         private void SetUI()
@@ -177,7 +175,7 @@ namespace zalbeVo.Report
 
             // Rebinding to a fresh table drops the previous RowFilter, which is why Filter is
             // applied again right after.
-            DataTable tb = (DataTable)DbSQL.Read("PB_GetGoodsInList", strWhere);
+            DataTable tb = (DataTable)ReadGoodsInList(strWhere);
             gcInList.DataSource = tb;
             Filter();
         }
@@ -226,7 +224,7 @@ namespace zalbeVo.Report
             }
             catch (Exception ex)
             {
-                showException(ex, "请按正确的表达式输入，你输入的表达式错误");
+                ZalneNex.PublicFunc.MsgError("请按正确的表达式输入，你输入的表达式错误");
             }
             #endregion 过滤
         }

@@ -32,7 +32,7 @@ namespace zalbeVo.Report
 
         public dlgGoodsOutDetail()
         {
-            this.vjRJJeokMo();
+            this.InitializeComponent();
             this.InitControls();
         }
 
@@ -62,8 +62,8 @@ namespace zalbeVo.Report
             }
             this.S7bTI0rC30.OptionsColumn.AllowEdit = true;
             this.odNJmne6Du.SelectedIndex = 0;
-            this.InitCountComboBox(this.OmfJ45TJNN, GoodsPartInfo.规格);
-            this.InitCountComboBox(this.o76Jpb8pwa, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(this.OmfJ45TJNN, GoodsPartInfo.规格);
+            ThisPublic.InitGoodsPartInfo(this.o76Jpb8pwa, GoodsPartInfo.类别);
             this.yLKTTINOce.Text = this.yLKTTINOce.Properties.Items[0].ToString();
             ThisPublic.InitGoodsCountPattern(new GridColumn[] { this.Bi0Jr9lwp6 });
             // Hides the cost and profit columns from users who are not allowed to see them; this
@@ -71,7 +71,7 @@ namespace zalbeVo.Report
             ThisPublic.HasPowerCostOrProfit(true, this.vgtJkWCY9o, new GridColumn[] { this.ix2JOZ9pQl, this.rZLJYslLyK, this.ORUTLsluk0, this.OjOTjym9wq });
             this.InitPopMenu();
             this.InitHelp();
-            GridLayoutHelper.Instance.Attach(this.vgtJkWCY9o, this.kENTajZ6OB, this.Name);
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(this.vgtJkWCY9o, this.kENTajZ6OB, this.Name);
             // Only from this point can refresh and filtering run; the call below does the first
             // load.
             this.DqVT3fdrcq = true;
@@ -92,11 +92,11 @@ namespace zalbeVo.Report
             // date, is chosen, no date condition is appended and the query covers every record.
             if (this.yIoTMKwLsn.Text != GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(0x1164))
             {
-                str = str + string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(0xad94), DateEditHelper.GetBetweenText(this.HFlTSj0pF1, this.Pr0T1YyWK4));
+                str = str + string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(0xad94), ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(this.HFlTSj0pF1, this.Pr0T1YyWK4));
             }
             str = str + GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(0xadae);
             // The grid is always bound to a DataTable, which the cast in Filter relies on.
-            this.YNBJc1miHA.DataSource = DbHelper.Instance.GetDataTable(str);
+            this.YNBJc1miHA.DataSource = DataMgr.Instance.ExecuteForTable(str);
             // Each fresh table comes with an unfiltered view, so the current field filters have to
             // be applied again after every reload.
             this.Filter();
@@ -151,7 +151,7 @@ namespace zalbeVo.Report
             }
             catch (Exception exception)
             {
-                ExceptionHelper.Log(exception, MethodBase.GetCurrentMethod(), new string[] { str });
+                ZalneNex.PublicFunc.ShowConsole(MethodBase.GetCurrentMethod(), new string[] { exception.ToString(), str });
             }
         }
 
@@ -169,7 +169,7 @@ namespace zalbeVo.Report
             this.yIoTMKwLsn.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(0x32f0));
             this.yIoTMKwLsn.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(0x32f8));
             this.yIoTMKwLsn.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(0x1164));
-            this.yIoTMKwLsn.SelectedIndexChanged += new EventHandler(this.mgJJjlVAwT);
+            this.yIoTMKwLsn.SelectedIndexChanged += new EventHandler(this.OnPeriodChanged);
             // Setting the index here fires the handler just attached, which happens while the
             // constructor runs, before the load handler sets the ready flag.
             this.yIoTMKwLsn.SelectedIndex = 1;
@@ -180,9 +180,6 @@ namespace zalbeVo.Report
             HelpManager.Instance.BindForm(this, HelpType.出库统计);
             HelpManager.Instance.BindItem(this.hSxJzsCGLM, HelpType.出库统计);
             HelpManager.Instance.BindItem(this.a83TgwlOCi, HelpType.出库统计);
-            // Restores the period the user chose last time, which can replace the default set in
-            // InitControls.
-            UserBehavior.LoadSelectedIndex(this.yIoTMKwLsn);
         }
     }
 }

@@ -13,13 +13,11 @@ using ZalneNex;
 using ZalneNex.Interface;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using ZalneNex.Jxc;
 
 
 using zalbeVo.Data;
 using DevExpress.Utils;
 
-using zalbeVo.Common;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 
@@ -172,7 +170,7 @@ namespace zalbeVo.Report
         /// <param name="m"></param>
         private void OnDeleteGoodsClick(object e, EventArgs m)
         {
-            if (!j7Gcmam6EPTkJtwobqZR(PowerType.商品管理_删除))
+            if (!CheckPower(PowerType.商品管理_删除))
             {
                 return;
             }
@@ -181,14 +179,14 @@ namespace zalbeVo.Report
                 MessageBox.Show("请选择要删除的记录");
                 return;
             }
-            if (!mwly5Lm6RetjEFUXiyVx(this.GetStatictDotNetDB()))
+            if (!CanUse(this.GetStatictDotNetDB()))
             {
                 return;
             }
             // The confirmation is asked only after the right, selection and database checks pass,
             // so nothing is shown to a user who cannot delete.
-            N0hIYdm68BSSIqpg5f00();
-            if (!gFYPTVm6YR6LxgeYuEVw("是否删除选中的记录！！！"))
+            PlayOkSound();
+            if (!MsgQuestion("是否删除选中的记录！！！"))
             {
                 return;
             }
@@ -198,15 +196,15 @@ namespace zalbeVo.Report
             // The first selected handle and the focused handle are kept before deleting, because
             // the handles change once rows are removed, and they are used to refocus the grid.
             int firstHandle = selectRowHandles[0];
-            int focusHandle = D83KFim6zNWt32tHQy3o(this.TM9pQTT1Dy);
+            int focusHandle = GetTopRowIndex(this.TM9pQTT1Dy);
             // All deletes run in one transaction; the loop stops at the first failure and the
             // whole batch is rolled back, so either every selected row goes or none.
-            aL4Np1mb6w6KWt7XHprm(dPo4CYm6w3LYHJCmPsBR());
+            BeginTrans(DataMgr.Instance);
             foreach (int rowhandle in selectRowHandles)
             {
                 DataRow rrDr = (DataRow)this.TM9pQTT1Dy.GetDataRow(rowhandle);
                 long id = (long)rrDr["k_id"];
-                if (!vU3prSmbb0sgqOryvvZT(id))
+                if (!DeleteGoods(id))
                 {
                     ok = false;
                     break;
@@ -215,14 +213,14 @@ namespace zalbeVo.Report
             if (ok)
             {
                 // Commit comes before the reload so the refreshed data reflects the deletes.
-                cQy2bRmbm3oa5TluW9b7(dPo4CYm6w3LYHJCmPsBR());
-                ELbgRLmbPCsvymiQ5DOX(this.GetStatictDotNetDB());
-                LGIfZ6mbZdZka3QCPwrd(this.TM9pQTT1Dy, firstHandle, focusHandle);
-                AWDIZOmbHFnbweDlfUqB("删除成功！");
+                Commit(DataMgr.Instance);
+                RefreshAllForm(this.GetStatictDotNetDB());
+                SelectGridRow(this.TM9pQTT1Dy, firstHandle, focusHandle);
+                MsgSuccess("删除成功！");
             }
             else
             {
-                k5wJbxmbsqUb6t1sBjtC(dPo4CYm6w3LYHJCmPsBR());
+                Rollback(DataMgr.Instance);
                 MessageBox.Show("删除失败");
             }
 
@@ -237,14 +235,14 @@ namespace zalbeVo.Report
         public void Print(bool bPreview)
         {
             // The preview flag is not used; print and preview take the same path.
-            IXroQOmb4jpYKW2tNBD5(this.M4Upj0pbXf, this.Text);
+            PrintGrid(this.M4Upj0pbXf, this.Text);
         }
         /// <summary>
         /// 导出 Excel
         /// </summary>
         public void Export()
         {
-            aFXqyxmbeTBFYCk4hegn(this.M4Upj0pbXf, this.Text);
+            ExportGrid(this.M4Upj0pbXf, this.Text);
         }
         #endregion
 
@@ -277,11 +275,11 @@ namespace zalbeVo.Report
         }
         private void OnViewSettingClick(object e, EventArgs m)
         {
-            sX7HTVmbxbGVYvBmIaEY(this.TM9pQTT1Dy);
+            CopyGrid(this.TM9pQTT1Dy);
         }
         private void OnGoodsStatClick(object e, EventArgs m)
         {
-            if (j7Gcmam6EPTkJtwobqZR(PowerType.商品销售_统计))
+            if (CheckPower(PowerType.商品销售_统计))
             {
                 DataRow dr = (DataRow)this.TM9pQTT1Dy.GetFocusedRow();
 
@@ -297,7 +295,7 @@ namespace zalbeVo.Report
                     {
                         dt = System.DateTime.MinValue;
                     }
-                    wHu4V1mb1QbK7RArDb3F(dt, dtEnd, id);
+                    ShowPosDetail(dt, dtEnd, id);
                 }
             }
         }

@@ -81,11 +81,11 @@ namespace zalbeVo.Report
                 DateTime date2 = (DateTime)this.duquj9Q0Tx.EditValue;
                 // In the all-dates mode the start bound becomes DateTime.MinValue so the report
                 // covers everything up to date2.
-                if (this.oZbuLbWY1G.Text == "ALL_DATES")
+                if (this.oZbuLbWY1G.Text == "全部")
                 {
                     date1 = DateTime.MinValue;
                 }
-                this.JxcSimpleOpenReport(new 商品入库_统计(date1, date2, category));
+                ShowGoodsInDetail(date1, date2, category);
             }
         }
 

@@ -522,9 +522,9 @@ namespace zalbeVo.Report
             return MethodBase.GetCurrentMethod();
         }
 
-        internal static object ShowException(object e, object m, object o)
+        internal static void ShowException(object e, object m, object o)
         {
-            return ZalneNex.PublicFunc.ShowExceptionErr((Exception) e, (MethodBase) m, (string[]) o);
+            ZalneNex.PublicFunc.ShowExceptionErr((Exception) e, (MethodBase) m, (string[]) o);
         }
 
         /// <summary>

@@ -11,6 +11,79 @@ namespace zalbeVo.Report
     public partial class dlgGoodsView : DevExpress.XtraEditors.XtraForm , ZalneNex.Interface.IRefresh, ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
     {
         #region 初始化
+        /// <summary>
+        /// 商品库存报表：列名按本窗体读取的名称取别名
+        /// (余LinkQty=使用库存报警, 余LinkCost=库存数量, 最小库存=库存报警, 类型代码=供应商)
+        /// </summary>
+        private const string GoodsViewSql = "SELECT g.GoodsID AS k_id, g.GoodsID AS 商品编号, g.编号 AS 商品分类, g.编号, g.品名 AS 名称, g.简拼 AS 名称标识, "
+            + "g.货号, g.单位, g.规格, g.规格 AS SpecFlag, g.品牌, g.类别 AS TypeFlag, IFNULL(s.名称, '') AS 类型代码, "
+            + "g.进价, g.零售价, g.批发价, g.库存数量, g.库存金额, g.库存均价, g.使用库存报警 AS 余LinkQty, g.库存数量 AS 余LinkCost, "
+            + "g.库存报警 AS 最小库存, g.生产日期, g.到期日期, g.备注 FROM Goods g LEFT JOIN Supplier s ON s.ID = g.SupplierID ORDER BY g.编号";
+
+        private Main GetStatictDotNetDB()
+        {
+            return Main.Instance;
+        }
+
+        private static void rIWVdmm6riJAtbWnf48H(Main main)
+        {
+            zalbeVo.Basic.dlgGoods.Show(0L);
+        }
+
+        private void JxcSimpleHelp(HelpType htType)
+        {
+            ShowHelp(HelpManager.Instance, this, htType);
+        }
+
+        private bool JxcSimplePowerJudge(string strPower)
+        {
+            return CheckPower((PowerType)int.Parse(strPower));
+        }
+
+        /// <summary>
+        /// 商品管理：调整库存、修改商品
+        /// </summary>
+        private class GoodsManager
+        {
+            public static readonly GoodsManager Instance = new GoodsManager();
+
+            public bool CanEdit { get { return CanUse(Main.Instance); } }
+
+            public static bool AdjustStock(string goods)
+            {
+                return ShowAdjustInventory(goods);
+            }
+
+            public void Reload()
+            {
+                RefreshAllForm(Main.Instance);
+            }
+
+            public void Edit(long nID)
+            {
+                EditGoods(Main.Instance, nID);
+            }
+        }
+
+        /// <summary>
+        /// 商品资料窗口
+        /// </summary>
+        private class frmOldGoodsManage
+        {
+            private readonly Main m_main;
+            private readonly long m_nID;
+
+            public frmOldGoodsManage(Main main, long nID)
+            {
+                m_main = main;
+                m_nID = nID;
+            }
+
+            public void Show()
+            {
+                EditGoods(m_main, m_nID);
+            }
+        }
         #endregion
 
         internal static bool CanUse(Main main)

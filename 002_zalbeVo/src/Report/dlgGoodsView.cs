@@ -23,12 +23,12 @@ namespace zalbeVo.Report {
         }
 
         private void InitCtrl(object sender, EventArgs e) {
-            ThisPublic.InitGridView(TM9pQTT1Dy);
+            InitGridView(TM9pQTT1Dy);
             TM9pQTT1Dy.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView1_CustomDrawCell);
-            ThisPublic.BindGoodsType(LHHp9bBUbF, 0L);
+            InitSupplierCombo(LHHp9bBUbF, 0L);
 
-            zalbeVo.Data.ThisPublic.BindComdToProvider(B0PpYxkF6N, GoodsPartInfo.规格);
-            zalbeVo.Data.ThisPublic.BindComdToProvider(UiBpuHfk3W, GoodsPartInfo.类别);
+            InitGoodsPartCombo(B0PpYxkF6N, GoodsPartInfo.规格);
+            InitGoodsPartCombo(UiBpuHfk3W, GoodsPartInfo.类别);
 
             ThisPublic.InitGoodsCountPattern(new GridColumn[] { g4up0nUdBT, OPPptAaSXZ, AYEpsAkFOR, DOSu1u1gv4 });
 
@@ -47,7 +47,7 @@ namespace zalbeVo.Report {
 
             InitPopMenu();
             BindInputHelper();
-            GridMenuManager.Instance.InitGridMenu(TM9pQTT1Dy, P6ppzWDFnZ, this.Name);
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(TM9pQTT1Dy, P6ppzWDFnZ, this.Name);
 
             // Set just before the first refresh, once the grid, column permissions and input
             // helpers are ready.
@@ -56,7 +56,7 @@ namespace zalbeVo.Report {
         }
 
         private void BindInputHelper() {
-            GoodsInputHelperControl.Instance.BindInputHelper(this, HelpType.商品浏览);
+            HelpManager.Instance.Add(this, HelpType.商品浏览);
             oZbuLbWY1G.Focus();
         }
 
@@ -68,12 +68,12 @@ namespace zalbeVo.Report {
             if (dr == null) {
                 return;
             }
-            long lnQty = (long)ThisPublic.GetDataSum(dr["余LinkQty"], 0L);
+            long lnQty = (long)IsNullValue(dr["余LinkQty"], 0L);
             // Red applies only when 余LinkQty is positive and 余LinkCost is below 最小库存. A null value
             // counts as 0 through GetDataSum.
             if (lnQty > 0) {
-                double dQty = (double)ThisPublic.GetDataSum(dr["余LinkCost"], 0d);
-                double dMin = (double)ThisPublic.GetDataSum(dr["最小库存"], 0d);
+                double dQty = (double)IsNullValue(dr["余LinkCost"], 0d);
+                double dMin = (double)IsNullValue(dr["最小库存"], 0d);
                 if (dQty < dMin) {
                     e.Appearance.ForeColor = Color.Red;
                 }
@@ -99,14 +99,14 @@ namespace zalbeVo.Report {
             string strSql = "";
             // The seventh option queries all data without dates. The combo's text editor is
             // hidden, so Text is always one of the added items.
-            if (oZbuLbWY1G.Text == "日期选项7") {
-                strSql = string.Format("SQL_商品报表_全部");
+            if (oZbuLbWY1G.Text == "全部") {
+                strSql = string.Format(GoodsViewSql);
             } else {
                 // Dates are passed as yyyy-MM-dd, taken from the start and end editors.
-                strSql = string.Format("SQL_商品报表_按日期 {0} {1}", ((DateTime)U4luQy9XYg.EditValue).ToString("yyyy-MM-dd"),
+                strSql = string.Format(GoodsViewSql + " ", ((DateTime)U4luQy9XYg.EditValue).ToString("yyyy-MM-dd"),
                                     ((DateTime)duquj9Q0Tx.EditValue).ToString("yyyy-MM-dd"));
             }
-            DataTable dt = ThisPublic.Db.DbFillTable(strSql);
+            DataTable dt = DataMgr.Instance.ExecuteForTable(strSql);
             this.M4Upj0pbXf.DataSource = dt;
 
             Filter();
@@ -151,7 +151,7 @@ namespace zalbeVo.Report {
             // filter.
             try {
                 (M4Upj0pbXf.DataSource as DataTable).DefaultView.RowFilter = strSql; 
-            } catch (Exception ex) { Dormefen.log.LoggerProvider.LogError(ex, "过滤字符串非法:" + strSql); }
+            } catch (Exception ex) { Logger.Instance.Error("过滤字符串非法:" + strSql, ex); }
         }
 
         private static string EscapeFilterValue(string value) {
@@ -175,14 +175,14 @@ namespace zalbeVo.Report {
             duquj9Q0Tx.DateTime = System.DateTime.Now;
 
             oZbuLbWY1G.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
-            oZbuLbWY1G.Properties.Items.Add("日期选项1");
-            oZbuLbWY1G.Properties.Items.Add("日期选项2");
-            oZbuLbWY1G.Properties.Items.Add("日期选项3");
-            oZbuLbWY1G.Properties.Items.Add("日期选项4");
-            oZbuLbWY1G.Properties.Items.Add("日期选项5");
-            oZbuLbWY1G.Properties.Items.Add("日期选项6");
-            oZbuLbWY1G.Properties.Items.Add("日期选项7");
-            oZbuLbWY1G.SelectedIndexChanged += new EventHandler(DateRange_SelectedIndexChanged);
+            oZbuLbWY1G.Properties.Items.Add("本日");
+            oZbuLbWY1G.Properties.Items.Add("最近30天");
+            oZbuLbWY1G.Properties.Items.Add("本月");
+            oZbuLbWY1G.Properties.Items.Add("本周");
+            oZbuLbWY1G.Properties.Items.Add("本季");
+            oZbuLbWY1G.Properties.Items.Add("本年");
+            oZbuLbWY1G.Properties.Items.Add("全部");
+            oZbuLbWY1G.SelectedIndexChanged += new EventHandler(OnPeriodChanged);
             // Index 6 is the seventh option, so the screen opens with the full, undated query.
             oZbuLbWY1G.SelectedIndex = 6;
         }

@@ -83,7 +83,7 @@ namespace zalbeVo.Report
             string[] columns = new string[1];
             columns[0] = "类别";
             // Adjacent cells with equal values in the 类别 column are merged when drawn.
-            DevSettings.MergeCells(e, columns);
+            ThisPublic.GridView_CustomDrawCell(sender, e);
         }
 
         private void btnReset_Click(object sender, EventArgs e)
@@ -106,12 +106,12 @@ namespace zalbeVo.Report
 
         private void tsmiIncome_Click(object sender, EventArgs e)
         {
-            MoneyManager.Instance.NewIncome();
+            Main.Instance.现金收入();
         }
 
         private void tsmiExpense_Click(object sender, EventArgs e)
         {
-            MoneyManager.Instance.NewExpense();
+            Main.Instance.现金支出();
         }
 
         private void tsmiModify_Click(object sender, EventArgs e)
@@ -121,7 +121,7 @@ namespace zalbeVo.Report
             {
                 return;
             }
-            if (!MoneyManager.Instance.CheckRight())
+            if (!DataUser.HasPowerWithMsg(PowerType.现金管理_收支统计))
             {
                 return;
             }
@@ -133,16 +133,16 @@ namespace zalbeVo.Report
             switch ((MoneyType)(int)type)
             {
                 case MoneyType.收入:
-                    MoneyManager.Instance.OpenIncome(id);
+                    Main.Instance.现金收入_修改(id);
                     break;
                 case MoneyType.商品销售:
-                    MoneyManager.Instance.OpenSale(billId, "");
+                    Main.Instance.单品销售_修改(billId);
                     break;
                 case MoneyType.支出:
-                    MoneyManager.Instance.OpenExpense(id);
+                    Main.Instance.现金支出_修改(id);
                     break;
                 case MoneyType.其他销售:
-                    MoneyManager.Instance.OpenOtherSale(billId, "");
+                    Main.Instance.其他销售_修改(billId, "");
                     break;
             }
         }
@@ -153,20 +153,20 @@ namespace zalbeVo.Report
         /// </summary>
         private void tsmiDelete_Click(object sender, EventArgs e)
         {
-            if (!PowerChecker.HasPower(PowerType.商品入库_删除))
+            if (!DataUser.HasPower(PowerType.商品入库_删除))
             {
                 return;
             }
             if (LagmRdV5SG.SelectedRowsCount == 0)
             {
-                MsgBox.ShowError("请选择要删除的记录");
+                ZalneNex.Dev.PublicFunc.MsgError("请选择要删除的记录");
                 return;
             }
-            if (!MoneyManager.Instance.CheckRight())
+            if (!DataUser.HasPowerWithMsg(PowerType.现金管理_收支统计))
             {
                 return;
             }
-            if (!MsgBox.ShowQuestion("确定要删除选中的记录吗？"))
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion("确定要删除选中的记录吗？"))
             {
                 return;
             }
@@ -175,7 +175,7 @@ namespace zalbeVo.Report
             bool success = true;
             int[] selectedRows = LagmRdV5SG.GetSelectedRows();
             int firstRow = selectedRows[0];
-            DbHelper.Db.BeginTransaction();
+            DataMgr.Instance.BeginTrans();
             for (int i = 0; i < selectedRows.Length; i++)
             {
                 DataRow row = LagmRdV5SG.GetDataRow(selectedRows[i]);
@@ -186,14 +186,14 @@ namespace zalbeVo.Report
                     // A sales row in the selection fails the whole batch.
                     case MoneyType.商品销售:
                     case MoneyType.其他销售:
-                        MsgBox.ShowError("销售记录不能在此删除");
+                        ZalneNex.Dev.PublicFunc.MsgError("销售记录不能在此删除");
                         success = false;
                         break;
                     case MoneyType.收入:
-                        success = MoneyManager.Instance.DeleteIncome(id);
+                        success = DataCRUD.DeleteMoneyInfo(id);
                         break;
                     case MoneyType.支出:
-                        success = MoneyManager.Instance.DeleteExpense(id);
+                        success = DataCRUD.DeleteMoneyInfo(id);
                         break;
                 }
                 // A type not listed above leaves success as it was, so that row is skipped without
@@ -205,26 +205,26 @@ namespace zalbeVo.Report
             }
             if (!success)
             {
-                DbHelper.Db.Rollback();
-                MsgBox.ShowError("错误");
+                DataMgr.Instance.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError("错误");
                 return;
             }
-            DbHelper.Db.Commit();
-            MoneyManager.Instance.Reload();
+            DataMgr.Instance.Commit();
+            Main.Instance.RefreshAllForm();
             // After reloading, focus moves to the row before the first selected one. If the first
             // selected row was row 0, the handle becomes -1.
             LagmRdV5SG.FocusedRowHandle = firstRow - 1;
-            MsgBox.ShowInfo("删除成功");
+            ZalneNex.Dev.PublicFunc.MsgSuccess("删除成功");
         }
 
         public void Print(bool bPreview)
         {
-            DevSettings.PrintGrid(QdcmUWaPvR, Text);
+            ThisPublic.Print(QdcmUWaPvR, Text);
         }
 
         public void Export()
         {
-            DevSettings.ExportGrid(QdcmUWaPvR, Text);
+            ThisPublic.Export(QdcmUWaPvR, Text);
         }
 
         private void tsmiPrint_Click(object sender, EventArgs e)

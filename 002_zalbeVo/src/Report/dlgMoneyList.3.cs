@@ -630,7 +630,7 @@ namespace zalbeVo.Report
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void QueryByDateRange(object target, DateTime start, DateTime end)
         {
-            ((dlgMoneyList) target).GiNkPyHlUf(start, end);
+            ((dlgMoneyList) target).SetDate(start, end);
         }
 
         /// <summary>

@@ -8,11 +8,9 @@ using System.Reflection;
 using DevExpress.XtraGrid.Columns;
 using zalbeVo.Data;
 using DevExpress.XtraGrid.Views.Grid;
-using zalbeVo.BLL;
 using ZalneNex;
 using ZalneNex.Interface;
 using DevExpress.XtraPrinting;
-using zalbeVo.DB;
 using DevExpress.XtraReports.UI;
 using ZalneNex.Utility;
 
@@ -33,7 +31,7 @@ namespace zalbeVo.Report
         }
         private void InitField(object sender, EventArgs e)
         {
-            GridHelper.InitGridView(LagmRdV5SG);
+            ZalneNex.Dev.DevFunc.InitGrid(LagmRdV5SG);
             LagmRdV5SG.CustomDrawCell += gridView_CustomDrawCell;
             MoneyType[] mta = (MoneyType[])Enum.GetValues(typeof(MoneyType));
             foreach (MoneyType mt in mta)
@@ -41,14 +39,14 @@ namespace zalbeVo.Report
                 // Every money type starts checked, so the first load shows all types.
                 DTCm0Wu4p3.Properties.Items.Add((long)mt, mt.ToString(), System.Windows.Forms.CheckState.Checked, true);
             }
-            GridHelper.SetMoneyColumn(qsakzT9Urp);
-            ComboHelper.LoadUnits(Y5xmJmny7S);
-            ComboHelper.LoadOperators(MaIm7sDwTu);
+            ThisPublic.SetColumnDateTime(qsakzT9Urp);
+            ThisPublic.InitCashTypeComboInfo(Y5xmJmny7S);
+            ThisPublic.InitOperatorComboInfo(MaIm7sDwTu);
             InitPopMenu();
             InitHelp();
             sBtmZO2QuJ.Checked = false;
             NOAmqmu7GH.Checked = false;
-            GridMenu.Instance.Bind(LagmRdV5SG, SrWmacrLAA, Name);
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(LagmRdV5SG, SrWmacrLAA, Name);
             // This flag must be set before the first refresh. Until then RefreshTheData and Filter
             // do nothing, so the control setup above triggers no query.
             msWmNfyd0s = true;
@@ -56,10 +54,10 @@ namespace zalbeVo.Report
         }
         private void InitHelp()
         {
-            HelpManager.Instance.SetFormHelp(this, HelpType.收支统计);
-            HelpManager.Instance.SetHelp(I4WmjlJFDp, HelpType.收支统计);
-            HelpManager.Instance.SetHelp(of8mgV2mId, HelpType.收支统计);
-            ComboHelper.InitDateRange(Vicm6xAIEV);
+            HelpManager.Instance.Add(this, HelpType.收支统计);
+            HelpManager.Instance.AddClick(I4WmjlJFDp, HelpType.收支统计);
+            HelpManager.Instance.AddClick(of8mgV2mId, HelpType.收支统计);
+            DateRange_SelectedIndexChanged(Vicm6xAIEV, EventArgs.Empty);
         }
         public void RefreshTheData(object sender, EventArgs e)
         {
@@ -69,9 +67,9 @@ namespace zalbeVo.Report
             // When the item from 4452 is selected, no date condition is added and every date is
             // loaded.
             if (Vicm6xAIEV.Text != ResStrings.Default.Get(4452))
-                str += string.Format(ResStrings.Default.Get(44436), Data.makeDS.ConvertDateToSqlStr(uYxmYEBbrw, x9UmOQwPj7));
+                str += string.Format(ResStrings.Default.Get(44436), ConvertDateToSqlStr(uYxmYEBbrw, x9UmOQwPj7));
             str += ResStrings.Default.Get(128740);
-            DataTable dt = (DataTable)DbHelper.Db.GetDataTable(str);
+            DataTable dt = (DataTable)DataMgr.Instance.ExecuteForTable(str);
             QdcmUWaPvR.DataSource = dt;
             Filter();
         }
@@ -106,8 +104,12 @@ namespace zalbeVo.Report
             }
             catch (Exception ex)
             {
-                LogHelper.WriteError(ex, MethodBase.GetCurrentMethod(), str);
+                ZalneNex.Dev.PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod(), str);
             }
+        }
+        private static string ConvertDateToSqlStr(DateEdit dtBegin, DateEdit dtEnd)
+        {
+            return string.Format("'{0:yyyy-MM-dd} 00:00:00' AND '{1:yyyy-MM-dd} 23:59:59'", dtBegin.DateTime, dtEnd.DateTime);
         }
         private void InitControls()
         {
@@ -125,7 +127,7 @@ namespace zalbeVo.Report
             Vicm6xAIEV.Properties.Items.Add(ResStrings.Default.Get(13040));
             Vicm6xAIEV.Properties.Items.Add(ResStrings.Default.Get(13048));
             Vicm6xAIEV.Properties.Items.Add(ResStrings.Default.Get(4452));
-            Vicm6xAIEV.SelectedIndexChanged += new EventHandler(cmbDate_SelectedIndexChanged);
+            Vicm6xAIEV.SelectedIndexChanged += new EventHandler(DateRange_SelectedIndexChanged);
             // Setting the index raises cmbDate_SelectedIndexChanged. Before InitField sets
             // msWmNfyd0s, RefreshTheData and Filter return at once, so no query runs during
             // construction.

@@ -118,7 +118,7 @@ namespace zalbeVo.Report
             }
 
             // Every row is saved in one transaction, so either all scores are stored or none are.
-            MainApp.Db.BeginTransaction();
+            zalbeVo.Data.DataMgr.Instance.BeginTrans();
 
             q = true;
 
@@ -144,12 +144,12 @@ namespace zalbeVo.Report
 
             if (q)
             {
-                MainApp.Db.Commit();
+                zalbeVo.Data.DataMgr.Instance.Commit();
                 Inform(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(125858));
             }
             else
             {
-                MainApp.Db.Rollback();
+                zalbeVo.Data.DataMgr.Instance.Rollback();
                 Alert(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(10128));
             }
         }

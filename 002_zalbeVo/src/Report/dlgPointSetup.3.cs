@@ -148,11 +148,11 @@ namespace zalbeVo.Report
             this.XjCcCn6EUZ.Name = "XjCcCn6EUZ";
             this.XjCcCn6EUZ.Size = new System.Drawing.Size(113, 22);
             this.XjCcCn6EUZ.Text = "移到第末列";
-            this.XjCcCn6EUZ.Click += new System.EventHandler(this.YMWN95EtcT);
+            this.XjCcCn6EUZ.Click += new System.EventHandler(this.CheckMenuItem_Click);
             this.Y4lcDKKBv0.Name = "Y4lcDKKBv0";
             this.Y4lcDKKBv0.Size = new System.Drawing.Size(113, 22);
             this.Y4lcDKKBv0.Text = "移到第一列";
-            this.Y4lcDKKBv0.Click += new System.EventHandler(this.uB2NxCxUPp);
+            this.Y4lcDKKBv0.Click += new System.EventHandler(this.UncheckMenuItem_Click);
             this.VZHcgt8Mos.Name = "VZHcgt8Mos";
             this.VZHcgt8Mos.Size = new System.Drawing.Size(110, 6);
             this.hyjcoUBIaB.Name = "hyjcoUBIaB";
@@ -178,7 +178,7 @@ namespace zalbeVo.Report
             this.dYacaQqkOt.OptionsView.ShowGroupPanel = false;
             // Double-clicking a row in the left grid runs its own handler, separate from the right
             // grid's double-click handler.
-            this.dYacaQqkOt.DoubleClick += new System.EventHandler(this.pAsNwwAuVe);
+            this.dYacaQqkOt.DoubleClick += new System.EventHandler(this.LeftView_DoubleClick);
             this.lXZcrgdm12.AppearanceCell.Options.UseTextOptions = true;
             this.lXZcrgdm12.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.lXZcrgdm12.AppearanceHeader.Options.UseTextOptions = true;
@@ -259,7 +259,7 @@ namespace zalbeVo.Report
             this.HcXcsnaKTl.SuperTip = superToolTip2;
             this.HcXcsnaKTl.TabIndex = 1;
             this.HcXcsnaKTl.Text = "";
-            this.HcXcsnaKTl.Click += new System.EventHandler(this.w0MN8t810e);
+            this.HcXcsnaKTl.Click += new System.EventHandler(this.btnOK_Click);
             this.DGrc7WMq1R.Location = new System.Drawing.Point(12, 26);
             this.DGrc7WMq1R.Name = "DGrc7WMq1R";
             this.DGrc7WMq1R.Size = new System.Drawing.Size(684, 28);
@@ -314,10 +314,10 @@ namespace zalbeVo.Report
             this.fKicScJXy4.TabIndex = 1;
             // Each change of the search text raises this handler. Filtering runs on every
             // keystroke, including when the text is cleared to empty.
-            this.fKicScJXy4.EditValueChanged += new System.EventHandler(this.f1UNkD7HZC);
+            this.fKicScJXy4.EditValueChanged += new System.EventHandler(this.LeftFilter_Changed);
             // Entering the box raises a separate handler, so focus changes here have their own
             // effects apart from text changes.
-            this.fKicScJXy4.Enter += new System.EventHandler(this.XIfNmdPALU);
+            this.fKicScJXy4.Enter += new System.EventHandler(this.ClearLeftFilter_Click);
             this.gHMcZNFuA4.Location = new System.Drawing.Point(11, 11);
             this.gHMcZNFuA4.Name = "gHMcZNFuA4";
             this.gHMcZNFuA4.Size = new System.Drawing.Size(36, 14);
@@ -344,7 +344,7 @@ namespace zalbeVo.Report
             this.uL7cfF0SKM.TabStop = false;
             // Toggling this box raises its handler on every change. The handler also runs when
             // code sets Checked, not only when the user clicks.
-            this.uL7cfF0SKM.CheckedChanged += new System.EventHandler(this.KhENXglINO);
+            this.uL7cfF0SKM.CheckedChanged += new System.EventHandler(this.chkAll1_CheckedChanged);
             // The grid (Fill) is added first, then the bottom and top panels. The panels are
             // docked before the grid, so the grid gets the area between them: 413 - 2 - 30 - 23 -
             // 35 = 323, matching its height.
@@ -383,8 +383,8 @@ namespace zalbeVo.Report
             this.ApMcY16GOB.OptionsView.ShowGroupPanel = false;
             // Only this grid listens for cell edits, and it is the grid whose position and
             // row-count columns allow editing. A change to either column raises this handler.
-            this.ApMcY16GOB.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.MZRNhRxMMX);
-            this.ApMcY16GOB.DoubleClick += new System.EventHandler(this.IkUN2XkvbK);
+            this.ApMcY16GOB.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvPoint_CellValueChanged);
+            this.ApMcY16GOB.DoubleClick += new System.EventHandler(this.RightView_DoubleClick);
             this.qXGcE3WPnq.AppearanceCell.Options.UseTextOptions = true;
             this.qXGcE3WPnq.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.qXGcE3WPnq.AppearanceHeader.Options.UseTextOptions = true;
@@ -456,7 +456,7 @@ namespace zalbeVo.Report
             this.ffsc3Dg1dq.SuperTip = superToolTip5;
             this.ffsc3Dg1dq.TabIndex = 0;
             this.ffsc3Dg1dq.TabStop = false;
-            this.ffsc3Dg1dq.CheckedChanged += new System.EventHandler(this.W9TNWCWqlx);
+            this.ffsc3Dg1dq.CheckedChanged += new System.EventHandler(this.chkAll2_CheckedChanged);
             // Search box and label for the right grid. They are wired to separate handlers from
             // the left ones, so each list filters on its own.
             this.TTncT5dmVi.Controls.Add(this.doIc6eLgrf);
@@ -475,8 +475,8 @@ namespace zalbeVo.Report
             superToolTip6.Items.Add(toolTipItem6);
             this.doIc6eLgrf.SuperTip = superToolTip6;
             this.doIc6eLgrf.TabIndex = 1;
-            this.doIc6eLgrf.EditValueChanged += new System.EventHandler(this.metN5TUbYu);
-            this.doIc6eLgrf.Enter += new System.EventHandler(this.Nc5NpIm1l6);
+            this.doIc6eLgrf.EditValueChanged += new System.EventHandler(this.RightFilter_Changed);
+            this.doIc6eLgrf.Enter += new System.EventHandler(this.ClearRightFilter_Click);
             this.MvFcty7BfD.Location = new System.Drawing.Point(13, 11);
             this.MvFcty7BfD.Name = "MvFcty7BfD";
             this.MvFcty7BfD.Size = new System.Drawing.Size(36, 14);
@@ -537,7 +537,7 @@ namespace zalbeVo.Report
             this.uxLcQxKlcx.TabIndex = 3;
             // This checkbox raises its own handler on change. Because TabStop is left on, unlike
             // the two bottom checkboxes, it can be reached with Tab.
-            this.uxLcQxKlcx.CheckedChanged += new System.EventHandler(this.NApNd8q8SV);
+            this.uxLcQxKlcx.CheckedChanged += new System.EventHandler(this.NoPointCheckEdit_CheckedChanged);
             this.QQ4cMywVQb.Location = new System.Drawing.Point(88, 10);
             this.QQ4cMywVQb.Name = "QQ4cMywVQb";
             this.QQ4cMywVQb.Size = new System.Drawing.Size(55, 14);
@@ -566,7 +566,7 @@ namespace zalbeVo.Report
             this.a21cylRUde.TabIndex = 2;
             // The left-pointing arrow and the right-pointing arrow below have separate handlers,
             // one for each direction of moving rows between the grids.
-            this.a21cylRUde.Click += new System.EventHandler(this.f1JN4oEG1Y);
+            this.a21cylRUde.Click += new System.EventHandler(this.AddButton_Click);
             this.vlLc0D5o9B.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.vlLc0D5o9B.Appearance.Image = global::zalbeVo.Properties.Resources.ArrowRight;
             this.vlLc0D5o9B.Appearance.Options.UseImage = true;
@@ -579,7 +579,7 @@ namespace zalbeVo.Report
             superToolTip10.Items.Add(toolTipItem10);
             this.vlLc0D5o9B.SuperTip = superToolTip10;
             this.vlLc0D5o9B.TabIndex = 1;
-            this.vlLc0D5o9B.Click += new System.EventHandler(this.WaJNuV7bKw);
+            this.vlLc0D5o9B.Click += new System.EventHandler(this.RemoveButton_Click);
             // Scaling by font uses a 7x14 base. On a system with a larger default font, every size
             // and location above is scaled up proportionally.
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
@@ -596,7 +596,7 @@ namespace zalbeVo.Report
             this.Text = "";
             // Load runs once, before the dialog first shows, after all controls above exist. Code
             // that fills the grids can rely on them being built.
-            this.Load += new System.EventHandler(this.jGcNNGlrEv);
+            this.Load += new System.EventHandler(this.dlgPointSetup_Load);
             ((System.ComponentModel.ISupportInitialize)(this.sfMcFh7m1G)).EndInit();
             this.V4Acn9KxMc.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dYacaQqkOt)).EndInit();
@@ -635,6 +635,7 @@ namespace zalbeVo.Report
             ((System.ComponentModel.ISupportInitialize)(this.rUgcjHlPuJ.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.uxLcQxKlcx.Properties)).EndInit();
             this.ResumeLayout(false);
+            this.JoinControlNames();
         }
     }
 }

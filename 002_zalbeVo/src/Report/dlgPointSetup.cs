@@ -315,5 +315,45 @@ namespace zalbeVo.Report
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn8;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn9;
         #endregion
+
+        private static void xKU7KWbOO9968I1HBdNG(DevExpress.XtraGrid.Views.Grid.GridView view) { ZalneNex.Dev.DevFunc.InitGrid(view); }
+        private static object zdwhuDbO33gOZtUhUnGU(DevExpress.XtraGrid.Views.Grid.GridView view) { return view.OptionsSelection; }
+        private static void Au9VuJbOakGpnLo4N134(object options, bool value) { ((DevExpress.XtraGrid.Views.Grid.GridOptionsSelection)options).MultiSelect = value; }
+        private static object djikFQbOB9W8s50KtNVZ(object format, object[] args) { return string.Format((string)format, args); }
+        private static object zLJOJEbOAmrvWBLu2Qpb() { return zalbeVo.Data.DataMgr.Instance; }
+        private static object pi7hgubOrOkYZdEq3W6c(object db, string sql) { return ((ZalneNex.Db.Sqlite)db).ExecuteForTable(sql); }
+        private static void yqmdqbbOEyX3FYtyS3rG(DevExpress.XtraGrid.GridControl grid, object dataSource) { grid.DataSource = dataSource; }
+        private static object LY7NHRbOGC2TnuaOGabD(System.Data.DataTable table) { return table.Clone(); }
+        private static object Ie5PxGbOSNFTfjpc1Omt(DevExpress.XtraEditors.TextEdit edit) { return edit.EditValue; }
+        private static object CnC16ybORp5R0qDF8mZY(DevExpress.XtraEditors.TextEdit edit) { return edit.Text; }
+        private static object DDw2nxbO8m60CsB278Q1(object text) { return ((string)text).Trim(); }
+        private static bool CbDSLlbOYlCxD77csCOO(object left, object right) { return (string)left != (string)right; }
+        private static object a8QlbqbOnyg0REVZfSdV(object format, object arg) { return string.Format((string)format, arg); }
+        private static object yyOQ3WbOzLKrCKycLVU8(DevExpress.XtraGrid.GridControl grid) { return grid.DataSource; }
+        private static object LCUUlgb36SSrbcZSSEe8(System.Data.DataTable table) { return table.DefaultView; }
+        private static void wLSpd2b3bppfGao6H8Zm(object view, string filter) { ((System.Data.DataView)view).RowFilter = filter; }
+        private static object n7PWrPb3mw1Vemuc0cZ8() { return System.Reflection.MethodBase.GetCurrentMethod(); }
+        private static void j4cFpKb3P1FvgoqwXmNs(Exception ex, object method, string[] args) { ZalneNex.Dev.PublicFunc.ShowExceptionErr(ex, (System.Reflection.MethodBase)method, args); }
+        private static void WdQxwkb3ZqiE2ZY2GifT(DevExpress.XtraEditors.TextEdit edit, object value) { edit.EditValue = value; }
+        private static bool HiJOV8b3H5LYLRpCINKc(DevExpress.XtraEditors.CheckEdit edit) { return edit.Checked; }
+        private static object s1RaMob3smesf5i7wGiH(DevExpress.XtraEditors.CalcEdit edit) { return edit.Value; }
+        private static object e4VkInb34g03JiDTWH1f(object value) { return Convert.ToDouble(value); }
+        private static object XgvTjBb3esasuEV7ZRVq(object value) { return value; }
+        private static void Llun3Ob3kWYJU4ZPpJm1(DevExpress.XtraEditors.CalcEdit edit, object msg) { ZalneNex.Dev.DevFunc.TextEditMsgError(edit, (string)msg); }
+        private static void BPyQmYb3xu7kWHPrTJHf(DevExpress.XtraGrid.Views.Grid.GridView view, int rowHandle) { view.FocusedRowHandle = rowHandle; }
+        private static object SgmRu5b3177YcpVRdK44(System.Data.DataTable table) { return table.Rows; }
+        private static int jslTYWb3D5Z1glUqngW4(object rows) { return ((System.Data.DataRowCollection)rows).Count; }
+        private static object Lr8sATb3NkSEB06uCB3W(object rows, int index) { return ((System.Data.DataRowCollection)rows)[index]; }
+        private static object pD28TNb3jtljsEicAI4j(System.Data.DataRow row, object column) { return row[(string)column]; }
+        private static void gsAjdEb3Ji1jFx3lNc0v(System.Data.DataRow row, object column, object value) { row[(string)column] = value; }
+        private static void aI3t2db3f8FbbKUG5vmq(System.Data.DataTable table, System.Data.DataRow row) { table.ImportRow(row); }
+        private static void P20srUb3K7D5tixm6I80(object rows, System.Data.DataRow row) { ((System.Data.DataRowCollection)rows).Remove(row); }
+        private static void Wah28cb3CjSjKBcMyGsn(object msg) { ZalneNex.Dev.PublicFunc.MsgError((string)msg); }
+        private static object pc8tZUb3p2U58E821lwE(System.Windows.Forms.ContextMenuStrip menu) { return menu.SourceControl; }
+        private static object auhfTsb3woHTejGcZ5Se(DevExpress.XtraGrid.Views.Grid.GridView view) { return view.GetSelectedRows(); }
+        private static object rqN9E4b3qpq8biBJdJlL(DevExpress.XtraGrid.Views.Grid.GridView view, int rowHandle) { return view.GetDataRow(rowHandle); }
+        private static object DNafstb35EdwVa1LDKIJ(DevExpress.XtraGrid.Views.Grid.GridView view) { return view.GetFocusedDataRow(); }
+        private static void PefKn2b3LbwbVPP2LgcS(DevExpress.XtraEditors.CalcEdit edit, bool value) { edit.Enabled = value; }
     }
 }
+

@@ -306,6 +306,26 @@ namespace zalbeVo.Report
             }
         }
 
+        private bool khlswOmQLD16WnPva5Di()
+        {
+            return P8m5jHmQZ9lrUCn9iND4(ElcJ0vmMnjSG9Rf2SL3L());
+        }
+
+        private static object R18tWrmMcsi8rgJVbHqx(System.Data.DataTable dt)
+        {
+            return dt;
+        }
+
+        private void LUGmsYmMIO2MAARIiSGB(object dt, object strTitle)
+        {
+            cjFOddmQfHE22aHNX4TA(kBUWvHqSZU, strTitle);
+        }
+
+        private object q73TIxmQMaQWpIEYr1FA()
+        {
+            return KN9w03mMWANsZoPPZow5(this);
+        }
+
         #endregion
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using zalbeVo.Data;
-using zalbeVo.Class;
 
 namespace zalbeVo.Report
 {
@@ -49,10 +48,10 @@ namespace zalbeVo.Report
 
         void dlgPosDetail_Load(object sender, EventArgs e)
         {
-            ThisPublic.InitGridView(this.wICX8KGArO);
-            ThisPublic.InitTgFS(this.LSkXE8V7WD);
-            InitSingleType(this.FhuWMAi2dN);
-            ThisPublic.InitGoodsClass(this.UEPWreE6xS, 0L);
+            InitGrid(this.wICX8KGArO);
+            InitOperatorCombo(this.LSkXE8V7WD);
+            InitGoodsTypeCombo(this.FhuWMAi2dN);
+            InitCustomerCombo(this.UEPWreE6xS, 0L);
 
             foreach (PosType k in (PosType[])Enum.GetValues(typeof(PosType)))
             {
@@ -67,7 +66,7 @@ namespace zalbeVo.Report
 
             InitPopMenu();
 
-            GridPattern.initGridPattern(ThisPublic.GetGridPatternDispkey(), wICX8KGArO, HHYX9tJyDb, this.CreateMenu());
+            InitGridColumnConfig(GetColumnConfig(), wICX8KGArO, HHYX9tJyDb, this.Name);
 
             this.FBiWPj6R6d = true;
             RefreshTheData(null, EventArgs.Empty);
@@ -93,9 +92,9 @@ namespace zalbeVo.Report
             // With "全部" selected the date condition is dropped, so every row of vPosDetail is
             // loaded.
             if (this.GAvWtWWSOh.Text != "全部")
-                sql += string.Format(" and a.dDate {0}", ThisPublic.GetDateRangeSql(this.O0GWqxQnAY, this.nxKW3t4AT4));
+                sql += string.Format(" and a.dDate {0}", FormatBetweenDateTime(this.O0GWqxQnAY, this.nxKW3t4AT4));
             sql += " order by a.dDate";
-            tb = jxcsystemDAO.ExecTable(sql);
+            tb = DataMgr.Instance.ExecuteForTable(sql);
             this.kBUWvHqSZU.DataSource = tb;
             // Loading replaces the DataTable, which starts with no RowFilter, so the current
             // filter fields must be applied again.
@@ -153,7 +152,7 @@ namespace zalbeVo.Report
             {
                 // An expression RowFilter rejects is logged rather than thrown, and the grid keeps
                 // whatever filter it had before.
-                ErrorLog.WriteLog(e, System.Reflection.MethodBase.GetCurrentMethod(), filter);
+                ZalneNex.Utility.Logger.Instance.Error(filter, e);
             }
         }
         #endregion
@@ -175,7 +174,7 @@ namespace zalbeVo.Report
             this.GAvWtWWSOh.Properties.Items.Add("本季");
             this.GAvWtWWSOh.Properties.Items.Add("本年");
             this.GAvWtWWSOh.Properties.Items.Add("全部");
-            this.GAvWtWWSOh.SelectedIndexChanged += new EventHandler(FR7XS0QKfM);
+            this.GAvWtWWSOh.SelectedIndexChanged += new EventHandler(cmbTimeRange_SelectedIndexChanged);
             // Index 1 is "当天", so a newly opened window covers today unless SetDateTime changes
             // it.
             this.GAvWtWWSOh.SelectedIndex = 1;
@@ -205,9 +204,9 @@ namespace zalbeVo.Report
 
         void InitHelp()
         {
-            XmlLoader(FrmMsg.ThisAccount, this, ZalneNex.Utility.HelpType.销售明细);
+            HelpAdd(rEvU8fmMT9pcetPsiJqp(), this, ZalneNex.Utility.HelpType.销售明细);
 
-            FillShopList(this.GAvWtWWSOh);
+            SetTipInfo(this.GAvWtWWSOh);
         }
     }
 }

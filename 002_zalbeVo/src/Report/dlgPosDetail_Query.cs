@@ -715,6 +715,11 @@ namespace zalbeVo.Report
             this.InitializeComponent();
         }
 
+        private static void PrepareForm(Form frm)
+        {
+            dibDlDuDQjY38yJZBn.l0iXGyVbaluT7nnMkm.gG2HWavzYlRER();
+        }
+
         private void dlgPosDetail_Query_Load(object sender, System.EventArgs e)
         {
             // The designer starts all six checkboxes as checked, so setting them to false here

@@ -4,11 +4,9 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 
-using ZalneNex.Sys;
 using ZalneNex.Interface;
 using ZalneNex.Db;
 using ZalneNex.Dev;
-using ZalneNex.Sql;
 
 using ZalneNex.Utility;
 using System.Data;
@@ -153,7 +151,7 @@ namespace zalbeVo.Report
         public void InitPopMenu()
         {
             YMd5J56mc2.Click += new EventHandler(this.mnuDetail_Click);
-            mje5BPoV9c.Click += new EventHandler(this.ItAmh86wda);
+            mje5BPoV9c.Click += new EventHandler(this.mnuDeleteClick);
             nfD5lQlxwL.Click += new EventHandler(this.mnuNew_Click);
             Rus5ADgZ5n.Click += new EventHandler(this.gevSale_DoubleClick);
             wAe5Lffcmf.Click += new EventHandler(this.mnuDelete_Click);

@@ -459,9 +459,9 @@ namespace zalbeVo.Report
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ShowExceptionErr(object ex, object method, object args)
+        internal static void ShowExceptionErr(object ex, object method, object args)
         {
-            return ZalneNex.PublicFunc.ShowExceptionErr((Exception)ex, (System.Reflection.MethodBase)method, (string[])args);
+            ZalneNex.PublicFunc.ShowExceptionErr((Exception)ex, (System.Reflection.MethodBase)method, (string[])args);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -731,6 +731,126 @@ namespace zalbeVo.Report
         internal static void SetControlDock(object control, DockStyle dock)
         {
             ((Control)control).Dock = dock;
+        }
+        #endregion
+
+        #region 销售统计的辅助类
+        /// <summary>
+        /// 权限、销售单修改/删除与提示
+        /// </summary>
+        private static class XyLib
+        {
+            public static bool CheckPower(PowerType ptType)
+            {
+                return HasPowerWithMsg(ptType);
+            }
+
+            public static bool Edit批量销售(long nID)
+            {
+                return ShowMultiSale(nID);
+            }
+
+            public static bool Edit单品销售(long nID)
+            {
+                return ShowSale(nID);
+            }
+
+            public static bool Edit其他销售(long nID)
+            {
+                return ShowOtherSale(nID);
+            }
+
+            public static void ShowWarning(string strMsg)
+            {
+                MsgError(strMsg);
+            }
+
+            public static bool Confirm(string strMsg)
+            {
+                return MsgQuestion(strMsg);
+            }
+
+            public static void ShowInfo(string strMsg)
+            {
+                MsgSuccess(strMsg);
+            }
+
+            public static void ShowSaleDetail(string strFlowNo)
+            {
+                ShowPosDetail(strFlowNo);
+            }
+        }
+
+        private static class GlobalVar
+        {
+            public static readonly SaleManager _Mng_Sale = new SaleManager();
+            public static readonly DbTrans _Db = new DbTrans();
+            public static readonly FormManager _FormMan = new FormManager();
+        }
+
+        private class SaleManager
+        {
+            public bool CanModify()
+            {
+                return CanUse(GetMain());
+            }
+
+            public void RefreshData()
+            {
+                RefreshAllForm(GetMain());
+            }
+
+            public void ShowNew()
+            {
+                OpenSingleSale(GetMain());
+            }
+
+            public bool Delete(long nSaleID, PosType ptType)
+            {
+                return DeleteSale(GetMain(), nSaleID, ptType);
+            }
+        }
+
+        private class DbTrans
+        {
+            public void BeginTrans()
+            {
+                dlgPosList.BeginTrans(GetDataMgr());
+            }
+
+            public void CommitTrans()
+            {
+                Commit(GetDataMgr());
+            }
+
+            public void RollbackTrans()
+            {
+                Rollback(GetDataMgr());
+            }
+        }
+
+        private class FormManager
+        {
+            public void dlgHelp(Control control, HelpType htType)
+            {
+                ShowHelp(GetHelpManager(), control, htType);
+            }
+        }
+
+        private static class XySystem
+        {
+            public static class XyUtility
+            {
+                public static void PrintGridControl(object grid, string strTitle)
+                {
+                    PrintGrid(grid, strTitle);
+                }
+
+                public static void ExportGridControl(object grid, string strTitle)
+                {
+                    ExportGrid(grid, strTitle);
+                }
+            }
         }
         #endregion
     }

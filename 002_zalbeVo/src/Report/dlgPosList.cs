@@ -4,14 +4,11 @@ using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using System.Data;
 using zalbeVo.Data;
-using zalbeVo.Report.Template;
 using ZalneNex.Dev;
-using ZalneNex.Extension;
 using ZalneNex;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting.Drawing;
 using System.Data.SQLite;
-using zalbeVo.Business;
 using ZalneNex.Utility;
 using ZalneNex.Interface;
 namespace zalbeVo.Report
@@ -29,11 +26,11 @@ InitControls();
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void dlgPosList_Load(object sender,EventArgs e)
         {
             if (!StringPool.GetFlag(1220)) return;
-            ThisPublic.ApplyGridPattern(cktyView);
+            InitGridView(cktyView);
             cktyView.CustomDrawCell+=new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(cktyView_CustomDrawCell);
-            ThisPublic.InitCmbEvent(cmbEvent);
-            ThisPublic.InitCmbSupplier(cmbCustomer);
-            ThisPublic.InitCmbStatus(cmbSatuts, 0L);
+            InitOtherSaleTypeCombo(cmbEvent);
+            InitOperatorCombo(cmbCustomer);
+            InitCustomerCombo(cmbSatuts, 0L);
 
             PosType[] types = (PosType[])Enum.GetValues(typeof(PosType));
             foreach (PosType type in types)
@@ -46,9 +43,9 @@ InitControls();
 
 // Without profit rights the column is removed from the view, not just hidden. Users therefore
 // cannot restore it through column customization.
-if (ThisPublic.ThisAuthority(PowerType.其他功能_查看利润)==false) cktyView.Columns.Remove(col备注);
+if (HasPower(PowerType.其他功能_查看利润)==false) cktyView.Columns.Remove(col备注);
 
-              ThisAddIn.MenuHelper.BindGridMenu(cktyView, mnuControl, this.Name);
+              InitGridColumnConfig(GetColumnConfig(), cktyView, mnuControl, this.Name);
               // Set only after all combos and the menu are bound. The refresh that follows is the
               // first real load.
               flagPos = true;
@@ -60,7 +57,7 @@ void cktyView_CustomDrawCell(object sender,DevExpress.XtraGrid.Views.Base.RowCel
 }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 void InitHelp(){
-ThisAddIn.HelpBar.Bind(this,HelpType.销售统计);
+AddHelp(GetHelpManager(), this, HelpType.销售统计);
 cmbTime.Focus();
 }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -79,11 +76,11 @@ string sql;
             sql = StringPool.Get(129096).fmt();
             // The entry at index 6 (string 4452) skips the date clause, so every date is queried.
             if (cmbTime.Text != StringPool.Get(4452))
-                sql += StringPool.Get(44436).fmt(ThisPublic.GetDateRange(dtpDate, dtpEndtime));
+                sql += StringPool.Get(44436).fmt(FormatBetweenDateTime(dtpDate, dtpEndtime));
             sql += StringPool.Get(130022);
             // The query re-reads the whole period from the database. The other criteria are then
             // applied in memory by Filter on the DataTable's DefaultView.
-            rs = (DataTable)ThisAddIn.dbSvr.Query(sql);
+            rs = (DataTable)ExecuteForTable(GetDataMgr(), sql);
             ctrlGrid.DataSource = rs;
             Filter();
     }
@@ -115,7 +112,7 @@ protected  void Filter()
             // WhereSql, and the grid keeps its previous filter.
             try
             {(ctrlGrid.DataSource as DataTable).DefaultView.RowFilter = WhereSql;}
-            catch (Exception ex){MyMVB.Show(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { WhereSql });}
+            catch (Exception ex){ShowExceptionErr(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { WhereSql });}
 
         }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -136,7 +133,7 @@ cmbTime.Properties.Items.Add(StringPool.Get(13032));
 cmbTime.Properties.Items.Add(StringPool.Get(13040));
 cmbTime.Properties.Items.Add(StringPool.Get(13048));
 cmbTime.Properties.Items.Add(StringPool.Get(4452));
-            cmbTime.SelectedIndexChanged += new EventHandler(cmbTime_SelectedIndexChanged);
+            cmbTime.SelectedIndexChanged += new EventHandler(toolSel_DropDownItemClicked);
 // Index 1 is assigned after the handler is attached, so the handler runs here. This happens before
 // Load, while flagPos is still false.
 cmbTime.SelectedIndex = 1;

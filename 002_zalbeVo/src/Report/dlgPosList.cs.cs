@@ -7,15 +7,9 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using ZalneNex.Db;
 using ZalneNex.Dev;
-using ZalneNex.Func;
 using ZalneNex.Interface;
 using zalbeVo.Data;
-using zalbeVo.Printer;
 
-using Dm = zalbeVo.MainService;
-using Jxc = zalbeVo.MainService.dmDate;
-using sys = zalbeVo.MainService.dmSys;
-using Db = ZalneNex.DbOld.Sqlite;
 
 namespace zalbeVo.Report
 {
@@ -26,9 +20,9 @@ namespace zalbeVo.Report
         void mnuDeleteClick(object sender, EventArgs e)
         {
             // Without the receipt-print permission nothing is reprinted.
-            if (!PowerService.checkPower2(Data.PowerType.商品销售_打印小票))
+            if (!HasPowerWithMsg(Data.PowerType.商品销售_打印小票))
                 return;
-            var row = (DataRow)GridViewHelper.GetFocusedRowData(pZY5ZZnGlO);
+            var row = (DataRow)GetFocusedDataRow(pZY5ZZnGlO);
             // No focused row, such as an empty list, means there is nothing to print.
             if (row == null)
                 return;
@@ -38,7 +32,7 @@ namespace zalbeVo.Report
             // The column holds a long, so it is unboxed as long first; casting the boxed value
             // straight to int would throw InvalidCastException.
             PosType posType = (PosType)(int)((long)row["expType"]);
-            PrintHelper.posAPrint(sale_key, posType);
+            DoPrintPOS(sale_key, posType);
         }
 
         private void SaleC_Load(object sender, EventArgs e)
@@ -84,20 +78,6 @@ namespace zalbeVo.Report
         #region 必须重载
 
 
-        /// <summary>
-        /// 清理所有正在使用的资源。
-        /// </summary>
-        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        protected override void Dispose(bool disposing)
-        {
-            // Dispose is only called here on a disposing pass, and only when the field is not
-            // null.
-            if (disposing && (QPn5aMgOwM != null))
-            {
-                QPn5aMgOwM.Dispose();
-            }
-            base.Dispose(disposing);
-        }
         #endregion
     }
 }

@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
-using cyveTo.Interface;
 using ZalneNex;
-using ZalneNex.DataServices;
-using ZalneNex.Text;
-using ZalneNex.ExceptionX;
 using DevExpress.XtraEditors.DXErrorProvider;
 using ZalneNex.Dev;
 
@@ -103,13 +99,6 @@ namespace zalbeVo.Report {
             }
             Lkh3uvYQLr.Properties.Items.Clear();
             Lkh3uvYQLr.Text = "";
-        }
-
-        protected override void Dispose(bool disposing) {
-            if (disposing && (QNbtXdutIY != null)) {
-                QNbtXdutIY.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

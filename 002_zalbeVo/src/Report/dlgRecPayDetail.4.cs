@@ -8,11 +8,9 @@ using DevExpress.XtraReports.UI;
 using ZalneNex.Dev;
 using ZalneNex.Db;
 using ZalneNex;
-using ZalneNex.Data;
 using ZalneNex.Interface;
 using DevExpress.XtraCharts;
 using System.IO;
-using zalbeVo.Sys;
 
 namespace zalbeVo.Report
 {
@@ -42,7 +40,7 @@ namespace zalbeVo.Report
 
         #region IRefresh 成员
 
-        public void Refresh()
+        public void RefreshTheData(object sender, EventArgs e)
         {
             string[] FldName = new string[13] { "customer_name", "customer_company","customer_remark", 
             "firstMoney", "picMoney_Sum", "picMoney_Num", "payMoney_Sum", "payMoney_Num", 
@@ -97,7 +95,7 @@ namespace zalbeVo.Report
             // Wrapped as a derived table so the query helper can select "*" from it as if it were
             // a table.
             m_Frmp.m_TableName = "(" + sql + ") as ry";
-            DataTable dt = SqlExecutor.Query(m_Frmp.m_TableName, "*").FillSchema();
+            DataTable dt = zalbeVo.Data.DataMgr.Instance.ExecuteForTable("select * from " + m_Frmp.m_TableName);
             SetGridCtrl(gridControl, vMaster, dt, FldName, Caption, ColWidth);
             SetColSumShow(vMaster, FldName, GridSumType.合计);
             // The column is still built and summed in the footer, only hidden from view.
@@ -139,23 +137,6 @@ namespace zalbeVo.Report
             }
             FormHelper.OpenForm(false, frm, this);
         }
-        #endregion
-
-        #region IPrint 成员
-
-        public void Print()
-        {
-            XtraReport rpt = new rpt_PaySaleTotal("销售收款汇总表");
-            if ((this.Tag != null) && (this.Tag.ToString() == "设计"))
-            {
-                ReportHelper.ShowPreview(rpt);//设计打开表样，并赋数据
-            }
-            else
-            {
-                ReportHelper.ShowReport(rpt);//预览打开表样，并赋数据
-            }
-        }
-
         #endregion
 
         #region IExport 成员

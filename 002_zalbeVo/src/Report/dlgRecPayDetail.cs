@@ -2,12 +2,9 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ZalneNex;
-using ZalneNex.Excel;
-using ZalneNex.Reflection;
 using System;
 using System.Windows.Forms;
 
-using ZalneNex.UI;
 using zalbeVo.Data;
 using ZalneNex.Db;
 
@@ -34,7 +31,7 @@ namespace zalbeVo.Report
             if (RecPayAction.ShowSource(id, false))
             {
                 RefreshTheData(null, EventArgs.Empty);
-                GridHelper.RestoreRows(PHv3I4cvyt, top, focus);
+                ZalneNex.Dev.DevFunc.SelectGridRow(PHv3I4cvyt, focus, top);
             }
         }
 
@@ -51,29 +48,28 @@ namespace zalbeVo.Report
             if (RecPayAction.Edit(id))
             {
                 RefreshTheData(null, EventArgs.Empty);
-                GridHelper.RestoreRows(PHv3I4cvyt, top, focus);
+                ZalneNex.Dev.DevFunc.SelectGridRow(PHv3I4cvyt, focus, top);
             }
         }
 
         private void KuTtYmt1FZ(object sender, EventArgs e)//删除应收应付
         {
             // Without the delete permission the handler returns with no message.
-            if (!LPackage.Authentication.isAuthorized(PowerType.往来管理_应收应付删除))
+            if (!DataUser.HasPower(PowerType.往来管理_应收应付删除))
                 return;
 
             if (PHv3I4cvyt.SelectedRowsCount == 0)
             {
-                MsgBox.Show("请先选择要删除的记录");
+                ZalneNex.Dev.PublicFunc.MsgError("请先选择要删除的记录");
                 return;
             }
 
             // The connection is opened before the confirm prompt, so a cancel at the prompt leaves
             // it open.
-            if (!ConnectionDB.Current.Open())
+            if (!DataMgr.Instance.IsOpened)
                 return;
-            ConnectionDB.ClearError();
 
-            if (!MsgBox.Confirm("确定要删除选中的应收应付记录吗？"))
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion("确定要删除选中的应收应付记录吗？"))
                 return;
 
             bool bOk = true;
@@ -86,7 +82,7 @@ namespace zalbeVo.Report
 
             // All selected rows are deleted in one transaction, so either every row goes or none
             // does.
-            ConnectionDB.Transaction.Begin();
+            DataMgr.Instance.BeginTrans();
             for (int i = 0; i < rows.Length; i++)
             {
                 var o_ = PHv3I4cvyt.GetDataRow(rows[i]);
@@ -137,12 +133,12 @@ namespace zalbeVo.Report
                 // rows already deleted in this transaction.
                 if (source.Length > 0)
                 {
-                    MsgBox.Show(bill + "由以下单据生成，不能直接删除：" + source);
+                    ZalneNex.Dev.PublicFunc.MsgError(bill + "由以下单据生成，不能直接删除：" + source);
                     bOk = false;
                     break;
                 }
 
-                if (!RecPayAction.Delete(id, true))
+                if (!DataCRUD.DeleteRecPay(id, true))
                 {
                     bOk = false;
                     break;
@@ -152,15 +148,14 @@ namespace zalbeVo.Report
             // On failure the connection is not closed here, only the transaction is rolled back.
             if (!bOk)
             {
-                ConnectionDB.Transaction.Rollback();
-                MsgBox.Show("删除失败");
+                DataMgr.Instance.Rollback();
+                ZalneNex.Dev.PublicFunc.MsgError("删除失败");
                 return;
             }
 
-            ConnectionDB.Transaction.Commit();
-            ConnectionDB.Current.Close();
-            GridHelper.RestoreRows(PHv3I4cvyt, first, top);
-            MsgBox.ShowInfo("删除成功");
+            DataMgr.Instance.Commit();
+            ZalneNex.Dev.DevFunc.SelectGridRow(PHv3I4cvyt, first, top);
+            ZalneNex.Dev.PublicFunc.MsgSuccess("删除成功");
         }
 
         private void u1FtEksfds(object sender, EventArgs e)
@@ -203,12 +198,7 @@ namespace zalbeVo.Report
         /// </summary>
         public void Print(bool bPreview)
         {
-            GridHelper.Print(BlY3TyuXk5, Text);
-        }
-
-        public void Export()
-        {
-            ExcelHelper.Export(BlY3TyuXk5, Text);
+            ThisPublic.Print(BlY3TyuXk5, Text);
         }
 
         public void InitPopMenu()
@@ -263,7 +253,7 @@ namespace zalbeVo.Report
             sUv36PaHxM.Properties.Items.Add("本季度");
             sUv36PaHxM.Properties.Items.Add("本年");
             sUv36PaHxM.Properties.Items.Add("全部");
-            sUv36PaHxM.SelectedIndexChanged += new EventHandler(BBStxw749K);
+            sUv36PaHxM.SelectedIndexChanged += new EventHandler(cboDateType_SelectedValueChanged);
             // Index 0 is "自定义"; the date pickers were set to today before the handler was
             // attached.
             sUv36PaHxM.SelectedIndex = 0;

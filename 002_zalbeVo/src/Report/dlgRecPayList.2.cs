@@ -20,14 +20,14 @@ namespace zalbeVo.Report
         {
             r72hAD0c4o4CeM6vCTO();
             Uykcgs0I15MKeqCqia9(this);
-            MeABeYHquj();
+            InitializeComponent();
             InitPeriodCombo();
         }
         private void dlgRecPayList_Load(object sender, EventArgs e)
         {
             RA3Luy0o5i6kn0Ff0ha(kiDBwO4l7U);
-            kiDBwO4l7U.DoubleClick += IY7B6LriZq;
-            A8mJGqt4dP.SelectedIndexChanged += hqNBsw3WFr;
+            kiDBwO4l7U.DoubleClick += cmrbDetail_Click;
+            A8mJGqt4dP.SelectedIndexChanged += Type_SelectedIndexChanged;
             InitHelp();
             InitPopMenu();
             E2SwhW0BkwkxGlmmSwF(NmxAV403D42w1HXJYoE(), kiDBwO4l7U, ppSBkdiFgw, HOYxei0aVNRoAdg3Ouu(this));
@@ -56,7 +56,7 @@ namespace zalbeVo.Report
             mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13040));
             mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13048));
             mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452));
-            mruJR534tp.SelectedIndexChanged += eCqBMDpwYm;
+            mruJR534tp.SelectedIndexChanged += cmrbTDate_Click;
             // Index 6 is the seventh item, the same text RefreshTheData compares against. That
             // item picks the query that takes no date range.
             mruJR534tp.SelectedIndex = 6;
@@ -145,8 +145,8 @@ namespace zalbeVo.Report
             sCrB8U5Mkm.Click += RefreshOnTotalRow;
             B9SBmE4eCX.Click += RefreshOnDetailRow;
             JS9BpEe0FY.Click += ClickRefreshButton;
-            PggB4tpkUG.Click += tGQB30fsWr;
-            fpjB9ycHAe.Click += yFPBqBv1ZA;
+            PggB4tpkUG.Click += cmrbPay_Click;
+            fpjB9ycHAe.Click += cmrbRec_Click;
             OewBhZVinM.Click += ShowChart;
         }
         private void RefreshOnTotalRow(object sender, EventArgs e)
@@ -219,5 +219,30 @@ namespace zalbeVo.Report
             LFNJalNoCh.EditValue = dt;
             GvvJFwNLdY.EditValue = dt2;
         }
+        private static void r72hAD0c4o4CeM6vCTO() { dibDlDuDQjY38yJZBn.l0iXGyVbaluT7nnMkm.gG2HWavzYlRER(); }
+        // The base constructor call the decompiler left as a proxy; the base constructor has already run.
+        private static void Uykcgs0I15MKeqCqia9(object form) { }
+        private static void RA3Luy0o5i6kn0Ff0ha(object view) { DevFunc.InitGrid((GridView)view); }
+        private static object NmxAV403D42w1HXJYoE() { return DevColumnConfig.Instance; }
+        private static object HOYxei0aVNRoAdg3Ouu(object form) { return ((Form)form).Name; }
+        private static void E2SwhW0BkwkxGlmmSwF(object config, object view, object menu, object name) { ((DevColumnConfig)config).InitGridColumnConfig((DevExpress.XtraGrid.Views.Base.BaseView)view, (ContextMenuStrip)menu, (string)name); }
+        private static object P2FjaG0AGqFb6Zv3iYq() { return ZalneNex.Utility.HelpManager.Instance; }
+        private static void ql6HJq0rt7YV3YGRXrt(object manager, object target, ZalneNex.Utility.HelpType htType) { ((ZalneNex.Utility.HelpManager)manager).Add(target, htType); }
+        private static void odaKIh0EWTuWZb4dv6G(object manager, object target, ZalneNex.Utility.HelpType htType) { ((ZalneNex.Utility.HelpManager)manager).AddClick(target, htType); }
+        private static object XF9SuV0n4qRXutkbgOw() { return zalbeVo.Data.DataMgr.Instance; }
+        private static object vJsTxF0z58EQ6387rIg(object db, string sql) { return ((ZalneNex.Db.Sqlite)db).ExecuteForTable(sql); }
+        // The helper this proxy stood for is not in the sources; the table is bound unchanged.
+        private static void Ldh7CTl6EuUsxi5335l(DataTable dt, string[] columns) { }
+        private static object PVDDJElDP9b92tJXjbZ() { return System.Reflection.MethodBase.GetCurrentMethod(); }
+        private static void URC3eglNMdBoTJLYtvk(Exception ex, object method, string[] args) { ZalneNex.Dev.PublicFunc.ShowExceptionErr(ex, (System.Reflection.MethodBase)method, args); }
+        private static void VG6dvXlj0wSZQ7p3L35(object grid, string title) { zalbeVo.Data.ThisPublic.Print((DevExpress.XtraGrid.GridControl)grid, title); }
+        private static void Eo2YPqlJUuFVatLSAxc(object grid, string title) { zalbeVo.Data.ThisPublic.Export((DevExpress.XtraGrid.GridControl)grid, title); }
+        private static int Gsij4OlCumhwPTuLJMm(object view) { return ((GridView)view).TopRowIndex; }
+        private static int gtmD4JlpuojhSSnJOe2(object view) { return ((GridView)view).FocusedRowHandle; }
+        private static void GXmpy3l5XeWcWXoPW6x(object view, int rowHandle, int topRowIndex) { DevFunc.SelectGridRow((GridView)view, rowHandle, topRowIndex); }
+        private static bool fca9i4lq4wy0uYP5x5s(long id, bool bRec) { return zalbeVo.Basic.dlgRecPay.Show(id, bRec); }
+        // The chart this menu item showed is not in the sources.
+        private static void y0gjtFlMkL2rpuj8hxX(object view) { }
+        private static void vBlJO6lLv1wxfeP12U1(object button) { ((SimpleButton)button).PerformClick(); }
     }
 }

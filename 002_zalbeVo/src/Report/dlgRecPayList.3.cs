@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using DevExpress.XtraEditors;
 using ZalneNex.Interface;
-using zalbeVo.Data.SafeQuery;
-using zalbeVo.GlobalInfo;
-using zalbeVo.Strings;
 
 namespace zalbeVo.Report
 {
@@ -238,6 +235,54 @@ namespace zalbeVo.Report
 		void cmrbFreshList_Click(object e, EventArgs m)
 		{
 			r6jJHk0w05.PerformClick();
+		}
+
+		private void LoadCustomerList(ComboBoxEdit combo, long nID)
+		{
+			zalbeVo.Data.ThisPublic.InitCustomerInfo(combo, nID);
+		}
+
+		private void LoadSupplierList(ComboBoxEdit combo, long nID)
+		{
+			zalbeVo.Data.ThisPublic.InitSupplierInfo(combo, nID);
+		}
+
+		private void RestoreGridPosition(DevExpress.XtraGrid.Views.Grid.GridView view, int topRow, int focusedRow)
+		{
+			ZalneNex.Dev.DevFunc.SelectGridRow(view, focusedRow, topRow);
+		}
+
+		private bool ShowRecPayBill(long nCompanyID, bool bRec)
+		{
+			return zalbeVo.Basic.dlgRecPay.Show(nCompanyID, bRec);
+		}
+
+		private void ShowRecPayDetail(long nCompanyID, bool bRec, DateTime dtBegin, DateTime dtEnd)
+		{
+			dlgRecPayDetail.Show(nCompanyID, bRec, dtBegin, dtEnd);
+		}
+
+		/// <summary>
+		/// The list's names: the period presets (the items of the period combo) and the columns
+		/// and kinds of the overview rows.
+		/// </summary>
+		private static class GC
+		{
+			internal static class DEFINE
+			{
+				internal const string QUERY_AIMDATE_TODAY = "当天";
+				internal const string QUERY_AIMDATE_RECENTMONTH = "今天以前";
+				internal const string QUERY_AIMDATE_THISMONTH = "当月";
+				internal const string QUERY_AIMDATE_LASTMONTH = "上月";
+				internal const string QUERY_AIMDATE_THISQUARTER = "当季";
+				internal const string QUERY_AIMDATE_THISYEAR = "当年";
+				internal const string QUERY_AIMDATE_ALL = "全部";
+				internal const string FIELD_ID = "ID";
+				internal const string FIELD_RECPAY_FLAG = "RecPayFlag";
+				internal const string FIELD_BILL_KIND = "类别";
+				internal const string REC_OPENING_KIND = "期初应收";
+				internal const string PAY_OPENING_KIND = "期初应付";
+			}
 		}
 
 	}

@@ -212,7 +212,7 @@ namespace zalbeVo.Report
             this.wp8BPRnylS.SuperTip = superToolTip1;
             this.wp8BPRnylS.TabIndex = 12;
             this.wp8BPRnylS.Text = "";
-            this.wp8BPRnylS.Click += new EventHandler(this.DojB18LRhE);
+            this.wp8BPRnylS.Click += new EventHandler(this.cmrbDetail_Click);
             // 
             // Dm9BNsNkBt
             // 
@@ -224,7 +224,7 @@ namespace zalbeVo.Report
             this.Dm9BNsNkBt.SuperTip = superToolTip2;
             this.Dm9BNsNkBt.TabIndex = 19;
             this.Dm9BNsNkBt.Text = "";
-            this.Dm9BNsNkBt.Click += new EventHandler(this.yFPBqBv1ZA);
+            this.Dm9BNsNkBt.Click += new EventHandler(this.cmrbRec_Click);
             // 
             // LtSBctQhaW
             // 
@@ -236,11 +236,11 @@ namespace zalbeVo.Report
             this.LtSBctQhaW.SuperTip = superToolTip3;
             this.LtSBctQhaW.TabIndex = 16;
             this.LtSBctQhaW.Text = "添加送货单";
-            this.LtSBctQhaW.Click += new EventHandler(this.tGQB30fsWr);
+            this.LtSBctQhaW.Click += new EventHandler(this.cmrbPay_Click);
             // 
             // h7tBECFlwl
             // 
-            this.h7tBECFlwl.Image = KDRmnbd3epHOZMIsjjI();
+            this.h7tBECFlwl.Image = zalbeVo.Properties.Resources.XKDRxfW9ls();
             this.h7tBECFlwl.Location = new Point(807, 51);
             this.h7tBECFlwl.Name = "";
             this.h7tBECFlwl.Size = new Size(75, 23);
@@ -478,7 +478,7 @@ namespace zalbeVo.Report
             this.QxQJCZSrvH.Properties.Caption = "";
             this.QxQJCZSrvH.Size = new Size(75, 19);
             this.QxQJCZSrvH.TabIndex = 27;
-            this.QxQJCZSrvH.CheckedChanged += new EventHandler(this.i4gB72eVUT);
+            this.QxQJCZSrvH.CheckedChanged += new EventHandler(this.xCmrbDtId_CheckedChanged);
             // 
             // xFAJnMr9J7
             // 
@@ -488,7 +488,7 @@ namespace zalbeVo.Report
             this.xFAJnMr9J7.Properties.Caption = "";
             this.xFAJnMr9J7.Size = new Size(65, 19);
             this.xFAJnMr9J7.TabIndex = 27;
-            this.xFAJnMr9J7.CheckedChanged += new EventHandler(this.WETByJNgnO);
+            this.xFAJnMr9J7.CheckedChanged += new EventHandler(this.xCmrbOtherId_CheckedChanged);
             // 
             // TUFJgJKwLp
             // 
@@ -498,7 +498,7 @@ namespace zalbeVo.Report
             this.TUFJgJKwLp.Properties.Caption = "";
             this.TUFJgJKwLp.Size = new Size(63, 19);
             this.TUFJgJKwLp.TabIndex = 27;
-            this.TUFJgJKwLp.CheckedChanged += new EventHandler(this.nrpB0UesQf);
+            this.TUFJgJKwLp.CheckedChanged += new EventHandler(this.xCmrbMthId_CheckedChanged);
             // 
             // SZrJDGOS7g
             // 
@@ -508,7 +508,7 @@ namespace zalbeVo.Report
             this.SZrJDGOS7g.Properties.Caption = "";
             this.SZrJDGOS7g.Size = new Size(63, 19);
             this.SZrJDGOS7g.TabIndex = 27;
-            this.SZrJDGOS7g.CheckedChanged += new EventHandler(this.HUZBrRp2Tb);
+            this.SZrJDGOS7g.CheckedChanged += new EventHandler(this.xCmrbYearId_CheckedChanged);
             // 
             // xrNJobb2B3
             // 
@@ -520,7 +520,7 @@ namespace zalbeVo.Report
             this.xrNJobb2B3.SuperTip = superToolTip10;
             this.xrNJobb2B3.TabIndex = 28;
             this.xrNJobb2B3.Text = "";
-            this.xrNJobb2B3.Click += new EventHandler(this.fjpBSE4iH0);
+            this.xrNJobb2B3.Click += new EventHandler(this.cmBtnClear_Click);
             // 
             // TGiJeJrtEQ
             // 
@@ -532,7 +532,7 @@ namespace zalbeVo.Report
             this.TGiJeJrtEQ.SuperTip = superToolTip11;
             this.TGiJeJrtEQ.TabIndex = 29;
             this.TGiJeJrtEQ.Text = "";
-            this.TGiJeJrtEQ.Click += new EventHandler(this.aw7Bfq2ETC);
+            this.TGiJeJrtEQ.Click += new EventHandler(this.PRINT_DLG_Click);
             // 
             // B0UJIFL26G
             // 
@@ -544,7 +544,7 @@ namespace zalbeVo.Report
             this.B0UJIFL26G.SuperTip = superToolTip12;
             this.B0UJIFL26G.TabIndex = 30;
             this.B0UJIFL26G.Text = "";
-            this.B0UJIFL26G.Click += new EventHandler(this.JD0BtWDlwR);
+            this.B0UJIFL26G.Click += new EventHandler(this.cmrbEXPORT_Click);
             // 
             // r6jJHk0w05
             // 
@@ -556,7 +556,7 @@ namespace zalbeVo.Report
             this.r6jJHk0w05.SuperTip = superToolTip13;
             this.r6jJHk0w05.TabIndex = 29;
             this.r6jJHk0w05.Text = "";
-            this.r6jJHk0w05.Click += new EventHandler(this.D9EBZg2fvp);
+            this.r6jJHk0w05.Click += new EventHandler(this.RefreshTheData);
             // 
             // dlgRecPayList
             // 
@@ -567,7 +567,7 @@ namespace zalbeVo.Report
             this.Controls.Add(this.gRBBYy0gfK);
             this.Name = "";
             this.Text = "";
-            this.Load += new EventHandler(this.A1LBI8pOwH);
+            this.Load += new EventHandler(this.dlgRecPayList_Load);
             this.ppSBkdiFgw.ResumeLayout(false);
             ((ISupportInitialize)(this.gRBBYy0gfK)).EndInit();
             this.gRBBYy0gfK.ResumeLayout(false);

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using ZalneNex.Db;
 using ZalneNex.Utility;
 using ZalneNex.Interface;
-using zalbeVo.Db;
 using zalbeVo.Data;
 using zalbeVo.Data.Model;
 using DevExpress.XtraGrid.Views.Base;
@@ -28,15 +27,15 @@ namespace zalbeVo.Report
         /// </summary>
         void dlgRecPayStat_Load(object sender, EventArgs e)
         {
-            GridViewHelper.InitGridView(this.Nrarq3Rb49);
+            ZalneNex.Dev.DevFunc.InitGrid(this.Nrarq3Rb49);
 
             #region 初始化控件
 
             //往来单位关联
-            LookupHelper.InitCompanyLookup(this.keXrwGHFC9, true);
+            ZalneNex.Dev.TempInstance.DevGridLookUpEditListInstance.CompanyQuery(this.keXrwGHFC9, true);
             this.keXrwGHFC9.EditValueChanged +=
                 new EventHandler(lookupCustomer_EditValueChanged);
-            LookupHelper.InitCompanyLookup(this.ivFrxWfyfa, false);
+            ZalneNex.Dev.TempInstance.DevGridLookUpEditListInstance.CompanyQuery(this.ivFrxWfyfa, false);
             this.ivFrxWfyfa.EditValueChanged +=
                 new EventHandler(lookupSupplier_EditValueChanged);
 
@@ -58,7 +57,7 @@ namespace zalbeVo.Report
 
             InitHelp();
             InitPopMenu();
-            GridMenuHelper.Instance.InitGridMenu(this.Nrarq3Rb49, this.B3wrL9ypO4, this.Name);
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(this.Nrarq3Rb49, this.B3wrL9ypO4, this.Name);
 
             // Set last so that the change events raised while the controls are set up above do not
             // trigger a refresh.
@@ -111,9 +110,9 @@ namespace zalbeVo.Report
         void gridView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
             //进行着色
-            CrossUI.GridColorUtil.GridColorHelper.gridView_CustomDrawCell(
-                e,
-                new string[] { "类型" });
+            ThisPublic.GridView_CustomDrawCell(
+                sender,
+                e);
         }
 
         #region 菜单帮助
@@ -122,9 +121,9 @@ namespace zalbeVo.Report
         /// </summary>
         private void InitHelp()
         {
-            HelpHelper.Instance.SetFormHelp(this, HelpType.往来对账);
-            HelpHelper.Instance.SetButtonHelp(this.AgjrJfmMKy, HelpType.往来对账);
-            HelpHelper.Instance.SetButtonHelp(this.Sf5r37cDjc, HelpType.往来对账);
+            HelpManager.Instance.Add(this, HelpType.往来对账);
+            HelpManager.Instance.AddClick(this.AgjrJfmMKy, HelpType.往来对账);
+            HelpManager.Instance.AddClick(this.Sf5r37cDjc, HelpType.往来对账);
         }
         #endregion
 
@@ -160,7 +159,7 @@ namespace zalbeVo.Report
                 //取得往来单位编号
                 long id = (long)this.keXrwGHFC9.EditValue;
                 //取得往来单位对象
-                CompanyBase t = (CompanyBase)CompanyHelper.GetCompany(id, isCustomer);
+                CompanyBase t = (CompanyBase)DataCRUD.GetCompanyInfo(id, isCustomer);
 
                 //往来单位初始欠额
                 double db客户 = t.初始欠额;
@@ -177,8 +176,8 @@ namespace zalbeVo.Report
 
                     // A null sum (no StatInput rows) becomes 0, leaving the opening balance equal
                     // to the initial debt.
-                    db客户 += (double)ConvertEx.ToDouble(
-                        DbHelper.Instance.ExecuteScalar(sqlSum, new object[0]), 0d);
+                    db客户 += Convert.ToDouble(ZalneNex.PublicFunc.IsNull(
+                        DataMgr.Instance.ExecuteScale(sqlSum, new object[0]), 0d));
 
                     #region 表格数据显示
                     // Placeholders: {0} company id, {1} opening balance, {2} start date (also
@@ -227,7 +226,7 @@ namespace zalbeVo.Report
                             id,
                             db客户,
                             ((DateTime)this.QbprKugrsw.EditValue).ToString("yyyy-MM-dd"),
-                            DateHelper.GetEndDate(this.QbprKugrsw, this.oFOr8saVXd)
+                            this.oFOr8saVXd.DateTime.ToString("yyyy-MM-dd")
                         });
                     #endregion
                 }
@@ -282,7 +281,7 @@ namespace zalbeVo.Report
                 //取得往来单位编号
                 long id = (long)this.ivFrxWfyfa.EditValue;
                 //取得往来单位对象
-                CompanyBase t = (CompanyBase)CompanyHelper.GetCompany(id, isCustomer);
+                CompanyBase t = (CompanyBase)DataCRUD.GetCompanyInfo(id, isCustomer);
 
                 //往来单位初始欠额
                 double db1 = t.初始欠额;
@@ -296,8 +295,8 @@ namespace zalbeVo.Report
                         id,
                         ((DateTime)this.QbprKugrsw.EditValue).ToString("yyyy-MM-dd"));
 
-                    db1 += (double)ConvertEx.ToDouble(
-                        DbHelper.Instance.ExecuteScalar(sqlSum, new object[0]), 0d);
+                    db1 += Convert.ToDouble(ZalneNex.PublicFunc.IsNull(
+                        DataMgr.Instance.ExecuteScale(sqlSum, new object[0]), 0d));
 
                     #region 表格数据显示
                     sql1 = string.Format(@"
@@ -341,7 +340,7 @@ namespace zalbeVo.Report
                             id,
                             db1,
                             ((DateTime)this.QbprKugrsw.EditValue).ToString("yyyy-MM-dd"),
-                            DateHelper.GetEndDate(this.QbprKugrsw, this.oFOr8saVXd)
+                            this.oFOr8saVXd.DateTime.ToString("yyyy-MM-dd")
                         });
                     #endregion
                 }
@@ -393,11 +392,11 @@ namespace zalbeVo.Report
             // The first SELECT always emits a synthetic opening row with id 0, and the outer
             // "order by id" puts it first, so it seeds the running totals; real sheets follow in
             // physics_id order, not by date, because the outer order overrides the inner one.
-            System.Data.DataTable tb1 = (System.Data.DataTable)DbHelper.Instance.ExecuteDataTable(sql1);
+            System.Data.DataTable tb1 = (System.Data.DataTable)DataMgr.Instance.ExecuteForTable(sql1);
             // Running balance is accumulated down the rows from the opening row's 金额余额/金额欠额 and
             // each row's 金额记录. Example: opening 100, a sale of 50 (+50), then a receipt of 30
             // (-30) gives 100, 150, 120.
-            TableHelper.CalcBalance(tb1, new string[] { "金额余额", "金额欠额" });
+            CalcBalance(tb1, new string[] { "金额余额", "金额欠额" });
 
             this.Ichr7c2DfM.DataSource = tb1;
 
@@ -455,7 +454,7 @@ namespace zalbeVo.Report
             }
             catch (Exception ex)
             {
-                LogHelper.WriteLog(ex, MethodBase.GetCurrentMethod(), new string[] { filter });
+                ZalneNex.Dev.PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod(), new string[] { filter });
             }
         }
         #endregion
@@ -519,7 +518,7 @@ namespace zalbeVo.Report
 
         public void Print(bool bPreview)
         {
-            GridPrintHelper.Print(this.Ichr7c2DfM, this.Text);
+            ThisPublic.Print(this.Ichr7c2DfM, this.Text);
         }
 
         #endregion
@@ -528,7 +527,7 @@ namespace zalbeVo.Report
 
         public void Export()
         {
-            GridPrintHelper.Export(this.Ichr7c2DfM, this.Text);
+            ThisPublic.Export(this.Ichr7c2DfM, this.Text);
         }
 
         #endregion

@@ -86,7 +86,7 @@ namespace zalbeVo.Report {
             long recordId = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4352)];
             if (uCLkDnb2chPRggHHsKGj(recordId)) {
                 RefreshTheData(null, EventArgs.Empty);
-                GQSZ3ub29gKkTaD0OHRw(Nrarq3Rb49, viewPosition, rowHandle);
+                GQSZ3ub29gKkTaD0OHRw(Nrarq3Rb49, rowHandle, viewPosition);
             }
         }
         /// <summary>
@@ -195,7 +195,7 @@ namespace zalbeVo.Report {
             kWBrhXwqKe.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452));
             // The handler is attached before the index is set, so choosing index 0 here runs it
             // for the initial choice.
-            kWBrhXwqKe.SelectedIndexChanged += S8CrH1JXf8;
+            kWBrhXwqKe.SelectedIndexChanged += dateSelect_click;
             kWBrhXwqKe.SelectedIndex = 0;
         }
         /// <summary>
@@ -211,5 +211,33 @@ namespace zalbeVo.Report {
                 kWBrhXwqKe.SelectedIndex = 6;
             }
         }
+        private static int q4M2mEb2ud4bAys8SCtu(object view) { return ((DevExpress.XtraGrid.Views.Grid.GridView)view).TopRowIndex; }
+        private static int r3yA9rb2gjZ8duXVn4LD(object view) { return ((DevExpress.XtraGrid.Views.Grid.GridView)view).FocusedRowHandle; }
+        private static void GQSZ3ub29gKkTaD0OHRw(object view, int rowHandle, int topRowIndex) { ZalneNex.Dev.DevFunc.SelectGridRow((DevExpress.XtraGrid.Views.Grid.GridView)view, rowHandle, topRowIndex); }
+        private static bool TNpdxnb2lhhmRInGZU9e(long nID, bool bChecked) { return DataCRUD.SetRecPayChecked(nID, bChecked); }
+        // The sources hold no viewer of a single entry's source bill, so nothing changes.
+        private static bool uCLkDnb2chPRggHHsKGj(long nID) { return false; }
+        private static bool U8uebEb2I5igHDAeXiRM(PowerType ptType) { return DataUser.HasPowerWithMsg(ptType); }
+        private static int UpshJQb2oNv77oSnXQSW(object view) { return ((DevExpress.XtraGrid.Views.Grid.GridView)view).SelectedRowsCount; }
+        private static void EFDFHwb2hWJYNGNdo2b3(object msg) { ZalneNex.Dev.PublicFunc.MsgError((string)msg); }
+        private static object RLThckb2O5FwWPwE9lcA() { return DataMgr.Instance; }
+        private static bool D1KUOEb23NVdxXLy8RGk(object db) { return ((ZalneNex.Db.Sqlite)db).IsOpened; }
+        // Clears the last error of the connection; the program's connection keeps none.
+        private static void STBLqMb2aSMuyUbnI5QM() { }
+        private static bool k4uoS5b2BKSBM5NJXwyU(object msg) { return ZalneNex.Dev.PublicFunc.MsgQuestion((string)msg); }
+        private static object onMKEib2jm29wxJXLkh6() { return DataMgr.Instance; }
+        private static void LYlDxHb2rgRjfYgGGjPJ(object db) { ((ZalneNex.Db.Sqlite)db).BeginTrans(); }
+        private static void Yf8P11b2RMTgdUgsaiME(object db) { ((ZalneNex.Db.Sqlite)db).Commit(); }
+        private static void GNkwUjb2nubIx7jFUTFD(object db) { ((ZalneNex.Db.Sqlite)db).Rollback(); }
+        // Closes the connection after the batch; the program keeps its one connection open.
+        private static void EPZmgAb28HVhyYaiRPFW(object db) { }
+        private static object jD2pYMb2LRelgrSRsfnq(object format, object arg) { return string.Format((string)format, arg); }
+        private static string fFgl6bb2G5L6uhZ9LbaE(object a, object b, object c) { return string.Concat(a, b, c); }
+        private static bool jWOqwub2SS0dPuag5U02(long nID, bool bCalcCompany) { return DataCRUD.DeleteRecPay(nID, bCalcCompany); }
+        private static void JvsuLUb2Y25qqFaUmSwE(object msg) { ZalneNex.Dev.PublicFunc.MsgSuccess((string)msg); }
+        private static void NxxhZFb2zLXGLWOmJJpV(object view) { ((DevExpress.XtraGrid.Views.Grid.GridView)view).ShowCustomization(); }
+        private static void wZ907GbX6MjwO3I0YyaX(object item) { ((System.Windows.Forms.ToolStripItem)item).PerformClick(); }
+        private static object DhaVuXbXbZbt5GkQlqXN() { return DateTime.Now; }
     }
 }
+

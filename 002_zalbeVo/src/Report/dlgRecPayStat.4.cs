@@ -7,10 +7,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using DevExpress.XtraCharts;
 
-using zalbeVo.DAO;
 using ZalneNex.Interface;
-using ZalneNex.DB;
-using zalbeVo.StatDAO;
 
 using ZalneNex;
 

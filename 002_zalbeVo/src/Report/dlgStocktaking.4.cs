@@ -68,15 +68,6 @@ namespace zalbeVo.Report
             MessageBox.Show(s);
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && uLTEmqSGox != null)
-            {
-                uLTEmqSGox.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #endregion
     }
 }

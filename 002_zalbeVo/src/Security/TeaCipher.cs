@@ -229,6 +229,12 @@ namespace zalbeVo.Security
             kZoQfOmtY8b19WWMqsdb(this);
         }
 
+        // The base (object) constructor call of the constructor above.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void kZoQfOmtY8b19WWMqsdb(object instance)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ToUpperText(object text)
         {

@@ -275,7 +275,7 @@ namespace SplashWindow
             this.ClientSize = new Size(408, 230);
             this.Controls.Add(this.panel1);
             this.FormBorderStyle = FormBorderStyle.None;
-            this.Icon = (Icon) resources.GetObject("$this.Icon");
+            this.Icon = zalbeVo.Properties.Resources.AppIcon;
             this.Name = "SplashDlg";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "初始化";

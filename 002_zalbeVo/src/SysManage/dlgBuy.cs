@@ -77,6 +77,15 @@ namespace zalbeVo.SysManage
             //加载
             string source=ZalneNex.Utility.Ini.IniAppPath()+"/res/html.txt";
             System.IO.Stream stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("zalbeVo.Properties.Resources.html");
+            string temp;
+            // The embedded page is not in this build; the page text of Properties.Resources
+            // stands in for it.
+            if (stream == null)
+            {
+                temp = Properties.Resources.html;
+            }
+            else
+            {
             System.IO.StreamReader streamReader = new System.IO.StreamReader(stream, Encoding.GetEncoding("GB2312"));
             // Buffer is sized by the resource's byte length, which is at least the decoded char
             // count for GB2312, so the read cannot overflow it.
@@ -85,10 +94,11 @@ namespace zalbeVo.SysManage
             // buffer stays as '\0' and ends up in the page text.
             streamReader.Read(html, 0, (int)stream.Length);
             streamReader.Close();
-            string temp = new string(html);
+            temp = new string(html);
+            }
 
-            // Overwrites any earlier copy; the res folder under the app path must already exist or
-            // this throws.
+            // Overwrites any earlier copy; the res folder under the app path is made if missing.
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(source));
             System.IO.StreamWriter sw = new System.IO.StreamWriter(source,false,Encoding.GetEncoding("GB2312"));
 
             // Every "!!" in the template becomes the hardware ID, so the template must not use

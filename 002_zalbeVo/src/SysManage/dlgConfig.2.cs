@@ -116,8 +116,8 @@ namespace zalbeVo.SysManage
 
         private void InitHelp()
         {
-            HelpManager.Instance.SetHelp(this, HelpType.参数配置);
-            HelpManager.Instance.SetHelpButton(this.aA6ZQo3Ht4, HelpType.参数配置);
+            HelpManager.Instance.Add(this, HelpType.参数配置);
+            HelpManager.Instance.AddClick(this.aA6ZQo3Ht4, HelpType.参数配置);
         }
     }
 }

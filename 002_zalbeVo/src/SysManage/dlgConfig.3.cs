@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Layout;
-using ZalneNex.Com;
 using ZalneNex.Dev;
 
 using DevExpress.XtraTreeList;
@@ -158,16 +157,16 @@ namespace zalbeVo.SysManage
             // The backup timer follows the new setting at once, before the settings are written
             // out.
             if (SysCfg.m_bUseBackupTiming)
-                BackupTimer.Instance.Start();
+                AutoBackup.Instance.Start();
             else
-                BackupTimer.Instance.Stop();
+                AutoBackup.Instance.Stop();
 
             // The settings are saved before autorun is applied and the main form refreshes, so
             // those steps read the new values.
-            SysCfg.Save();
-            SysCfg.SetAutorun();
-            Program.MainForm.RefreshConfig();
-            Program.MainForm.RefreshStatus();
+            SysCfg.SaveDbConfig();
+            SysCfg.SaveConfig();
+            Main.Instance.ShowBarItem();
+            Main.Instance.SetTabCloseMode();
         }
 
         /// <summary>
@@ -250,7 +249,7 @@ namespace zalbeVo.SysManage
             // The font size goes straight from the editor to the printer, so the test does not
             // depend on the saved size. Nothing here changes the stored size; it is copied and
             // restored with the rest.
-            POSPrinter.PrintTest(txtHeader.Text, txtFooter.Text, (float)cbHeaderFontSize.Value, SysCfg.m_strPrinterName);
+            PrinterHandler.DoPrintPreview(txtHeader.Text, txtFooter.Text, (float)cbHeaderFontSize.Value, SysCfg.m_strPrinterName);
 
             // Restoring straight after printing keeps the saved configuration as it was. Unsaved
             // form values are used only for this one test receipt.

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using zalbeVo.Data;
-using zalbeVo.Common;
 using zalbeVo.POS.Print;
 
 namespace zalbeVo.SysManage
@@ -188,12 +187,12 @@ namespace zalbeVo.SysManage
                 // The port is opened only as a check and is closed right away, so it stays free
                 // for the printer.
                 LPTControl controlLpt = new LPTControl(str);
-                if (!controlLpt.OpenDevice())
+                if (!controlLpt.Open())
                 {
                     ShowPortUnavailable(str);
                     return;
                 }
-                controlLpt.CloseDevice();
+                controlLpt.Close();
                 return;
             }
 
@@ -204,12 +203,12 @@ namespace zalbeVo.SysManage
             }
 
             SerialControl com = new SerialControl(str);
-            if (!com.OpenDevice())
+            if (!com.Open())
             {
                 ShowPortUnavailable(str);
                 return;
             }
-            com.CloseDevice();
+            com.Close();
         }
 
         private void btnSavePrinter_Click(object sender, System.EventArgs e)
@@ -248,7 +247,7 @@ namespace zalbeVo.SysManage
                 }
             }
 
-            Utility.ExecCmd(teCommand.Text.Trim());
+            ExecCmd(teCommand.Text.Trim());
             ShowMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(65790));
         }
 

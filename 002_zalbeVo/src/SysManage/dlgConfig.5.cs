@@ -6,7 +6,6 @@ using ZalneNex.Utility;
 using ZalneNex.Dev;
 using ZalneNex.Db;
 
-using zalbeVo.Components.CommCtrl;
 using zalbeVo.Data;
 using zalbeVo.POS.Print;
 using zalbeVo.POS;

@@ -286,7 +286,7 @@ namespace zalbeVo.SysManage
 		{
 			// The enum is cast to int and back before SendData, which leaves the command value
 			// unchanged.
-			int command = (int)zalbeVo.POS.Print.DisplayHandler.DisplayCommand.实收;
+			int command = (int)zalbeVo.POS.Print.DisplayHandler.DisplayCommand.收款;
 			// Both slots carry the same amount, cast from decimal to double; SendData receives an
 			// object array, so the element types must match what the handler unboxes for this
 			// command.
@@ -311,7 +311,7 @@ namespace zalbeVo.SysManage
 		#region 显示应收
 		private void btnPrice_Click(object sender, System.EventArgs e)
 		{
-			int command = (int)zalbeVo.POS.Print.DisplayHandler.DisplayCommand.应收;
+			int command = (int)zalbeVo.POS.Print.DisplayHandler.DisplayCommand.单价;
 			object[] data = new object[] { (double)spinPrice.Value, (double)spinPrice.Value };
 			zalbeVo.POS.Print.DisplayHandler.SendData((zalbeVo.POS.Print.DisplayHandler.DisplayCommand)command, data);
 			ZalneNex.PublicFunc.PlayOKSound();
@@ -321,7 +321,7 @@ namespace zalbeVo.SysManage
 		#region 显示余额
 		private void btnBalance_Click(object sender, System.EventArgs e)
 		{
-			int command = (int)zalbeVo.POS.Print.DisplayHandler.DisplayCommand.余额;
+			int command = (int)zalbeVo.POS.Print.DisplayHandler.DisplayCommand.总计;
 			// The balance amount goes out under the 余额 command even though this button's caption
 			// reads 唤醒.
 			object[] data = new object[] { (double)spinBalance.Value, (double)spinBalance.Value };

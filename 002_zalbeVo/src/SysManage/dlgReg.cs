@@ -48,6 +48,9 @@ namespace zalbeVo.SysManage
             //读取内嵌的说明资源，写出后在浏览器中显示
             Assembly myassembly = Assembly.GetExecutingAssembly();
             Stream myPfx = myassembly.GetManifestResourceStream("zalbeVo.elraren.gif");
+            // The embedded resource is not in this build; without it the browser stays empty.
+            if (myPfx != null)
+            {
             // Read is called once for the whole length; the buffer is sized from the stream, so a
             // resource larger than int range would not fit.
             byte[] mReadOnlyBytes = new byte[myPfx.Length];
@@ -57,6 +60,7 @@ namespace zalbeVo.SysManage
             myReadOnly.Write(mReadOnlyBytes, 0, mReadOnlyBytes.Length);
             myReadOnly.Close();
             wdBrowser.Navigate(fName);
+            }
 
             OpenOrderHTTP();
         }

@@ -14,7 +14,12 @@ namespace zalbeVo.Temp
         /// The dialog treats a value above zero as the record being edited; zero or below means a
         /// new record.
         /// </summary>
-        protected long m_EditID;
+        protected long m_nEditID;
+
+        /// <summary>
+        /// 是否为编辑状态
+        /// </summary>
+        protected bool m_bIsEdit { get { return m_nEditID > 0; } }
 
         public dlgBaseAddEdit()
         {
@@ -22,7 +27,12 @@ namespace zalbeVo.Temp
         }
 
         #region EditID - 变量
-        public long EditID { set { m_EditID = value; } }
+        public long EditID { get { return m_nEditID; } set { m_nEditID = value; } }
+
+        public void SetEditID(long nEditID)
+        {
+            m_nEditID = nEditID;
+        }
         #endregion
 
         #region dlgBaseAddEdit_Load
@@ -47,6 +57,61 @@ namespace zalbeVo.Temp
         #region SetControl
         protected virtual void SetControl()
         {
+        }
+        #endregion
+
+        #region Add/Edit/Exec - 数据保存
+        protected virtual bool Add()
+        {
+            return true;
+        }
+
+        protected virtual bool Edit()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// 按编辑状态执行Add或Edit；是否关闭窗口由Add/Edit自己决定
+        /// </summary>
+        protected bool Exec()
+        {
+            if (m_bIsEdit)
+            {
+                return Edit();
+            }
+
+            return Add();
+        }
+        #endregion
+
+        #region 窗口事件
+        protected virtual void WindowShown()
+        {
+        }
+
+        protected virtual void WindowActived()
+        {
+        }
+
+        protected virtual void HandleEditInfo()
+        {
+        }
+
+        protected virtual void OK_Processing(bool bBaocun)
+        {
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            WindowShown();
+        }
+
+        protected override void OnActivated(EventArgs e)
+        {
+            base.OnActivated(e);
+            WindowActived();
         }
         #endregion
 

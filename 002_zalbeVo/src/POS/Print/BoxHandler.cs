@@ -121,6 +121,25 @@ namespace zalbeVo.POS.Print
 
 
         protected static object m_objLock = new object();
+
+        /// <summary>
+        /// Sends the drawer kick (ESC p 0 25 250) through the configured port.
+        /// </summary>
+        public bool WriteData()
+        {
+            byte[] data = new byte[] { 0x1b, 0x70, 0x00, 0x19, 0xfa };
+            switch (m_UseCommType)
+            {
+                case CommType.串口:
+                    return m_serialControl.Write(data);
+                case CommType.并口:
+                    return LPTControl.Instance(m_UseComName.Replace("并口", "")).Write(data);
+                case CommType.驱动:
+                    return WritePrintByte.WinApiPrintByte(data);
+                default:
+                    return false;
+            }
+        }
             
 
 

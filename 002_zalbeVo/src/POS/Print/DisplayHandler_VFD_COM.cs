@@ -10,6 +10,15 @@ namespace zalbeVo.POS.Print
         private byte[] m_headCommand;
         private byte[] m_lineCommand;
 
+        public DisplayHandler_VFD_COM(CommType ctType, string strCom)
+            : base(ctType, strCom)
+        {
+            // Two lines of 20 columns: form feed clears and homes, CR LF moves to the second line.
+            m_nTotalColumn = 20;
+            m_headCommand = new byte[] { 0x0c };
+            m_lineCommand = new byte[] { 0x0d, 0x0a };
+        }
+
         protected override bool WriteData(params object[] args)
         {
             byte[] array = null;

@@ -4,7 +4,6 @@ using System.Drawing.Imaging;
 using zalbeVo.Data;
 using ZalneNex;
 using ZalneNex.Dev;
-using zalbeVo.SYS;
 
 namespace zalbeVo.POS.Print
 {
@@ -32,6 +31,12 @@ namespace zalbeVo.POS.Print
 
 			// Spacing lines follow every text ticket so the printed text clears the cutter.
 			DoPrintAdditionalLine();
+		}
+
+		// Spacing lines sent after a ticket: one line feed per configured additional line.
+		private byte[] GetAdditionalLineBytes()
+		{
+			return System.Text.Encoding.ASCII.GetBytes(new string('\n', SysCfg.m_nPrintAdditionalLines));
 		}
 
 		// Print POS, IN/OUT storage, sales
@@ -68,7 +73,7 @@ namespace zalbeVo.POS.Print
 			if (!SysCfg.m_bUsePrinter)
 			{
                 if(SysCfg.m_bInformWhenNotPrint)
-                    PublicFunc.MsgInformation("[string 4064]");
+                    ZalneNex.Dev.PublicFunc.MsgInformation("[string 4064]");
 				return false;
 			}
 

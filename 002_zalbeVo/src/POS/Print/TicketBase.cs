@@ -64,6 +64,15 @@ namespace zalbeVo.POS.Print
         public decimal[] m_dcCollWidth;
         public int[] m_nColCharWidth;
 
+        public TicketBase()
+        {
+            // Column shares are set before the width, as the TicketWidth setter needs them.
+            m_chSignLight = '-';
+            m_chSignWeight = '=';
+            m_dcCollWidth = new decimal[] { 0.4M, 0.2M, 0.2M, 0.2M };
+            TicketWidth = SysCfg.m_nPrintLenCharCount;
+        }
+
         /// <summary>
         /// 设置语言包
         /// </summary>

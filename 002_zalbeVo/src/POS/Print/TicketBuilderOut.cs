@@ -5,11 +5,8 @@ using System.Data;
 using ZalneNex;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraBars;
-using DevExpress.XtraTreeList.Nodes;
 using zalbeVo.Data;
 using System.Windows.Forms;
-using DevExpress.XtraGrid.Views.Card.Drawing;
-using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Columns;
 
 namespace zalbeVo.POS.Print
@@ -20,6 +17,11 @@ namespace zalbeVo.POS.Print
     public class TicketBuilderOut : TicketBase
     {
         string strFlags;//传进来的参数
+
+        public TicketBuilderOut(string strFlags)
+        {
+            this.strFlags = strFlags;
+        }
         //生成表头项
         protected override string  GetTop()
         {

@@ -12,8 +12,16 @@ namespace zalbeVo.POS.Print
         public zalbeVo.Data.Model.SaleInfo m_info;
         public PosType m_ptType;
 
+        public const string CON_STRING_TD = "\n";
+
         public TicketBuilderSale()
         {
+        }
+
+        public TicketBuilderSale(zalbeVo.Data.Model.SaleInfo info, PosType ptType)
+        {
+            m_info = info;
+            m_ptType = ptType;
         }
 
         public override void InitHeaderAndFooter()

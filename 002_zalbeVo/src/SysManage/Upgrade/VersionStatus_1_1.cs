@@ -43,7 +43,7 @@ namespace zalbeVo.SysManage.Upgrade
                         continue;
                     }
                     strSql = String.Format(DBSqlTextDefine.s_UpdateDamagedItemByID, (long)dr["nStockTakingID"],
-                        PublicFunc.Get拼音简码(strHanzi));
+                        ZalneNex.PublicFunc.Get拼音简码(strHanzi));
                     DataMgr.Instance.ExecuteNonQueryEx(strSql);
                 }
 
@@ -58,7 +58,7 @@ namespace zalbeVo.SysManage.Upgrade
                         continue;
                     }
                     strSql = String.Format(DBSqlTextDefine.s_UpdateStockTakingByID, (long)dr["nStockTakingID"],
-                        PublicFunc.Get拼音简码(strHanzi));
+                        ZalneNex.PublicFunc.Get拼音简码(strHanzi));
                     DataMgr.Instance.ExecuteNonQueryEx(strSql);
                 }
 
@@ -68,7 +68,7 @@ namespace zalbeVo.SysManage.Upgrade
             }
             catch (Exception e)
             {
-                PublicFunc.ShowExceptionErr(e, System.Reflection.MethodBase.GetCurrentMethod());
+                ZalneNex.PublicFunc.ShowExceptionErr(e, System.Reflection.MethodBase.GetCurrentMethod());
                 return false;
             }
 
@@ -124,6 +124,19 @@ namespace zalbeVo.SysManage.Upgrade
             {
                 return "1.1.21.319";
             }
+        }
+
+        /// <summary>
+        /// 本步骤用到的SQL（盘点表 sjpdztb 与各盘点的明细表）
+        /// </summary>
+        private static class DBSqlTextDefine
+        {
+            public const string s_SelectAllDamagedAndFill = "select id as nStockTakingID, skymc as [ме] from sjpdztb where pdlx=2";
+            public const string s_UpdateDamagedItemByID = "update sjpdztb set beizhu='{1}' where id={0}";
+            public const string s_SelectAllStockTakingStarted = "select id as nStockTakingID, skymc as [ме] from sjpdztb where pdlx=1";
+            public const string s_UpdateStockTakingByID = "update sjpdztb set beizhu='{1}' where id={0}";
+            public const string s_SelectAllStockTaking = "select id as nStockTakingID from sjpdztb";
+            public const string s_UpdateStockTakingNumByID = "update sjpdztb set pyspzs=(select ifnull(sum(spsl-zjsl),0) from {0}) where id={1}";
         }
     }
 }

@@ -6,6 +6,7 @@ using ZalneNex.Dev;
 using ZalneNex.Utility;
 using zalbeVo.Data;
 using zalbeVo.Data.Model;
+using PublicFunc = ZalneNex.Dev.PublicFunc;
 
 namespace zalbeVo.SysManage.User
 {
@@ -113,6 +114,7 @@ namespace zalbeVo.SysManage.User
             if (m_bIsEdit)
             {
                 Info.ID = m_editInfo.ID;
+                Info.权限 = m_editInfo.权限;
             }
 
             return Info;

@@ -35,16 +35,18 @@ namespace ZalneNex.Msg
         public NewVersionChecker(Control parent, CheckDelegate handler)
         {
             m_strDownload = "http://updates.example/xyerp/down/down.htm";
-            m_strDownloadLink2 = "http://203.0.113.10/xyerp/down/down.htm";
+            // The server comes from the setting UpdateServer (Properties/Settings.cs).
+            string strServer = zalbeVo.Properties.Settings.Default.UpdateServer;
+            m_strDownloadLink2 = strServer + "down/down.htm";
             m_parent = parent;
             m_eCheckHandler = handler;
             if (m_eCheckHandler == null)
                 m_eCheckHandler += new CheckDelegate(OnCheckResult);
             m_strCurVersion = SysCfg.AssemblyVersion;
             m_nPeriod = 120 * 1000;
-            m_strContentUrl = "http://203.0.113.10/xyerp/Content.xml";
-            m_strDownloadLink = "http://203.0.113.10/xyerp/Package.ini";
-            m_strDownloadLink1 = "http://203.0.113.10/xyerp/down/down.htm";
+            m_strContentUrl = strServer + "Content.xml";
+            m_strDownloadLink = strServer + "Package.ini";
+            m_strDownloadLink1 = strServer + "down/down.htm";
             m_strNewVersion = "";
             m_strDate = "";
             m_strContent = "";
@@ -96,11 +98,12 @@ namespace ZalneNex.Msg
             //发送异步请求
             try
             {
-                webRequest.BeginGetResponse(CallbackMethod, webRequest);
+                BeginRequest(webRequest);
             }
             catch (Exception e)
             {
-                PublicFunc.ShowExceptionErr(e, MethodInfo.GetCurrentMethod(), m_strContentUrl);
+                // Traced only: a server that cannot be reached gives no message box.
+                PublicFunc.ShowConsole(MethodInfo.GetCurrentMethod(), e.Message, m_strContentUrl);
                 Handle(-1);
             }        
         }
@@ -139,7 +142,7 @@ namespace ZalneNex.Msg
                         stm.Close();
                         response.Close();
 
-                        strUpGradeIni = string.Format("{0}\\{1}.ini", Environment.GetEnvironmentVariable("TEMP").TrimEnd('\\'), DateTime.Now.ToString("yyMMddHHmmss"));
+                        strUpGradeIni = Path.Combine(Path.GetTempPath(), DateTime.Now.ToString("yyMMddHHmmss") + ".ini");
 
                         //写文件
                         FileStream fs = new FileStream(strUpGradeIni, FileMode.OpenOrCreate, FileAccess.ReadWrite);
@@ -155,7 +158,7 @@ namespace ZalneNex.Msg
                                     HttpWebRequest webRequest =	(HttpWebRequest)WebRequest.Create(m_strDownloadLink);                            
 
                                     //发送异步请求
-                                    webRequest.BeginGetResponse(CallbackMethod, webRequest);
+                                    BeginRequest(webRequest);
                                 }
                                 else
                                 {
@@ -187,10 +190,29 @@ namespace ZalneNex.Msg
             }
             catch (Exception e)
             {
-                PublicFunc.ShowExceptionErr(e, MethodInfo.GetCurrentMethod());
+                PublicFunc.ShowConsole(MethodInfo.GetCurrentMethod(), e.Message);
                 Handle(-1);
             }
         }
+
+        /// <summary>
+        /// 发送异步请求；服务器 m_nTimeout 毫秒内没有回应就取消，回调随即得到异常（结果 -1）。
+        /// </summary>
+        private void BeginRequest(HttpWebRequest webRequest)
+        {
+            IAsyncResult ar = webRequest.BeginGetResponse(CallbackMethod, webRequest);
+            ThreadPool.RegisterWaitForSingleObject(ar.AsyncWaitHandle, OnRequestTimeout, webRequest, m_nTimeout, true);
+        }
+
+        private static void OnRequestTimeout(object state, bool bTimedOut)
+        {
+            if (bTimedOut)
+            {
+                ((HttpWebRequest)state).Abort();
+            }
+        }
+
+        private const int m_nTimeout = 15 * 1000;
 
         private void Handle( int e)
         {

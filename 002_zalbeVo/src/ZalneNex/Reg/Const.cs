@@ -305,6 +305,78 @@ namespace ZalneNex.Reg
             }
         }        
 
+        /// <summary>
+        /// 试用日期、注册信息在注册表和文件中加密保存（SLEncrypt）用的密钥和向量
+        /// </summary>
+        public static string SLENCRYPT_KEY
+        {
+            get
+            {
+                return "XyJxcKey";
+            }
+        }
+        public static string SLENCRYPT_VECT
+        {
+            get
+            {
+                return "XyJxcVec";
+            }
+        }
+
+        /// <summary>
+        /// 保存试用日期的格式（DateTime.TryParse 能在任何区域设置下读回）
+        /// </summary>
+        public static string DATAFORMAT_CHN
+        {
+            get
+            {
+                return "yyyy-MM-dd HH:mm:ss";
+            }
+        }
+
+        /// <summary>
+        /// 系统目录下保存试用日期的文件名前缀，及其中的节名
+        /// </summary>
+        public static string REG_FILE
+        {
+            get
+            {
+                return "\\xyjxc_";
+            }
+        }
+        public static string FIELD_DATE
+        {
+            get
+            {
+                return "date";
+            }
+        }
+
+        /// <summary>
+        /// 系统目录下保存首次使用编号的文件名前缀，及其中的节名和键名
+        /// </summary>
+        public static string REG_INI_SM
+        {
+            get
+            {
+                return "\\xyjxc_sm_";
+            }
+        }
+        public static string REG_SM
+        {
+            get
+            {
+                return "sm";
+            }
+        }
+        public static string SM_USER_ID
+        {
+            get
+            {
+                return "id";
+            }
+        }
+
         #endregion
     }
 }

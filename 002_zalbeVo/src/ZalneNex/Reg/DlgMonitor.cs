@@ -205,7 +205,7 @@ namespace ZalneNex.Reg
             // 
             // grpMonitor
             // 
-            this.grpMonitor.CaptionImage = ((System.Drawing.Image)(resources.GetObject("grpMonitor.CaptionImage")));
+            this.grpMonitor.CaptionImage = zalbeVo.Properties.Resources.warnning;
             this.grpMonitor.Controls.Add(this.lbIcon);
             this.grpMonitor.Controls.Add(this.ldText);
             this.grpMonitor.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -217,7 +217,7 @@ namespace ZalneNex.Reg
             // 
             // lbIcon
             // 
-            this.lbIcon.Appearance.Image = ((System.Drawing.Image)(resources.GetObject("lbIcon.Appearance.Image")));
+            this.lbIcon.Appearance.Image = zalbeVo.Properties.Resources.warnning;
             this.lbIcon.Appearance.Options.UseImage = true;
             this.lbIcon.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.lbIcon.Location = new System.Drawing.Point(10, 27);

@@ -79,12 +79,34 @@ namespace ZalneNex.Reg
             // FindPort_2 returns 0 only when the dongle at the search position answers the
             // built-in calculation on Const.AlgorithmData with Const.AlgorithmDataResult. A device
             // that is present but fails this check counts as not found.
-            return FindPort_2(0, Const.AlgorithmData, Const.AlgorithmDataResult, OutKeyPath) == 0 ? true : false;
+            // Without the dongle's native library (SYUNEW3D.dll, absent here) there is no dongle.
+            try
+            {
+                return FindPort_2(0, Const.AlgorithmData, Const.AlgorithmDataResult, OutKeyPath) == 0 ? true : false;
+            }
+            catch (System.Exception)
+            {
+                return false;
+            }
         }
         /// <summary>
         /// 判断密锁是否存在.
         /// </summary>
         /// <returns></returns>
+        /// <summary>
+        /// FindPort; without the dongle's native library it answers -1 (no dongle).
+        /// </summary>
+        private static int FindPortOrNone(int start, StringBuilder OutKeyPath)
+        {
+            try
+            {
+                return FindPort(start, OutKeyPath);
+            }
+            catch (System.Exception)
+            {
+                return -1;
+            }
+        }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool IsKeyExist()
         {
@@ -116,7 +138,7 @@ namespace ZalneNex.Reg
             StringBuilder KeyPath = new StringBuilder("", 256);
             // This searches by plain position with no calculation check, unlike the overload
             // above. So the stored path can belong to any attached dongle.
-            if (FindPort(nIndex, KeyPath) == 0)           // 查找密钥.
+            if (FindPortOrNone(nIndex, KeyPath) == 0)           // 查找密钥.
             {
                 m_strHIDPath = KeyPath.ToString();
                 return true;
@@ -143,7 +165,7 @@ namespace ZalneNex.Reg
                 // A new 256-character buffer on each pass keeps text from an earlier device out of
                 // the next result.
                 StringBuilder KeyPath = new StringBuilder("", 256);
-                if (FindPort(nIndex, KeyPath) != 0)
+                if (FindPortOrNone(nIndex, KeyPath) != 0)
                 {
                     break;
                 }

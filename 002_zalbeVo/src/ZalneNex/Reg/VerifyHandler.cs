@@ -7,10 +7,9 @@ using System.Runtime.CompilerServices;
 
 using Microsoft.Win32;
 using ZalneNex.Utility;
-using DogCommon = ZalneNex.Security.DogCommon;
 using Const = ZalneNex.Reg.Const;
 using CSEncrypt = ZalneNex.Security.CSEncrypt;
-using HardwareInfo = ZalneNex.Dev.HardwareInfo;
+using HardwareInfo = JxhgKX1wmC5WPOmdbe.HardwareInfo;
 
 namespace ZalneNex.Reg
 {

@@ -114,6 +114,23 @@ namespace ZalneNex.Utility
             phDic.Add(HelpType.注册认证, "注册认证");
             phDic.Add(HelpType.检测更新, "检测更新");
             phDic.Add(HelpType.技术支持, "技术支持");
+            phDic.Add(HelpType.Base, "Base");
+            phDic.Add(HelpType.Cancel, "Cancel");
+            phDic.Add(HelpType.DgExport, "DgExport");
+            phDic.Add(HelpType.DgPrint, "DgPrint");
+            phDic.Add(HelpType.DgPrintLayout, "DgPrintLayout");
+            phDic.Add(HelpType.FilterMode, "FilterMode");
+            phDic.Add(HelpType.FormFastKeyInfo, "FormFastKeyInfo");
+            phDic.Add(HelpType.Logic, "Logic");
+            phDic.Add(HelpType.Page, "Page");
+            phDic.Add(HelpType.PageDown, "PageDown");
+            phDic.Add(HelpType.Save, "Save");
+            phDic.Add(HelpType.StockTaking, "StockTaking");
+            phDic.Add(HelpType.popup, "popup");
+            phDic.Add(HelpType.保存出库单, "保存出库单");
+            phDic.Add(HelpType.其他出库, "其他出库");
+            phDic.Add(HelpType.清空出库单, "清空出库单");
+            phDic.Add(HelpType.现金流水查询, "现金流水查询");
         }
 
         #endregion
@@ -174,6 +191,62 @@ namespace ZalneNex.Utility
                 (obj as ToolStripItem).Click +=
                     new System.EventHandler(ControlMouseClicked);
             }
+        }
+        #endregion
+
+        #region [ 其他登记方式 ]
+        /// <summary>
+        /// 帮助表已在构造时建立，这里无需再做什么。
+        /// </summary>
+        public void Init()
+        {
+        }
+
+        /// <summary>
+        /// 窗体按 F1 显示帮助
+        /// </summary>
+        public void SetFormHelp(object form, HelpType htType)
+        {
+            Add(form, htType);
+        }
+
+        /// <summary>
+        /// 控件按 F1 显示帮助
+        /// </summary>
+        public void SetHelp(object obj, HelpType htType)
+        {
+            Add(obj, htType);
+        }
+
+        public void BindForm(object form, HelpType htType)
+        {
+            Add(form, htType);
+        }
+
+        /// <summary>
+        /// 点击按钮（或菜单项）显示帮助
+        /// </summary>
+        public void BindHelp(object obj, HelpType htType)
+        {
+            AddClick(obj, htType);
+        }
+
+        public void BindItem(object obj, HelpType htType)
+        {
+            AddClick(obj, htType);
+        }
+
+        public void SetHelpButton(object obj, HelpType htType)
+        {
+            AddClick(obj, htType);
+        }
+
+        /// <summary>
+        /// 帮助控件显示帮助光标
+        /// </summary>
+        public static void SetHelpStyle(object obj)
+        {
+            if (obj is Control) (obj as Control).Cursor = Cursors.Help;
         }
         #endregion
 

@@ -308,7 +308,7 @@ namespace ZalneNex.Utility.Import
             string m = "";
             switch (e.CellType)
             {
-                case CellType.NUMERIC:
+                case CellType.Numeric:
                     {
                         try
                         {
@@ -339,21 +339,21 @@ namespace ZalneNex.Utility.Import
 
                         break;
                     }
-                case CellType.STRING:
+                case CellType.String:
                     m = e.StringCellValue;
                     break;
-                case CellType.FORMULA:
+                case CellType.Formula:
                     {
                         // Formula cells yield their cached string or number; cached booleans and
                         // errors leave the value empty.
                         switch (e.CachedFormulaResultType)
                         {
-                            case CellType.STRING:
+                            case CellType.String:
                                 {
                                     m = e.StringCellValue;
                                     break;
                                 }
-                            case CellType.NUMERIC:
+                            case CellType.Numeric:
                                 {
                                     m = e.NumericCellValue.ToString();
                                     break;
@@ -361,11 +361,11 @@ namespace ZalneNex.Utility.Import
                         }
                         break;
                     }
-                case CellType.BOOLEAN:
+                case CellType.Boolean:
                     m = e.BooleanCellValue.ToString();
                     break;
                 case CellType.Unknown:
-                case CellType.BLANK:
+                case CellType.Blank:
                     m = "";
                     break;
                 default:
@@ -454,7 +454,7 @@ namespace ZalneNex.Utility.Import
         public double GetDoubleValue(string strValue, int nDecimals)
         {
             double dRet = GetDoubleValue(strValue);
-            dRet = ZalneNex.BrireRia.Round(dRet, nDecimals);
+            dRet = DlMath.Round(dRet, nDecimals);
             return dRet;
         }
 

@@ -185,7 +185,7 @@ namespace ZalneNex.Utility.Import
         private void btnImport_Click(object sender, EventArgs e)
         {
             // 请先选择文件
-            if (DevFunc.TextEditMsgEmpty(txtFile, Msg.WhetherTMsg(Msg.A005021))) return;
+            if (DevFunc.TextEditMsgEmpty(txtFile, "请先选择文件")) return;
 
             // The box is read-only, so this path can only come from the file dialog.
             string fileName = txtFile.Text;
@@ -193,12 +193,12 @@ namespace ZalneNex.Utility.Import
             // 选定的文件是否存在
             if (!File.Exists(fileName))
             {
-                DevFunc.TextEditMsgError(txtFile, Msg.WhetherTMsg(Msg.A005022));
+                DevFunc.TextEditMsgError(txtFile, "选定的文件不存在");
                 return;
             }
 
             // 是否要执行导入操作
-            if (!ZalneNex.Dev.PublicFunc.MsgQuestion(Msg.WhetherTMsg(Msg.A005024))) return;
+            if (!ZalneNex.Dev.PublicFunc.MsgQuestion("是否要执行导入操作？")) return;
 
             // 备份数据
             if (!DataMgr.Instance.Backup_BeforeImport())
@@ -342,7 +342,7 @@ namespace ZalneNex.Utility.Import
             // labHelp
             // 
             this.labHelp.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
-            this.labHelp.Appearance.Image = ((Image)(resources.GetObject("labHelp.Appearance.Image")));
+            this.labHelp.Appearance.Image = zalbeVo.Properties.Resources.help;
             this.labHelp.Appearance.Options.UseImage = true;
             this.labHelp.AutoSizeMode = LabelAutoSizeMode.None;
             this.labHelp.ImageAlignToText = ImageAlignToText.LeftCenter;

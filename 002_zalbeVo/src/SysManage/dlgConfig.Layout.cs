@@ -1,0 +1,351 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraTab;
+using zalbeVo.Data;
+using PublicFunc = ZalneNex.Dev.PublicFunc;
+
+namespace zalbeVo.SysManage
+{
+    /// <summary>
+    /// dlgConfig 的界面部分: 控件声明与 InitializeComponent。
+    /// 读取配置(dlgConfig.2)与保存配置(dlgConfig.3/.4)用两套名字指向同一个控件。
+    /// </summary>
+    public partial class dlgConfig : DevExpress.XtraEditors.XtraForm
+    {
+        private bool gtufp88OjD;
+        private bool m_bLoaded { get { return gtufp88OjD; } }
+
+        private XtraTabControl tabConfig;
+        private SimpleButton btnSave;
+        private SimpleButton btnCancel;
+        private SimpleButton aA6ZQo3Ht4;
+
+        // 基本设置
+        private CheckEdit PaeZaAD8Ix, optCostSettleDefault, t6xZbuHOdX;
+        private CheckEdit JA3ZjpoDHy, chkUseLibAlarm;
+        private CalcEdit ycdZAWNv81, txtAlarmCount;
+        private CheckEdit DF7ZqqdKnO, chkShowHelpNextTime;
+        private CheckEdit eqxZ5Yrk8T, chkEditWhenStocktaking;
+        private CheckEdit wbefgV2J1X, chkShowSingleSale, iN9fD7fkDc, chkShowMultiSale, XjIfCXktYN, chkShowOtherSale;
+        private CheckEdit wVnfVNdBj9, chkUseExpirationAlarm;
+        private SpinEdit qWWfvJqARJ, txtExpirationDaysAlarm;
+        private CheckEdit iajfBRkeIC, rbShow3, X0rfIV0P7K, rbShow2, H0PfediEkL, rbShow1, mbRfH6955q, rbShow0, EAXfoh4Zx0;
+        private CheckEdit zheZu0xbtW, chkAlarmWhenGoodsNeg;
+        private CheckEdit I0qfSynYb7, chkClosePage, efQfUTekcv, chkUseHourTip, lBofFSO0bW, chkUsePosName;
+        private TextEdit DlmfRyLlHQ, txtPosName;
+        private CheckEdit hy6ZeNsqBX, chkAutorun, IEiZ7Ktw4X, chkUpdateInform, nybZsHZGsw, chkImeInform;
+        // 小票
+        private MemoEdit aoYZfteD2T, txtHeader, jN7ZMOc6sA, txtFooter;
+        private SpinEdit J0ZZ1lqFAY, cbHeaderFontSize, VQofNgpXwq, txtPrintLenCharCount, MRkZ8vKRe7, txtPrintAdditionalLines;
+        private ComboBoxEdit WgPfkZ2jMB, txtPrintAdditionalLinesCmd;
+        private CheckEdit qcIfrjAAIu, optBillTypeDefault, LR6f6npdUH;
+        private LabelControl KswZt1PANr, NSIZ3e0gQF;
+        private GroupControl pnlBillDefault;
+        private ComboBoxEdit LTHZ6JCTWV, cbPrinter;
+        private CheckEdit CoxZ0DFHy3, chkUsePrinter, HoEZkWAabb, chkInformWhenNotPrint, WjRZmDwRoK, chkManualPrint;
+        private SimpleButton btnTestPrinter, btnEditBill, btnSavePrinter;
+        private TextEdit tePrinterPort;
+        // 设备
+        private CheckEdit aNZZNO7gyu, chkUseDisplay, zd7ZEmy7xo, chkUseBox, chkUseTest;
+        private ComboBoxEdit cb5ft55DV1, cbDisplayPort, OWMfsP5117, teBaud, qflffv5W7A, cbDisplayType, LDZZOXlI6J, cbBoxPort;
+        private LabelControl lbDisplayPort, lbDisplayNote, lbFirstUseNote;
+        private SimpleButton btnTestDisplay, btnTestBoxPort;
+        // 收银
+        private CheckEdit mvXZ4CIura, chkPosQueryGoods, aeXZ9oiEjE, chkPosQueryImmediately;
+        private CheckEdit zeOZ2idcVq, optDecimalSiSheWuRu, mDlZibAlLD, optDecimalSheQu, oEDZw7BOKe, optDecimalJinWei;
+        private CheckEdit e5KZhw9Xh7, optDecimalCount2, y2IZWrJxyK, optDecimalCount1, R5AZXvwDaF, optDecimalCount0;
+        // 备份
+        private CheckEdit TZwZJMcNce, chkAutoBackup, adwZzPMC6S, chkAlarmBackup, chkBackupOption;
+        private TextEdit UmSZBPxGiH, txtBackupPath, teBackupPath;
+        private SimpleButton btnBrowseBackup;
+        private CheckEdit I2YfLLowwd, chkUseBackupTiming, JKFfAqD107, chkAutoCleanBackupFile;
+        private SpinEdit JY3fl5u1KO, txtBackupTimingInterval, pL8fTMWM1I, txtCleanBackupFileDays;
+        // 其他
+        private CheckEdit chkRefillGift, chkOptionA, chkOptionB, chkAllowDiscount, chkLockOptions, chkLockedOption, chkLockedOption2, chkLockedOption3;
+        private CheckEdit chkModeDefault, chkModeSecond, chkModeThird, chkQtyControl, chkQtyOption, chkQtyInteger, chkQtyIntegerEditable, chkSingleStore;
+        private CalcEdit ceMaxGiftMoney;
+        private TextEdit ctlOptionA, ctlOptionB, teRefillDiscount, teCommand;
+        private SimpleButton btnSaveRefillGift, btnRunCommand;
+
+        #region 辅助函数
+        private Font GetBillFont()
+        {
+            return new Font(this.Font.FontFamily, (float)SysCfg.m_dcBill_FontSize);
+        }
+
+        private void simpleButton2_Click(object sender, EventArgs e)
+        {
+            chkUsePrinter_CheckedChanged(sender, e);
+            chkDisplay_CheckedChanged(sender, e);
+            chkBox_CheckedChanged(sender, e);
+        }
+
+        private void simpleButton3_Click(object sender, EventArgs e)
+        {
+            chkUseLibAlarm_CheckedChanged(sender, e);
+            optBillTypeDefault_CheckedChanged(sender, e);
+        }
+
+        private void ShowMsgAndFocus(Control control, string strMsg) { PublicFunc.MsgWarning(strMsg); control.Focus(); }
+        private bool Confirm(string strMsg) { return PublicFunc.MsgQuestion(strMsg); }
+        private void ShowInfo(string strMsg) { PublicFunc.MsgSuccess(strMsg); }
+        private void ShowMessage(string strMsg) { PublicFunc.MsgSuccess(strMsg); }
+        private void ShowWarning(string strMsg) { PublicFunc.MsgWarning(strMsg); }
+        private bool IsEmptyText(TextEdit edit, string strMsg) { return ZalneNex.Dev.DevFunc.TextEditMsgEmpty(edit, strMsg); }
+        private void SaveSetting(string strKey, string strValue) { ZalneNex.Db.Ini.IniDbWriteString(strKey, strValue); }
+        private void DisableSingleStore() { chkSingleStore.Enabled = false; }
+        private void ShowDisplayDemo() { dlgDisplayTest.Show(); }
+        private static void ExecCmd(string strCmd) { System.Diagnostics.Process.Start("cmd.exe", "/c " + strCmd); }
+
+        private bool SaveRefillGift(bool bGift, double dbMaxMoney)
+        {
+            return ZalneNex.Db.Ini.IniDbWriteString("RefillGift", bGift ? "1" : "0")
+                && ZalneNex.Db.Ini.IniDbWriteString("RefillGiftMaxMoney", dbMaxMoney.ToString());
+        }
+
+        private void SaveBaud(ZalneNex.Utility.Ini ini, int nBaud, string strBaud, string strSection)
+        {
+            // dlgConfig_Load 按显示屏端口从 "SerialPort" 节读取波特率
+            ini.WriteInt("SerialPort", cbDisplayPort.Text.Trim(), nBaud);
+        }
+        #endregion
+
+        #region InitializeComponent
+        private XtraTabPage m_page;
+        private int m_nTop;
+
+        private XtraTabPage NewPage(string strText)
+        {
+            m_page = new XtraTabPage();
+            m_page.Text = strText;
+            m_page.AutoScroll = true;
+            tabConfig.TabPages.Add(m_page);
+            m_nTop = 10;
+            return m_page;
+        }
+
+        //放一行: 可选的说明文字, 然后是控件
+        private T Put<T>(T control, string strLabel, int nWidth) where T : Control
+        {
+            int nLeft = 15;
+            if (strLabel != null)
+            {
+                LabelControl lbl = new LabelControl();
+                lbl.Text = strLabel;
+                lbl.Location = new Point(15, m_nTop + 3);
+                m_page.Controls.Add(lbl);
+                nLeft = 170;
+            }
+            control.Location = new Point(nLeft, m_nTop);
+            control.Size = new Size(nWidth, control is MemoEdit ? 60 : 21);
+            m_page.Controls.Add(control);
+            m_nTop += control.Height + 6;
+            return control;
+        }
+
+        private CheckEdit Check(string strText, EventHandler handler)
+        {
+            CheckEdit chk = new CheckEdit();
+            chk.Properties.Caption = strText;
+            if (handler != null)
+                chk.CheckedChanged += handler;
+            return Put(chk, null, 400);
+        }
+
+        private CheckEdit Radio(string strText, int nGroup)
+        {
+            CheckEdit chk = new CheckEdit();
+            chk.Properties.Caption = strText;
+            chk.Properties.CheckStyle = CheckStyles.Radio;
+            chk.Properties.RadioGroupIndex = nGroup;
+            return Put(chk, null, 400);
+        }
+
+        private SimpleButton Button(string strText, EventHandler handler)
+        {
+            SimpleButton btn = new SimpleButton();
+            btn.Text = strText;
+            btn.Click += handler;
+            return Put(btn, null, 120);
+        }
+
+        private ComboBoxEdit Combo(string strLabel)
+        {
+            return Put(new ComboBoxEdit(), strLabel, 200);
+        }
+
+        private SpinEdit Spin(string strLabel)
+        {
+            return Put(new SpinEdit(), strLabel, 100);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.tabConfig = new XtraTabControl();
+            this.btnSave = new SimpleButton();
+            this.btnCancel = new SimpleButton();
+            this.aA6ZQo3Ht4 = new SimpleButton();
+            this.SuspendLayout();
+
+            NewPage("基本设置");
+            this.PaeZaAD8Ix = this.optCostSettleDefault = Radio("成本按最近进价计算", 1);
+            this.t6xZbuHOdX = Radio("成本按平均进价计算", 1);
+            this.JA3ZjpoDHy = this.chkUseLibAlarm = Check("启用库存报警", new EventHandler(this.chkUseLibAlarm_CheckedChanged));
+            this.ycdZAWNv81 = this.txtAlarmCount = Put(new CalcEdit(), "库存报警数量:", 100);
+            this.wVnfVNdBj9 = this.chkUseExpirationAlarm = Check("启用保质期提醒", null);
+            this.qWWfvJqARJ = this.txtExpirationDaysAlarm = Spin("提前提醒天数:");
+            this.zheZu0xbtW = this.chkAlarmWhenGoodsNeg = Check("库存为负时提醒", null);
+            this.eqxZ5Yrk8T = this.chkEditWhenStocktaking = Check("盘点时允许修改单据", null);
+            this.iajfBRkeIC = this.rbShow3 = Radio("数量显示3位小数", 2);
+            this.X0rfIV0P7K = this.rbShow2 = Radio("数量显示2位小数", 2);
+            this.H0PfediEkL = this.rbShow1 = Radio("数量显示1位小数", 2);
+            this.mbRfH6955q = this.rbShow0 = Radio("数量不显示小数", 2);
+            this.EAXfoh4Zx0 = Radio("数量小数位自动", 2);
+
+            NewPage("界面");
+            this.wbefgV2J1X = this.chkShowSingleSale = Check("显示单品销售", null);
+            this.iN9fD7fkDc = this.chkShowMultiSale = Check("显示批量销售", null);
+            this.XjIfCXktYN = this.chkShowOtherSale = Check("显示其他销售", null);
+            this.I0qfSynYb7 = this.chkClosePage = Check("在标签页上显示关闭按钮", null);
+            this.efQfUTekcv = this.chkUseHourTip = Check("整点报时", null);
+            this.lBofFSO0bW = this.chkUsePosName = Check("在标题中显示收银台名称", null);
+            this.DlmfRyLlHQ = this.txtPosName = Put(new TextEdit(), "收银台名称:", 200);
+            this.DF7ZqqdKnO = this.chkShowHelpNextTime = Check("启动时显示帮助", null);
+            this.hy6ZeNsqBX = this.chkAutorun = Check("开机自动运行", null);
+            this.IEiZ7Ktw4X = this.chkUpdateInform = Check("有新版本时提醒", null);
+            this.nybZsHZGsw = this.chkImeInform = Check("输入法更新提醒", null);
+
+            NewPage("小票打印");
+            this.CoxZ0DFHy3 = this.chkUsePrinter = Check("使用小票打印机", new EventHandler(this.chkUsePrinter_CheckedChanged));
+            this.LTHZ6JCTWV = this.cbPrinter = Combo("打印机:");
+            this.tePrinterPort = Put(new TextEdit(), "打印机端口:", 200);
+            this.tePrinterPort.EditValueChanged += new EventHandler(this.tePrinterPort_EditValueChanged);
+            this.btnSavePrinter = Button("保存端口", new EventHandler(this.btnSavePrinter_Click));
+            this.HoEZkWAabb = this.chkInformWhenNotPrint = Check("不打印时提醒", null);
+            this.WjRZmDwRoK = this.chkManualPrint = Check("手动打印", null);
+            this.qcIfrjAAIu = this.optBillTypeDefault = Radio("默认小票格式", 3);
+            this.optBillTypeDefault.CheckedChanged += new EventHandler(this.optBillTypeDefault_CheckedChanged);
+            this.LR6f6npdUH = Radio("自定义小票格式", 3);
+            this.pnlBillDefault = Put(new GroupControl(), null, 560);
+            this.pnlBillDefault.Text = "默认小票";
+            this.pnlBillDefault.Height = 10;
+            this.aoYZfteD2T = this.txtHeader = Put(new MemoEdit(), "小票抬头:", 380);
+            this.jN7ZMOc6sA = this.txtFooter = Put(new MemoEdit(), "小票结尾:", 380);
+            this.KswZt1PANr = Put(new LabelControl(), null, 380);
+            this.NSIZ3e0gQF = Put(new LabelControl(), null, 380);
+            this.J0ZZ1lqFAY = this.cbHeaderFontSize = Spin("字体大小:");
+            this.VQofNgpXwq = this.txtPrintLenCharCount = Spin("打印线长度:");
+            this.MRkZ8vKRe7 = this.txtPrintAdditionalLines = Spin("额外走纸行数:");
+            this.WgPfkZ2jMB = this.txtPrintAdditionalLinesCmd = Combo("走纸命令:");
+            this.btnTestPrinter = Button("测试打印", new EventHandler(this.btnTestPrinter_Click));
+            this.btnEditBill = Button("详细设置小票", new EventHandler(this.btnEditBill_Click));
+
+            NewPage("外部设备");
+            this.aNZZNO7gyu = this.chkUseDisplay = Check("使用客户显示屏", new EventHandler(this.chkDisplay_CheckedChanged));
+            this.lbDisplayPort = Put(new LabelControl(), null, 200);
+            this.lbDisplayPort.Text = "显示屏端口:";
+            this.cb5ft55DV1 = this.cbDisplayPort = Combo("端口:");
+            this.OWMfsP5117 = this.teBaud = Combo("波特率:");
+            this.qflffv5W7A = this.cbDisplayType = Combo("显示屏类型:");
+            this.btnTestDisplay = Button("测试显示屏", new EventHandler(this.btnTestDisplay_Click));
+            this.lbDisplayNote = Put(new LabelControl(), null, 400);
+            this.zd7ZEmy7xo = this.chkUseBox = Check("使用钱箱", new EventHandler(this.chkBox_CheckedChanged));
+            this.LDZZOXlI6J = this.cbBoxPort = Combo("钱箱端口:");
+            this.btnTestBoxPort = Button("测试钱箱", null);
+            this.chkUseTest = Check("首次使用说明", new EventHandler(this.CheckBoxUseTest_CheckedChanged));
+            this.lbFirstUseNote = Put(new LabelControl(), null, 400);
+
+            NewPage("收银");
+            this.mvXZ4CIura = this.chkPosQueryGoods = Check("收银时查询商品", null);
+            this.aeXZ9oiEjE = this.chkPosQueryImmediately = Check("输入时立即查询", null);
+            this.zeOZ2idcVq = this.optDecimalSiSheWuRu = Radio("金额四舍五入", 4);
+            this.mDlZibAlLD = this.optDecimalSheQu = Radio("金额舍去", 4);
+            this.oEDZw7BOKe = this.optDecimalJinWei = Radio("金额进位", 4);
+            this.e5KZhw9Xh7 = this.optDecimalCount2 = Radio("保留二位小数", 5);
+            this.y2IZWrJxyK = this.optDecimalCount1 = Radio("保留一位小数", 5);
+            this.R5AZXvwDaF = this.optDecimalCount0 = Radio("不保留小数", 5);
+
+            NewPage("数据备份");
+            this.TZwZJMcNce = this.chkAutoBackup = Check("退出时自动备份", new EventHandler(this.chkAutoBackup_CheckedChanged));
+            this.adwZzPMC6S = this.chkAlarmBackup = Check("备份前提示", null);
+            this.chkBackupOption = Check("备份到指定目录", null);
+            this.UmSZBPxGiH = this.txtBackupPath = this.teBackupPath = Put(new TextEdit(), "备份目录:", 300);
+            this.btnBrowseBackup = Button("选择目录", new EventHandler(this.btnBrowseBackup_Click));
+            this.I2YfLLowwd = this.chkUseBackupTiming = Check("定时备份", null);
+            this.JY3fl5u1KO = this.txtBackupTimingInterval = Spin("备份间隔(分钟):");
+            this.JKFfAqD107 = this.chkAutoCleanBackupFile = Check("自动清理旧备份", null);
+            this.pL8fTMWM1I = this.txtCleanBackupFileDays = Spin("保留天数:");
+
+            NewPage("其他");
+            this.chkRefillGift = Check("会员充值允许赠送金额", null);
+            this.ceMaxGiftMoney = Put(new CalcEdit(), "最大赠送金额:", 100);
+            this.btnSaveRefillGift = Button("保存赠送设置", new EventHandler(this.btnSaveRefillGift_Click));
+            this.chkAllowDiscount = Check("充值允许折扣", new EventHandler(this.chkAllowDiscount_CheckedChanged));
+            this.teRefillDiscount = Put(new TextEdit(), "充值折扣:", 100);
+            this.chkOptionA = Check("选项A", new EventHandler(this.chkOptionA_CheckedChanged));
+            this.ctlOptionA = Put(new TextEdit(), "选项A值:", 200);
+            this.chkOptionB = Check("选项B", new EventHandler(this.chkOptionB_CheckedChanged));
+            this.ctlOptionB = Put(new TextEdit(), "选项B值:", 200);
+            this.chkLockOptions = Check("锁定选项", new EventHandler(this.chkLockOptions_CheckedChanged));
+            this.chkLockedOption = Check("锁定选项1", null);
+            this.chkLockedOption2 = Check("锁定选项2", null);
+            this.chkLockedOption3 = Check("锁定选项3", null);
+            this.chkModeDefault = Check("模式1", new EventHandler(this.chkModeGroup_CheckedChanged));
+            this.chkModeSecond = Check("模式2", new EventHandler(this.chkModeGroup_CheckedChanged));
+            this.chkModeThird = Check("模式3", new EventHandler(this.chkModeGroup_CheckedChanged));
+            this.chkQtyControl = Check("数量控制", new EventHandler(this.chkQtyControl_CheckedChanged));
+            this.chkQtyOption = Check("数量选项", null);
+            this.chkQtyInteger = Check("数量为整数", new EventHandler(this.chkQtyInteger_CheckedChanged));
+            this.chkQtyIntegerEditable = Check("整数可修改", null);
+            this.chkSingleStore = Check("单店模式", new EventHandler(this.chkSingleStore_CheckedChanged));
+            this.teCommand = Put(new TextEdit(), "运行命令:", 300);
+            this.btnRunCommand = Button("运行", new EventHandler(this.btnRunCommand_Click));
+
+            // 
+            // tabConfig
+            // 
+            this.tabConfig.Location = new Point(8, 8);
+            this.tabConfig.Size = new Size(600, 520);
+            this.tabConfig.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.tabConfig.SelectedTabPageIndex = 0;
+            // 
+            // buttons
+            // 
+            this.btnSave.DialogResult = DialogResult.OK;
+            this.btnSave.Location = new Point(338, 536);
+            this.btnSave.Size = new Size(80, 25);
+            this.btnSave.Text = "保  存(&S)";
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
+            this.btnCancel.DialogResult = DialogResult.Cancel;
+            this.btnCancel.Location = new Point(428, 536);
+            this.btnCancel.Size = new Size(80, 25);
+            this.btnCancel.Text = "取  消(&C)";
+            this.aA6ZQo3Ht4.Location = new Point(518, 536);
+            this.aA6ZQo3Ht4.Size = new Size(80, 25);
+            this.aA6ZQo3Ht4.Text = "帮助(&H)";
+            // 
+            // dlgConfig
+            // 
+            this.AcceptButton = this.btnSave;
+            this.CancelButton = this.btnCancel;
+            this.ClientSize = new Size(616, 570);
+            this.Controls.Add(this.tabConfig);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.aA6ZQo3Ht4);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "dlgConfig";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "参数配置";
+            this.Load += new EventHandler(this.dlgConfig_Load);
+            this.ResumeLayout(false);
+        }
+        #endregion
+    }
+}

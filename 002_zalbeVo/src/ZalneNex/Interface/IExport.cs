@@ -1,0 +1,10 @@
+namespace ZalneNex.Interface
+{
+    /// <summary>
+    /// 可导出的窗口
+    /// </summary>
+    public interface IExport
+    {
+        void Export();
+    }
+}

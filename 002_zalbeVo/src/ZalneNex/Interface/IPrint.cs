@@ -1,0 +1,10 @@
+namespace ZalneNex.Interface
+{
+    /// <summary>
+    /// 可打印的窗口
+    /// </summary>
+    public interface IPrint
+    {
+        void Print(bool bPreview);
+    }
+}
