@@ -333,6 +333,7 @@ namespace zalbeVo
 					(form as ZalneNex.Interface.IRefresh).RefreshTheData(null, EventArgs.Empty);
 				}
 			}
+			现金余额();
 		}
 		/// <summary>
 		/// 刷新当前活动窗口

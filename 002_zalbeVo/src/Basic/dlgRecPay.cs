@@ -322,16 +322,7 @@ namespace zalbeVo.Basic
 			this.lblAmount.Text = m_bRec ? "应收金额" : "应付金额";
 			this.lblPaid.Text = m_bRec ? "实收金额" : "实付金额";
 			ZalneNex.Dev.DevDateEdit.InitDateTime(this.txtDate);
-			if (m_bRec)
-			{
-				ThisPublic.InitCustomerInfo(this.txtCompany, m_nCompanyID);
-			}
-			else
-			{
-				ThisPublic.InitSupplierInfo(this.txtCompany, m_nCompanyID);
-			}
-			ThisPublic.InitRecPaySubjectInfo(this.txtSubject, m_bRec ? 1 : -1);
-			ThisPublic.InitRecPayPersonInfo(this.txtPerson, m_bRec ? 1 : -1);
+			this.InitCompanyInfo();
 			this.InitHelp();
 			this.txtCompany.Select();
 			this.RefreshTotal();
@@ -339,8 +330,8 @@ namespace zalbeVo.Basic
 
 		private void InitHelp()
 		{
-			HelpManager.Instance.Add(this, HelpType.应收应付);
-			HelpManager.Instance.AddClick(this.lblExp, HelpType.应收应付);
+			HelpManager.Instance.Add(this, m_bRec ? HelpType.应收增加 : HelpType.应付增加);
+			HelpManager.Instance.AddClick(this.lblExp, m_bRec ? HelpType.应收增加 : HelpType.应付增加);
 		}
 
 		private void calcMoney_EditValueChanged(object sender, EventArgs e)
@@ -360,6 +351,25 @@ namespace zalbeVo.Basic
 				return;
 			}
 			this.Exec();
+		}
+
+		/// <summary>
+		/// Fills the partner list with the customers (receivable) or suppliers (payable), by the
+		/// 编号 and 名称 columns the data layer selects them with, and selects m_nCompanyID.
+		/// </summary>
+		private void InitCompanyInfo()
+		{
+			System.Data.DataTable dt = m_bRec ? DataCRUD.GetCustomerInfo() : DataCRUD.GetSupplierInfo();
+			this.txtCompany.Properties.Items.Clear();
+			foreach (System.Data.DataRow dr in dt.Rows)
+			{
+				ZalneNex.ItemKeyValue<long, string> item = new ZalneNex.ItemKeyValue<long, string>(Convert.ToInt64(dr["编号"]), dr["名称"].ToString());
+				int index = this.txtCompany.Properties.Items.Add(item);
+				if (item.Key == m_nCompanyID)
+				{
+					this.txtCompany.SelectedIndex = index;
+				}
+			}
 		}
 
 		private long GetCompanyID()
@@ -395,11 +405,6 @@ namespace zalbeVo.Basic
 			base.DialogResult = DialogResult.OK;
 			Main.Instance.RefreshAllForm();
 			return true;
-		}
-
-		protected override bool Edit()
-		{
-			return this.Add();
 		}
 
 		protected bool CheckInput()

@@ -45,7 +45,7 @@ namespace zalbeVo.Basic
 
         private void btnQuery_Click(object sender, EventArgs e)
         {
-            if (zalbeVo.Data.DataUser.CurrentUser.密码 != this.MunbKSbBd0.Text.Trim())
+            if (zalbeVo.Data.DataUser.CurrentUser.密码 != (string)HashText(this.MunbKSbBd0.Text.Trim()))
             {
                 this.MunbKSbBd0.ErrorText = Str.Get(Str.HuanhuoUserPasswordError);
                 return;
@@ -64,18 +64,18 @@ namespace zalbeVo.Basic
 
             this.D8gbhukGee.备注 = this.stgvtPoiVa.Text;
 
-            DataBase.Db.BeginTransaction();
-            if (DataSettlement.Insert(this.D8gbhukGee))
+            BeginTransaction(GetDataMgr());
+            if (SaveSettlement(this.D8gbhukGee))
             {
-                DataSettlement.SetLastSettlementTime((DateTime)this.vBGv39yZaq.EditValue);
-                DataBase.Db.Commit();
-                GlobalInfo.ReloadSettlement();
+                SetLastOffDutyTime((DateTime)this.vBGv39yZaq.EditValue);
+                CommitTransaction(GetDataMgr());
+                Main.Instance.RefreshAllForm();
                 this.jtPvUFahAA.Enabled = false;
                 this.Cg8vrKbTS7.Enabled = false;
             }
             else
             {
-                DataBase.Db.Rollback();
+                RollbackTransaction(GetDataMgr());
                 MessageBox.Show("保存失败");
             }
         }
@@ -88,7 +88,7 @@ namespace zalbeVo.Basic
                 return;
             }
 
-            if (!GlobalInfo.Config.AllowExport) return;
+            if (!CanMainUse(GetMain())) return;
 
             string name = Str.Get(Str.JiaojiebanReportFileName, 
                 this.D8gbhukGee.收银员, DateTime.Now.ToString("yyyy-MM-dd"));
@@ -101,7 +101,7 @@ namespace zalbeVo.Basic
 
             if (dlg.ShowDialog() != DialogResult.OK) return;
 
-            zalbeVo_Excel.MngrRptReport.HandoverReport(bn, dlg.FileName);
+            WriteRtfFile(dlg.FileName, GetSettlementText(this.D8gbhukGee.ID));
         }
 
         protected override void Dispose(bool disposing)
@@ -120,7 +120,7 @@ namespace zalbeVo.Basic
                 MessageBox.Show("没有可删除的记录");
                 return;
             }
-            zalbeVo.Data.Model.HandoverSlipDbTable.DeleteInfoByID(this.D8gbhukGee.ID);
+            zalbeVo.Data.DataCRUD.DeleteSettlementInfo(this.D8gbhukGee.ID);
         }
 
     }

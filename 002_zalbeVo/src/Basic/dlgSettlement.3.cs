@@ -754,7 +754,7 @@ namespace zalbeVo.Basic
             this.btnOk.SuperTip = superToolTip25;
             this.btnOk.TabIndex = 9;
             this.btnOk.Text = "";
-            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            this.btnOk.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // simpleButton4
             // 
@@ -766,7 +766,7 @@ namespace zalbeVo.Basic
             this.simpleButton4.SuperTip = superToolTip26;
             this.simpleButton4.TabIndex = 13;
             this.simpleButton4.Text = "";
-            this.simpleButton4.Click += new System.EventHandler(this.simpleButton4_Click);
+            this.simpleButton4.Click += new System.EventHandler(this.btnExport_Click);
             // 
             // simpleButton1
             // 
@@ -778,7 +778,7 @@ namespace zalbeVo.Basic
             this.simpleButton1.SuperTip = superToolTip27;
             this.simpleButton1.TabIndex = 10;
             this.simpleButton1.Text = "";
-            this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.simpleButton1.Click += new System.EventHandler(this.btnQuery_Click);
             // 
             // simpleButton2
             // 

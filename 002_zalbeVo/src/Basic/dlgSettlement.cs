@@ -11,20 +11,10 @@ namespace zalbeVo.Basic
 	using DevExpress.Utils;
 	using zalbeVo.Data;
 	using zalbeVo.Data.Model;
-	using zalbeVo.Data.Sql;
-	using zalbeVo.Data.Report;
-	using zalbeVo.Data.CaiWu;
 	using zalbeVo.Temp;
-	using zalbeVo.Data.PriCls;
-	using zalbeVo.Data.DB;
-	using zalbeVo.Data.DataExcel;
 	using ZalneNex.Db;
-	using ZalneNex.SYS;
-	using ZalneNex.Control.Native;
-	using ZalneNex.Control.Ctrls;
 	using ZalneNex.Print;
 	using ZalneNex.Utility;
-	using ZalneNex.Control.Dev;
 	using ZalneNex;
 
 	/// <summary>
@@ -106,9 +96,8 @@ namespace zalbeVo.Basic
 		{
 			UiUtil.InitDateTimeEdit( dateStart );
 			LoadStyles();
-			// The start time defaults to the current moment, so it must be moved back to the start
-			// of the shift before querying.
-			dateStart.DateTime = DateTime.Now;
+			// The start time defaults to the closing time of the last settlement.
+			dateStart.DateTime = GetLastOffDutyTime();
 			UiUtil.InitDateTimeEditToNow( dateEnd );
 			lblCashier.Text = zalbeVo.Data.DataUser.CurrentUser.姓名;
 
@@ -116,7 +105,7 @@ namespace zalbeVo.Basic
 			// remark. OK and Query are then disabled, so a saved settlement can only be viewed.
 			if (m_bIsEdit)
 			{
-				m_info = DataSettlement.Get( m_nEditID );
+				m_info = (SettlementInfo)GetSettlementInfo( m_nEditID );
 				lblCashier.Text = m_info.收银员;
 				dateStart.SetDateTime( m_info.上班时间 );
 				dateEnd.SetDateTime( m_info.下班时间 );
@@ -129,8 +118,8 @@ namespace zalbeVo.Basic
 
 		private void LoadStyles()
 		{
-			UiSetting.Instance.LoadFormCtrlStylesInMain( this, HelpType.交班结算 );
-			UiSetting.Instance.LoadStyles( btnHelp, HelpType.交班结算 );
+			HelpManager.Instance.SetFormHelp( this, HelpType.交班结算 );
+			HelpManager.Instance.SetHelpButton( btnHelp, HelpType.交班结算 );
 		}
 
 		protected void GetInfo()
@@ -146,12 +135,10 @@ namespace zalbeVo.Basic
 			t1 = dateStart.GetDateTime();
 			t2 = dateEnd.GetDateTime();
 
-			// The query is built with string.Format, so the start and end times go into its
-			// placeholders as "yyyy-MM-dd HH:mm:ss" text and the third argument is either an extra
-			// clause or an empty string.
-			sql =  string.Format( "JxcOraOrSqlite"+"StatLog", t1.ToString("yyyy-MM-dd HH:mm:ss"),t2.ToString("yyyy-MM-dd HH:mm:ss"),
+			// The start and end times go to each query as its parameters @t1 and @t2.
+			sql =  string.Format( "select sum(数量) as 数量, sum(商品金额) as 货款, sum(优惠金额) as 优惠, sum(付款) as 已付, sum(尚欠) as 欠款 from Goods_In where 单据类型 >= 0 and 日期 >= @t1 and 日期 <= @t2", t1.ToString("yyyy-MM-dd HH:mm:ss"),t2.ToString("yyyy-MM-dd HH:mm:ss"),
 				zalbeVo.Data.SysCfg.m_bSettleOnlySeller? ("JxcOraOrSqlite"+"Or"+zalbeVo.Data.DataUser.CurrentUser.姓名.Replace("'", "''")) : "" );
-			dt = SqlUtil.GetTableFromSql( sql );
+			dt = GetTableFromSql( sql, t1, t2 );
 			// Only the first row is used; with no rows every purchase field keeps the default of a
 			// fresh SettlementInfo.
 			if ( dt.Rows.Count >0 )
@@ -172,9 +159,9 @@ namespace zalbeVo.Basic
 					dt.Rows[0],"欠款");
 			}
 
-			sql =  string.Format( "JxcOraOrSqlite"+"Detail", t1.ToString("yyyy-MM-dd HH:mm:ss"),t2.ToString("yyyy-MM-dd HH:mm:ss"),
+			sql =  string.Format( "select sum(数量) as 数量, sum(金额) as 货款, sum(付款) as 已付, sum(尚欠) as 欠款 from GoodsOut where 日期 >= @t1 and 日期 <= @t2", t1.ToString("yyyy-MM-dd HH:mm:ss"),t2.ToString("yyyy-MM-dd HH:mm:ss"),
 				zalbeVo.Data.SysCfg.m_bSettleOnlySeller? ("JxcOraOrSqlite"+"Or"+zalbeVo.Data.DataUser.CurrentUser.姓名.Replace("'", "''")) : "" );
-			dt = SqlUtil.GetTableFromSql( sql );
+			dt = GetTableFromSql( sql, t1, t2 );
 			if ( dt.Rows.Count >0 )
 			{
 				m_info.出库_商品数量 = ZalneNex.Utility.UiUtil.GetDouble( 
@@ -191,14 +178,12 @@ namespace zalbeVo.Basic
 					dt.Rows[0],"欠款");
 			}
 
-			sql =  string.Format( "JxcOraOrSqlite"+"StatPosLog", t1.ToString("yyyy-MM-dd HH:mm:ss"),t2.ToString("yyyy-MM-dd HH:mm:ss"),
+			sql =  string.Format( "select count(*) as 小票, sum(数量) as 数量, sum(销售额) as 货款, sum(优惠额) as 优惠, sum(应收额) as 金额, sum(收款额) as 已付, sum(尚欠额) as 欠款 from SaleInfo where 日期 >= @t1 and 日期 <= @t2", t1.ToString("yyyy-MM-dd HH:mm:ss"),t2.ToString("yyyy-MM-dd HH:mm:ss"),
 				zalbeVo.Data.SysCfg.m_bSettleOnlySeller? ("JxcOraOrSqlite"+"Or"+zalbeVo.Data.DataUser.CurrentUser.姓名.Replace("'", "''")) : "" );
-			dt = SqlUtil.GetTableFromSql( sql );
+			dt = GetTableFromSql( sql, t1, t2 );
 			if (dt.Rows.Count > 0)
 			{
-				// Receipt count and item count both come from the "数量" column, one read as long
-				// and one as double.
-				m_info.销售_小票数量 = UiUtil.GetLong(dt.Rows[0], "数量");
+				m_info.销售_小票数量 = UiUtil.GetLong(dt.Rows[0], "小票");
 				m_info.销售_商品数量 = UiUtil.GetDouble(dt.Rows[0], "数量");
 				m_info.销售_零售金额 = UiUtil.GetDouble(dt.Rows[0], "货款");
 				m_info.销售_优惠金额 = UiUtil.GetDouble(dt.Rows[0], "优惠");

@@ -172,6 +172,7 @@ namespace zalbeVo.Data
             public const string _SQL入库商品信息修改 = "update Goods set 编号=?,品名=?,简拼=?,货号=?,单位=?,规格=?,品牌=?,类别=?,进价=?,零售价=?,批发价=?,使用保质期=?,生产日期=?,保质期=?,到期日期=?,生产批号=?,使用库存报警=?,库存报警=?,SupplierID=? where GoodsID=?";
             public const string _SQL入库商品信息添加 = "insert into Goods(编号,品名,简拼,货号,单位,规格,品牌,类别,进价,零售价,批发价,使用保质期,生产日期,保质期,到期日期,生产批号,使用库存报警,库存报警,SupplierID) values(?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?);select last_insert_rowid();";
             public const string _SQL商品信息修改 = "update Goods set 编号=?,品名=?,简拼=?,货号=?,单位=?,规格=?,品牌=?,类别=?,进价=?,零售价=?,批发价=?,使用保质期=?,生产日期=?,保质期=?,到期日期=?,生产批号=?,使用库存报警=?,库存报警=?,SupplierID=?,备注=? where GoodsID=?";
+            public const string _SQL商品信息添加 = "insert into Goods(编号,品名,简拼,货号,单位,规格,品牌,类别,进价,零售价,批发价,使用保质期,生产日期,保质期,到期日期,生产批号,使用库存报警,库存报警,SupplierID,备注) values(?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?);select last_insert_rowid();";
             public const string _SQL查询商品会员价 = "select 会员价 from Goods where 编号='{0}'";
             public const string _SQL查询商品信息 = "select * from Goods where GoodsID={0}";
             public const string _SQL按编号查询商品信息 = "select * from Goods where 编号='{0}'";
@@ -500,16 +501,16 @@ namespace zalbeVo.Data
                 public const string GetOutBill = "select ID, GoodsID, SupplierID as CustomerID from GoodsOut where ID={0}";
                 public const string deleteGoodsOut = "delete from GoodsOut where ID={0}";
                 public const string addSaleInfo = "insert into SaleInfo(日期,流水号,收银员,数量,销售额,优惠额,应收额,收款额,尚欠额,利润,CustomerID,单据类型ID,备注) values(?,?,?,?,?,?,?,?,?,?,?,?,?);select last_insert_rowid();";
-                public const string addSaleDetail = "insert into PosDetail(PosID,GoodsID,成本价,零售价,优惠价,数量,应收额,利润,编号,销售额) values(?1,?2,?3,?4,?5,?6,?7,?8,(select 编号 from Goods where GoodsID=?2),?7)";
+                public const string addSaleDetail = "insert into PosDetail(PosID,GoodsID,成本价,零售价,优惠价,数量,应收额,利润,编号,销售额) values(@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,(select 编号 from Goods where GoodsID=@p2),@p7)";
                 public const string updateSaleInfo = "update SaleInfo set 日期=?,流水号=?,收银员=?,数量=?,销售额=?,优惠额=?,应收额=?,收款额=?,尚欠额=?,利润=?,CustomerID=?,单据类型ID=?,备注=? where ID=?";
-                public const string updateSaleDetail = "update PosDetail set GoodsID=?1,成本价=?2,零售价=?3,优惠价=?4,数量=?5,应收额=?6,利润=?7,编号=(select 编号 from Goods where GoodsID=?1),销售额=?6 where PosID=?8";
+                public const string updateSaleDetail = "update PosDetail set GoodsID=@p1,成本价=@p2,零售价=@p3,优惠价=@p4,数量=@p5,应收额=@p6,利润=@p7,编号=(select 编号 from Goods where GoodsID=@p1),销售额=@p6 where PosID=@p8";
             }
         }
 
         internal static class SqlEnum
         {
-            public const string InsertGoodsOut = "insert into GoodsOut(日期,单据编号,出库类别,GoodsID,库存价,库存金额,出库价,数量,金额,付款,尚欠,SupplierID,操作员,备注) values(?1,?2,?3,?4,?5,?6,?7,?8,?9,?10,?11,?12,?13,?14);select last_insert_rowid();";
-            public const string UpdateGoodsOut = "update GoodsOut set 日期=?1,单据编号=?2,出库类别=?3,GoodsID=?4,库存价=?5,库存金额=?6,出库价=?7,数量=?8,金额=?9,付款=?10,尚欠=?11,SupplierID=?12,操作员=?13,备注=?14 where ID=?15";
+            public const string InsertGoodsOut = "insert into GoodsOut(日期,单据编号,出库类别,GoodsID,库存价,库存金额,出库价,数量,金额,付款,尚欠,SupplierID,操作员,备注) values(@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,@p13,@p14);select last_insert_rowid();";
+            public const string UpdateGoodsOut = "update GoodsOut set 日期=@p1,单据编号=@p2,出库类别=@p3,GoodsID=@p4,库存价=@p5,库存金额=@p6,出库价=@p7,数量=@p8,金额=@p9,付款=@p10,尚欠=@p11,SupplierID=@p12,操作员=@p13,备注=@p14 where ID=@p15";
             public const string InsertAccOut = InsertGoodsOut;
         }
 

@@ -32,12 +32,10 @@ namespace zalbeVo.Data {
                 stocktakingInfo.收银员 = rowStock["收银员"].ToString();
 
                 //得到StocktakingData
-                string sql = string.Format("SELECT sd.*,bp.名称 AS 商品名称,bp.单位 AS 商品单位 " +
-                    "FROM StocktakingData sd LEFT JOIN BaseProductInfo bp ON sd.商品ID=bp.ID " +
-                    "WHERE sd.[单据ID]={0}", nID);
+                string sql = string.Format("SELECT balx AS 盘点类型,spdh AS 商品代号,htiao AS 商品条码,khuo AS 商品货号,smshuo AS 商品品名,sjsl AS 实时库存,qzbmshuo AS 实时仓位,zjsl AS 账面库存,spsl AS 盘点数量,sppyj AS 商品单价,spykje AS 有损货品价值 " +
+                    "FROM {0}", GetStocktakingTableName(nID));
                 System.Data.DataTable dt = DbLib.Fill(sql);
 
-                // The LEFT JOIN keeps rows whose product is missing, with 商品名称 and 商品单位 as DBNull.
                 stocktakingInfo.data = dt;
 
                 stocktakingInfo.ID = nID;

@@ -204,6 +204,14 @@ namespace zalbeVo.Data
         }
 
         /// <summary>
+        /// 标记/取消对账
+        /// </summary>
+        public static bool SetRecPayChecked(long nID, bool bChecked)
+        {
+            return DataMgr.Instance.ExecuteNonQuery("update RecPay set AtcChecked=@AtcChecked where ID=@ID", bChecked ? 1 : 0, nID) > 0;
+        }
+
+        /// <summary>
         /// 获取往来余额
         /// </summary>
         /// <param name="nID"></param>

@@ -123,11 +123,11 @@ namespace zalbeVo.Data
         public static GoodsInInfo GetGoodsInInfo(long nID)
         {
             
-            string strSQL = string.Format("SELECT detail_id, detail_count, detail_zxj, detail_pfj, in_sj, in_dicount "+
-                                         "FROM detail WHERE bill_id={0} ", nID);
+            string strSQL = string.Format("SELECT ID AS detail_id, 数量 AS detail_count, 日期 AS in_date, SupplierID AS sp_id, SupplierName AS sp_name, 操作员 AS czy, 商品金额 AS in_sj, 单据编号 AS flow_id, 优惠金额 AS in_dicount, 尚欠 AS nqk, 备注 AS memo, 应付 AS in_yj, 付款 AS in_pay, 单据类型 "+
+                                         "FROM Goods_In WHERE ID={0} ", nID);
 
             DataTable dt = GetDataTable(strSQL);
-            // A slip with no lines gives null rather than an empty object.
+            // An unknown bill gives null rather than an empty object.
             if (dt.Rows.Count <= 0)
                 return null;
 
@@ -145,6 +145,7 @@ namespace zalbeVo.Data
             info.备注 = dt.Rows[0]["memo"].ToString();
             info.应付 = dt.Rows[0]["in_yj"] == DBNull.Value ?0 : (double)dt.Rows[0]["in_yj"];
             info.付款 = dt.Rows[0]["in_pay"] == DBNull.Value ? 0 : (double)dt.Rows[0]["in_pay"];
+            info.单据类型 = (long)dt.Rows[0]["单据类型"];
            
             info.dtDetail = GetGoodsInInfo_Detail(nID);          
             return info;
@@ -157,8 +158,8 @@ namespace zalbeVo.Data
         /// </summary>
         public static DataTable GetGoodsInInfo_Detail(long nGoodsInID)
         {
-            // Sorting by detail_id returns the lines in id order.
-            string strSQL = string.Format("SELECT * FROM detail WHERE bill_id = {0} ORDER BY detail_id ", nGoodsInID);
+            // Lines marked deleted are left out; the goods columns come along for display.
+            string strSQL = string.Format("SELECT d.*, d.序号 AS 行号, g.编号, g.品名, g.规格, g.单位 FROM Goods_In_Detail d LEFT JOIN Goods g ON g.GoodsID = d.ItemID WHERE d.I_ID = {0} AND d.删除 <> '1' ORDER BY d.序号, d.ID ", nGoodsInID);
             return GetDataTable(strSQL);
         }
 

@@ -79,8 +79,19 @@ namespace zalbeVo.Data
                 info.品牌, info.类别, info.进价, info.零售价, info.批发价, info.使用保质期,
                 info.生产日期, info.保质期, info.到期日期, info.生产批号,
                 info.使用库存报警, info.库存报警, info.SupplierID, info.备注, info.GoodsID});
+            if (info.GoodsID <= 0)
+            {
+                // A new goods record is inserted and its ID kept for the stock update below.
+                objPara.RemoveAt(objPara.Count - 1);
+                object objID = DataModel.ExecuteCommandScalarSQLite(DbOpEnum._SQL商品信息添加, objPara.ToArray());
+                info.GoodsID = (objID is long) ? (long)objID : 0;
+                nRec = info.GoodsID > 0 ? 1 : 0;
+            }
+            else
+            {
             strSQL = DataModel.GetSQL(DbOpEnum._SQL商品信息修改);
             nRec = DataModel.ExecuteCommandSQLite(strSQL, objPara.ToArray());
+            }
             if (nRec > 0)
             {
                 // The save only counts as successful if the stock update also succeeds. A failure

@@ -63,7 +63,7 @@ namespace zalbeVo.Data {
                 return false;
 
             //应付款
-            string sSql = string.Format("select * from accPayable where BillID = {0} and RecPayType in({1},{2})", nID, (int)RecPayType.商品入库应付, (int)RecPayType.付款);
+            string sSql = string.Format("delete from RecPay where BillID = {0} and 单据类型ID in({1},{2});delete from Goods_In_Detail where I_ID = {0};delete from Goods_In where ID = {0}", nID, (int)RecPayType.商品入库应付, (int)RecPayType.付款);
             // Each step returns false at once, so a failure here leaves the supplier balance and
             // stock prices untouched.
             if (ExecuteNonQuery(Conn, sSql) <= 0)
@@ -75,9 +75,9 @@ namespace zalbeVo.Data {
 
             //重算商品库存价
             foreach (System.Data.DataRow dw in gInfo.dtDetail.Rows) {
-                // Every detail row's ID is cast straight to long, so a null or non-Int64 value
+                // Every detail row's ItemID is cast straight to long, so a null or non-Int64 value
                 // throws instead of returning false.
-                long nGoodsID = (long)dw["ID"];
+                long nGoodsID = (long)dw["ItemID"];
                 // Stock prices are recalculated per item after the payable step, and the first
                 // failure stops the loop, leaving later items unrecalculated.
                 if (!RecalcAveInventoryPrice(nGoodsID, "")) {

@@ -149,17 +149,17 @@ namespace zalbeVo.Data {
             int recid = 0;
             // Changes are applied as deleted, modified, then added rows. The first failure returns
             // false, and writes made before it are not undone here.
-            DataTable dtOld = info.dtDetail.GetChanges(DataRowState.Detached);
+            DataTable dtOld = info.dtDetail.GetChanges(DataRowState.Deleted);
             DataTable dtMod = info.dtDetail.GetChanges(DataRowState.Modified);
             DataTable dtAdd = info.dtDetail.GetChanges(DataRowState.Added);
             if (dtOld != null) {
                 foreach (DataRow dr in dtOld.Rows) {
-                    sql = "Update Goods_In_Detail Set 删除='1' Where ID=" + Convert.ToInt64(dr["ID"]).ToString(CultureInfo.InvariantCulture);
+                    sql = "Update Goods_In_Detail Set 删除='1' Where ID=" + Convert.ToInt64(dr["ID", DataRowVersion.Original]).ToString(CultureInfo.InvariantCulture);
                     recid = (int) FlyRecord.ExecuteNonQuery(FlyRecord.GetCurrentConnection(), sql, new object[0]);
                     if (recid <= 0) {
                         return false;
                     }
-                    if (!LibraryCore.CalcLibrary((long) dr["ItemID"])) {
+                    if (!LibraryCore.CalcLibrary((long) dr["ItemID", DataRowVersion.Original])) {
                         return false;
                     }
                 }

@@ -110,6 +110,7 @@ namespace zalbeVo.Data
         往来应付 = 11,
         销售应收 = 12,
         工资借款单 = 13,
+        往来应收 = 14,
     }
 
     /// <summary>

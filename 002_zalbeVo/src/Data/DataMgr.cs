@@ -98,29 +98,28 @@ namespace zalbeVo.Data
 		}
 		public string GetBackupFile()
 		{
-			// The name carries only the date, so a second backup on the same day overwrites the
-			// first.
-			return "DbBackup-" + DateTime.Now.ToString("yyyy-MM-dd") + ".s3db";
+			// The name carries the time stamp yyyyMMddHHmmss that Backup_Clean reads back.
+			return "DbBackup-" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".s3db";
 		}
 		public string GetBackupFile_BeforeInit()
 		{
-			return "DbBackup_BeforeInit-" + DateTime.Now.ToString("yyyy-MM-dd") + ".s3db";
+			return "DbBackup_BeforeInit-" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".s3db";
 		}
 		public string GetBackupFile_BeforeUpdate()
 		{
-			return "DbBackup_BeforeUpdate-" + DateTime.Now.ToString("yyyy-MM-dd") + ".s3db";
+			return "DbBackup_BeforeUpdate-" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".s3db";
 		}
 		public string GetBackupFile_BeforeImport()
 		{
-			return "DbBackup_BeforeImport-" + DateTime.Now.ToString("yyyy-MM-dd") + ".s3db";
+			return "DbBackup_BeforeImport-" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".s3db";
 		}
 		public string GetBackupFile_BeforeRestore()
 		{
-			return "DbBackup_BeforeRestore-" + DateTime.Now.ToString("yyyy-MM-dd") + ".s3db";
+			return "DbBackup_BeforeRestore-" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".s3db";
 		}
 		public string GetBackupFile(string strType)
 		{
-			return string.Format("DbBackup_Before{0}-{1}.s3db", strType, DateTime.Now.ToString("yyyy-MM-dd"));
+			return string.Format("DbBackup_Before{0}-{1}.s3db", strType, DateTime.Now.ToString("yyyyMMddHHmmss"));
 		}
 		//备份
 		public bool Backup(string strDestFile,bool bAsConfig)
@@ -135,7 +134,7 @@ namespace zalbeVo.Data
 				{
 					// Only the folder is stored; later backups build their own dated names inside
 					// it.
-					SysCfg.m_strBackupPath = Path.GetDirectoryName(strDestFile);
+					SysCfg.m_strBackupPath = Path.GetDirectoryName(strDestFile) + Path.DirectorySeparatorChar;
 					SysCfg.SaveDbConfig();
 				}
 				return true;

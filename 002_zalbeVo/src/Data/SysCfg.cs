@@ -244,13 +244,13 @@ namespace zalbeVo.Data
 
             // The backup folder falls back to a "Backup" folder under the program directory
             // whenever the stored path does not exist, including when it is empty. The trimmed
-            // path then always ends in exactly one backslash, so other code can append a file name
+            // path then always ends in exactly one separator, so other code can append a file name
             // directly.
             if(!System.IO.Directory.Exists(m_strBackupPath))
                 m_strBackupPath = ZalneNex.Utility.Ini.IniAppPath() + "Backup";
 
             //保证以一个斜杠结尾
-            m_strBackupPath = m_strBackupPath.TrimEnd(new char[] { '\\' }) + "\\";
+            m_strBackupPath = m_strBackupPath.TrimEnd(new char[] { System.IO.Path.DirectorySeparatorChar }) + System.IO.Path.DirectorySeparatorChar;
 
             // The folder is created when it does not exist, including the default folder, so a
             // backup can write to it right away.

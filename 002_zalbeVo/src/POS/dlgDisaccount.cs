@@ -270,7 +270,7 @@ namespace zalbeVo.POS
         private void OnFormLoad(object sender, EventArgs e)
         {
             TxtDiscount.Value = (decimal)m_dcDiscount;
-            // With total 200 and percentage 90, this field gets 180 and TxtRealMoney 20.
+            // With total 200 and percentage 90, this field gets 20 and TxtRealMoney 180.
             TxtDiscountMoney.Value = (decimal)ThisPublic.Round(m_dcTotalMoney * (100 - m_dcDiscount) / 100);
             TxtRealMoney.Value = (decimal)(m_dcTotalMoney - (double)TxtDiscountMoney.Value);
             m_bNeedCalc = true;

@@ -267,11 +267,11 @@ namespace zalbeVo.POS
 			// 
 			// gridNo
 			// 
-			this.gridNo.Caption = "编码®";
-			this.gridNo.FieldName = "编码®";
+			this.gridNo.Caption = "编号";
+			this.gridNo.FieldName = "编号";
 			this.gridNo.Name = "gridNo";
 			this.gridNo.SummaryItem.DisplayFormat = "{0}";
-			this.gridNo.SummaryItem.FieldName = "编码®";
+			this.gridNo.SummaryItem.FieldName = "编号";
 			this.gridNo.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Count;
 			this.gridNo.Visible = true;
 			this.gridNo.VisibleIndex = 0;
@@ -280,7 +280,7 @@ namespace zalbeVo.POS
 			// gridName
 			// 
 			this.gridName.Caption = "名称";
-			this.gridName.FieldName = "名称";
+			this.gridName.FieldName = "品名";
 			this.gridName.Name = "gridName";
 			this.gridName.Visible = true;
 			this.gridName.VisibleIndex = 1;
@@ -288,8 +288,8 @@ namespace zalbeVo.POS
 			// 
 			// gridBarCode
 			// 
-			this.gridBarCode.Caption = "条码";
-			this.gridBarCode.FieldName = "条码";
+			this.gridBarCode.Caption = "规格";
+			this.gridBarCode.FieldName = "规格";
 			this.gridBarCode.Name = "gridBarCode";
 			this.gridBarCode.Visible = true;
 			this.gridBarCode.VisibleIndex = 2;
@@ -298,7 +298,7 @@ namespace zalbeVo.POS
 			// gridCode
 			// 
 			this.gridCode.Caption = "计量单位";
-			this.gridCode.FieldName = "计量单位";
+			this.gridCode.FieldName = "单位";
 			this.gridCode.Name = "gridCode";
 			this.gridCode.Visible = true;
 			this.gridCode.VisibleIndex = 3;
@@ -322,7 +322,7 @@ namespace zalbeVo.POS
 			this.gridStock.AppearanceHeader.Options.UseTextOptions = true;
 			this.gridStock.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 			this.gridStock.Caption = "库存";
-			this.gridStock.FieldName = "库存";
+			this.gridStock.FieldName = "库存数量";
 			this.gridStock.Name = "gridStock";
 			this.gridStock.Visible = true;
 			this.gridStock.VisibleIndex = 5;
@@ -334,7 +334,7 @@ namespace zalbeVo.POS
 			this.giPY.AppearanceHeader.Options.UseTextOptions = true;
 			this.giPY.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 			this.giPY.Caption = "拼音";
-			this.giPY.FieldName = "拼音";
+			this.giPY.FieldName = "简拼";
 			this.giPY.Name = "giPY";
 			this.giPY.Visible = true;
 			this.giPY.VisibleIndex = 6;

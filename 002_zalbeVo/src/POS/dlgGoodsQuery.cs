@@ -98,7 +98,7 @@ namespace zalbeVo.POS
             // Each filter box replaces the whole RowFilter, so the two boxes never combine and the
             // last one applied wins. An empty box clears the filter.
             if (this.qyb.Text.Trim() != "")
-                strSql = string.Format("[编码®] like '%{0}%' or [货号] like '%{0}%' or [条码] like '%{0}%'",
+                strSql = string.Format("[编号] like '%{0}%' or [货号] like '%{0}%' or [简拼] like '%{0}%'",
                     this.qyb.Text.Trim().Replace("'", "''"));
 
             try
@@ -122,7 +122,7 @@ namespace zalbeVo.POS
             string strSql = "";
 
             if (this.edName.Text.Trim() != "")
-                strSql = string.Format("[计量单位] like '%{0}%' or [条码] like '%{0}%' or [名称] like '%{0}%'",
+                strSql = string.Format("[单位] like '%{0}%' or [简拼] like '%{0}%' or [品名] like '%{0}%'",
                     this.edName.Text.Trim().Replace("'", "''"));
 
             try
@@ -191,7 +191,7 @@ namespace zalbeVo.POS
             Main.Instance.DoFreeze();
             // This column name must match the FieldName of gridNo and the column read from the
             // goods table.
-            m_strSelectedNo = row["编码®"].ToString();
+            m_strSelectedNo = row["编号"].ToString();
 
             // Setting DialogResult closes the modal dialog, which lets Show return
             // m_strSelectedNo.

@@ -89,7 +89,7 @@ namespace zalbeVo.POS
         protected void Print()
         {
             if (XL6wofIIci != 0)
-                BatchPrinter.AutoPrint(XL6wofIIci, PosType.其他销售);
+                zalbeVo.POS.Print.PrinterHandler.DoPrintPOS(XL6wofIIci, PosType.其他销售);
             else
                 XtraMessageBox.Show(LangRes.NotSaved);
         }
@@ -109,23 +109,23 @@ namespace zalbeVo.POS
             if (m_bIsEdit)
                 last = vQPwe3sEVT.CustomerID;
 
-            SysCfg.Db.BeginTransaction();
+            DataMgr.Instance.BeginTrans();
             // A customer with text but a negative id makes the lookup list reload and takes its
             // current value as the id. This is done inside the transaction, before Save.
             if (o.客户 != "" && o.CustomerID < 0)
             {
                 ZalneNex.Dev.Temp.DevGridLookUpEditList list = AP4wvEGZQ6.Tag as ZalneNex.Dev.Temp.DevGridLookUpEditList;
-                list.Reload();
+                list.SaveNewData();
                 o.CustomerID = (long)AP4wvEGZQ6.EditValue;
             }
 
-            if (!Save(o, last))
+            if (!DataCRUD.SaveOtherSaleInfo(o, last))
             {
-                SysCfg.Db.Rollback();
+                DataMgr.Instance.Rollback();
                 XtraMessageBox.Show(LangRes.SaveFailed);
                 return;
             }
-            SysCfg.Db.Commit();
+            DataMgr.Instance.Commit();
             // Print only works with a nonzero saved id, so the id is stored only after the commit
             // succeeds.
             XL6wofIIci = o.ID;
@@ -138,11 +138,11 @@ namespace zalbeVo.POS
             if (m_bIsEdit)
             {
                 this.DialogResult = DialogResult.OK;
-                SysCfg.WriteLog(LangRes.OtherSaleEdited);
+                ZalneNex.Dev.PublicFunc.MsgSuccess(LangRes.OtherSaleEdited);
                 return;
             }
 
-            SysCfg.WriteLog(LangRes.OtherSaleAdded);
+            ZalneNex.Dev.PublicFunc.MsgSuccess(LangRes.OtherSaleAdded);
             ClearControls();
             Cursor.Current = Cursors.Default;
         }
@@ -150,7 +150,7 @@ namespace zalbeVo.POS
         void QtyChanged(Object sender, EventArgs e)
         {
             // The total is recalculated only while the quantity control itself is being edited.
-            if (IsEditing(eN4iPmoN6h, 3))
+            if (ZalneNex.Dev.DevFunc.Round(eN4iPmoN6h, 3))
                 CalcTotal();
         }
 
@@ -178,10 +178,10 @@ namespace zalbeVo.POS
             // The flag is cleared while the sale price is derived from the total. SalePriceChanged
             // then skips CalcTotal, so the total does not get recalculated from its own result.
             d0jwHaWEql = false;
-            CalcSalePrice();
+            CalcPriceFromTotal();
             d0jwHaWEql = true;
-            RefreshReceive();
-            RefreshInfo();
+            CalculateChangePay();
+            UpdateTotalInfo();
         }
 
         void IgnoreEvent(Object sender, EventArgs e)
@@ -210,15 +210,15 @@ namespace zalbeVo.POS
         {
             string temp = "";
             if (AX6wIW8MgJ == DateTime.MinValue)
-                temp = DateTime.Now.ToString(SysCfg.DateFormat);
+                temp = DataCRUD.GetNewFlowNo();
             else
-                temp = AX6wIW8MgJ.ToString(SysCfg.DateFormat);
+                temp = DataCRUD.GetNewFlowNo(AX6wIW8MgJ);
             ySJi0HPb1h.Text = temp;
         }
 
         void RecordDateChanged(Object sender, EventArgs e)
         {
-            DateTime time = SelectDate(AX6wIW8MgJ);
+            DateTime time = dlgSaleDate.Show(AX6wIW8MgJ);
             // SelectDate returns DateTime.MaxValue when nothing was chosen, and the current date
             // is kept.
             if (time == DateTime.MaxValue)

@@ -19,8 +19,6 @@ using DevExpress.XtraEditors.Container;
 using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.ViewInfo;
-using ZalneNex.Dev.XtraEdit;
-using zalbeVoCommon;
 
 #endregion
 

@@ -17,9 +17,7 @@ using DevExpress.XtraEditors;
 
 using DevExpress.XtraEditors.Controls;
 
-using DevExpress.XtraTreeList;
 
-using DevExpress.XtraTreeList.Nodes;
 
 using DevExpress.XtraGrid;
 
@@ -42,6 +40,8 @@ using zalbeVo;
 using zalbeVo.Data;
 
 using zalbeVo.POS.Print;
+
+using ZalneNex.Dev.TempInstance;
 
 namespace zalbeVo.POS
 
@@ -71,23 +71,23 @@ namespace zalbeVo.POS
 
         private void dlgGoodsInfoAddEdit_Load(object sender, EventArgs e)
         {
-            BindLists.BindGoodsList(INiipfnrAQ);
-            BindLists.BindSaleTypeList(Esmwa7YCfn);
-            BindLists.BindBrandList(U6rwnJkjV2);
-            BindLists.BindCustomerList(AP4wvEGZQ6, true, true, true, false);
+            DevGridLookUpEditListInstance.OtherGoodsQuery(INiipfnrAQ);
+            ThisPublic.InitOtherSaleTypeComboInfo(Esmwa7YCfn);
+            ThisPublic.InitOtherSaleBrandComboInfo(U6rwnJkjV2);
+            DevGridLookUpEditListInstance.CompanyQuery(AP4wvEGZQ6, true, true, true, false);
             InitHelp();
             this.KeyDown += new KeyEventHandler(dlgGoodsInfoAddEdit_KeyDown);
             todiXnewPR.TextChanged += new EventHandler(txtReceiveMoney_TextChanged);
             CjsiWBnCUe.KeyDown += new KeyEventHandler(txtReturnMoney_KeyDown);
             gkMwVg47UU.Click += new EventHandler(btnPayBack_Click);
-            ySJi0HPb1h.Click += new EventHandler(xXjijyDUwq);
-            WrViTBJMPc();
+            ySJi0HPb1h.Click += new EventHandler(RecordDateChanged);
+            WriteRecordDate();
             // In edit mode the stored sale is loaded into the controls. The stored total and
             // received amount are copied into the fields as well, so the recalculation below
             // starts from the saved values.
             if (m_bIsEdit)
             {
-                vQPwe3sEVT = ( Data.Model.SaleInfo )SaleBll.GetModelByNo( m_nEditID );
+                vQPwe3sEVT = ( Data.Model.SaleInfo )DataCRUD.GetOtherSaleInfo( m_nEditID );
                 ySJi0HPb1h.Text = vQPwe3sEVT.流水号;
                 RbZi48Y0Ir.Text = "修改";
                 INiipfnrAQ.EditValue = vQPwe3sEVT.品名;
@@ -114,15 +114,15 @@ namespace zalbeVo.POS
         /// </summary>
         private void InitHelp()
         {
-            HelpHandler.Instance.SetFormHelp(this, HelpType.其他销售);
-            HelpHandler.Instance.SetLabelHelp(hO9irBgdmJ, HelpType.其他销售);
+            HelpManager.Instance.Add(this, HelpType.其他销售);
+            HelpManager.Instance.AddClick(hO9irBgdmJ, HelpType.其他销售);
             hO9irBgdmJ.BringToFront();
         }
 
         private void btnGoodsHelpClick(object sender, ButtonPressedEventArgs e)
         {
             //显示帮助信息
-            showHelp("QuickSale_GoodsName");
+            HelpManager.Instance.ShowHelp(this, HelpType.其他销售);
         }
 
         private void ReceiveMoney_Changed(object sender, EventArgs e)
@@ -169,15 +169,15 @@ namespace zalbeVo.POS
         /// </summary>
         public bool ShowGoodsInfo(long nID, string strInput, bool bByNo)
         {
-            zalbeVo.Data.Model.GoodsInfo goods = ( zalbeVo.Data.Model.GoodsInfo )GoodsBLL.GetData( strInput, nID );
+            zalbeVo.Data.Model.GoodsInfo goods = ( zalbeVo.Data.Model.GoodsInfo )DataCRUD.GetGoodsInfo( strInput, nID );
             if (goods == null)
             {
-                if (bByNo && SysCfg.m_bPosQueryGoods && DataConvert.IsNumeric(strInput))
+                if (bByNo && SysCfg.m_bPosQueryGoods && double.TryParse(strInput, out double dNumber))
                 {
                     strInput = strInput.Trim();
                     if (strInput != "")
                     {
-                        goods = ( zalbeVo.Data.Model.GoodsInfo )GoodsBLL.GetData( strInput, 0 );
+                        goods = ( zalbeVo.Data.Model.GoodsInfo )DataCRUD.GetGoodsInfo( strInput, 0 );
                     }
                 }
                 if (goods == null)

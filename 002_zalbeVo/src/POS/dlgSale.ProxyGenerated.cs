@@ -150,6 +150,7 @@ namespace zalbeVo.POS
             this.lableLastDebt = new DevExpress.XtraEditors.LabelControl();
             this.B48nRHHa5c = new DevExpress.XtraEditors.SimpleButton();
             this.glkCompany = new DevExpress.XtraEditors.GridLookUpEdit();
+            this.SuspendLayout();
             // 
             // dprVm1y7Ge
             // 
@@ -174,8 +175,8 @@ namespace zalbeVo.POS
             // 
             // gh1VcNFPFA
             // 
-            this.gh1VcNFPFA.Location = new System.Drawing.Point(110, 66);
-            this.gh1VcNFPFA.Size = new System.Drawing.Size(300, 22);
+            this.gh1VcNFPFA.Location = new System.Drawing.Point(80, 66);
+            this.gh1VcNFPFA.Size = new System.Drawing.Size(160, 22);
             this.gh1VcNFPFA.Name = "gh1VcNFPFA";
             this.gh1VcNFPFA.Text = "";
             this.gh1VcNFPFA.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
@@ -191,8 +192,8 @@ namespace zalbeVo.POS
             // 
             // scjVzRcPnM
             // 
-            this.scjVzRcPnM.Location = new System.Drawing.Point(110, 94);
-            this.scjVzRcPnM.Size = new System.Drawing.Size(300, 22);
+            this.scjVzRcPnM.Location = new System.Drawing.Point(80, 94);
+            this.scjVzRcPnM.Size = new System.Drawing.Size(160, 22);
             this.scjVzRcPnM.Name = "scjVzRcPnM";
             this.scjVzRcPnM.Text = "";
             this.tpBase.Controls.Add(this.scjVzRcPnM);
@@ -227,8 +228,8 @@ namespace zalbeVo.POS
             // 
             // h75VxYyfML
             // 
-            this.h75VxYyfML.Location = new System.Drawing.Point(110, 206);
-            this.h75VxYyfML.Size = new System.Drawing.Size(300, 22);
+            this.h75VxYyfML.Location = new System.Drawing.Point(80, 206);
+            this.h75VxYyfML.Size = new System.Drawing.Size(160, 22);
             this.h75VxYyfML.Name = "h75VxYyfML";
             this.h75VxYyfML.Value = 1m;
             this.h75VxYyfML.EditValueChanged += new System.EventHandler(this.OnCountEdited);
@@ -243,8 +244,8 @@ namespace zalbeVo.POS
             // 
             // qXAVir1NGJ
             // 
-            this.qXAVir1NGJ.Location = new System.Drawing.Point(110, 234);
-            this.qXAVir1NGJ.Size = new System.Drawing.Size(300, 22);
+            this.qXAVir1NGJ.Location = new System.Drawing.Point(80, 234);
+            this.qXAVir1NGJ.Size = new System.Drawing.Size(160, 22);
             this.qXAVir1NGJ.Name = "qXAVir1NGJ";
             this.qXAVir1NGJ.EditValueChanged += new System.EventHandler(this.OnPriceEdited);
             this.tpBase.Controls.Add(this.qXAVir1NGJ);
@@ -258,8 +259,8 @@ namespace zalbeVo.POS
             // 
             // nY8nDA0fdQ
             // 
-            this.nY8nDA0fdQ.Location = new System.Drawing.Point(110, 262);
-            this.nY8nDA0fdQ.Size = new System.Drawing.Size(300, 22);
+            this.nY8nDA0fdQ.Location = new System.Drawing.Point(80, 262);
+            this.nY8nDA0fdQ.Size = new System.Drawing.Size(160, 22);
             this.nY8nDA0fdQ.Name = "nY8nDA0fdQ";
             this.nY8nDA0fdQ.Text = "0.00";
             this.nY8nDA0fdQ.Leave += new System.EventHandler(this.Ss3V76AMMO);
@@ -274,8 +275,8 @@ namespace zalbeVo.POS
             // 
             // PgenIRmcur
             // 
-            this.PgenIRmcur.Location = new System.Drawing.Point(110, 290);
-            this.PgenIRmcur.Size = new System.Drawing.Size(300, 22);
+            this.PgenIRmcur.Location = new System.Drawing.Point(80, 290);
+            this.PgenIRmcur.Size = new System.Drawing.Size(160, 22);
             this.PgenIRmcur.Name = "PgenIRmcur";
             this.PgenIRmcur.Text = "";
             this.tpBase.Controls.Add(this.PgenIRmcur);
@@ -289,8 +290,8 @@ namespace zalbeVo.POS
             // 
             // Dkjnnbu4cN
             // 
-            this.Dkjnnbu4cN.Location = new System.Drawing.Point(110, 318);
-            this.Dkjnnbu4cN.Size = new System.Drawing.Size(300, 22);
+            this.Dkjnnbu4cN.Location = new System.Drawing.Point(80, 318);
+            this.Dkjnnbu4cN.Size = new System.Drawing.Size(160, 22);
             this.Dkjnnbu4cN.Name = "Dkjnnbu4cN";
             this.Dkjnnbu4cN.Text = "0.00";
             this.Dkjnnbu4cN.Leave += new System.EventHandler(this.OnButtonClick);
@@ -305,16 +306,16 @@ namespace zalbeVo.POS
             // 
             // DbQnCPAlAa
             // 
-            this.DbQnCPAlAa.Location = new System.Drawing.Point(110, 346);
-            this.DbQnCPAlAa.Size = new System.Drawing.Size(300, 22);
+            this.DbQnCPAlAa.Location = new System.Drawing.Point(80, 346);
+            this.DbQnCPAlAa.Size = new System.Drawing.Size(160, 22);
             this.DbQnCPAlAa.Name = "DbQnCPAlAa";
             this.DbQnCPAlAa.Text = "0.00";
             this.tpBase.Controls.Add(this.DbQnCPAlAa);
             // 
             // jJTnJXgRua
             // 
-            this.jJTnJXgRua.Location = new System.Drawing.Point(110, 374);
-            this.jJTnJXgRua.Size = new System.Drawing.Size(300, 22);
+            this.jJTnJXgRua.Location = new System.Drawing.Point(80, 374);
+            this.jJTnJXgRua.Size = new System.Drawing.Size(160, 22);
             this.jJTnJXgRua.Name = "jJTnJXgRua";
             this.jJTnJXgRua.Text = "挂账";
             this.tpBase.Controls.Add(this.jJTnJXgRua);
@@ -328,8 +329,8 @@ namespace zalbeVo.POS
             // 
             // akoV95AYi3
             // 
-            this.akoV95AYi3.Location = new System.Drawing.Point(110, 402);
-            this.akoV95AYi3.Size = new System.Drawing.Size(300, 22);
+            this.akoV95AYi3.Location = new System.Drawing.Point(80, 402);
+            this.akoV95AYi3.Size = new System.Drawing.Size(160, 22);
             this.akoV95AYi3.Name = "akoV95AYi3";
             this.akoV95AYi3.Text = "";
             this.tpBase.Controls.Add(this.akoV95AYi3);
@@ -357,8 +358,8 @@ namespace zalbeVo.POS
             // 
             // B48nRHHa5c
             // 
-            this.B48nRHHa5c.Location = new System.Drawing.Point(110, 514);
-            this.B48nRHHa5c.Size = new System.Drawing.Size(300, 22);
+            this.B48nRHHa5c.Location = new System.Drawing.Point(80, 514);
+            this.B48nRHHa5c.Size = new System.Drawing.Size(160, 22);
             this.B48nRHHa5c.Name = "B48nRHHa5c";
             this.B48nRHHa5c.Text = "保存(F4)";
             this.B48nRHHa5c.Click += new System.EventHandler(this.dOhV38JuYW);
@@ -366,8 +367,8 @@ namespace zalbeVo.POS
             // 
             // glkCompany
             // 
-            this.glkCompany.Location = new System.Drawing.Point(110, 542);
-            this.glkCompany.Size = new System.Drawing.Size(300, 22);
+            this.glkCompany.Location = new System.Drawing.Point(80, 542);
+            this.glkCompany.Size = new System.Drawing.Size(160, 22);
             this.glkCompany.Name = "glkCompany";
             this.glkCompany.Text = "";
             this.glkCompany.Visible = false;
@@ -380,11 +381,11 @@ namespace zalbeVo.POS
             this.gridView1 = this.TA1nBEVuWc;
             this.tabControl1 = this.tbData;
             this.btnSave.Visible = false;
-            this.btnCancel.Location = new System.Drawing.Point(300, 576);
+            this.btnCancel.Location = new System.Drawing.Point(120, 576);
             // 
             // dlgSale
             // 
-            this.ClientSize = new System.Drawing.Size(440, 650);
+            this.ClientSize = new System.Drawing.Size(260, 650);
             this.KeyPreview = true;
             this.Name = "dlgSale";
             this.Text = "单品销售";

@@ -96,7 +96,7 @@ namespace zalbeVo.Report
             if (!m_bLoaded) return;
             string cSql = string.Format("SELECT g.GoodsID AS cMuCellarid, g.编号 AS 货品号, g.品名 AS 货品名, g.类别, g.规格, g.生产批号 AS 批号, g.生产日期, g.到期日期 AS 有效期至, "
                 + "CAST(julianday(date(g.到期日期)) - julianday(date('now')) AS INTEGER) AS 剩余天数, g.库存数量 AS 箱数, g.使用保质期, IFNULL(s.名称, '') AS cComname "
-                + "FROM Goods g LEFT JOIN Supplier s ON s.ID = g.SupplierID ORDER BY g.到期日期");
+                + "FROM Goods g LEFT JOIN xy_SupplierInfo s ON s.ID = g.SupplierID ORDER BY g.到期日期");
             DataTable dat = (DataTable)Data.DataMgr.Instance.ExecuteForTable(cSql);
             m_gcGoodsPart.DataSource = dat;
             Filter();

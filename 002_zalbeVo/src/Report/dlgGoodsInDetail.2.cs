@@ -214,7 +214,7 @@ namespace zalbeVo.Report
             }
             catch (Exception ex)
             {
-			    ZalneNex.PublicFunc.ShowConsole(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { ex.ToString(), strWhere });
+			    ZalneNex.Utility.ExceptionHelper.Log(ex, System.Reflection.MethodBase.GetCurrentMethod(), new string[] { strWhere });
             }
 
 

@@ -26,7 +26,7 @@ namespace zalbeVo.Report
         private DevExpress.XtraEditors.SimpleButton scgx5eBJnZ;
         private DevExpress.XtraEditors.SimpleButton Cancelbtn;
         private DevExpress.XtraEditors.SimpleButton hE1x7SI57K;
-        private DevExpress.XtraEditors.SimpleButton j7vxmvimvl;
+        private System.Windows.Forms.ToolStripMenuItem j7vxmvimvl;
         private DevExpress.XtraGrid.GridControl GCnxespx64;
         private DevExpress.XtraGrid.Views.Grid.GridView n7oxIbrSSs;
         private DevExpress.XtraGrid.Columns.GridColumn TDexHjsmSA;
@@ -75,7 +75,7 @@ namespace zalbeVo.Report
             this.scgx5eBJnZ = new DevExpress.XtraEditors.SimpleButton();
             this.Cancelbtn = new DevExpress.XtraEditors.SimpleButton();
             this.hE1x7SI57K = new DevExpress.XtraEditors.SimpleButton();
-            this.j7vxmvimvl = new DevExpress.XtraEditors.SimpleButton();
+            this.j7vxmvimvl = new System.Windows.Forms.ToolStripMenuItem();
             this.GCnxespx64 = new DevExpress.XtraGrid.GridControl();
             this.n7oxIbrSSs = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.TDexHjsmSA = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -112,10 +112,8 @@ namespace zalbeVo.Report
             this.AddQuery(this.scgx5eBJnZ, null, 2, 2);
             this.Cancelbtn.Text = "清除";
             this.AddQuery(this.Cancelbtn, null, 3, 2);
-            this.hE1x7SI57K.Text = "打印";
-            this.AddQuery(this.hE1x7SI57K, null, 4, 1);
-            this.j7vxmvimvl.Text = "导出";
-            this.AddQuery(this.j7vxmvimvl, null, 4, 2);
+            this.hE1x7SI57K.Text = "帮助";
+            this.AddQuery(this.hE1x7SI57K, null, 4, 2);
             this.gcQuery.Dock = DockStyle.Top;
             this.gcQuery.Name = "gcQuery";
             this.gcQuery.Text = "查询条件";
@@ -149,12 +147,11 @@ namespace zalbeVo.Report
             this.qYtxEhlbtO.Text = "删除单据";
             this.yC5xNPDUsj.Text = "打印";
             this.ehCxcF84e5.Text = "导出";
-            this.aa4x6ECrhU.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.ULVxOR75IZ, this.VQxxYZ8Oxy, this.wN6xp7o0NL, this.qYtxEhlbtO, this.yC5xNPDUsj, this.ehCxcF84e5 });
+            this.j7vxmvimvl.Text = "帮助";
+            this.aa4x6ECrhU.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.ULVxOR75IZ, this.VQxxYZ8Oxy, this.wN6xp7o0NL, this.qYtxEhlbtO, this.yC5xNPDUsj, this.ehCxcF84e5, this.j7vxmvimvl });
             // 事件
             this.scgx5eBJnZ.Click += new EventHandler(this.Okbtn_Click);
             this.Cancelbtn.Click += new EventHandler(this.Cancelbtn_Click);
-            this.hE1x7SI57K.Click += new EventHandler(this.printToolStripMenuItem_Click);
-            this.j7vxmvimvl.Click += new EventHandler(this.exportToolStripMenuItem_Click);
             this.Controls.Add(this.GCnxespx64);
             this.Controls.Add(this.gcQuery);
             this.ClientSize = new System.Drawing.Size(900, 520);

@@ -319,9 +319,9 @@ namespace zalbeVo.Report
             string strSQL = "select * from (select h.ID as ID, h.单据类型 as GoodsInType, h.日期 as in_date, h.单据编号 as bill_no, " +
                 "g.编号 as goods_no, g.品名 as goods_name, g.规格 as model, g.单位 as unit, d.数量 as num, d.单价 as price, d.金额 as money, " +
                 "g.进价 as goods_cost, d.单价 as real_cost, d.金额 as cost_money, h.SupplierName as supplier_name, " +
-                "case when h.单据类型 = 0 then '进货' else '退货' end as bill_type, case when h.尚欠 > 0 then 0 else 1 end as is_paid, " +
+                "case when h.单据类型 = 2 then '退货' else '进货' end as bill_type, case when h.尚欠 > 0 then 0 else 1 end as is_paid, " +
                 "'' as storage_name, 'I' as goods_in from Goods_In h join Goods_In_Detail d on d.I_ID = h.ID and ifnull(d.删除, '0') <> '1' " +
-                "left join Goods g on g.ItemID = d.ItemID) t";
+                "left join Goods g on g.GoodsID = d.ItemID) t";
             if (strWhere != "")
                 strSQL += " where " + strWhere;
             return DataMgr.Instance.ExecuteForTable(strSQL + " order by in_date desc");

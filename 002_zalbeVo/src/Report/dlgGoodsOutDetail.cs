@@ -151,7 +151,7 @@ namespace zalbeVo.Report
             }
             catch (Exception exception)
             {
-                ZalneNex.PublicFunc.ShowConsole(MethodBase.GetCurrentMethod(), new string[] { exception.ToString(), str });
+                ExceptionHelper.Log(exception, MethodBase.GetCurrentMethod(), new string[] { str });
             }
         }
 

@@ -32,7 +32,7 @@ namespace zalbeVo.Report
         /// </summary>
         /// <param name="e"></param>
         /// <param name="m"></param>
-        private void OnPeriodChanged(object e, EventArgs m)
+        private void DateRange_SelectedIndexChanged(object e, EventArgs m)
         {
             // The flag is cleared while both date editors are rewritten and restored afterwards,
             // so the editors' own change handling sees it off during the update; it is only

@@ -18,7 +18,7 @@ namespace zalbeVo.Report
         private const string GoodsViewSql = "SELECT g.GoodsID AS k_id, g.GoodsID AS 商品编号, g.编号 AS 商品分类, g.编号, g.品名 AS 名称, g.简拼 AS 名称标识, "
             + "g.货号, g.单位, g.规格, g.规格 AS SpecFlag, g.品牌, g.类别 AS TypeFlag, IFNULL(s.名称, '') AS 类型代码, "
             + "g.进价, g.零售价, g.批发价, g.库存数量, g.库存金额, g.库存均价, g.使用库存报警 AS 余LinkQty, g.库存数量 AS 余LinkCost, "
-            + "g.库存报警 AS 最小库存, g.生产日期, g.到期日期, g.备注 FROM Goods g LEFT JOIN Supplier s ON s.ID = g.SupplierID ORDER BY g.编号";
+            + "g.库存报警 AS 最小库存, g.生产日期, g.到期日期, g.备注 FROM Goods g LEFT JOIN xy_SupplierInfo s ON s.ID = g.SupplierID ORDER BY g.编号";
 
         private Main GetStatictDotNetDB()
         {

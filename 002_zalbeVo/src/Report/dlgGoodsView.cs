@@ -182,7 +182,7 @@ namespace zalbeVo.Report {
             oZbuLbWY1G.Properties.Items.Add("本季");
             oZbuLbWY1G.Properties.Items.Add("本年");
             oZbuLbWY1G.Properties.Items.Add("全部");
-            oZbuLbWY1G.SelectedIndexChanged += new EventHandler(OnPeriodChanged);
+            oZbuLbWY1G.SelectedIndexChanged += new EventHandler(DateRange_SelectedIndexChanged);
             // Index 6 is the seventh option, so the screen opens with the full, undated query.
             oZbuLbWY1G.SelectedIndex = 6;
         }

@@ -426,7 +426,6 @@ namespace zalbeVo.Report
 			this.LagmRdV5SG.Name = "LagmRdV5SG";
 			this.LagmRdV5SG.OptionsSelection.MultiSelect = true;
 			this.LagmRdV5SG.OptionsView.ShowGroupPanel = false;
-			this.LagmRdV5SG.DoubleClick += new System.EventHandler(this.tsmiModify_Click);
 			// 
 			// qsakzT9Urp
 			// 

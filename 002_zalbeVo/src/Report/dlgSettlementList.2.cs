@@ -19,8 +19,6 @@ namespace zalbeVo.Report
 	using DevExpress.XtraTreeList;
 	using DevExpress.XtraTreeList.Columns;
 	using ZalneNex;
-	using ZalneNex.Control;
-	using ZalneNex.Data;
 	using ZalneNex.Db;
 	using ZalneNex.Dev;
 	using ZalneNex.Interface;
@@ -121,7 +119,7 @@ namespace zalbeVo.Report
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnNewSettlementClick(object e, EventArgs m)
 		{
-			InterfaceMgr.Instance.NewSettlement();
+			Main.Instance.交班结算();
 			RefreshTheData(null, EventArgs.Empty);
 		}
 		
@@ -135,7 +133,7 @@ namespace zalbeVo.Report
 		private void ViewFocusedSettlement()
 		{
 			// Without the statistics permission the method returns silently, without a message.
-			if (!Operator.IsHave(PowerType.系统管理_交班结算统计))
+			if (!DataUser.HasPower(PowerType.系统管理_交班结算统计))
 			{
 				return;
 			}
@@ -145,34 +143,34 @@ namespace zalbeVo.Report
 				return;
 			}
 			long num = (long)dataRow["id"];
-			InterfaceMgr.ShowSettlementInfo(num);
+			zalbeVo.Basic.dlgSettlement.Show(num);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnOpenSettlementClick(object e, EventArgs m)
 		{
-			InterfaceMgr.Instance.OpenSettlementInfo();
+			Main.Instance.单品销售();
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnDeleteClick(object e, EventArgs m)
 		{
-			if (!Operator.IsHave(PowerType.系统管理_交班结算删除))
+			if (!DataUser.HasPower(PowerType.系统管理_交班结算删除))
 			{
 				return;
 			}
 			if (this.uaQGske4k1.RowCount == 0)
 			{
-				MsgBox.ShowWarning("There is no record to delete.");
+				ZalneNex.Dev.PublicFunc.MsgError("There is no record to delete.");
 				return;
 			}
 			// Permission, password and confirmation are all checked before the transaction starts,
 			// so cancelling at any step touches no data.
-			if (!InterfaceMgr.Instance.CheckPassword())
+			if (!Main.Instance.CanUse())
 			{
 				return;
 			}
-			if (!MsgBox.Confirm("Delete the selected records?"))
+			if (!ZalneNex.Dev.PublicFunc.MsgQuestion("Delete the selected records?"))
 			{
 				return;
 			}
@@ -183,12 +181,12 @@ namespace zalbeVo.Report
 			// The first selected row is remembered so that focus moves to the row above it after
 			// the deletion.
 			int firstRow = array[0];
-			DbHelper.Instance.BeginTransaction();
+			DataMgr.Instance.BeginTrans();
 			for (int num = 0; num < array.Length; num++)
 			{
 				DataRow row = (DataRow)this.uaQGske4k1.GetDataRow(array[num]);
 				long id = (long)row["id"];
-				if (!SettlementData.Delete(id))
+				if (!DataCRUD.DeleteSettlementInfo(id))
 				{
 					flag = false;
 					break;
@@ -196,27 +194,27 @@ namespace zalbeVo.Report
 			}
 			if (!flag)
 			{
-				DbHelper.Instance.Rollback();
-				MsgBox.ShowWarning("Delete failed.");
+				DataMgr.Instance.Rollback();
+				ZalneNex.Dev.PublicFunc.MsgError("Delete failed.");
 				return;
 			}
-			DbHelper.Instance.Commit();
+			DataMgr.Instance.Commit();
 			// The summary is rebuilt only after a successful commit, never after a rollback.
-			InterfaceMgr.Instance.ReSummary();
+			Main.Instance.RefreshAllForm();
 			this.uaQGske4k1.FocusedRowHandle = firstRow - 1;
-			MsgBox.ShowInfo("Deleted.");
+			ZalneNex.Dev.PublicFunc.MsgSuccess("Deleted.");
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Print(bool bPreview)
 		{
-			this.wRHGq4QwVp.ShowPrintPreview(this.Text);
+			ThisPublic.Print(this.wRHGq4QwVp, this.Text);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Export()
 		{
-			this.wRHGq4QwVp.ShowExportExcelDialog(this.Text);
+			ThisPublic.Export(this.wRHGq4QwVp, this.Text);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -3,9 +3,6 @@ using DevExpress.XtraEditors;
 using ZalneNex;
 using ZalneNex.Dev;
 using ZalneNex.Interface;
-using ZalneNex.UI;
-using cyveToLib;
-using zalbeVo.App;
 
 namespace zalbeVo.Report
 {

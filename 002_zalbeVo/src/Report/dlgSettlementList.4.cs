@@ -56,7 +56,7 @@ namespace zalbeVo.Report
         }
 
         internal static void InitializeRuntime() {
-            ModuleInitializer.Runtime.Initialize();
+            XrJSMSRb3Ll5LcyhTl.UxUwCmo5rsTjGSwUya.kLjw4iIsCLsZtxc4lksN0j();
         }
 
         internal static void InitGrid(object e) {
@@ -209,7 +209,7 @@ namespace zalbeVo.Report
         /// other array type.
         /// </summary>
         internal static object ShowExceptionErr(object e, object m, object o) {
-            return ZalneNex.PublicFunc.ShowExceptionErr((System.Exception)e, (System.Reflection.MethodBase)m, (string[])o);
+            ZalneNex.PublicFunc.ShowExceptionErr((System.Exception)e, (System.Reflection.MethodBase)m, (string[])o); return null;
         }
 
         /// <summary>

@@ -369,22 +369,6 @@ namespace zalbeVo.Report
             ((Form)target).ClientSize = value;
         }
 
-        /// <summary>
-        /// Returns the live control collection. Controls added to it are parented and disposed with
-        /// the form.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetControls(object target)
-        {
-            return ((Control)target).Controls;
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlName(object target, object value)
-        {
-            ((Control)target).Name = (string)value;
-        }
-
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetStartPosition(object target, global::System.Windows.Forms.FormStartPosition value)
         {

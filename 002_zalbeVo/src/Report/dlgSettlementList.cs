@@ -9,7 +9,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 using zalbeVo.Data;
 using ZalneNex.Db;
-using ZalneNex.File;
 using ZalneNex;
 using NPOI.SS.Util;//单元格合并时的范围使用
 using NPOI.SS.UserModel;
@@ -118,11 +117,11 @@ namespace zalbeVo.Report
 
         private void dlgSettlementList_Load(object sender, EventArgs e)
         {
-            this.bandedGridView1.InitGridViewStyle();
+            ZalneNex.Dev.DevFunc.InitGrid(this.bandedGridView1);
             this.bandedGridView1.DoubleClick += new EventHandler(this.bandedGridView1_DoubleClick);
 
             //设置操作用户
-            this.cbOperator.LoadOperators();
+            ThisPublic.InitOperatorComboInfo(this.cbOperator);
 
             this.InitPopMenu();
 
@@ -132,9 +131,9 @@ namespace zalbeVo.Report
             // Non-administrators are locked to their own name, so the operator prefix filter
             // always narrows the list to them.
             this.cbOperator.Text = DataUser.CurrentUser.姓名;
-            this.cbOperator.Enabled = DataUser.IsAdministrator;
+            this.cbOperator.Enabled = DataUser.IsAdmin();
 
-            GridMenuManager.This.Register(this.bandedGridView1, this.popDetail, this.Name);
+            DevColumnConfig.Instance.InitGridColumnConfig(this.bandedGridView1, this.popDetail, this.Name);
 
             // This flag must be set before the refresh below; every earlier refresh or filter
             // request returns without touching the grid.
@@ -175,13 +174,13 @@ namespace zalbeVo.Report
             }
             catch (Exception ex)
             {
-                TheSystemMessage.ShowErrorMsg(ex, "查询出错:", vvFilter);
+                ZalneNex.PublicFunc.ShowExceptionErr(ex, System.Reflection.MethodBase.GetCurrentMethod(), "查询出错:", vvFilter);
             }
         }
 
         private void bandedGridView1_DoubleClick(object sender, EventArgs e)
         {
-            this.ShowSelectedDetail();
+            this.ViewFocusedSettlement();
         }
 
         #region 菜单相关
@@ -189,11 +188,11 @@ namespace zalbeVo.Report
         private void SaveTheHelpStr()
         {
             //修改help文档对应
-            ZalneNex.Utility.HelpProvider.This.SetShowHelp(this, ZalneNex.Utility.HelpType.交班统计);
+            HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.交班统计);
 
-            ZalneNex.Utility.HelpProvider.This.SetShowHelp(this.simpleButton5, ZalneNex.Utility.HelpType.交班统计);
+            HelpManager.Instance.AddClick(this.simpleButton5, ZalneNex.Utility.HelpType.交班统计);
             //修改菜单的帮助ID和链接文档
-            ZalneNex.Utility.HelpProvider.This.SetShowHelp(this.menuHelp, ZalneNex.Utility.HelpType.交班统计);
+            HelpManager.Instance.AddClick(this.menuHelp, ZalneNex.Utility.HelpType.交班统计);
 
             // Focus is placed on the date range combo so the window opens ready for a range
             // choice.
@@ -218,11 +217,10 @@ namespace zalbeVo.Report
             // Closing stock is derived per row as outgoing minus incoming minus opening:
             // 配送量+退货出库量+其他出库量+上缴量 less 组装入库量+采购入库量+退货入库量+其他入库量 and 期初数. For example 50+5+0+0 out,
             // 20+10+0+0 in, opening 8 gives 50+5-20-10-8 = 17. 结存金额 is always returned as 0.
-            sql += "SELECT   *, 配送量+ 退货出库量+ 其他出库量+ 上缴量-组装入库量-采购入库量-退货入库量-其他入库量- 期初数 ";
-            sql += " AS 期末数,";
-            sql += "0  AS 结存金额  ";
-            sql += " FROM  dbo.交班统计 ";
-            sql += " where (逻辑删除=0) ";
+            sql += "SELECT id, jssj AS 结算时间, skymc AS 经手人员, ksscsj AS 上班时间, jzsscsj AS 下班时间, xsspsl AS 出库数量, xszje AS 出库金额, shspsl AS 销售数量, rkspzs AS 小票数量, ";
+            sql += "xskj AS 零售金额, mjzye AS 优惠金额, yjdhsje AS 应收金额, xssszfsje AS 实收金额, hfhje AS 尚欠金额, byly AS 备注 ";
+            sql += " FROM ccgxjldsdzb ";
+            sql += " where (1=1) ";
 
             //检查是否选择日期范围
             if (this.cbDateRange.Text != "全部仓库")
@@ -233,7 +231,7 @@ namespace zalbeVo.Report
 
             // The previous DataTable is replaced rather than merged, so any RowFilter has to be
             // reapplied by Filter afterwards.
-            dt = DbHelperFactory.DefaultDbHelper.GetDataTable(sql);
+            dt = DataMgr.Instance.ExecuteForTable(sql);
             this.gridControl1.DataSource = dt;
 
             //接下来做过滤
@@ -253,16 +251,16 @@ namespace zalbeVo.Report
 
             this.cbDateRange.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
 
-            this.cbDateRange.Properties.Items.Add("选项1");
-            this.cbDateRange.Properties.Items.Add("选项2");
-            this.cbDateRange.Properties.Items.Add("选项3");
-            this.cbDateRange.Properties.Items.Add("选项4");
-            this.cbDateRange.Properties.Items.Add("选项5");
-            this.cbDateRange.Properties.Items.Add("选项6");
+            this.cbDateRange.Properties.Items.Add("Custom");
+            this.cbDateRange.Properties.Items.Add("Today");
+            this.cbDateRange.Properties.Items.Add("Last30Days");
+            this.cbDateRange.Properties.Items.Add("ThisMonth");
+            this.cbDateRange.Properties.Items.Add("LastMonth");
+            this.cbDateRange.Properties.Items.Add("ThisYear");
             this.cbDateRange.Properties.Items.Add("全部仓库");
 
             //添加选择事件.
-            this.cbDateRange.SelectedIndexChanged += new EventHandler(this.cbDateRange_SelectedIndexChanged);
+            this.cbDateRange.SelectedIndexChanged += new EventHandler(this.OnPeriodChanged);
 
             // Setting the index here raises SelectedIndexChanged and the date TextChanged
             // handlers, but no data is fetched because PlugFormLoaded is still false.

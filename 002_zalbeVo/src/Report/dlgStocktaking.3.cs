@@ -9,7 +9,6 @@ using ZalneNex.Hid;
 using ZalneNex.Interface;
 using zalbeVo.Data;
 using zalbeVo.Data.Model;
-using zalbeVo.Lib.Speech;
 
 namespace zalbeVo.Report
 {
@@ -22,8 +21,7 @@ namespace zalbeVo.Report
             if (e.CloseReason == CloseReason.UserClosing)
             if (m_status == StocktakingStatus.开始盘点)
             {
-                SpeechSpeak.Stop();
-                if (DevMsg.AskYNC("是否暂停本次盘点？"))
+                if (ZalneNex.PublicFunc.MsgQuestion("是否暂停本次盘点？"))
                     KRsPVJQ6yW.PerformClick();
             }
         }
@@ -35,8 +33,7 @@ namespace zalbeVo.Report
 
         void uc_btnImport_Click(object sender, EventArgs e)
         {
-            SpeechSpeak.Stop();
-            if (!DevMsg.AskYNC("<import-confirm>"))
+            if (!ZalneNex.PublicFunc.MsgQuestion("<import-confirm>"))
                 return;
 
             var imported = HidCollector.ReadTable();
@@ -72,7 +69,7 @@ namespace zalbeVo.Report
                     c++;
                 }
             }
-            DevMsg.AskOK(string.Format("盘点结束，共{0}条记录。", c));
+            ZalneNex.PublicFunc.MsgSuccess(string.Format("盘点结束，共{0}条记录。", c));
         }
 
         bool ExistsStocktaking()
@@ -119,14 +116,14 @@ namespace zalbeVo.Report
         DataTable LoadStockList()
         {
             string sql = string.Format("<sql:stock-list:{0}>", JbpEPpa1TR.ToString("<date-format>"));
-            DataTable table = Sqlite.Instance.GetDataTable(sql);
+            DataTable table = Sqlite.Instance.ExecuteForTable(sql);
             return table;
         }
 
         DataTable LoadStocktakingList()
         {
             string sql = string.Format("<sql:stocktaking-list:{0}>", JbpEPpa1TR.ToString("<date-format>"));
-            DataTable table = Sqlite.Instance.GetDataTable(sql);
+            DataTable table = Sqlite.Instance.ExecuteForTable(sql);
             return table;
         }
 
@@ -134,13 +131,13 @@ namespace zalbeVo.Report
         {
             m_status = StocktakingStatus.开始盘点;
 
-            kwAEEMgYKX = SerialNo.Create();
+            kwAEEMgYKX = DataCRUD.GetNewStocktakingNo();
 
             var table = q3iPURw9Ih.DataSource as DataTable;
 
             if (table.DefaultView.Count == 0)
             {
-                DevMsg.ShowError("盘点完毕");
+                ZalneNex.PublicFunc.MsgError("盘点完毕");
                 return;
             }
 
@@ -177,7 +174,6 @@ namespace zalbeVo.Report
             if (info.Update())
             {
                 Sqlite.Instance.Commit();
-                SpeechSpeak.Stop();
                 m_status = StocktakingStatus.暂停盘点;
                 // Keeps the saved record id so a later save can target the same record; finishing
                 // resets it to 0.
@@ -187,13 +183,13 @@ namespace zalbeVo.Report
             else
             {
                 Sqlite.Instance.Rollback();
-                DevMsg.ShowError("<save-failed>");
+                ZalneNex.PublicFunc.MsgError("<save-failed>");
             }
         }
 
         void uc_btnClose_Click(object sender, EventArgs e)
         {
-            if (!DevMsg.AskYNC("<finish-confirm>"))
+            if (!ZalneNex.PublicFunc.MsgQuestion("<finish-confirm>"))
                 return;
 
             var info = GetInfo();
@@ -205,7 +201,7 @@ namespace zalbeVo.Report
                 if (!Convert.IsDBNull(item["调整后数量"]))
                     continue;
 
-                if (DevMsg.AskYNC("请完成该批次盘点。"))
+                if (ZalneNex.PublicFunc.MsgQuestion("请完成该批次盘点。"))
                     break;
 
                 return;
@@ -217,7 +213,6 @@ namespace zalbeVo.Report
             if (info.Update())
             {
                 Sqlite.Instance.Commit();
-                SpeechSpeak.Stop();
                 m_status = StocktakingStatus.查看盘点;
                 SbjEYZeUr9 = 0;
                 fKtEL8DjPy();
@@ -225,7 +220,7 @@ namespace zalbeVo.Report
             else
             {
                 Sqlite.Instance.Rollback();
-                DevMsg.ShowError("<save-failed>");
+                ZalneNex.PublicFunc.MsgError("<save-failed>");
             }
         }
     }

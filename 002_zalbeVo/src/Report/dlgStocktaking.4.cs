@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using zalbeVo.Data;
 using zalbeVo.Data.Model;
 using ZalneNex;
-using ZalneNex.DbClass;
 using ZalneNex.Interface;
 
 namespace zalbeVo.Report
@@ -29,8 +28,7 @@ namespace zalbeVo.Report
             bool bl = true;
             double dc;
             double nc;
-            DbHelper.Instance.Open();
-            DbHelper.Instance.BeginTransaction();
+            DataMgr.Instance.BeginTrans();
             foreach (DataRow row in dt.Rows)
             {
                 if (Convert.IsDBNull(row["qty"])) continue;
@@ -43,14 +41,14 @@ namespace zalbeVo.Report
                 nc = 0;
                 // Rows whose cost price cannot be found are skipped and are not counted in nCount.
                 if (!ThisPublic.GetCostPrice(pid, ref dc, ref nc, 0)) continue;
-                GoodsInfo goods = GoodsInfo.GetByPID(pid, 0);
+                GoodsInfo goods = DataCRUD.GetGoodsInfo(pid, 0);
                 if (qty > 0)
                 {
-                    bl = Lib.InoutInsert(kwAEEMgYKX, goods, qty, String.Format("库存修正【{0}】", kwAEEMgYKX), false, true);
+                    bl = DataCRUD.AddLibIn(kwAEEMgYKX, goods, qty, String.Format("库存修正【{0}】", kwAEEMgYKX), false, true);
                 }
                 else
                 {
-                    bl = Lib.InoutSum(kwAEEMgYKX, goods, -qty, String.Format("库存修正【{0}】", kwAEEMgYKX), true);
+                    bl = DataCRUD.AddLibOut(kwAEEMgYKX, goods, -qty, String.Format("库存修正【{0}】", kwAEEMgYKX), true);
                 }
                 // Stops at the first failed booking; bl stays false, so the rollback undoes the
                 // corrections already booked.
@@ -59,11 +57,11 @@ namespace zalbeVo.Report
             }
             if (!bl)
             {
-                DbHelper.Instance.Rollback();
+                DataMgr.Instance.Rollback();
                 MessageBox.Show("操作失败哦 (⊙ˍ⊙)");
                 return;
             }
-            DbHelper.Instance.Commit();
+            DataMgr.Instance.Commit();
             String s = String.Format("共执行了【 {0} 】条调整。", nCount);
             MessageBox.Show(s);
         }

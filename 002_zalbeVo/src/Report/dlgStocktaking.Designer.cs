@@ -102,6 +102,26 @@ namespace zalbeVo.Report
             this.lbl类型 = new DevExpress.XtraEditors.LabelControl();
             this.txt查我的 = new DevExpress.XtraEditors.TextEdit();
             this.lbl查我的 = new DevExpress.XtraEditors.LabelControl();
+            // dlgStocktaking.cs 使用的控件名
+            this.checkEdit1 = this.chk选项;
+            this.comboBoxEdit1 = this.cbo类型;
+            this.textEdit2 = this.txt查我的;
+            this.contextMenuStrip1 = this.弹出菜单代码;
+            this.colcount = this.col数值2;
+            this.colc = this.col数值5;
+            this.colStocktaking = this.col数值3;
+            this.btnHelp = new DevExpress.XtraEditors.SimpleButton();
+            this.btnHelp.Text = "帮助";
+            this.panel1.Controls.Add(this.btnHelp);
+            this.tsmiSetStocktaking = new System.Windows.Forms.ToolStripMenuItem("设置盘点数量");
+            this.tsmiPrint = new System.Windows.Forms.ToolStripMenuItem("打印");
+            this.tsmiExport = new System.Windows.Forms.ToolStripMenuItem("导出");
+            this.tsmiHelp = new System.Windows.Forms.ToolStripMenuItem("帮助");
+            System.Windows.Forms.ToolStripMenuItem tsmiImport = new System.Windows.Forms.ToolStripMenuItem("导入盘点信息");
+            tsmiImport.Click += new System.EventHandler(this.uc_btnImport_Click);
+            this.弹出菜单代码.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmiSetStocktaking, tsmiImport, this.tsmiPrint, this.tsmiExport, this.tsmiHelp });
+            this.菜单复制.Click += new System.EventHandler(this.GridAction_Click);
+            this.gridView1.DoubleClick += new System.EventHandler(this.GridView_DoubleClick);
             this.弹出菜单代码.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
             this.groupControl1.SuspendLayout();
@@ -207,7 +227,7 @@ namespace zalbeVo.Report
             superToolTip1.Items.Add(toolTipItem1);
             this.chk选项.SuperTip = superToolTip1;
             this.chk选项.TabIndex = 3;
-            this.chk选项.CheckedChanged += new System.EventHandler(this.chk选项_CheckedChanged);
+            this.chk选项.CheckedChanged += new System.EventHandler(this.Filter_Click);
             // 
             // txt备注
             // 
@@ -261,8 +281,8 @@ namespace zalbeVo.Report
             superToolTip3.Items.Add(toolTipItem3);
             this.txt部门.SuperTip = superToolTip3;
             this.txt部门.TabIndex = 1;
-            this.txt部门.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txt部门_ButtonClick);
-            this.txt部门.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt部门_KeyDown);
+            this.txt部门.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.BarCode_ButtonPressed);
+            this.txt部门.KeyDown += new System.Windows.Forms.KeyEventHandler(this.BarCode_KeyDown);
             // 
             // btn按钮5
             // 
@@ -274,7 +294,7 @@ namespace zalbeVo.Report
             this.btn按钮5.SuperTip = superToolTip4;
             this.btn按钮5.TabIndex = 10;
             this.btn按钮5.Text = "按钮5";
-            this.btn按钮5.Click += new System.EventHandler(this.btn按钮5_Click);
+            this.btn按钮5.Click += new System.EventHandler(this.cmdRedress_Click);
             // 
             // btn按钮4
             // 
@@ -286,7 +306,7 @@ namespace zalbeVo.Report
             this.btn按钮4.SuperTip = superToolTip5;
             this.btn按钮4.TabIndex = 9;
             this.btn按钮4.Text = "按钮4";
-            this.btn按钮4.Click += new System.EventHandler(this.btn按钮4_Click);
+            this.btn按钮4.Click += new System.EventHandler(this.uc_btnPause_Click);
             // 
             // btn按钮2
             // 
@@ -298,7 +318,7 @@ namespace zalbeVo.Report
             this.btn按钮2.SuperTip = superToolTip6;
             this.btn按钮2.TabIndex = 7;
             this.btn按钮2.Text = "按钮2";
-            this.btn按钮2.Click += new System.EventHandler(this.btn按钮2_Click);
+            this.btn按钮2.Click += new System.EventHandler(this.uc_btnClose_Click);
             // 
             // btn按钮3
             // 
@@ -310,7 +330,7 @@ namespace zalbeVo.Report
             this.btn按钮3.SuperTip = superToolTip7;
             this.btn按钮3.TabIndex = 8;
             this.btn按钮3.Text = "按钮3";
-            this.btn按钮3.Click += new System.EventHandler(this.btn按钮3_Click);
+            this.btn按钮3.Click += new System.EventHandler(this.ResetCount_Click);
             // 
             // btn按钮1
             // 
@@ -322,7 +342,7 @@ namespace zalbeVo.Report
             this.btn按钮1.SuperTip = superToolTip8;
             this.btn按钮1.TabIndex = 6;
             this.btn按钮1.Text = "按钮1";
-            this.btn按钮1.Click += new System.EventHandler(this.btn按钮1_Click);
+            this.btn按钮1.Click += new System.EventHandler(this.uc_btnStart_Click);
             // 
             // btn清除查我的
             // 
@@ -334,7 +354,7 @@ namespace zalbeVo.Report
             this.btn清除查我的.SuperTip = superToolTip9;
             this.btn清除查我的.TabIndex = 6;
             this.btn清除查我的.Text = "X";
-            this.btn清除查我的.Click += new System.EventHandler(this.btn清除查我的_Click);
+            this.btn清除查我的.Click += new System.EventHandler(this.ClearText_Click);
             // 
             // btn新建盘点
             // 
@@ -346,7 +366,6 @@ namespace zalbeVo.Report
             this.btn新建盘点.SuperTip = superToolTip10;
             this.btn新建盘点.TabIndex = 5;
             this.btn新建盘点.Text = "新建盘点单据(F3)";
-            this.btn新建盘点.Click += new System.EventHandler(this.btn新建盘点_Click);
             // 
             // btn退出
             // 
@@ -381,7 +400,7 @@ namespace zalbeVo.Report
             this.gridView1.OptionsView.ColumnAutoWidth = false;
             this.gridView1.OptionsView.ShowFooter = true;
             this.gridView1.OptionsView.ShowGroupPanel = false;
-            this.gridView1.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView1_CellValueChanged);
+            this.gridView1.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.GridView_CellValueChanged);
             // 
             // col商品编码
             // 
@@ -579,7 +598,7 @@ namespace zalbeVo.Report
             superToolTip12.Items.Add(toolTipItem12);
             this.cbo类型.SuperTip = superToolTip12;
             this.cbo类型.TabIndex = 4;
-            this.cbo类型.EditValueChanged += new System.EventHandler(this.txt查我的_EditValueChanged);
+            this.cbo类型.EditValueChanged += new System.EventHandler(this.Filter_Click);
             // 
             // lbl类型
             // 
@@ -600,8 +619,7 @@ namespace zalbeVo.Report
             superToolTip13.Items.Add(toolTipItem13);
             this.txt查我的.SuperTip = superToolTip13;
             this.txt查我的.TabIndex = 1;
-            this.txt查我的.EditValueChanged += new System.EventHandler(this.txt查我的_EditValueChanged);
-            this.txt查我的.Enter += new System.EventHandler(this.txt查我的_Enter);
+            this.txt查我的.EditValueChanged += new System.EventHandler(this.Filter_Click);
             // 
             // lbl查我的
             // 
@@ -621,7 +639,7 @@ namespace zalbeVo.Report
             this.Controls.Add(this.panel1);
             this.Name = "dlgStocktaking";
             this.Text = "示例进销存-12盘点单(CYVETO-12PDD)";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.dlgStocktaking_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.dlgGoods_FormClosing);
             this.Load += new System.EventHandler(this.dlgStocktaking_Load);
             this.弹出菜单代码.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();

@@ -70,7 +70,7 @@ namespace zalbeVo.Report
 			if (Strings.GetFlag (1060)) {
 				return;
 			}
-			zalbeVo.Data.ThisPublic.InitGridView (this.gridView1);
+			ZalneNex.Dev.DevFunc.InitGrid (this.gridView1);
 			// The count and the second quantity column get the shared goods-count display pattern.
 			DevExpress.XtraGrid.Columns.GridColumn[] array = new DevExpress.XtraGrid.Columns.GridColumn[2];
 			array [0] = this.colcount;
@@ -81,19 +81,19 @@ namespace zalbeVo.Report
 			// Whether the count column can be typed into directly is a system setting; the
 			// set-count menu still works when this is off.
 			this.colStocktaking.OptionsColumn.AllowEdit = zalbeVo.Data.SysCfg.m_bEditWhenStocktaking;
-			zalbeVo.Data.ThisPublic.InitComboBox (this.comboBoxEdit1, zalbeVo.Data.GoodsPartInfo.类别);
+			zalbeVo.Data.ThisPublic.InitGoodsPartInfo (this.comboBoxEdit1, zalbeVo.Data.GoodsPartInfo.类别);
 			this.InitPopMenu ();
 			this.InitHelp ();
 			// An id of 0 means a fresh count, so a record is created first. A non-positive result
 			// falls through to the branch that loads the goods list instead of a stored record.
 			if (this.id == 0L) {
-				this.id = zalbeVo.Data.Procedures.NewStocktaking ();
+				this.id = zalbeVo.Data.DataCRUD.GetTempStocktaking ();
 			}
 			// This must be set before RefreshTheData and Filter, because both return at once while
 			// it is false.
 			this.bByCode = true;
 			if (this.id > 0L) {
-				zalbeVo.Data.Model.StocktakingInfo stocktakingInfo = (zalbeVo.Data.Model.StocktakingInfo)zalbeVo.Data.Procedures.GetModel (this.id);
+				zalbeVo.Data.Model.StocktakingInfo stocktakingInfo = (zalbeVo.Data.Model.StocktakingInfo)zalbeVo.Data.DataCRUD.GetStocktakingInfo (this.id);
 				this.defaultCode = stocktakingInfo.编号;
 				this.startTime = stocktakingInfo.开始时间;
 				this.groupControl1.Text = string.Format (Strings.Get (119276), stocktakingInfo.编号, stocktakingInfo.收银员);
@@ -105,11 +105,11 @@ namespace zalbeVo.Report
 				// same flag before it writes anything.
 				this.gridView1.OptionsBehavior.Editable = this.m_status != zalbeVo.Data.StocktakingStatus.查看盘点;
 			} else {
-				this.groupControl1.Text = string.Format (Strings.Get (119276), zalbeVo.Data.ThisPublic.GetNewCode (), zalbeVo.Data.DataUser.CurrentUser.姓名);
+				this.groupControl1.Text = string.Format (Strings.Get (119276), zalbeVo.Data.DataCRUD.GetNewStocktakingNo (), zalbeVo.Data.DataUser.CurrentUser.姓名);
 				this.RefreshTheData (null, System.EventArgs.Empty);
 			}
 			ZalneNex.Utility.GridManager.Instance.Init (this.gridView1, this.contextMenuStrip1, this.Name);
-			this.RefreshButtons ();
+			this.UpdateControlState ();
 		}
 		[System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void InitHelp ()
@@ -150,7 +150,7 @@ namespace zalbeVo.Report
 				return;
 			}
 			string text = string.Format (Strings.Get (119312));
-			System.Data.DataTable table = zalbeVo.Data.SQLiteDbHelper.Instance.GetDataTable (text);
+			System.Data.DataTable table = zalbeVo.Data.DataMgr.Instance.ExecuteForTable (text);
 			this.gridControl1.DataSource = table;
 			this.Filter ();
 		}
@@ -214,11 +214,9 @@ namespace zalbeVo.Report
 		[System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void InitPopMenu ()
 		{
-			this.toolStripMenuItem2.Click += new System.EventHandler (this.toolStripMenuItem2_Click);
 			this.tsmiSetStocktaking.Click += new System.EventHandler (this.tsmiSetStocktaking_Click);
 			this.tsmiPrint.Click += new System.EventHandler (this.tsmiPrint_Click);
 			this.tsmiExport.Click += new System.EventHandler (this.tsmiExport_Click);
-			this.toolStripMenuItem1.Click += new System.EventHandler (this.toolStripMenuItem1_Click);
 		}
 		[System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void tsmiSetStocktaking_Click (object sender, System.EventArgs e)

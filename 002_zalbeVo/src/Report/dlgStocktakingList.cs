@@ -132,23 +132,23 @@ namespace zalbeVo.Report
             if (!m_bLoaded)
                 return;
 
-            // stocktakingNo is selected twice. The plain alias is the key that ShowStocktaking and
+            // stocktakingNo is the record id. The plain alias is the key that ShowStocktaking and
             // Delete_Click read from each row. The Chinese aliases are the names that the grid
             // columns bind to and that Filter's RowFilter refers to, so renaming any alias breaks
             // those places.
-            string strSql = @"select si.stocktakingNo stocktakingNo,si.stocktakingNo 盘点ID,si.goodsNo 商品编码,sg.name 商品名,si.realCount 实际数量,si.syCount 系统数量,si.time 盘点日期,si.note 备注,si.operatorName 操作员 from xyStocktaking si
-left join xyGoods sg on si.goodsID=sg.id where 1=1";
+            string strSql = @"select si.id stocktakingNo,si.bh 盘点ID,'' 商品编码,'' 商品名,null 实际数量,null 系统数量,si.ksscsj 盘点日期,si.beizhu 备注,si.skymc 操作员 from sjpdztb si
+where 1=1";
 
             //筛选时间
             if (this.cbGroup.Text != GROUP_ALL)
             {
                 // The date condition goes into the SQL. Operator, goods and note are applied
                 // afterwards in memory by Filter, so changing those fields never re-queries.
-                strSql += string.Format(" and si.time {0}", ZalneNex.Dev.DevDateEdit.FormatBetweenDate(this.preDate, this.curDate));
+                strSql += string.Format(" and si.ksscsj {0}", ZalneNex.Dev.DevDateEdit.FormatBetweenDate(this.preDate, this.curDate));
             }
 
             //排序
-            strSql += " order by si.time desc";
+            strSql += " order by si.ksscsj desc";
 
             DataTable dt = DataMgr.Instance.ExecuteForTable(strSql);
             this.m_gridControl.DataSource = dt;

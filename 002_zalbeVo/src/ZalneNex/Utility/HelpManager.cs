@@ -211,11 +211,18 @@ namespace ZalneNex.Utility
         }
 
         /// <summary>
-        /// 控件按 F1 显示帮助
+        /// 窗体按 F1 显示帮助；帮助标签、按钮等点击时显示帮助
         /// </summary>
         public void SetHelp(object obj, HelpType htType)
         {
-            Add(obj, htType);
+            if (obj is Form)
+            {
+                Add(obj, htType);
+            }
+            else
+            {
+                AddClick(obj, htType);
+            }
         }
 
         public void BindForm(object form, HelpType htType)

@@ -1,0 +1,132 @@
+namespace zalbeVo.Basic
+{
+	using System;
+	using System.Windows.Forms;
+	using DevExpress.XtraEditors;
+	using zalbeVo.Data.Model;
+
+	/// <summary>
+	/// Designer part of dlgSettlement: the fields InitializeComponent (dlgSettlement.3.cs) creates, the
+	/// constructor that calls it, and the names dlgSettlement.cs and .2.cs use for the same controls.
+	/// </summary>
+	public partial class dlgSettlement
+	{
+		public dlgSettlement()
+		{
+			InitializeComponent();
+			// dlgSettlement.cs names the same controls otherwise.
+			dateStart = dateEdit1;
+			dateEnd = dateEdit2;
+			memoRemark = txtMemo;
+			lblCashier = lblInfoValue;
+			btnQuery = simpleButton1;
+			btnHelp = simpleButton2;
+			// The base dialog's empty tab page fills the form and would cover these controls.
+			this.tbData.Visible = false;
+		}
+
+		private DevExpress.XtraEditors.TextEdit txtPassword;
+		private DevExpress.XtraEditors.LabelControl lblPassword;
+		private DevExpress.XtraEditors.SimpleButton simpleButton3;
+		private DevExpress.XtraEditors.GroupControl grpA;
+		private DevExpress.XtraEditors.TextEdit txtA6;
+		private DevExpress.XtraEditors.LabelControl lblA6;
+		private DevExpress.XtraEditors.TextEdit txtA5;
+		private DevExpress.XtraEditors.LabelControl lblA5;
+		private DevExpress.XtraEditors.TextEdit txtA3;
+		private DevExpress.XtraEditors.LabelControl lblA3;
+		private DevExpress.XtraEditors.TextEdit txtA4;
+		private DevExpress.XtraEditors.LabelControl lblA4;
+		private DevExpress.XtraEditors.TextEdit txtA2;
+		private DevExpress.XtraEditors.LabelControl lblA2;
+		private DevExpress.XtraEditors.TextEdit txtA1;
+		private DevExpress.XtraEditors.LabelControl lblA1;
+		private DevExpress.XtraEditors.TextEdit txtB5;
+		private DevExpress.XtraEditors.LabelControl lblB5;
+		private DevExpress.XtraEditors.GroupControl grpB;
+		private DevExpress.XtraEditors.TextEdit txtB4;
+		private DevExpress.XtraEditors.LabelControl lblB4;
+		private DevExpress.XtraEditors.TextEdit txtB2;
+		private DevExpress.XtraEditors.LabelControl lblB2;
+		private DevExpress.XtraEditors.TextEdit txtB3;
+		private DevExpress.XtraEditors.LabelControl lblB3;
+		private DevExpress.XtraEditors.TextEdit txtB1;
+		private DevExpress.XtraEditors.LabelControl lblB1;
+		private DevExpress.XtraEditors.GroupControl grpC;
+		private DevExpress.XtraEditors.TextEdit txtC6;
+		private DevExpress.XtraEditors.TextEdit txtC4;
+		private DevExpress.XtraEditors.LabelControl lblC6;
+		private DevExpress.XtraEditors.LabelControl lblC4;
+		private DevExpress.XtraEditors.TextEdit txtC2;
+		private DevExpress.XtraEditors.LabelControl lblC2;
+		private DevExpress.XtraEditors.TextEdit txtC7;
+		private DevExpress.XtraEditors.LabelControl lblC7;
+		private DevExpress.XtraEditors.TextEdit txtC5;
+		private DevExpress.XtraEditors.LabelControl lblC5;
+		private DevExpress.XtraEditors.TextEdit txtC3;
+		private DevExpress.XtraEditors.LabelControl lblC3;
+		private DevExpress.XtraEditors.TextEdit txtC1;
+		private DevExpress.XtraEditors.LabelControl lblC1;
+		private DevExpress.XtraEditors.MemoEdit txtMemo;
+		private DevExpress.XtraEditors.DateEdit dateEdit2;
+		private DevExpress.XtraEditors.DateEdit dateEdit1;
+		private DevExpress.XtraEditors.LabelControl lblMemo;
+		private DevExpress.XtraEditors.LabelControl lblDate2;
+		private DevExpress.XtraEditors.LabelControl lblDate1;
+		private DevExpress.XtraEditors.LabelControl lblInfo;
+		private DevExpress.XtraEditors.SimpleButton simpleButton4;
+		private DevExpress.XtraEditors.LabelControl lblInfoValue;
+
+		// Names dlgSettlement.2.cs uses: the settlement shown, its figure boxes (入库 A1-A6, 出库 B1-B5,
+		// 销售 C1-C7, in the order GetInfo fills them), password, remark, end time, the buttons a save
+		// disables, and the components container.
+		private SettlementInfo D8gbhukGee { get { return m_info; } }
+		private TextEdit DVJvvYEatb { get { return txtA1; } }
+		private TextEdit QZ6vahfqKM { get { return txtA2; } }
+		private TextEdit QEwvpUIEqR { get { return txtA3; } }
+		private TextEdit xE9v4EYQJL { get { return txtA4; } }
+		private TextEdit BwuvmKFJQP { get { return txtA5; } }
+		private TextEdit FcpvcmoMa5 { get { return txtA6; } }
+		private TextEdit d3fveMAdMY { get { return txtB1; } }
+		private TextEdit oCbvDc6tsB { get { return txtB2; } }
+		private TextEdit pBCvoSHm5M { get { return txtB3; } }
+		private TextEdit r5hvn2Wqfw { get { return txtB4; } }
+		private TextEdit txMvPOSKwJ { get { return txtB5; } }
+		private TextEdit zfSvL4nN4A { get { return txtC1; } }
+		private TextEdit tUsvZ4AdmE { get { return txtC2; } }
+		private TextEdit JRIv1RYyQq { get { return txtC3; } }
+		private TextEdit atyvTNa4dK { get { return txtC4; } }
+		private TextEdit rcdvQaJlua { get { return txtC5; } }
+		private TextEdit Dn0vJnx3Ql { get { return txtC6; } }
+		private TextEdit kVavxRvIDw { get { return txtC7; } }
+		private TextEdit MunbKSbBd0 { get { return txtPassword; } }
+		private MemoEdit stgvtPoiVa { get { return txtMemo; } }
+		private DateEdit vBGv39yZaq { get { return dateEdit2; } }
+		private SimpleButton jtPvUFahAA { get { return btnOk; } }
+		private SimpleButton Cg8vrKbTS7 { get { return simpleButton1; } }
+		private System.ComponentModel.IContainer pLub8Oefrv { get { return components; } }
+
+		// Print button: the ticket of the saved settlement.
+		private void simpleButton3_Click(object sender, EventArgs e)
+		{
+			if (this.D8gbhukGee == null || this.D8gbhukGee.ID <= 0)
+			{
+				MessageBox.Show("请先保存交接班信息");
+				return;
+			}
+			PrintSettlement(this.D8gbhukGee.ID);
+		}
+
+		// The totals queries take the shift's start and end times as parameters.
+		private static System.Data.DataTable GetTableFromSql(string sql, params object[] pars)
+		{
+			System.Data.SQLite.SQLiteCommand cmd = zalbeVo.Data.DataMgr.Instance.m_instanceConnection.CreateCommand();
+			cmd.CommandText = sql;
+			for (int i = 0; i < pars.Length; i++)
+				cmd.Parameters.AddWithValue("@t" + (i + 1), pars[i]);
+			System.Data.DataTable dt = new System.Data.DataTable();
+			new System.Data.SQLite.SQLiteDataAdapter(cmd).Fill(dt);
+			return dt;
+		}
+	}
+}
