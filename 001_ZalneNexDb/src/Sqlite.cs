@@ -819,6 +819,19 @@ namespace ZalneNex.Db
             // Registers the collation globally with the provider so that later connections can use
             // "collate PinYin".
             SQLiteFunction.RegisterFunction(typeof(SQLiteCollation_PinYin));
+            SQLiteFunction.RegisterFunction(typeof(SQLiteFunction_Binary));
+        }
+
+        /// <summary>
+        /// BINARY(x) 按字节排序: 返回原值 (SQLite 默认即按字节比较)
+        /// </summary>
+        [SQLiteFunctionAttribute(Name = "BINARY", Arguments = 1, FuncType = FunctionType.Scalar)]
+        private class SQLiteFunction_Binary : SQLiteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                return args[0];
+            }
         }
 
         /// <summary>

@@ -6,9 +6,6 @@ using zalbeVo.Data;
 using zalbeVo.Data.Model;
 using zalbeVo.SysManage.Upgrade;
 
-// The program keeps one open database in static fields, so the tests run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace zalbeVo.Tests
 {
     /// <summary>
@@ -21,14 +18,12 @@ namespace zalbeVo.Tests
 
         public DataTests()
         {
-            DataConst.DB_FILE = "test-" + Guid.NewGuid().ToString("N") + ".s3db";
-            m_strFile = DataConst.DbFilePath;
+            // A Sqlite made elsewhere (SqliteTests) takes over the static instance and connection.
             ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
-            Assert.True(DataMgr.Instance.OpenDb());
-            Assert.True(DataMgr.Instance.IsOpened);
             ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
-            ZalneNex.Db.Ini.Conn = ZalneNex.Db.Sqlite.Connection;
-            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(1, ""));
+            TestEnv.NewDatabase();
+            Assert.True(DataMgr.Instance.IsOpened);
+            m_strFile = DataConst.DbFilePath;
         }
 
         public void Dispose()
@@ -61,6 +56,12 @@ namespace zalbeVo.Tests
 
         [Fact]
         public void StockIsRecalculatedAfterGoodsInAndSale()
+        {
+            // An error box (a failed statement) is answered and fails the test instead of hanging it.
+            Assert.Empty(TestEnv.Drive(() => GoodsInAndSale()));
+        }
+
+        private static void GoodsInAndSale()
         {
             GoodsInfo goods = new GoodsInfo { 编号 = "G001", 品名 = "测试商品", 单位 = "个", 进价 = 2, 零售价 = 5 };
             Assert.True(DataCRUD.SaveGoodsInfo(goods));

@@ -813,6 +813,9 @@ namespace zalbeVo.Basic
             this.Controls.Add(this.grpB);
             this.Controls.Add(this.grpC);
             this.Controls.Add(this.lblMemo);
+            this.Controls.Add(this.txtMemo);
+            this.Controls.Add(this.dateEdit2);
+            this.Controls.Add(this.dateEdit1);
             this.Controls.Add(this.lblDate2);
             this.Controls.Add(this.lblDate1);
             this.Controls.Add(this.simpleButton2);

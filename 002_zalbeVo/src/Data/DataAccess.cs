@@ -193,7 +193,7 @@ namespace zalbeVo.Data
             public const string TABLE_RecPayInfo = "RecPay";
             public static string FORMAT_SALEINFO_BYFLOWNO(string strFlowNo) { return string.Format("select * from SaleInfo where 流水号='{0}'", strFlowNo == null ? null : strFlowNo.Replace("'", "''")); }
             public static string FORMAT_SALEINFO_BYID(long nID) { return "select * from SaleInfo where ID=" + nID; }
-            public static string FORMAT_POSDETAIL_SALEINFO(long nID) { return "select * from PosDetail where PosID=" + nID; }
+            public static string FORMAT_POSDETAIL_SALEINFO(long nID) { return "select p.*, p.数量 as 销售数量, g.品名, g.品名 as 商品名称, g.规格 from PosDetail p left join Goods g on g.编号=p.编号 where p.PosID=" + nID; }
             public static string FORMAT_SALEINFO_CUSTOMERID_BYID(long nID) { return "select CustomerID from SaleInfo where ID=" + nID; }
             public static string FORMAT_DELETE_SALEINFO(long nID) { return "delete from SaleInfo where ID=" + nID; }
         }
@@ -462,8 +462,8 @@ namespace zalbeVo.Data
                     { "DataCRUD.212", "ID={0}" },
                     { "DataCRUD.213", "select * from member_info where 卡号='{0}' or 电话='{0}'" },
                     { "DataCRUD.214", "select count(1) from member_info where ID={0} and ifnull(积分,0)<>0" },
-                    { "DataCRUD.215", "update Config set Value='{0}' where Name='MemberPointPrice'" },
-                    { "DataCRUD.closePoint", "update Config set Value='0' where Name='MemberPointPrice'" },
+                    { "DataCRUD.215", "insert or replace into Config(Name,Value) values('MemberPointPrice','{0}')" },
+                    { "DataCRUD.closePoint", "insert or replace into Config(Name,Value) values('MemberPointPrice','0')" },
                     { "DataCRUD.216", "update member_info set 积分=ifnull(积分,0) where ID={0}" },
                     { "DataCRUD.217", "select m.* from member_info m, SaleInfo s where s.流水号='{0}' and s.CustomerID=m.ID" },
                 };

@@ -182,7 +182,7 @@ namespace zalbeVo.Data {
 
         //流水帐现金流类型
         public static System.Data.DataTable GetCashFlowTypeInfo() {
-            System.Data.DataTable rt = DbLib.Fill("SELECT * FROM xy_MoneyInfo");
+            System.Data.DataTable rt = DbLib.Fill("SELECT DISTINCT 收支类别 FROM xy_MoneyInfo WHERE ifnull(收支类别,'')<>''");
             return rt;
         }
 

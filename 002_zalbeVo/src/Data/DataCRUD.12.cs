@@ -144,8 +144,8 @@ namespace zalbeVo.Data
                 return true;
             }
 
-            string strSQL = string.Format(" select ifnull(sum(数量), 0) as 总的采购次数 " +
-                                          " from 采购记录 where # and 单位ID = {0} ", nID);
+            string strSQL = string.Format("update xy_SupplierInfo set 尚欠金额=ifnull(初始欠额,0)-(select ifnull(sum(应收应付-收入+支出),0) from RecPay where CompanyType=0 and CompanyID=xy_SupplierInfo.ID), " +
+                                          "采购次数=(select count(1) from Goods_In where SupplierID=xy_SupplierInfo.ID), 采购金额=(select ifnull(sum(商品金额),0) from Goods_In where SupplierID=xy_SupplierInfo.ID) where ID={0}", nID);
             int nCount = ADOHelper.ExecSql(ADOHelper.AppData, strSQL);
 
             return nCount > 0;
@@ -159,13 +159,10 @@ namespace zalbeVo.Data
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool CanDeleteSupplier(long nID)
         {
-            string strSQL = string.Format(" select sum(cs) from (select ifnull(sum(数量), 0) as cs from 采购记录 where 单位ID = {0} union" + " " +
-                                                                " select ifnull(sum(数量), 0) as cs from 采购退货记录 where 单位ID = {0} union" + " " +
-                                                                " select ifnull(sum(数量), 0) as cs from 收款记录 where 往来单位ID = {0} union" + " " +
-                                                                " select ifnull(sum(数量), 0) as cs from 付款记录 where 往来单位ID = {0} union" + " " +
-                                                                " select ifnull(总共欠额, 0) as cs from 供应商 where 编号 = {0} and 总共欠额 <> 0 union" + " " +
-                                                                " select ifnull(1, 0) as cs from 供应商 where 编号 = {0} and ifnull(采购次数, 0) <> 0 union" + " " +
-                                                                " select ifnull(1, 0) as cs from 供应商 where 编号 = {0} and ifnull(采购金额, 0) <> 0)", nID);
+            string strSQL = string.Format(" select (select count(1) from Goods_In where SupplierID = {0})" + " " +
+                                                                " + (select count(1) from GoodsOut where SupplierID = {0})" + " " +
+                                                                " + (select count(1) from RecPay where CompanyType = 0 and CompanyID = {0})" + " " +
+                                                                " + (select count(1) from xy_SupplierInfo where ID = {0} and ifnull(尚欠金额, 0) <> 0)", nID);
 
             long count = (long)ADOHelper.ExecScalar(ADOHelper.AppData, strSQL);
 

@@ -17,14 +17,7 @@ namespace zalbeVo.Data
         /// <returns></returns>
         public static RecPayInfo GetRecPayInfo(long nID)
         {
-            // Inner joins on company and bill type, so a record whose company or type row is
-            // missing is not returned and the method gives null. AtcChecked is read again as an
-            // INTEGER by the CAST.
-            string strSQLFmt = "SELECT tabRecPayInfo.*, tabCompanyInfo.strName AS strCompanyName, tabRecPayType.strName AS strBillTypeName" + @" ,CAST(tabRecPayInfo.AtcChecked As INTEGER) as AtcChecked"
-                                + " FROM tabRecPayInfo, tabCompanyInfo, tabRecPayType" +
-                                " WHERE tabRecPayInfo.nCompanyID=tabCompanyInfo.ID" +
-                                " AND tabRecPayInfo.nBillTypeCode=tabRecPayType.nCode" +
-                                " AND tabRecPayInfo.ID={0}";
+            string strSQLFmt = "SELECT * FROM RecPay WHERE ID={0}";
 
             // nID is a long, so the formatted id holds only digits and an optional minus sign.
             string strSQL = string.Format(strSQLFmt, nID);
@@ -45,12 +38,7 @@ namespace zalbeVo.Data
         /// </summary>
         public static RecPayInfo GetRecPayInfo(long nBillID, RecPayType rptType)
         {
-            string strSQLFmt = "SELECT tabRecPayInfo.*, tabCompanyInfo.strName AS strCompanyName, tabRecPayType.strName AS strBillTypeName" + @" ,CAST(tabRecPayInfo.AtcChecked As INTEGER) as AtcChecked"
-                                 + " FROM tabRecPayInfo, tabCompanyInfo, tabRecPayType" +
-                                 " WHERE tabRecPayInfo.nCompanyID=tabCompanyInfo.ID" +
-                                 " AND tabRecPayInfo.nBillTypeCode=tabRecPayType.nCode" +
-                                 " AND tabRecPayInfo.nBillID={0}" +
-                                 " AND tabRecPayInfo.transType={1}";
+            string strSQLFmt = "SELECT * FROM RecPay WHERE BillID={0} AND 单据类型ID={1}";
 
             string strSQL = string.Format(strSQLFmt, nBillID, (int)rptType);
             DataTable dtbl = LiteDBHelper.Instance.GetDataTable(strSQL);

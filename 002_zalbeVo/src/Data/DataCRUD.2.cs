@@ -49,22 +49,26 @@ namespace zalbeVo.Data
             info.付款 = info.商品金额;
             info.尚欠 = 0;
 
-            // Other code reads these columns by name, so keep the names exactly as they are
-            // spelled here.
+            // The GoodsInInfo overload reads these columns by name, so keep the names exactly as
+            // they are spelled here.
             DataTable dt = new DataTable();
-            dt.Columns.Add("detail_id", typeof(long));
-            dt.Columns.Add("detial_jj", typeof(double));
-            dt.Columns.Add("detail_zxj", typeof(double));
-            dt.Columns.Add("detail_pfj", typeof(double));
-            dt.Columns.Add("detail_count", typeof(double));
-            dt.Columns.Add("detail_money", typeof(double));
+            dt.Columns.Add("ItemID", typeof(long));
+            dt.Columns.Add("单价", typeof(double));
+            dt.Columns.Add("零售价", typeof(double));
+            dt.Columns.Add("批发价", typeof(double));
+            dt.Columns.Add("数量", typeof(double));
+            dt.Columns.Add("金额", typeof(double));
+            dt.Columns.Add("备注", typeof(string));
+            dt.Columns.Add("行号", typeof(long));
             DataRow dr = dt.NewRow();
-            dr["detail_id"] = gInfo.GoodsID;
-            dr["detail_count"] = dbCount;
-            dr["detail_zxj"] = gInfo.零售价;
-            dr["detail_pfj"] = gInfo.批发价;
-            dr["detial_jj"]=dbIn;
-            dr["detail_money"] = info.商品金额;
+            dr["ItemID"] = gInfo.GoodsID;
+            dr["数量"] = dbCount;
+            dr["零售价"] = gInfo.零售价;
+            dr["批发价"] = gInfo.批发价;
+            dr["单价"]=dbIn;
+            dr["金额"] = info.商品金额;
+            dr["备注"] = strMemo;
+            dr["行号"] = 1;
             dt.Rows.Add(dr);
             info.dtDetail = dt;
             // The slip carries this single item line and is booked through the GoodsInInfo

@@ -61,7 +61,7 @@ namespace zalbeVo.Data
                 strSql = "insert into PosDetail(编号,PosID,销售额,数量,优惠额)values(@编号,@PosID,@销售额,@数量,@优惠额)";
                 // Each detail row is linked to the sale through info.ID, which is passed as PosID.
                 oo = new object[] { row["编号"]
-                    ,info.ID,row["销售额"],row["数量"],row["优惠额"]};
+                    ,info.ID,row["销售额"],row["销售数量"],row["优惠额"]};
                 i = MainDB.ExecuteNonQuery(strSql, oo);
                 if (i <= 0)
                 {
@@ -221,7 +221,7 @@ namespace zalbeVo.Data
             {
                 // Only receivable rows of these three type values are removed for this sale. Rows
                 // of other types with the same posID stay.
-                strSql = "delete from "+  JxcDB.TABLE_RecPayInfo + " where BillID=@posID and 单据类型ID in (8,9,12)";
+                strSql = "delete from "+  JxcDB.TABLE_RecPayInfo + " where BillID=@posID and 单据类型ID in (12,13,15)";
                 i = MainDB.ExecuteNonQuery(strSql, new object[] { nPosID });
             }
             if (nID > 0)

@@ -44,10 +44,10 @@ namespace zalbeVo.Data
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static SaleInfo GetSaleInfoForPrint(long nID, PosType ptType)
 		{
-			// Both the default type and 单品销售 load only the master record, with no detail lines.
-			if ((ptType != default(PosType)) && (ptType != PosType.单品销售))
+			// Other sales are kept in their own table; every other type is a SaleInfo with its lines.
+			if (ptType == PosType.其他销售)
 			{
-				return GetSaleInfo(nID);
+				return GetOtherSaleInfo(nID);
 			}
 			return GetSaleInfo(nID);
 		}

@@ -97,20 +97,22 @@ namespace zalbeVo.Data
     /// </summary>
     public enum RecPayType
     {
+        // Supplier side first; ThisPublic.IsRecPay counts every value from 工资借款单 on as the
+        // customer (receivable) side.
         进货 = 1,
-        应收 = 2,
-        付款 = 3,
-        商品入库应付 = 4,
-        商品出库应付 = 5,
-        单品采购应付 = 6,
-        批量采购应付 = 7,
-        单品销售应收 = 8,
-        批量销售应收 = 9,
-        其他销售应收 = 10,
-        往来应付 = 11,
-        销售应收 = 12,
-        工资借款单 = 13,
-        往来应收 = 14,
+        付款 = 2,
+        商品入库应付 = 3,
+        商品出库应付 = 4,
+        单品采购应付 = 5,
+        批量采购应付 = 6,
+        往来应付 = 7,
+        工资借款单 = 10,
+        应收 = 11,
+        单品销售应收 = 12,
+        批量销售应收 = 13,
+        其他销售应收 = 14,
+        销售应收 = 15,
+        往来应收 = 16,
     }
 
     /// <summary>

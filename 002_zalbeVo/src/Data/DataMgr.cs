@@ -29,6 +29,7 @@ namespace zalbeVo.Data
         {
             // A missing data file is created from schema.sql beside the program (first start).
             bool bNew = !File.Exists(DataConst.DbFilePath);
+            RegisterFunction_Pinyin();
             bool bRes = base.OpenDb(DataConst.DbFilePath);
             if (bNew && IsOpened)
                 ExecuteNonQuery(File.ReadAllText(ZalneNex.Utility.Ini.IniAppPath() + "schema.sql"));

@@ -235,6 +235,14 @@ namespace zalbeVo.Data
             m_bClosePage = ZalneNex.Db.Ini.IniDbReadInt("ClosePage", m_bClosePage ? 1 : 0) > 0;
             #endregion
 
+            m_nPrintLenCharCount = ZalneNex.Db.Ini.IniDbReadInt("PrintLenCharCount", m_nPrintLenCharCount);
+            m_bUseScaleBar = ZalneNex.Db.Ini.IniDbReadInt("UseScaleBar", m_bUseScaleBar ? 1 : 0) > 0;
+            m_nScaleBarGoodsLen = ZalneNex.Db.Ini.IniDbReadInt("ScaleBarGoodsLen", m_nScaleBarGoodsLen);
+            m_nScaleBarWeightLen = ZalneNex.Db.Ini.IniDbReadInt("ScaleBarWeightLen", m_nScaleBarWeightLen);
+            m_bUseMemberInPos = ZalneNex.Db.Ini.IniDbReadInt("UseMemberInPos", m_bUseMemberInPos ? 1 : 0) > 0;
+            m_nMemberPriceStratage = ZalneNex.Db.Ini.IniDbReadInt("MemberPriceStratage", m_nMemberPriceStratage);
+            m_bEditWhenStocktaking = ZalneNex.Db.Ini.IniDbReadInt("EditWhenStocking", m_bEditWhenStocktaking ? 1 : 0) > 0;
+
             #region 备份设置
             m_bUseBackupTiming = ZalneNex.Db.Ini.IniDbReadInt("Backup_UseTiming", m_bUseBackupTiming ? 1 : 0) > 0;
             m_nBackupTimingInterval = ZalneNex.Db.Ini.IniDbReadInt("Backup_TimingInterval", m_nBackupTimingInterval);

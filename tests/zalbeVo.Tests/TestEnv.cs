@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using zalbeVo.Data;
+
+// The program keeps its database, settings and current user in static members: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace zalbeVo.Tests
+{
+    /// <summary>
+    /// Test helpers: a fresh data file opened as the program opens it, and a driver for the modal
+    /// windows (dialogs and message boxes) that a job shows.
+    /// </summary>
+    internal static class TestEnv
+    {
+        /// <summary>
+        /// A new data file beside the test assembly (created from schema.sql by DataMgr.OpenDb),
+        /// settings loaded and the first user (the administrator) logged in.
+        /// </summary>
+        public static void NewDatabase()
+        {
+            DataMgr.Instance.CloseDb();
+            DataConst.DB_FILE = "test-" + Guid.NewGuid().ToString("N") + ".s3db";
+            Assert.True(DataMgr.Instance.OpenDb());
+            SysCfg.LoadConfig();
+            SysCfg.LoadDbConfig();
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(1, ""));
+        }
+
+        /// <summary>
+        /// Runs the job while a timer drives the modal windows it opens: a window of a type that has
+        /// a handler gets that handler (once per window), any other modal window (a message box) is
+        /// answered with <paramref name="answer"/>. Returns the type names of the windows answered.
+        /// </summary>
+        public static List<string> Drive(Action job, DialogResult answer = DialogResult.OK, params Handler[] handlers)
+        {
+            var answered = new List<string>();
+            var done = new HashSet<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+                {
+                    if (!f.Visible || done.Contains(f))
+                        continue;
+                    Handler h = handlers.FirstOrNull(x => x.Type.IsInstanceOfType(f));
+                    if (h != null)
+                    {
+                        done.Add(f);
+                        h.Act(f);
+                        return;
+                    }
+                    if (f.Modal)
+                    {
+                        done.Add(f);
+                        answered.Add(f.GetType().Name);
+                        f.DialogResult = answer;
+                        f.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            try { job(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return answered;
+        }
+
+        public static Handler On<T>(Action<T> act) where T : Form
+        {
+            return new Handler { Type = typeof(T), Act = f => act((T)f) };
+        }
+
+        /// <summary>A private member of one of the program's forms (its controls are private).</summary>
+        public static T Get<T>(object obj, string name)
+        {
+            for (Type t = obj.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+                if (f != null)
+                    return (T)f.GetValue(obj);
+                PropertyInfo p = t.GetProperty(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+                if (p != null)
+                    return (T)p.GetValue(obj);
+            }
+            throw new MissingMemberException(obj.GetType().Name, name);
+        }
+
+        /// <summary>Calls a private method of one of the program's forms (a click handler, say).</summary>
+        public static object Call(object obj, string name, params object[] args)
+        {
+            for (Type t = obj.GetType(); t != null; t = t.BaseType)
+            {
+                foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (m.Name == name && m.GetParameters().Length == args.Length)
+                        return m.Invoke(m.IsStatic ? null : obj, args);
+                }
+            }
+            throw new MissingMethodException(obj.GetType().Name, name);
+        }
+
+        public class Handler
+        {
+            public Type Type;
+            public Action<Form> Act;
+        }
+
+        private static IEnumerable<Form> Cast(this FormCollection forms)
+        {
+            foreach (Form f in forms)
+                yield return f;
+        }
+
+        private static Handler FirstOrNull(this Handler[] handlers, Func<Handler, bool> match)
+        {
+            foreach (Handler h in handlers)
+                if (match(h))
+                    return h;
+            return null;
+        }
+    }
+}
