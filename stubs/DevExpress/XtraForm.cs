@@ -18,5 +18,20 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; private set; }
         public UserLookAndFeel LookAndFeel { get; private set; }
         public bool AllowFormSkin { get; set; }
+
+        /// <summary>
+        /// Return clicks the AcceptButton. Mono focuses the AcceptButton first and clicks it only if it is then the
+        /// ActiveControl; a stand-in button hands the focus to the Button it hosts, so here it is focused and clicked.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData == Keys.Enter && AcceptButton is BaseButton && !(ActiveControl is Button))
+            {
+                ((Control)AcceptButton).Focus();
+                AcceptButton.PerformClick();
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
     }
 }

@@ -46,10 +46,22 @@ namespace zalbeVo.Basic
         private void btnOK_Click(object sender, EventArgs e)
         {
             double dbStock = (double)calcStock.Value;
+            // 差额按库存修正记为入库或出库（同库存盘点），下次重算库存时调整仍然有效
+            double dbQty = Math.Round(dbStock - m_info.库存数量, 3);
+            if (dbQty == 0)
+            {
+                this.DialogResult = DialogResult.Cancel;
+                return;
+            }
 
+            string strNo = DataCRUD.GetNewStocktakingNo();
+            bool bl;
             DataMgr.Instance.BeginTrans();
-            if (DataMgr.Instance.ExecuteNonQuery("UPDATE Goods SET 库存数量 = ?, 库存金额 = ? * 库存均价 WHERE GoodsID = ?",
-                dbStock, dbStock, m_info.GoodsID) > 0)
+            if (dbQty > 0)
+                bl = DataCRUD.AddLibIn(strNo, m_info, dbQty, String.Format("库存修正【{0}】", strNo), false, true);
+            else
+                bl = DataCRUD.AddLibOut(strNo, m_info, -dbQty, String.Format("库存修正【{0}】", strNo), true);
+            if (bl)
             {
                 DataMgr.Instance.Commit();
                 this.DialogResult = DialogResult.OK;

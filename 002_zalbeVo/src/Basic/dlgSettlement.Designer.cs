@@ -21,8 +21,6 @@ namespace zalbeVo.Basic
 			lblCashier = lblInfoValue;
 			btnQuery = simpleButton1;
 			btnHelp = simpleButton2;
-			// The base dialog's empty tab page fills the form and would cover these controls.
-			this.tbData.Visible = false;
 		}
 
 		private DevExpress.XtraEditors.TextEdit txtPassword;

@@ -135,8 +135,9 @@ namespace zalbeVo.Basic
 			t1 = dateStart.GetDateTime();
 			t2 = dateEnd.GetDateTime();
 
-			// The start and end times go to each query as its parameters @t1 and @t2.
-			sql =  string.Format( "select sum(数量) as 数量, sum(商品金额) as 货款, sum(优惠金额) as 优惠, sum(付款) as 已付, sum(尚欠) as 欠款 from Goods_In where 单据类型 >= 0 and 日期 >= @t1 and 日期 <= @t2", t1.ToString("yyyy-MM-dd HH:mm:ss"),t2.ToString("yyyy-MM-dd HH:mm:ss"),
+			// The start and end times go to each query as its parameters @t1 and @t2 (goods-in bills
+			// carry only their day, so they are compared by day).
+			sql =  string.Format( "select sum(数量) as 数量, sum(商品金额) as 货款, sum(优惠金额) as 优惠, sum(付款) as 已付, sum(尚欠) as 欠款 from Goods_In where 单据类型 >= 0 and date(日期) >= date(@t1) and date(日期) <= date(@t2)", t1.ToString("yyyy-MM-dd HH:mm:ss"),t2.ToString("yyyy-MM-dd HH:mm:ss"),
 				zalbeVo.Data.SysCfg.m_bSettleOnlySeller? ("JxcOraOrSqlite"+"Or"+zalbeVo.Data.DataUser.CurrentUser.姓名.Replace("'", "''")) : "" );
 			dt = GetTableFromSql( sql, t1, t2 );
 			// Only the first row is used; with no rows every purchase field keeps the default of a

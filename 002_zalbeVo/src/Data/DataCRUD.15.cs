@@ -91,21 +91,7 @@ namespace zalbeVo.Data
             long nID = 0;
 
             //保存商品入库单据
-            string strSql = @"INSERT INTO 单据(日期, 单据编号, 单据类型, SupplierID, 数量, 商品金额, 优惠金额, 应付, 尚欠, 付款, 操作员, 备注)
-                VALUES (
-                @日期,
-                @单据编号,
-                @单据类型,
-                @SupplierID,
-                @数量,
-                @商品金额,
-                @优惠金额,
-                @应付,
-                @尚欠,
-                @付款,
-                @操作员,
-                @备注
-                )";
+            string strSql = GetInsertSQL_GoodsIn();
             // Stores the new voucher ID on info, so the stock-in row and the payable's BillID both
             // refer to this voucher.
             nID = (int)(long)DataMgr.Instance.ExecuteScale(strSql, new object[] { info.日期.ToString("yyyy-MM-dd"), info.单据编号, info.数量, info.商品金额, info.优惠金额, info.应付, info.付款, info.尚欠, info.备注, info.SupplierID, info.操作员, info.单据类型 });
@@ -116,7 +102,7 @@ namespace zalbeVo.Data
             info.ID = nID;
 
             //保存商品入库
-            strSql = "INSERT INTO GoodsIn(GoodsID, 进价, 零售价, 批发价, 数量, 应付) VALUES(\r\n                @GoodsID,\r\n                @进价,\r\n                @零售价,\r\n                @批发价,\r\n                @数量,\r\n                @应付\r\n                )";
+            strSql = "insert into Goods_In_Detail(I_ID,ItemID,单价,零售价,批发价,数量,金额) values(?,?,?,?,?,?,?)";
             long nResult = DataMgr.Instance.ExecuteNonQuery(strSql, new object[] { info.ID, info.GoodsID, info.进价, info.零售价, info.批发价, info.数量, info.应付 });
             if (nResult <= 0)
             {
@@ -135,27 +121,7 @@ namespace zalbeVo.Data
             // A positive GoodsID means update; otherwise insert and take the new ID.
             if (info.GoodsID > 0)
             {
-				strSql = @"UPDATE GOODS SET
-                编号=@编号,
-                品名=@品名,
-                简称=@简称,
-                货号=@货号,
-                单位=@单位,
-                规格=@规格,
-                品牌=@品牌,
-                类别=@类别,
-                保质期=@保质期,
-                使用保质期=@使用保质期,
-                到期日期=@到期日期,
-                生产日期=@生产日期,
-                批发价=@批发价,
-                零售价=@零售价,
-                进价=@进价,
-                生产批号=@生产批号,
-                使用库存报警=@使用库存报警,
-                库存报警=@库存报警,
-                SupplierID=@SupplierID
-                WHERE GoodsID=@GoodsID";
+				strSql = DbOpEnum._SQL入库商品信息修改;
 				nID = DataMgr.Instance.ExecuteNonQuery(strSql, new object[] { 
                     info.编号,
                     info.品名,
@@ -185,7 +151,7 @@ namespace zalbeVo.Data
 			}
 			else
 			{
-                strSql = "INSERT INTO GOODS(编号, 品名, 简称, 货号, 单位, 规格, 品牌, 类别, 保质期, 使用保质期, 到期日期, 生产日期, 批发价, 零售价, 进价, 生产批号, 使用库存报警, 库存报警, SupplierID) VALUES(\r\n                @编号,\r\n                @品名,\r\n                @简称,\r\n                @货号,\r\n                @单位,\r\n                @规格,\r\n                @品牌,\r\n                @类别,\r\n                @保质期,\r\n                @使用保质期,\r\n                @到期日期,\r\n                @生产日期,\r\n                @批发价,\r\n                @零售价,\r\n                @进价,\r\n                @生产批号,\r\n                @使用库存报警,\r\n                @库存报警,\r\n                @SupplierID\r\n                )";
+                strSql = DbOpEnum._SQL入库商品信息添加;
                 object[] parms = new object[] {
                     info.编号,
                     info.品名,
@@ -255,12 +221,7 @@ namespace zalbeVo.Data
             info.BillID = gInfo.ID;
             info.备注 = gInfo.备注;
 
-            string strSql = @"INSERT INTO RecPay(编号, 日期, CompanyType, 
-            CompanyID, 收支项目, 收银员, 经手人, 收入, 支出, 应收应付, 
-            BillID, 单据类型ID, 备注) 
-            VALUES(@编号, @日期, @CompanyType, 
-            @CompanyID, @收支项目, @收银员, @经手人, @收入, @支出, @应收应付, 
-            @BillID, @单据类型ID, @备注)";
+            string strSql = SQLs.新增往来应收应付;
             object o = DataMgr.Instance.ExecuteScale(strSql, new object[] { 
                 info.日期,
                 info.编号,

@@ -177,6 +177,9 @@ namespace zalbeVo.Data
                 info.库存金额 = Convert.ToDouble(SafeACC.NullToVale(dt.Rows[0]["库存金额"], 0.0));
                 info.库存均价 = Convert.ToDouble(SafeACC.NullToVale(dt.Rows[0]["库存均价"], 0.0));
                 info.SupplierID = Convert.ToInt64(SafeACC.NullToVale(dt.Rows[0]["SupplierID"], 0L));
+                // the supplier's name, which the goods dialog shows and saves back by name
+                Model.SupplierInfo sInfo = info.SupplierID > 0 ? GetSupplierInfo(info.SupplierID, "") : null;
+                info.供应商 = sInfo != null ? sInfo.名称 : "";
                 info.备注 = dt.Rows[0]["备注"].ToString();
                 info.GoodsID = Convert.ToInt64(dt.Rows[0]["GoodsID"]);
                 return info;

@@ -63,7 +63,7 @@ namespace zalbeVo.Data {
                 return false;
 
             //应付款
-            string sSql = string.Format("delete from RecPay where BillID = {0} and 单据类型ID in({1},{2});delete from Goods_In_Detail where I_ID = {0};delete from Goods_In where ID = {0}", nID, (int)RecPayType.商品入库应付, (int)RecPayType.付款);
+            string sSql = string.Format("delete from RecPay where BillID = {0} and 单据类型ID in({1},{2});delete from Goods_In_Detail where I_ID = {0};delete from Goods_In where ID = {0}", nID, (int)RecPayType.单品采购应付, (int)RecPayType.批量采购应付);
             // Each step returns false at once, so a failure here leaves the supplier balance and
             // stock prices untouched.
             if (ExecuteNonQuery(Conn, sSql) <= 0)

@@ -130,8 +130,8 @@ namespace zalbeVo.Data {
                 return false;
             }
             // A result of 0 from UpdateRecPayBalance counts as success; only negative results
-            // abort. Bill type 0 books as 进货, every other type as 应收.
-            recid = (int) FinCore.UpdateRecPayBalance(info.ID, (info.单据类型 == 0L) ? RecPayType.进货 : RecPayType.应收);
+            // abort. Bill type 0 books as a single-item purchase payable, every other type as a batch one.
+            recid = (int) FinCore.UpdateRecPayBalance(info.ID, (info.单据类型 == 0L) ? RecPayType.单品采购应付 : RecPayType.批量采购应付);
             if (recid == 0) {
                 recid = 1;
             } else if (recid <= 0) {

@@ -485,11 +485,12 @@ namespace zalbeVo.Data
             get
             {
                 string strResult;
-                // A missing key yields the current time. Stored text that does not parse leaves
+                // A missing key (no settlement saved yet) yields the earliest time, so the first
+                // settlement covers everything before it. Stored text that does not parse leaves
                 // DateTime.MinValue, because TryParse sets its out value to the default on
                 // failure. The format string pins the stored text so that save and load use one
                 // layout, for example "2020-01-31 18:05:00".
-                strResult = ZalneNex.Db.Ini.IniDbReadString("LastOffDutyTime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                strResult = ZalneNex.Db.Ini.IniDbReadString("LastOffDutyTime", DateTime.MinValue.ToString("yyyy-MM-dd HH:mm:ss"));
                 DateTime tmDateTime = DateTime.Now;
                 // The DateTime.Now assigned above is not what is returned on failure, since the
                 // out parameter is always overwritten.

@@ -34,6 +34,7 @@ namespace zalbeVo.Report
 
         private void InitData()
         {
+            ThisPublic.InitCustomerTypeInfo(this.QXAwyk0s0B);
         }
 
         #region ZalneNex.Interface

@@ -194,6 +194,14 @@ namespace zalbeVo.Report
             this.btnClear.Size = new System.Drawing.Size(130, 20);
             this.btnClear.TabIndex = 11;
             this.gcQuery.Controls.Add(this.btnClear);
+            this.btnHelp = new DevExpress.XtraEditors.SimpleButton();
+            this.btnHelp.Location = new System.Drawing.Point(760, 81);
+            this.btnHelp.Name = "btnHelp";
+            this.btnHelp.Size = new System.Drawing.Size(75, 20);
+            this.btnHelp.Text = "帮助";
+            this.gcQuery.Controls.Add(this.btnHelp);
+            this.商品进货统计表ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.商品进货统计表ToolStripMenuItem.Text = "商品进货统计表";
             this.gcGoodsNo.FieldName = "goods_no";
             this.gcGoodsNo.Caption = "编号";
             this.gcGoodsNo.Name = "gcGoodsNo";

@@ -119,7 +119,7 @@ namespace zalbeVo.Report
             HelpManager.Instance.Add(this, HelpType.入库统计);
             HelpManager.Instance.Add(this.btnHelp, HelpType.入库统计);
             //设置报表部分的帮助
-            HelpManager.Instance.Add(this.商品进货统计表ToolStripMenuItem, HelpType.入库统计);
+            HelpManager.Instance.AddClick(this.商品进货统计表ToolStripMenuItem, HelpType.入库统计);
         }
 
         private void SetUI()

@@ -138,7 +138,7 @@ namespace zalbeVo.Report
         {
             // With no focused row the record window opens with id 0.
             long k_id = 0;
-            DataRow dr = (DataRow)this.TM9pQTT1Dy.GetFocusedRow();
+            DataRow dr = this.TM9pQTT1Dy.GetFocusedDataRow();
             if (dr != null)
             {
                 k_id = (long)dr["k_id"];
@@ -149,7 +149,7 @@ namespace zalbeVo.Report
         private void OnGoodsEditClick(object e, EventArgs m)
         {
             long k_id = 0;
-            DataRow dr = (DataRow)this.TM9pQTT1Dy.GetFocusedRow();
+            DataRow dr = this.TM9pQTT1Dy.GetFocusedDataRow();
             if (dr != null)
             {
                 k_id = (long)dr["k_id"];
@@ -281,7 +281,7 @@ namespace zalbeVo.Report
         {
             if (CheckPower(PowerType.商品销售_统计))
             {
-                DataRow dr = (DataRow)this.TM9pQTT1Dy.GetFocusedRow();
+                DataRow dr = this.TM9pQTT1Dy.GetFocusedDataRow();
 
                 if (dr != null)
                 {

@@ -50,6 +50,10 @@ namespace zalbeVo.Temp
             HelpManager.Instance.AddClick(btnSave, HelpType.Save);
             HelpManager.Instance.Add(tpBase, HelpType.Base);
 
+            // a derived dialog that lays its own controls on the form: the full-size tab control would cover them
+            if (this.Controls.Count > 1)
+                tbData.Visible = false;
+
             SetControl();
         }
         #endregion

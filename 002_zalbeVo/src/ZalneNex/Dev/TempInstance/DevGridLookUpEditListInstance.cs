@@ -28,13 +28,13 @@ namespace ZalneNex.Dev.TempInstance
             {
                 gle = new DevGridLookUpEditList(edit);
 
-                gle.AddColumn("sGoodsName", 50, "sGoodsName");
-                gle.AddColumn("sGoodsId", 150, "sGoodsId");
-                gle.AddColumn("sGoodsBarcode", 100, "sGoodsBarcode");
+                gle.AddColumn("品名", 50, "品名");
+                gle.AddColumn("编号", 150, "编号");
+                gle.AddColumn("规格", 100, "规格");
 
-                gle.ValueMember = "Id";
-                gle.DisplayMember = "sGoodsRelationCode";
-                gle.DisplayMember2 = "sGoodsId";
+                gle.ValueMember = "GoodsID";
+                gle.DisplayMember = "品名";
+                gle.DisplayMember2 = "品名";
 
                 gle.NullText = "输入产品相关代码 / 产品条码";
 
@@ -107,13 +107,13 @@ namespace ZalneNex.Dev.TempInstance
             {
                 gle = new DevGridLookUpEditList(edit);
 
-                gle.AddColumn("sGoodsName", 50, "sGoodsName");
-                gle.AddColumn("Name", 150, "Name");
-                gle.AddColumn("Code", 100, "Code");
+                gle.AddColumn("简拼", 50, "简拼");
+                gle.AddColumn("名称", 150, "名称");
+                gle.AddColumn("编号", 100, "编号");
 
-                gle.ValueMember = "Id";
-                gle.DisplayMember = "sGoodsRelationCode";
-                gle.DisplayMember2 = "Name";
+                gle.ValueMember = "ID";
+                gle.DisplayMember = "名称";
+                gle.DisplayMember2 = "名称";
 
                 gle.NullText = "输入编码 / 名称";
 

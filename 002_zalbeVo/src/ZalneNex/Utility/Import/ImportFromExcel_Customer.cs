@@ -153,7 +153,7 @@ namespace ZalneNex.Utility.Import
 
                 if (!bOk)
                 {
-                    PostErrorData(string.Format("导入\"{0}\"第{1}行的数据发生异常，请确定无误且数据唯一性", nIndex, data.名称));
+                    PostErrorData(string.Format("导入\"{0}\"第{1}行的数据发生异常，请确定无误且数据唯一性", data.名称, nIndex));
                     break;
                 }
 

@@ -1,0 +1,352 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using zalbeVo.Basic;
+using zalbeVo.Data;
+using zalbeVo.Data.Model;
+using zalbeVo.Report;
+
+namespace zalbeVo.Tests
+{
+    /// <summary>
+    /// Issue #5: goods, stock, expiry alert, customers and suppliers, each job opened as the main
+    /// window opens it and checked in the data file and in the form's grid.
+    /// </summary>
+    public class GoodsTests : IDisposable
+    {
+        private readonly string m_strFile;
+
+        public GoodsTests()
+        {
+            ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
+            ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
+            TestEnv.NewDatabase();
+            m_strFile = DataConst.DbFilePath;
+            if (Main.Instance == null || Main.Instance.IsDisposed)
+                new Main();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Main.Instance.MdiChildren)
+                f.Close();
+            DataMgr.Instance.CloseDb();
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            File.Delete(m_strFile);
+        }
+
+        private static GoodsInfo AddGoods(string strNo, string strName, int nUseAlarm, double dbAlarm, DateTime dtExpire)
+        {
+            GoodsInfo g = new GoodsInfo { 编号 = strNo, 品名 = strName, 简拼 = strName, 单位 = "个", 进价 = 2, 零售价 = 5,
+                使用库存报警 = nUseAlarm, 库存报警 = dbAlarm, 使用保质期 = 1, 生产日期 = DateTime.Today, 到期日期 = dtExpire };
+            Assert.True(DataCRUD.SaveGoodsInfo(g));
+            return g;
+        }
+
+        private static object Scalar(string sql, params object[] p)
+        {
+            return DataMgr.Instance.ExecuteScale(sql, p);
+        }
+
+        private static T Child<T>() where T : Form
+        {
+            foreach (Form f in Main.Instance.MdiChildren)
+                if (f is T)
+                    return (T)f;
+            return null;
+        }
+
+        private static dlgGoodsView OpenGoodsView()
+        {
+            Main.Instance.商品浏览();
+            dlgGoodsView view = Child<dlgGoodsView>();
+            Assert.NotNull(view);
+            return view;
+        }
+
+        private static void Focus(GridView gv, string strField, object value)
+        {
+            for (int h = 0; h < gv.RowCount; h++)
+            {
+                if (Equals(gv.GetDataRow(h)[strField], value))
+                {
+                    gv.FocusedRowHandle = h;
+                    return;
+                }
+            }
+            Assert.True(false, "row not in grid: " + value);
+        }
+
+        // 1. browse goods and stock, filter by name, low stock drawn in red
+        [Fact]
+        public void GoodsBrowse_FiltersAndColoursLowStock()
+        {
+            SysCfg.m_bUseLibAlarm = true;
+            AddGoods("G001", "苹果", 1, 5, DateTime.Today.AddYears(1));
+            AddGoods("G002", "香蕉", 0, 0, DateTime.Today.AddYears(1));
+
+            dlgGoodsView view = OpenGoodsView();
+            DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "M4Upj0pbXf").DataSource;
+            Assert.Equal(2, dt.Rows.Count);
+
+            TestEnv.Get<TextEdit>(view, "VHBuTq5rSF").Text = "香蕉";
+            TestEnv.Call(view, "OnFilterClick", null, EventArgs.Empty);
+            Assert.Equal(1, dt.DefaultView.Count);
+            Assert.Equal("G002", dt.DefaultView[0]["编号"]);
+
+            TestEnv.Call(view, "OnResetClick", null, EventArgs.Empty);
+            GridView gv = TestEnv.Get<GridView>(view, "TM9pQTT1Dy");
+            Focus(gv, "编号", "G001");
+            var e = new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs(gv.FocusedRowHandle, null, null, "", null,
+                Rectangle.Empty, new DevExpress.Utils.AppearanceObject());
+            TestEnv.Call(view, "gridView1_CustomDrawCell", gv, e);
+            Assert.Equal(Color.Red, e.Appearance.ForeColor);
+        }
+
+        // 2. add a goods record from the browse list's menu
+        [Fact]
+        public void GoodsAdd_SavesRecordAndRefusesExistingCode()
+        {
+            dlgGoodsView view = OpenGoodsView();
+            bool bRefused = false;
+            TestEnv.Drive(() => TestEnv.Call(view, "OnAddGoodsClick", null, EventArgs.Empty), DialogResult.OK,
+                TestEnv.On<dlgGoods>(d =>
+                {
+                    TestEnv.Get<TextEdit>(d, "txtCode").Text = "G100";
+                    TestEnv.Get<TextEdit>(d, "txtName").Text = "牛奶";
+                    TestEnv.Get<ComboBoxEdit>(d, "cmbUnit").Text = "盒";
+                    TestEnv.Get<CalcEdit>(d, "txtCost").Value = 3;
+                    TestEnv.Get<CalcEdit>(d, "txtPrice").Value = 4.5m;
+                    TestEnv.Get<CheckEdit>(d, "chkUseStockAlarm").Checked = true;
+                    TestEnv.Get<CalcEdit>(d, "txtStockAlarm").Value = 10;
+                    TestEnv.Call(d, "btnOK_Click", null, EventArgs.Empty);
+                    // Add clears the fields and keeps the dialog open for the next record: the same
+                    // code again is refused.
+                    TestEnv.Get<TextEdit>(d, "txtCode").Text = "G100";
+                    TestEnv.Get<TextEdit>(d, "txtName").Text = "别的";
+                    TestEnv.Call(d, "btnOK_Click", null, EventArgs.Empty);
+                    bRefused = TestEnv.Get<TextEdit>(d, "txtCode").ErrorText != null;
+                    d.Close();
+                }));
+
+            Assert.True(bRefused);
+            Assert.Equal(1L, Scalar("select count(*) from Goods where 编号='G100'"));
+            Assert.Equal("牛奶", Scalar("select 品名 from Goods where 编号='G100'"));
+            Assert.Equal(4.5, Scalar("select 零售价 from Goods where 编号='G100'"));
+            Assert.Equal(10d, Scalar("select 库存报警 from Goods where 编号='G100'"));
+            DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "M4Upj0pbXf").DataSource;
+            Assert.Single(dt.Select("编号='G100'"));
+        }
+
+        // 3. edit a goods record from the browse list
+        [Fact]
+        public void GoodsEdit_FromBrowseList()
+        {
+            GoodsInfo g = AddGoods("G001", "苹果", 0, 0, DateTime.Today.AddYears(1));
+            dlgGoodsView view = OpenGoodsView();
+            Focus(TestEnv.Get<GridView>(view, "TM9pQTT1Dy"), "编号", "G001");
+
+            string strLoaded = null;
+            TestEnv.Drive(() => TestEnv.Call(view, "OnGoodsEditClick", null, EventArgs.Empty), DialogResult.OK,
+                TestEnv.On<dlgGoods>(d =>
+                {
+                    strLoaded = TestEnv.Get<TextEdit>(d, "txtName").Text;
+                    TestEnv.Get<TextEdit>(d, "txtName").Text = "红苹果";
+                    TestEnv.Get<CalcEdit>(d, "txtPrice").Value = 6;
+                    TestEnv.Call(d, "btnOK_Click", null, EventArgs.Empty);
+                }));
+
+            Assert.Equal("苹果", strLoaded);
+            Assert.Equal("红苹果", Scalar("select 品名 from Goods where GoodsID=?", g.GoodsID));
+            Assert.Equal(6d, Scalar("select 零售价 from Goods where GoodsID=?", g.GoodsID));
+            DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "M4Upj0pbXf").DataSource;
+            Assert.Equal("红苹果", dt.Select("编号='G001'")[0]["名称"]);
+        }
+
+        // 4. delete goods from the browse list (confirmed)
+        [Fact]
+        public void GoodsDelete_FromBrowseList()
+        {
+            AddGoods("G001", "苹果", 0, 0, DateTime.Today.AddYears(1));
+            AddGoods("G002", "香蕉", 0, 0, DateTime.Today.AddYears(1));
+            dlgGoodsView view = OpenGoodsView();
+            Focus(TestEnv.Get<GridView>(view, "TM9pQTT1Dy"), "编号", "G002");
+
+            TestEnv.Drive(() => TestEnv.Call(view, "OnDeleteGoodsClick", null, EventArgs.Empty), DialogResult.Yes);
+
+            Assert.Equal(0L, Scalar("select count(*) from Goods where 编号='G002'"));
+            Assert.Equal(1L, Scalar("select count(*) from Goods"));
+        }
+
+        // 4b. a user without the delete right is refused
+        [Fact]
+        public void GoodsDelete_RefusedWithoutRight()
+        {
+            AddGoods("G001", "苹果", 0, 0, DateTime.Today.AddYears(1));
+            dlgGoodsView view = OpenGoodsView();
+            Focus(TestEnv.Get<GridView>(view, "TM9pQTT1Dy"), "编号", "G001");
+            DataUser.SetCurrentUser(new UserInfo { ID = 99, 姓名 = "clerk", 权限 = ((int)PowerType.商品管理_浏览).ToString() });
+
+            var answered = TestEnv.Drive(() => TestEnv.Call(view, "OnDeleteGoodsClick", null, EventArgs.Empty), DialogResult.Yes);
+
+            Assert.Single(answered);   // the "no right" message only, no question
+            Assert.Equal(1L, Scalar("select count(*) from Goods"));
+        }
+
+        // 5. adjust stock quantity: booked as a stock correction, so a later recount keeps it
+        [Fact]
+        public void AdjustStock_BookedAndKeptByRecount()
+        {
+            GoodsInfo g = AddGoods("G001", "苹果", 0, 0, DateTime.Today.AddYears(1));
+            dlgGoodsView view = OpenGoodsView();
+            Focus(TestEnv.Get<GridView>(view, "TM9pQTT1Dy"), "编号", "G001");
+
+            TestEnv.Drive(() => TestEnv.Call(view, "JeTpIU6VLW", null, EventArgs.Empty), DialogResult.OK,
+                TestEnv.On<dlgAdjustInventory>(d =>
+                {
+                    TestEnv.Get<CalcEdit>(d, "calcStock").Value = 12;
+                    TestEnv.Call(d, "btnOK_Click", null, EventArgs.Empty);
+                }));
+
+            Assert.Equal(12d, Scalar("select 库存数量 from Goods where GoodsID=?", g.GoodsID));
+            Assert.True(LibraryCore.CalcLibrary(g.GoodsID));
+            Assert.Equal(12d, Scalar("select 库存数量 from Goods where GoodsID=?", g.GoodsID));
+            DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "M4Upj0pbXf").DataSource;
+            Assert.Equal(12d, dt.Select("编号='G001'")[0]["库存数量"]);
+        }
+
+        // 6. expiry alert: needed when goods are near expiry, the list shows only those
+        [Fact]
+        public void ExpiryAlert_ListsGoodsNearExpiry()
+        {
+            AddGoods("G001", "苹果", 0, 0, DateTime.Today.AddDays(3));
+            AddGoods("G002", "香蕉", 0, 0, DateTime.Today.AddYears(1));
+            SysCfg.m_bUseExpirationAlarm = true;
+            SysCfg.m_nExpirationDaysAlarm = 5;
+
+            Assert.True(Main.Instance.保质期提醒(true));
+            dlgGoodsExpiration dlg = Child<dlgGoodsExpiration>();
+            Assert.NotNull(dlg);
+            DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(dlg, "m_gcGoodsPart").DataSource;
+            Assert.Equal(1, dt.DefaultView.Count);
+            Assert.Equal("G001", dt.DefaultView[0]["货品号"]);
+        }
+
+        // 6b. nothing near expiry, or the setting off: no alert at start
+        [Fact]
+        public void ExpiryAlert_NotShownWhenNothingNearOrSettingOff()
+        {
+            AddGoods("G001", "苹果", 0, 0, DateTime.Today.AddYears(1));
+            SysCfg.m_bUseExpirationAlarm = true;
+            SysCfg.m_nExpirationDaysAlarm = 5;
+            Assert.False(dlgGoodsExpiration.NeedToShow());
+            AddGoods("G002", "香蕉", 0, 0, DateTime.Today.AddDays(1));
+            Assert.True(dlgGoodsExpiration.NeedToShow());
+            SysCfg.m_bUseExpirationAlarm = false;
+            Assert.False(dlgGoodsExpiration.NeedToShow());
+        }
+
+        // 7. customer list: add, edit, filter
+        [Fact]
+        public void Customer_AddEditAndFilter()
+        {
+            Main.Instance.客户信息();
+            dlgCustomerList list = Child<dlgCustomerList>();
+            Assert.NotNull(list);
+
+            TestEnv.Drive(() => TestEnv.Call(list, "mnuAdd_Click", null, EventArgs.Empty), DialogResult.OK,
+                TestEnv.On<dlgCustomer>(d =>
+                {
+                    TestEnv.Get<ComboBoxEdit>(d, "cboType").Text = "零售";
+                    TestEnv.Get<TextEdit>(d, "txtName").Text = "张三";
+                    TestEnv.Get<TextEdit>(d, "txtMobile").Text = "13800000000";
+                    TestEnv.Call(d, "btnOK_Click", null, EventArgs.Empty);
+                    TestEnv.Get<ComboBoxEdit>(d, "cboType").Text = "批发";
+                    TestEnv.Get<TextEdit>(d, "txtName").Text = "李四";
+                    TestEnv.Call(d, "btnOK_Click", null, EventArgs.Empty);
+                    d.Close();
+                }));
+            Assert.Equal(2L, Scalar("select count(*) from Customer"));
+
+            DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(list, "RUFwhDrAKM").DataSource;
+            Assert.Equal(2, dt.Rows.Count);
+            Focus(TestEnv.Get<GridView>(list, "r7Mwdy8PHA"), "客户名称", "张三");
+            TestEnv.Drive(() => TestEnv.Call(list, "p1mStripMenuItem8_Click", null, EventArgs.Empty), DialogResult.OK,
+                TestEnv.On<dlgCustomer>(d =>
+                {
+                    TestEnv.Get<TextEdit>(d, "txtContact").Text = "老张";
+                    TestEnv.Call(d, "btnOK_Click", null, EventArgs.Empty);
+                }));
+            Assert.Equal("老张", Scalar("select 联系人 from Customer where 名称='张三'"));
+
+            dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(list, "RUFwhDrAKM").DataSource;
+            TestEnv.Get<TextEdit>(list, "yAC2H0DtCg").Text = "李";
+            TestEnv.Call(list, "FilterChanged", null, EventArgs.Empty);
+            Assert.Equal(1, dt.DefaultView.Count);
+            Assert.Equal("李四", dt.DefaultView[0]["客户名称"]);
+        }
+
+        // 7b. a customer name that exists is refused
+        [Fact]
+        public void Customer_DuplicateNameRefused()
+        {
+            DataCRUD.SaveCustomerInfo(new CustomerInfo { 名称 = "张三", 简拼 = "ZS" });
+            bool bRefused = false;
+            TestEnv.Drive(() => dlgCustomer.Show(0L), DialogResult.OK,
+                TestEnv.On<dlgCustomer>(d =>
+                {
+                    TestEnv.Get<TextEdit>(d, "txtName").Text = "张三";
+                    TestEnv.Call(d, "btnOK_Click", null, EventArgs.Empty);
+                    bRefused = !string.IsNullOrEmpty(TestEnv.Get<TextEdit>(d, "txtName").ErrorText);
+                    d.Close();
+                }));
+            Assert.True(bRefused);
+            Assert.Equal(1L, Scalar("select count(*) from Customer"));
+        }
+
+        // 8. supplier list: add from the list, shown in the grid
+        [Fact]
+        public void Supplier_AddShownInList()
+        {
+            Main.Instance.供货商信息();
+            dlgSupplierList list = Child<dlgSupplierList>();
+            Assert.NotNull(list);
+
+            TestEnv.Drive(() => TestEnv.Call(list, "btnAdd_Click", null, EventArgs.Empty), DialogResult.OK,
+                TestEnv.On<dlgSupplier>(d =>
+                {
+                    TestEnv.Get<TextEdit>(d, "txtName").Text = "大华公司";
+                    TestEnv.Get<TextEdit>(d, "txtPhone").Text = "0101234";
+                    TestEnv.Call(d, "btnOK_Click", null, EventArgs.Empty);
+                    d.Close();
+                }));
+
+            Assert.Equal("0101234", Scalar("select 电话 from xy_SupplierInfo where 名称='大华公司'"));
+            DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(list, "gridControl").DataSource;
+            Assert.Single(dt.Select("名称='大华公司'"));
+        }
+
+        // 8b. edit a supplier through its dialog (the list's edit button reads the row ID through a hidden string)
+        [Fact]
+        public void Supplier_EditSaves()
+        {
+            long nID = DataCRUD.SaveSupplierInfo(new SupplierInfo { 名称 = "大华公司", 简拼 = "DHGS" });
+            Assert.True(nID > 0);
+            bool bOk = false;
+            TestEnv.Drive(() => bOk = dlgSupplier.Show(nID), DialogResult.OK,
+                TestEnv.On<dlgSupplier>(d =>
+                {
+                    Assert.Equal("大华公司", TestEnv.Get<TextEdit>(d, "txtName").Text);
+                    TestEnv.Get<TextEdit>(d, "txtContact").Text = "王经理";
+                    TestEnv.Call(d, "btnOK_Click", null, EventArgs.Empty);
+                }));
+            Assert.True(bOk);
+            Assert.Equal("王经理", Scalar("select 联系人 from xy_SupplierInfo where ID=?", nID));
+        }
+    }
+}

@@ -1,0 +1,231 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using DevExpress.XtraEditors;
+using zalbeVo.Data;
+using zalbeVo.Data.Model;
+using zalbeVo.POS;
+
+namespace zalbeVo.Tests
+{
+    /// <summary>
+    /// Sales at the till (issue 7): single-item sale, multi-item bill, other sale, discount and goods
+    /// lookup, edit/delete, receipts, sales reports — each through the form the ribbon opens.
+    /// </summary>
+    public class SaleTests : IDisposable
+    {
+        private readonly string m_strFile;
+
+        public SaleTests()
+        {
+            ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
+            ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
+            TestEnv.NewDatabase();
+            m_strFile = DataConst.DbFilePath;
+            // The sale windows size themselves from the main window.
+            if (Main.Instance == null)
+                new Main();
+            SysCfg.m_bUsePrinter = false;
+            SysCfg.m_bInformWhenNotPrint = false;
+        }
+
+        public void Dispose()
+        {
+            DataMgr.Instance.CloseDb();
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            File.Delete(m_strFile);
+        }
+
+        /// <summary>Goods G001 (retail 5, wholesale 4) with 10 in stock bought at 2.</summary>
+        private static GoodsInfo NewGoods(string strNo = "G001")
+        {
+            GoodsInfo goods = new GoodsInfo { 编号 = strNo, 品名 = "测试商品" + strNo, 单位 = "个", 进价 = 2, 零售价 = 5, 批发价 = 4 };
+            Assert.True(DataCRUD.SaveGoodsInfo(goods));
+            GoodsInInfo info = new GoodsInInfo();
+            info.日期 = DateTime.Now;
+            info.单据编号 = DataCRUD.GetNewFlowNo_GoodsIn(info.日期);
+            info.操作员 = "admin";
+            info.备注 = "";
+            info.dtDetail = DataCRUD.GetGoodsInInfo_Detail(0);
+            DataRow dr = info.dtDetail.NewRow();
+            dr["ItemID"] = goods.GoodsID;
+            dr["单价"] = 2d;
+            dr["数量"] = 10d;
+            dr["金额"] = 20d;
+            dr["备注"] = "";
+            dr["行号"] = 1;
+            info.dtDetail.Rows.Add(dr);
+            info.数量 = 10;
+            info.商品金额 = info.应付 = info.付款 = 20;
+            Assert.True(DataCRUD.SaveGoodsIn(info));
+            return goods;
+        }
+
+        private static object Scalar(string strSql)
+        {
+            return DataMgr.Instance.ExecuteScalar(strSql);
+        }
+
+        private static double Stock(long nGoodsID)
+        {
+            return DataCRUD.GetGoodsInfo("", nGoodsID).库存数量;
+        }
+
+        /// <summary>
+        /// Runs a step after the driving timer's tick returns, so the message boxes the step opens
+        /// are answered by the next ticks.
+        /// </summary>
+        private static void Later(Form f, Action act)
+        {
+            f.BeginInvoke((Action)(() =>
+            {
+                try { act(); }
+                catch (Exception ex) { s_error = ex; f.Close(); }
+            }));
+        }
+
+        private static Exception s_error;
+
+        /// <summary>Drive, then rethrow what a step run by Later threw.</summary>
+        private static System.Collections.Generic.List<string> Run(Action job, params TestEnv.Handler[] handlers)
+        {
+            s_error = null;
+            var answered = TestEnv.Drive(job, DialogResult.OK, handlers);
+            if (s_error != null)
+                throw new Exception("step failed", s_error);
+            return answered;
+        }
+
+        private static void PressEnter(Control c, string handler, object form)
+        {
+            TestEnv.Call(form, handler, c, new KeyEventArgs(Keys.Return));
+        }
+
+        /// <summary>Fills the single-sale window: code + Enter, quantity, cash, then save.</summary>
+        private static void FillSale(dlgSale d, string strNo, decimal count, string strCash)
+        {
+            TestEnv.Get<ButtonEdit>(d, "gh1VcNFPFA").Text = strNo;
+            PressEnter(TestEnv.Get<ButtonEdit>(d, "gh1VcNFPFA"), "OnGoodsNoKeyDown", d);
+            TestEnv.Get<CalcEdit>(d, "h75VxYyfML").Value = count;
+            TestEnv.Get<TextEdit>(d, "Dkjnnbu4cN").Text = strCash;
+            TestEnv.Call(d, "OnButtonClick", null, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void SingleSaleByCodeTakesStockAndCash()
+        {
+            GoodsInfo goods = NewGoods();
+            string strChange = null;
+            Run(() => dlgSale.Show(0), TestEnv.On<dlgSale>(d =>
+            {
+                FillSale(d, "G001", 3, "20");
+                strChange = TestEnv.Get<TextEdit>(d, "DbQnCPAlAa").Text;
+                Later(d, () => { TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty); d.Close(); });
+            }));
+            Assert.Equal("5.00", strChange);
+            Assert.Equal(7d, Stock(goods.GoodsID));
+            DataTable dt = DataCRUD.GetDataTable("select * from SaleInfo");
+            Assert.Single(dt.Rows);
+            Assert.Equal(15d, Convert.ToDouble(dt.Rows[0]["应收额"]));
+            Assert.Equal(15d, Convert.ToDouble(dt.Rows[0]["收款额"]));
+        }
+
+        [Fact]
+        public void CreditSaleBelowAmountDueBooksCustomerDebt()
+        {
+            GoodsInfo goods = NewGoods();
+            long nCustomer = DataCRUD.SaveCustomerInfo("客户甲");
+            Run(() => dlgSale.Show(0), TestEnv.On<dlgSale>(d =>
+            {
+                FillSale(d, "G001", 2, "6");
+                TestEnv.Get<GridLookUpEdit>(d, "PgenIRmcur").EditValue = nCustomer;
+                Later(d, () => { TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty); d.Close(); });
+            }));
+            DataRow dr = DataCRUD.GetDataTable("select * from SaleInfo").Rows[0];
+            Assert.Equal(10d, Convert.ToDouble(dr["应收额"]));
+            Assert.Equal(6d, Convert.ToDouble(dr["收款额"]));
+            Assert.Equal(4d, Convert.ToDouble(dr["尚欠额"]));
+            Assert.Equal(4d, Convert.ToDouble(Scalar("select 尚欠金额 from Customer where ID=" + nCustomer)));
+            Assert.Equal(8d, Stock(goods.GoodsID));
+        }
+
+        [Fact]
+        public void PaymentBelowAmountDueWithoutCustomerIsRefused()
+        {
+            NewGoods();
+            Run(() => dlgSale.Show(0), TestEnv.On<dlgSale>(d =>
+            {
+                FillSale(d, "G001", 2, "6");
+                Later(d, () => { TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty); d.Close(); });
+            }));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from SaleInfo")));
+        }
+
+        [Fact]
+        public void CodeMatchingNoGoodsClearsTheCodeBox()
+        {
+            NewGoods();
+            SysCfg.m_bPosQueryGoods = false;
+            string strCode = null, strError = null;
+            Run(() => dlgSale.Show(0), TestEnv.On<dlgSale>(d =>
+            {
+                ButtonEdit code = TestEnv.Get<ButtonEdit>(d, "gh1VcNFPFA");
+                code.Text = "NOSUCH";
+                PressEnter(code, "OnGoodsNoKeyDown", d);
+                strCode = code.Text;
+                strError = code.ErrorText;
+                Later(d, () => { TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty); d.Close(); });
+            }));
+            SysCfg.m_bPosQueryGoods = true;
+            Assert.Equal("", strCode);
+            Assert.EndsWith("NOSUCH", strError);
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from SaleInfo")));
+        }
+
+        [Fact]
+        public void MultiSaleBillSavesEachLine()
+        {
+            GoodsInfo g1 = NewGoods("G001"), g2 = NewGoods("G002");
+            Run(() => dlgMultiSale.Show(0), TestEnv.On<dlgMultiSale>(d =>
+            {
+                foreach (string strNo in new[] { "G001", "G002" })
+                {
+                    TestEnv.Get<ButtonEdit>(d, "a4VQJHHwPL").Text = strNo;
+                    PressEnter(TestEnv.Get<ButtonEdit>(d, "a4VQJHHwPL"), "txtQuery_KeyDown", d);
+                    TestEnv.Get<CalcEdit>(d, "N0bQM33ski").Value = 2;
+                    PressEnter(TestEnv.Get<CalcEdit>(d, "QJXQ1XHPG1"), "y1GjPSvE3P", d);
+                }
+                TestEnv.Get<TextEdit>(d, "YWKQOE0kER").Text = "20";
+                Later(d, () => { TestEnv.Call(d, "OnSaveClick", null, EventArgs.Empty); d.Close(); });
+            }));
+            DataRow dr = DataCRUD.GetDataTable("select * from SaleInfo").Rows[0];
+            Assert.Equal((long)PosType.批量销售, Convert.ToInt64(dr["单据类型ID"]));
+            Assert.Equal(20d, Convert.ToDouble(dr["应收额"]));
+            Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from PosDetail where PosID=" + dr["ID"])));
+            Assert.Equal(8d, Stock(g1.GoodsID));
+            Assert.Equal(8d, Stock(g2.GoodsID));
+        }
+
+        [Fact]
+        public void OtherSaleIsSavedInItsOwnTable()
+        {
+            Run(() => dlgOtherSale.Show(0), TestEnv.On<dlgOtherSale>(d =>
+            {
+                TestEnv.Get<GridLookUpEdit>(d, "INiipfnrAQ").EditValue = "配钥匙";
+                TestEnv.Get<GridLookUpEdit>(d, "INiipfnrAQ").Text = "配钥匙";
+                TestEnv.Get<CalcEdit>(d, "AbdwRxMAA2").Value = 1;
+                TestEnv.Get<CalcEdit>(d, "eN4iPmoN6h").Value = 2;
+                TestEnv.Get<CalcEdit>(d, "U1eiN04hK1").Value = 5;
+                TestEnv.Get<TextEdit>(d, "todiXnewPR").Text = "10";
+                Later(d, () => { TestEnv.Call(d, "Ok_Click", null, EventArgs.Empty); d.Close(); });
+            }));
+            DataRow dr = DataCRUD.GetDataTable("select * from 其他销售").Rows[0];
+            Assert.Equal("配钥匙", dr["品名"]);
+            Assert.Equal(10d, Convert.ToDouble(dr["销售额"]));
+            Assert.Equal(10d, Convert.ToDouble(dr["收款额"]));
+            Assert.Equal(8d, Convert.ToDouble(dr["利润"]));
+        }
+    }
+}

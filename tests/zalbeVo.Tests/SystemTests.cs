@@ -1,0 +1,379 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using DevExpress.XtraTabbedMdi;
+using Xunit;
+using ZalneNex.Utility;
+using zalbeVo.Data;
+using zalbeVo.Data.Model;
+using zalbeVo.SysManage;
+using zalbeVo.SysManage.User;
+
+namespace zalbeVo.Tests
+{
+    /// <summary>
+    /// System management (issue 9): settings, users and rights, password, initialise, data check,
+    /// backup and restore, timed backup, customer display test — each job started as the main
+    /// window starts it, on a fresh data file.
+    /// </summary>
+    public class SystemTests : IDisposable
+    {
+        private readonly string m_strFile;
+        private readonly string m_strBackupDir;
+        private static Main s_main;
+
+        public SystemTests()
+        {
+            ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
+            ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
+            TestEnv.NewDatabase();
+            m_strFile = DataConst.DbFilePath;
+            m_strBackupDir = Path.Combine(Path.GetTempPath(), "p9-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(m_strBackupDir);
+            SysCfg.m_strBackupPath = m_strBackupDir;
+            if (s_main == null)
+                s_main = new Main();
+        }
+
+        public void Dispose()
+        {
+            DataMgr.Instance.CloseDb();
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            File.Delete(m_strFile);
+            Directory.Delete(m_strBackupDir, true);
+        }
+
+        private static string ConfigValue(string strName)
+        {
+            object obj = DataMgr.Instance.ExecuteScalar("select Value from Config where Name=?", strName);
+            return obj == null ? null : obj.ToString();
+        }
+
+        private static long Count(string strTable)
+        {
+            return Convert.ToInt64(DataMgr.Instance.ExecuteScalar("select count(*) from " + strTable));
+        }
+
+        private static UserInfo NewClerk(string strRights)
+        {
+            Assert.True(DataCRUD.SaveUser(new UserInfo { 姓名 = "clerk", 密码 = MD5Hashing.HashString("pw"), 备注 = "", 权限 = strRights }));
+            return DataCRUD.GetUserInfo(0, "clerk");
+        }
+
+        private static void FillUser(dlgUser d, string strName, string strPwd, string strRemark)
+        {
+            TestEnv.Get<TextEdit>(d, "textBoxName").Text = strName;
+            TestEnv.Get<TextEdit>(d, "textBoxPwd").Text = strPwd;
+            TestEnv.Get<TextEdit>(d, "textBoxConfirm").Text = strPwd;
+            TestEnv.Get<TextEdit>(d, "textBoxRemark").Text = strRemark;
+            TestEnv.Call(d, "buttonSave_Click", null, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void SettingsAreSavedAndApplied()
+        {
+            var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.OK, TestEnv.On<dlgConfig>(d =>
+            {
+                TestEnv.Get<CheckEdit>(d, "chkShowMultiSale").Checked = false;
+                TestEnv.Get<CheckEdit>(d, "chkClosePage").Checked = true;
+                TestEnv.Get<CheckEdit>(d, "rbShow1").Checked = true;
+                TestEnv.Get<MemoEdit>(d, "txtHeader").Text = "Shop 1";
+                TestEnv.Get<SpinEdit>(d, "txtCleanBackupFileDays").Value = 7;
+                TestEnv.Get<ComboBoxEdit>(d, "cbDisplayPort").Text = "/tmp/ttyA";
+                TestEnv.Get<CheckEdit>(d, "chkAutorun").Checked = true;
+                TestEnv.Get<SimpleButton>(d, "btnSave").PerformClick();
+            }));
+            try
+            {
+                Assert.Empty(answered);
+                Assert.Equal("0", ConfigValue("ShowMulti"));
+                Assert.Equal("1", ConfigValue("ClosePage"));
+                Assert.Equal(((int)GoodsCountDemacials.gcd_1).ToString(), ConfigValue("GoodsCountDemacials"));
+                Assert.Equal("Shop 1", ConfigValue("Bill_Header"));
+                Assert.Equal("7", ConfigValue("Backup_CleanDaysAgo"));
+                Assert.Equal("/tmp/ttyA", ConfigValue("DisplayPort"));
+                Assert.NotEqual("", Regs.ReadRunItem("Autorun_46"));
+                // applied to the main window
+                Assert.Equal(BarItemVisibility.Never, TestEnv.Get<BarItem>(s_main, "IEVgCMyFUH").Visibility);
+                Assert.Equal(ClosePageButtonShowMode.InActiveTabPageAndTabControlHeader,
+                    TestEnv.Get<XtraTabbedMdiManager>(s_main, "dskDb8DMMe").ClosePageButtonShowMode);
+            }
+            finally
+            {
+                SysCfg.m_bAutorun = false;
+                SysCfg.SaveDbConfig();
+            }
+            Assert.Equal("", Regs.ReadRunItem("Autorun_46"));
+        }
+
+        [Fact]
+        public void RefillGiftWithoutAmountIsRefused()
+        {
+            var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.Yes, TestEnv.On<dlgConfig>(d =>
+            {
+                TestEnv.Get<CheckEdit>(d, "chkRefillGift").Checked = true;
+                TestEnv.Get<CalcEdit>(d, "ceMaxGiftMoney").Value = 0;
+                TestEnv.Call(d, "btnSaveRefillGift_Click", null, EventArgs.Empty);
+                d.Close();
+            }));
+            Assert.Single(answered);
+            Assert.Null(ConfigValue("RefillGift"));
+        }
+
+        [Fact]
+        public void UserIsAddedEditedAndADuplicateNameRefused()
+        {
+            MdiChildForm_OperatorList list = new MdiChildForm_OperatorList();
+            list.Show();
+            try
+            {
+                Assert.Empty(TestEnv.Drive(() => TestEnv.Call(list, "btnAdd_Click", null, EventArgs.Empty), DialogResult.OK,
+                    TestEnv.On<dlgUser>(d => FillUser(d, "Clerk", "pw", "till 1"))));
+                UserInfo clerk = DataCRUD.GetUserInfo(0, "clerk");
+                Assert.Equal(MD5Hashing.HashString("pw"), clerk.密码);
+                Assert.Equal(2, ((DataTable)TestEnv.Get<GridControl>(list, "gridUser").DataSource).Rows.Count);
+
+                string strError = null;
+                TestEnv.Drive(() => TestEnv.Call(list, "btnAdd_Click", null, EventArgs.Empty), DialogResult.OK,
+                    TestEnv.On<dlgUser>(d =>
+                    {
+                        FillUser(d, "admin", "x", "");
+                        strError = TestEnv.Get<TextEdit>(d, "textBoxName").ErrorText;
+                        d.Close();
+                    }));
+                Assert.Equal("该人员已经存在!", strError);
+                Assert.Equal(2L, Count("用户"));
+
+                TestEnv.Get<GridView>(list, "viewUser").FocusedRowHandle = 1;
+                TestEnv.Drive(() => TestEnv.Call(list, "btnEdit_Click", null, EventArgs.Empty), DialogResult.OK,
+                    TestEnv.On<dlgUser>(d => FillUser(d, "clerk", "pw2", "till 2")));
+                UserInfo edited = DataCRUD.GetUserInfo(clerk.ID, "");
+                Assert.Equal("till 2", edited.备注);
+                Assert.Equal(MD5Hashing.HashString("pw2"), edited.密码);
+            }
+            finally
+            {
+                list.Close();
+            }
+        }
+
+        [Fact]
+        public void RightTakenAwayBlocksItsRibbonItemAfterTheNextLogin()
+        {
+            PowerManage all = new PowerManage("");
+            foreach (PowerType pt in Enum.GetValues(typeof(PowerType)))
+                all.AddPower(pt);
+            UserInfo clerk = NewClerk(all.GetPowerConfig());
+
+            MdiChildForm_OperatorList list = new MdiChildForm_OperatorList();
+            list.Show();
+            try
+            {
+                TestEnv.Get<GridView>(list, "viewUser").FocusedRowHandle = 1;
+                DataTable power = (DataTable)TestEnv.Get<GridControl>(list, "gridPower").DataSource;
+                foreach (DataRow row in power.Rows)
+                    if ((int)row["权限值"] == (int)PowerType.系统管理_参数配置)
+                        row["是否有权限"] = false;
+                Assert.Single(TestEnv.Drive(() => TestEnv.Call(list, "btnSavePower_Click", null, EventArgs.Empty)));
+            }
+            finally
+            {
+                list.Close();
+            }
+
+            // the next login
+            DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "clerk"));
+            Assert.True(DataUser.HasPower(PowerType.系统管理_交班结算));
+            bool bOpened = false;
+            var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.OK, TestEnv.On<dlgConfig>(d => { bOpened = true; d.Close(); }));
+            Assert.False(bOpened);
+            Assert.Single(answered);
+        }
+
+        [Fact]
+        public void OwnPasswordChangesOnlyWithTheRightOldPassword()
+        {
+            string strAfterWrongOld = null;
+            var answered = TestEnv.Drive(() => s_main.修改密码(), DialogResult.OK, TestEnv.On<dlgPassword>(d =>
+            {
+                TestEnv.Get<TextEdit>(d, "txtOld").Text = "wrong";
+                TestEnv.Get<TextEdit>(d, "txtNew").Text = "new1";
+                TestEnv.Get<TextEdit>(d, "txtConfirm").Text = "new1";
+                TestEnv.Call(d, "btnOk_Click", null, EventArgs.Empty);
+                strAfterWrongOld = DataCRUD.GetUserInfo(1, "").密码;
+                TestEnv.Get<TextEdit>(d, "txtOld").Text = "admin";
+                TestEnv.Call(d, "btnOk_Click", null, EventArgs.Empty);
+            }));
+            Assert.Equal(2, answered.Count);
+            Assert.Equal(MD5Hashing.HashString("admin"), strAfterWrongOld);
+            Assert.Equal(MD5Hashing.HashString("new1"), DataCRUD.GetUserInfo(1, "").密码);
+        }
+
+        [Fact]
+        public void InitialiseClearsTheDataAfterABackup()
+        {
+            Assert.True(DataCRUD.SaveGoodsInfo(new GoodsInfo { 编号 = "G1", 品名 = "goods", 单位 = "个" }));
+            TestEnv.Drive(() => s_main.数据初始化(), DialogResult.Yes, TestEnv.On<dlgInit>(d =>
+            {
+                TestEnv.Get<RadioButton>(d, "rbAll").Checked = true;
+                TestEnv.Call(d, "btnOk_Click", null, EventArgs.Empty);
+            }));
+            Assert.Equal(0L, Count("Goods"));
+            Assert.Equal(1L, Count("用户"));
+            Assert.Single(Directory.GetFiles(m_strBackupDir, "DbBackup_BeforeInit-*" + DataConst.DB_BACKUP_FILE_EXT));
+        }
+
+        [Fact]
+        public void InitialiseIsRefusedToANonAdministrator()
+        {
+            Assert.True(DataCRUD.SaveGoodsInfo(new GoodsInfo { 编号 = "G1", 品名 = "goods", 单位 = "个" }));
+            DataUser.SetCurrentUser(NewClerk(""));
+            bool bOpened = false;
+            var answered = TestEnv.Drive(() => s_main.数据初始化(), DialogResult.Yes, TestEnv.On<dlgInit>(d => { bOpened = true; d.Close(); }));
+            Assert.False(bOpened);
+            Assert.Single(answered);
+            Assert.Equal(1L, Count("Goods"));
+        }
+
+        [Fact]
+        public void DataCheckRunsWithItsProgressDialogAndShrinksTheFile()
+        {
+            DataMgr.Instance.ExecuteNonQuery("with recursive n(i) as (select 1 union all select i+1 from n where i<3000) " +
+                "insert into Goods(编号, 品名, 备注) select 'G'||i, 'goods '||i, hex(randomblob(200)) from n");
+            DataMgr.Instance.ExecuteNonQuery("delete from Goods");
+            long nBefore = new FileInfo(m_strFile).Length;
+            string strMsg = null;
+            var answered = TestEnv.Drive(() => s_main.数据检查(), DialogResult.OK, TestEnv.On<ZalneNex.Dev.Utility.dlgBackWorker>(d =>
+            {
+                Button ok = TestEnv.Get<Button>(d, "btnOK");
+                DateTime dtEnd = DateTime.Now.AddSeconds(20);
+                while (!ok.Enabled && DateTime.Now < dtEnd)
+                    Application.DoEvents();
+                strMsg = TestEnv.Get<Label>(d, "lblMsg").Text;
+                ok.PerformClick();
+            }));
+            Assert.Empty(answered);
+            Assert.Equal("数据检查完成，数据库状态良好！", strMsg);
+            Assert.True(new FileInfo(m_strFile).Length < nBefore / 2);
+        }
+
+        [Fact]
+        public void BackupToAChosenFileAndRestoreFromIt()
+        {
+            MdiChildForm_DataBackUp form = new MdiChildForm_DataBackUp();
+            form.Show();
+            string strDir = Path.Combine(m_strBackupDir, "chosen") + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(strDir);
+            string strChosen = strDir + "mine" + DataConst.DB_BACKUP_FILE_EXT;
+            try
+            {
+                TestEnv.Get<CheckBox>(form, "chkAsConfig").Checked = true;
+                Assert.True(form.DoBackup(strChosen));
+                Assert.True(File.Exists(strChosen));
+                Assert.Equal(strDir, SysCfg.m_strBackupPath);
+                Assert.Equal(strDir, ConfigValue("BackupPath"));
+                Assert.Equal(strDir, TestEnv.Get<TextEdit>(form, "txtPath").Text);
+
+                Assert.True(DataCRUD.SaveGoodsInfo(new GoodsInfo { 编号 = "G1", 品名 = "after backup", 单位 = "个" }));
+                Assert.True(MdiChildForm_DataBackUp.DoRestore(strChosen));
+                Assert.Equal(0L, Count("Goods"));
+                Assert.Single(Directory.GetFiles(strDir, "DbBackup_BeforeRestore-*" + DataConst.DB_BACKUP_FILE_EXT));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TimedBackupRunsAndCleansOldBackups()
+        {
+            string strOld = m_strBackupDir + "DbBackup-" + DateTime.Now.AddDays(-40).ToString("yyyyMMddHHmmss") + DataConst.DB_BACKUP_FILE_EXT;
+            File.WriteAllText(strOld, "");
+            SysCfg.m_bUseBackupTiming = true;
+            SysCfg.m_nBackupTimingInterval = 0;
+            SysCfg.m_bAutoCleanBackupFile = true;
+            SysCfg.m_nCleanBackupFileDays = 30;
+            AutoBackup.Instance.Start();
+            try
+            {
+                DateTime dtEnd = DateTime.Now.AddSeconds(10);
+                while (DateTime.Now < dtEnd && (File.Exists(strOld) || Directory.GetFiles(m_strBackupDir, "DbBackup-" + DateTime.Now.ToString("yyyyMMdd") + "*").Length == 0))
+                    Thread.Sleep(200);
+                Assert.False(File.Exists(strOld));
+                Assert.NotEmpty(Directory.GetFiles(m_strBackupDir, "DbBackup-" + DateTime.Now.ToString("yyyyMMdd") + "*"));
+            }
+            finally
+            {
+                AutoBackup.Instance.Stop();
+                SysCfg.m_bUseBackupTiming = false;
+                SysCfg.m_bAutoCleanBackupFile = false;
+                Thread.Sleep(1500);
+            }
+        }
+
+        [Fact]
+        public void DisplayTestWritesToThePortSet()
+        {
+            string strA = "/tmp/p9ttyA-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string strB = strA.Replace("ttyA", "ttyB");
+            Process socat = Process.Start(new ProcessStartInfo("socat",
+                string.Format("pty,raw,echo=0,link={0} pty,raw,echo=0,link={1}", strA, strB)) { UseShellExecute = false });
+            bool bUseDisplay = SysCfg.m_bUseDisplay;
+            try
+            {
+                for (int i = 0; i < 50 && !(File.Exists(strA) && File.Exists(strB)); i++)
+                    Thread.Sleep(100);
+                MemoryStream received = new MemoryStream();
+                FileStream reader = new FileStream(strB, FileMode.Open, FileAccess.Read);
+                Thread thread = new Thread(() =>
+                {
+                    byte[] buf = new byte[256];
+                    int n;
+                    try { while ((n = reader.Read(buf, 0, buf.Length)) > 0) lock (received) received.Write(buf, 0, n); }
+                    catch (Exception) { }
+                }) { IsBackground = true };
+                thread.Start();
+
+                Func<string> text = () => { lock (received) return Encoding.ASCII.GetString(received.ToArray()); };
+                var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.OK,
+                    TestEnv.On<dlgConfig>(d =>
+                    {
+                        TestEnv.Get<CheckEdit>(d, "chkUseDisplay").Checked = true;
+                        TestEnv.Get<ComboBoxEdit>(d, "cbDisplayPort").Text = strA;
+                        TestEnv.Get<ComboBoxEdit>(d, "teBaud").Text = "9600";
+                        TestEnv.Get<ComboBoxEdit>(d, "cbDisplayType").SelectedIndex = (int)DisplayType.VFD_COM;
+                        TestEnv.Call(d, "btnTestDisplay_Click", null, EventArgs.Empty);
+                        d.Close();
+                    }),
+                    TestEnv.On<dlgDisplayTest>(d =>
+                    {
+                        TestEnv.Get<CalcEdit>(d, "spinCash").Value = 12.5m;
+                        TestEnv.Call(d, "btnCash_Click", null, EventArgs.Empty);
+                        DateTime dtEnd = DateTime.Now.AddSeconds(10);
+                        while (!text().Contains("12.5") && DateTime.Now < dtEnd)
+                            Application.DoEvents();
+                        d.Close();
+                    }));
+                Assert.Empty(answered);
+                Assert.Contains("12.5", text());
+                Assert.Equal(bUseDisplay, SysCfg.m_bUseDisplay);
+                reader.Dispose();
+            }
+            finally
+            {
+                socat.Kill();
+                socat.WaitForExit();
+            }
+        }
+    }
+}
