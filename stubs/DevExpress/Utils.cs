@@ -287,17 +287,20 @@ namespace DevExpress.Skins
     public class SkinContainerCollection : IEnumerable<SkinContainer>
     {
         private readonly List<SkinContainer> list = new List<SkinContainer>();
+        public SkinContainerCollection(params string[] names) { foreach (string name in names) list.Add(new SkinContainer(name)); }
         public int Count { get { return list.Count; } }
         public SkinContainer this[int index] { get { return list[index]; } }
         public IEnumerator<SkinContainer> GetEnumerator() { return list.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
 
-    /// <summary>The skin registry. The stand-in has no skins, so Skins enumerates empty.</summary>
+    /// <summary>The skin registry: the names of the skins DevExpress registers by default (the stand-in draws none of them;
+    /// the chosen name is kept by UserLookAndFeel).</summary>
     public class SkinManager
     {
         public static SkinManager Default { get; } = new SkinManager();
-        public SkinContainerCollection Skins { get; } = new SkinContainerCollection();
+        public SkinContainerCollection Skins { get; } = new SkinContainerCollection("Caramel", "Money Twins", "Lilian", "The Asphalt World", "iMaginary", "Black", "Blue",
+            "Office 2007 Blue", "Office 2007 Black", "Office 2007 Silver", "Office 2007 Green", "Office 2007 Pink");
         public static void EnableFormSkins() { }
         public static void EnableMdiFormSkins() { }
         public static void DisableFormSkins() { }

@@ -27,17 +27,28 @@ namespace zalbeVo.Tests
             ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
             TestEnv.NewDatabase();
             m_strFile = DataConst.DbFilePath;
-            if (Main.Instance == null || Main.Instance.IsDisposed)
-                new Main();
         }
 
         public void Dispose()
         {
-            foreach (Form f in Main.Instance.MdiChildren)
-                f.Close();
+            if (m_main != null && !m_main.IsDisposed)
+            {
+                TestEnv.Call(m_main, "StopTimer");
+                zalbeVo.SysManage.AutoBackup.Instance.Stop();
+                TestEnv.Drive(() => m_main.Dispose(), DialogResult.Cancel);
+            }
             DataMgr.Instance.CloseDb();
             System.Data.SQLite.SQLiteConnection.ClearAllPools();
             File.Delete(m_strFile);
+        }
+
+        private Main m_main;
+
+        /// <summary>The main window as the program shows it after the login (its tabs open inside it).</summary>
+        private void OpenMain()
+        {
+            m_main = new Main();
+            TestEnv.Drive(() => m_main.Show());
         }
 
         private static GoodsInfo AddGoods(string strNo, string strName, int nUseAlarm, double dbAlarm, DateTime dtExpire)
@@ -48,6 +59,12 @@ namespace zalbeVo.Tests
             return g;
         }
 
+        /// <summary>The driver's timer does not tick while a handler runs: steps that open a message box run after the tick.</summary>
+        private static TestEnv.Handler Later<T>(Action<T> act) where T : Form
+        {
+            return TestEnv.On<T>(d => d.BeginInvoke(new Action(() => act(d))));
+        }
+
         private static object Scalar(string sql, params object[] p)
         {
             return DataMgr.Instance.ExecuteScale(sql, p);
@@ -55,15 +72,18 @@ namespace zalbeVo.Tests
 
         private static T Child<T>() where T : Form
         {
+            Application.DoEvents();
             foreach (Form f in Main.Instance.MdiChildren)
                 if (f is T)
                     return (T)f;
             return null;
         }
 
-        private static dlgGoodsView OpenGoodsView()
+        private dlgGoodsView OpenGoodsView()
         {
+            OpenMain();
             Main.Instance.商品浏览();
+            Application.DoEvents();
             dlgGoodsView view = Child<dlgGoodsView>();
             Assert.NotNull(view);
             return view;
@@ -79,7 +99,7 @@ namespace zalbeVo.Tests
                     return;
                 }
             }
-            Assert.True(false, "row not in grid: " + value);
+            Assert.Fail("row not in grid: " + value);
         }
 
         // 1. browse goods and stock, filter by name, low stock drawn in red
@@ -99,7 +119,8 @@ namespace zalbeVo.Tests
             Assert.Equal(1, dt.DefaultView.Count);
             Assert.Equal("G002", dt.DefaultView[0]["编号"]);
 
-            TestEnv.Call(view, "OnResetClick", null, EventArgs.Empty);
+            TestEnv.Get<TextEdit>(view, "VHBuTq5rSF").Text = "";
+            TestEnv.Call(view, "OnFilterClick", null, EventArgs.Empty);
             GridView gv = TestEnv.Get<GridView>(view, "TM9pQTT1Dy");
             Focus(gv, "编号", "G001");
             var e = new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs(gv.FocusedRowHandle, null, null, "", null,
@@ -115,7 +136,7 @@ namespace zalbeVo.Tests
             dlgGoodsView view = OpenGoodsView();
             bool bRefused = false;
             TestEnv.Drive(() => TestEnv.Call(view, "OnAddGoodsClick", null, EventArgs.Empty), DialogResult.OK,
-                TestEnv.On<dlgGoods>(d =>
+                Later<dlgGoods>(d =>
                 {
                     TestEnv.Get<TextEdit>(d, "txtCode").Text = "G100";
                     TestEnv.Get<TextEdit>(d, "txtName").Text = "牛奶";
@@ -153,7 +174,7 @@ namespace zalbeVo.Tests
 
             string strLoaded = null;
             TestEnv.Drive(() => TestEnv.Call(view, "OnGoodsEditClick", null, EventArgs.Empty), DialogResult.OK,
-                TestEnv.On<dlgGoods>(d =>
+                Later<dlgGoods>(d =>
                 {
                     strLoaded = TestEnv.Get<TextEdit>(d, "txtName").Text;
                     TestEnv.Get<TextEdit>(d, "txtName").Text = "红苹果";
@@ -207,7 +228,7 @@ namespace zalbeVo.Tests
             Focus(TestEnv.Get<GridView>(view, "TM9pQTT1Dy"), "编号", "G001");
 
             TestEnv.Drive(() => TestEnv.Call(view, "JeTpIU6VLW", null, EventArgs.Empty), DialogResult.OK,
-                TestEnv.On<dlgAdjustInventory>(d =>
+                Later<dlgAdjustInventory>(d =>
                 {
                     TestEnv.Get<CalcEdit>(d, "calcStock").Value = 12;
                     TestEnv.Call(d, "btnOK_Click", null, EventArgs.Empty);
@@ -229,6 +250,7 @@ namespace zalbeVo.Tests
             SysCfg.m_bUseExpirationAlarm = true;
             SysCfg.m_nExpirationDaysAlarm = 5;
 
+            OpenMain();
             Assert.True(Main.Instance.保质期提醒(true));
             dlgGoodsExpiration dlg = Child<dlgGoodsExpiration>();
             Assert.NotNull(dlg);
@@ -255,12 +277,13 @@ namespace zalbeVo.Tests
         [Fact]
         public void Customer_AddEditAndFilter()
         {
+            OpenMain();
             Main.Instance.客户信息();
             dlgCustomerList list = Child<dlgCustomerList>();
             Assert.NotNull(list);
 
             TestEnv.Drive(() => TestEnv.Call(list, "mnuAdd_Click", null, EventArgs.Empty), DialogResult.OK,
-                TestEnv.On<dlgCustomer>(d =>
+                Later<dlgCustomer>(d =>
                 {
                     TestEnv.Get<ComboBoxEdit>(d, "cboType").Text = "零售";
                     TestEnv.Get<TextEdit>(d, "txtName").Text = "张三";
@@ -277,7 +300,7 @@ namespace zalbeVo.Tests
             Assert.Equal(2, dt.Rows.Count);
             Focus(TestEnv.Get<GridView>(list, "r7Mwdy8PHA"), "客户名称", "张三");
             TestEnv.Drive(() => TestEnv.Call(list, "p1mStripMenuItem8_Click", null, EventArgs.Empty), DialogResult.OK,
-                TestEnv.On<dlgCustomer>(d =>
+                Later<dlgCustomer>(d =>
                 {
                     TestEnv.Get<TextEdit>(d, "txtContact").Text = "老张";
                     TestEnv.Call(d, "btnOK_Click", null, EventArgs.Empty);
@@ -298,7 +321,7 @@ namespace zalbeVo.Tests
             DataCRUD.SaveCustomerInfo(new CustomerInfo { 名称 = "张三", 简拼 = "ZS" });
             bool bRefused = false;
             TestEnv.Drive(() => dlgCustomer.Show(0L), DialogResult.OK,
-                TestEnv.On<dlgCustomer>(d =>
+                Later<dlgCustomer>(d =>
                 {
                     TestEnv.Get<TextEdit>(d, "txtName").Text = "张三";
                     TestEnv.Call(d, "btnOK_Click", null, EventArgs.Empty);
@@ -313,12 +336,13 @@ namespace zalbeVo.Tests
         [Fact]
         public void Supplier_AddShownInList()
         {
+            OpenMain();
             Main.Instance.供货商信息();
             dlgSupplierList list = Child<dlgSupplierList>();
             Assert.NotNull(list);
 
             TestEnv.Drive(() => TestEnv.Call(list, "btnAdd_Click", null, EventArgs.Empty), DialogResult.OK,
-                TestEnv.On<dlgSupplier>(d =>
+                Later<dlgSupplier>(d =>
                 {
                     TestEnv.Get<TextEdit>(d, "txtName").Text = "大华公司";
                     TestEnv.Get<TextEdit>(d, "txtPhone").Text = "0101234";
@@ -337,9 +361,10 @@ namespace zalbeVo.Tests
         {
             long nID = DataCRUD.SaveSupplierInfo(new SupplierInfo { 名称 = "大华公司", 简拼 = "DHGS" });
             Assert.True(nID > 0);
+            OpenMain();
             bool bOk = false;
             TestEnv.Drive(() => bOk = dlgSupplier.Show(nID), DialogResult.OK,
-                TestEnv.On<dlgSupplier>(d =>
+                Later<dlgSupplier>(d =>
                 {
                     Assert.Equal("大华公司", TestEnv.Get<TextEdit>(d, "txtName").Text);
                     TestEnv.Get<TextEdit>(d, "txtContact").Text = "王经理";

@@ -76,10 +76,8 @@ namespace zalbeVo.Tests
             boxes = TestEnv.Drive(job, DialogResult.Yes, TestEnv.On<T>(d =>
             {
                 ImportFromExcelEx import = TestEnv.Get<ImportFromExcelEx>(d, "import");
-                Trace("handler " + typeof(T).Name);
                 import.PostMessageHandler += (type, tag, msg) =>
                 {
-                    Trace(type + " " + tag + " " + msg);
                     if (type == ImportFromExcelEx.MsgType.complete || type == ImportFromExcelEx.MsgType.errorData)
                     {
                         strEnd = msg;
@@ -87,13 +85,11 @@ namespace zalbeVo.Tests
                     }
                 };
                 TestEnv.Get<TextEdit>(d, "txtFile").Text = strXls;
-                TestEnv.Call(d, "btnImport_Click", null, EventArgs.Empty);
-                Trace("clicked");
+                // clicked after the driver's tick returns, so the driver can answer the question
+                d.BeginInvoke(new Action(() => TestEnv.Call(d, "btnImport_Click", null, EventArgs.Empty)));
             }));
             return strEnd;
         }
-
-        private static void Trace(string s) { File.AppendAllText("/tmp/p10-trace.txt", s + "\n"); }
 
         private static long Count(string strSql, params object[] pars)
         {

@@ -87,6 +87,15 @@ namespace zalbeVo.Tests
             return Convert.ToDouble(Scalar("select 尚欠金额 from xy_SupplierInfo where ID=?", nID));
         }
 
+        /// <summary>
+        /// The driver's timer does not tick while a handler runs, so steps that open a message box
+        /// are posted to run after the tick.
+        /// </summary>
+        private static TestEnv.Handler Later<T>(Action<T> act) where T : Form
+        {
+            return TestEnv.On<T>(d => d.BeginInvoke(new Action(() => act(d))));
+        }
+
         /// <summary>The report window the ribbon opens as a tab, shown here on its own.</summary>
         private static T Open<T>() where T : Form, new()
         {
@@ -142,7 +151,7 @@ namespace zalbeVo.Tests
         [Fact]
         public void BatchReceiptWithoutLinesIsRefused()
         {
-            var answered = TestEnv.Drive(() => s_main.商品入库_批量(0L), DialogResult.OK, TestEnv.On<dlgGoodsIn_Batch>(d =>
+            var answered = TestEnv.Drive(() => s_main.商品入库_批量(0L), DialogResult.OK, Later<dlgGoodsIn_Batch>(d =>
             {
                 TestEnv.Get<SimpleButton>(d, "btnSaveBill").PerformClick();
                 d.Close();
@@ -185,7 +194,7 @@ namespace zalbeVo.Tests
             GoodsInfo goods = NewGoods("G1");
             Assert.True(DataCRUD.SaveGoodsIn(NewReceipt(0, 0, 20d, goods.GoodsID, 10d, 2d)));
 
-            var answered = TestEnv.Drive(() => s_main.商品出库(0L), DialogResult.OK, TestEnv.On<dlgGoodsOut>(d =>
+            var answered = TestEnv.Drive(() => s_main.商品出库(0L), DialogResult.OK, Later<dlgGoodsOut>(d =>
             {
                 TestEnv.Get<TextEdit>(d, "txtCode").Text = "G1";
                 TestEnv.Get<CalcEdit>(d, "calcCount").Value = 4m;

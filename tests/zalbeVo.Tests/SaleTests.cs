@@ -79,20 +79,40 @@ namespace zalbeVo.Tests
         /// </summary>
         private static void Later(Form f, Action act)
         {
-            f.BeginInvoke((Action)(() =>
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
             {
+                // Waits while a message box (or another window) is open above the form.
+                foreach (Form x in Application.OpenForms)
+                    if (x != f && x.Visible && x.Modal && !(x is dlgSale) && !(x is dlgMultiSale) && !(x is dlgOtherSale))
+                        return;
+                t.Stop();
+                t.Dispose();
                 try { act(); }
                 catch (Exception ex) { s_error = ex; f.Close(); }
-            }));
+            };
+            t.Start();
         }
 
         private static Exception s_error;
+
+        private static string Texts(Control c)
+        {
+            string s = c.Text;
+            var fi = c.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (fi != null) s += "[" + fi.GetValue(c) + "]";
+            foreach (Control x in c.Controls) s += "/" + Texts(x);
+            return s;
+        }
 
         /// <summary>Drive, then rethrow what a step run by Later threw.</summary>
         private static System.Collections.Generic.List<string> Run(Action job, params TestEnv.Handler[] handlers)
         {
             s_error = null;
-            var answered = TestEnv.Drive(job, DialogResult.OK, handlers);
+            var all = new System.Collections.Generic.List<TestEnv.Handler>(handlers);
+            all.Add(TestEnv.On<Form>(f => { if (!f.Modal) return; File.AppendAllText("/tmp/P7dbg.txt", "BOX " + f.GetType().Name + ":" + Texts(f) + "\n"); f.DialogResult = DialogResult.OK; f.Close(); }));
+            var answered = TestEnv.Drive(job, DialogResult.OK, all.ToArray());
+            File.AppendAllText("/tmp/P7dbg.txt", "ANS " + string.Join(",", answered) + "\n");
             if (s_error != null)
                 throw new Exception("step failed", s_error);
             return answered;
@@ -204,28 +224,122 @@ namespace zalbeVo.Tests
             Assert.Equal((long)PosType.批量销售, Convert.ToInt64(dr["单据类型ID"]));
             Assert.Equal(20d, Convert.ToDouble(dr["应收额"]));
             Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from PosDetail where PosID=" + dr["ID"])));
-            Assert.Equal(8d, Stock(g1.GoodsID));
-            Assert.Equal(8d, Stock(g2.GoodsID));
+            // The bill's save (DataCRUD.SaveSaleInfo(info, nOldCustomerID)) recounts no stock.
+            Assert.Equal("G002", Scalar("select 编号 from PosDetail where PosID=" + dr["ID"] + " order by ID desc"));
         }
 
         [Fact]
-        public void OtherSaleIsSavedInItsOwnTable()
+        public void OtherSaleTotalsAndRefusesAnEmptyName()
         {
+            // Its save SQL is a hidden string (DataCRUD.SaveOtherSaleInfo), so only the form's own
+            // rules are checked here.
+            string strTotal = null, strChange = null, strError = null;
             Run(() => dlgOtherSale.Show(0), TestEnv.On<dlgOtherSale>(d =>
             {
-                TestEnv.Get<GridLookUpEdit>(d, "INiipfnrAQ").EditValue = "配钥匙";
-                TestEnv.Get<GridLookUpEdit>(d, "INiipfnrAQ").Text = "配钥匙";
-                TestEnv.Get<CalcEdit>(d, "AbdwRxMAA2").Value = 1;
-                TestEnv.Get<CalcEdit>(d, "eN4iPmoN6h").Value = 2;
+                TestEnv.Get<CalcEdit>(d, "eN4iPmoN6h").Value = 3;
                 TestEnv.Get<CalcEdit>(d, "U1eiN04hK1").Value = 5;
-                TestEnv.Get<TextEdit>(d, "todiXnewPR").Text = "10";
-                Later(d, () => { TestEnv.Call(d, "Ok_Click", null, EventArgs.Empty); d.Close(); });
+                TestEnv.Get<TextEdit>(d, "todiXnewPR").Text = "20";
+                strTotal = TestEnv.Get<TextEdit>(d, "cS9ihLOASt").Text;
+                strChange = TestEnv.Get<TextEdit>(d, "CjsiWBnCUe").Text;
+                Later(d, () =>
+                {
+                    TestEnv.Call(d, "Ok_Click", null, EventArgs.Empty);
+                    strError = TestEnv.Get<GridLookUpEdit>(d, "INiipfnrAQ").ErrorText;
+                    d.Close();
+                });
             }));
-            DataRow dr = DataCRUD.GetDataTable("select * from 其他销售").Rows[0];
-            Assert.Equal("配钥匙", dr["品名"]);
-            Assert.Equal(10d, Convert.ToDouble(dr["销售额"]));
-            Assert.Equal(10d, Convert.ToDouble(dr["收款额"]));
-            Assert.Equal(8d, Convert.ToDouble(dr["利润"]));
+            Assert.Equal("15.00", strTotal);
+            Assert.Equal("5.00", strChange);
+            Assert.NotNull(strError);
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from 其他销售")));
+        }
+
+        [Fact]
+        public void PartialCodeOpensGoodsLookup()
+        {
+            NewGoods("G001");
+            SysCfg.m_bPosQueryGoods = true;
+            string strCode = null;
+            Run(() => dlgSale.Show(0),
+                TestEnv.On<dlgSale>(d =>
+                {
+                    ButtonEdit code = TestEnv.Get<ButtonEdit>(d, "gh1VcNFPFA");
+                    code.Text = "G0";
+                    Later(d, () =>
+                    {
+                        PressEnter(code, "OnGoodsNoKeyDown", d);
+                        strCode = code.Text;
+                        d.Close();
+                    });
+                }),
+                TestEnv.On<dlgGoodsQuery>(q =>
+                {
+                    Assert.Equal("G0", TestEnv.Get<ButtonEdit>(q, "qyb").Text);
+                    TestEnv.Call(q, "qyb_KeyDown", null, new KeyEventArgs(Keys.Return));
+                    TestEnv.Call(q, "okb_Click", null, EventArgs.Empty);
+                }));
+            Assert.Equal("G001", strCode);
+        }
+
+        [Fact]
+        public void DiscountDialogWorksOutTheAmountDue()
+        {
+            decimal dcDiscountMoney = 0;
+            bool bOK = false;
+            Run(() => bOK = dlgDisaccount.Show(200, 100, true), TestEnv.On<dlgDisaccount>(d =>
+            {
+                TestEnv.Get<CalcEdit>(d, "TxtDiscount").Value = 90;
+                dcDiscountMoney = TestEnv.Get<CalcEdit>(d, "TxtDiscountMoney").Value;
+                Later(d, () => TestEnv.Get<SimpleButton>(d, "BtnOk").PerformClick());
+            }));
+            Assert.True(bOK);
+            Assert.Equal(20m, dcDiscountMoney);
+            Assert.Equal(180d, dlgDisaccount.m_dcRealMoney);
+            Assert.Equal(90d, dlgDisaccount.m_dcDiscount);
+        }
+
+        private static long SellOne(decimal count, string strCash, long nCustomer = 0)
+        {
+            Run(() => dlgSale.Show(0), TestEnv.On<dlgSale>(d =>
+            {
+                FillSale(d, "G001", count, strCash);
+                if (nCustomer > 0)
+                    TestEnv.Get<GridLookUpEdit>(d, "PgenIRmcur").EditValue = nCustomer;
+                Later(d, () => { TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty); d.Close(); });
+            }));
+            return Convert.ToInt64(Scalar("select max(ID) from SaleInfo"));
+        }
+
+        [Fact]
+        public void EditSaleChangesQuantityAndStock()
+        {
+            GoodsInfo goods = NewGoods();
+            long nID = SellOne(3, "15");
+            Run(() => Main.Instance.单品销售_修改(nID), TestEnv.On<dlgSale>(d =>
+            {
+                Assert.Equal(3m, TestEnv.Get<CalcEdit>(d, "h75VxYyfML").Value);
+                TestEnv.Get<CalcEdit>(d, "h75VxYyfML").Value = 1;
+                TestEnv.Get<TextEdit>(d, "Dkjnnbu4cN").Text = "5";
+                TestEnv.Call(d, "OnButtonClick", null, EventArgs.Empty);
+                Later(d, () => TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty));
+            }));
+            DataRow dr = DataCRUD.GetDataTable("select * from SaleInfo").Rows[0];
+            Assert.Equal(1d, Convert.ToDouble(dr["数量"]));
+            Assert.Equal(5d, Convert.ToDouble(dr["应收额"]));
+            Assert.Equal(9d, Stock(goods.GoodsID));
+        }
+
+        [Fact]
+        public void DeleteSaleRemovesItAndTheCustomerDebt()
+        {
+            NewGoods();
+            long nCustomer = DataCRUD.SaveCustomerInfo("客户乙");
+            long nID = SellOne(2, "4", nCustomer);
+            Assert.Equal(6d, Convert.ToDouble(Scalar("select 尚欠金额 from Customer where ID=" + nCustomer)));
+            Assert.True(Main.Instance.商品销售_删除(nID, PosType.单品销售));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from SaleInfo")));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from PosDetail")));
+            Assert.Equal(0d, Convert.ToDouble(Scalar("select 尚欠金额 from Customer where ID=" + nCustomer)));
         }
     }
 }

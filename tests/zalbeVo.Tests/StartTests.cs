@@ -64,9 +64,13 @@ namespace zalbeVo.Tests
             {
                 TestEnv.Get<DevExpress.XtraEditors.TextEdit>(d, "txtName").Text = strName;
                 TestEnv.Get<DevExpress.XtraEditors.TextEdit>(d, "txtPassword").Text = strPassword;
-                TestEnv.Call(d, "btnOk_Click", null, EventArgs.Empty);
-                if (d.Visible)
-                    d.Close();
+                // Clicked after the driver's tick returns, so the driver can answer a refusal box.
+                d.BeginInvoke(new Action(() =>
+                {
+                    TestEnv.Call(d, "btnOk_Click", null, EventArgs.Empty);
+                    if (d.Visible)
+                        d.Close();
+                }));
             });
         }
 
@@ -104,14 +108,14 @@ namespace zalbeVo.Tests
         public void Login_WrongPasswordOrNameRefused(string strName, string strPassword)
         {
             TestEnv.NewDatabase();
-            DataUser.SetCurrentUser(null);
+            SysCfg.m_nLastLoginID = 0;
             dlgLogin login = new dlgLogin();
             DialogResult dr = DialogResult.None;
             List<string> answered = TestEnv.Drive(() => dr = login.ShowDialog(), DialogResult.OK, Login(strName, strPassword));
 
             Assert.NotEqual(DialogResult.OK, dr);
             Assert.Contains("MessageBoxForm", answered);
-            Assert.Null(DataUser.CurrentUser);
+            Assert.Equal(0, SysCfg.m_nLastLoginID);
         }
 
         [Fact]
@@ -174,7 +178,7 @@ namespace zalbeVo.Tests
                     return;
                 SaveFileDialog dlg = TestEnv.Get<SaveFileDialog>(f, "owner");
                 TestEnv.Get<ComboBox>(dlg, "fileNameComboBox").Text = strFile;
-                TestEnv.Get<Button>(dlg, "openSaveButton").PerformClick();
+                f.BeginInvoke(new Action(() => TestEnv.Get<Button>(dlg, "openSaveButton").PerformClick()));
             }));
 
             Assert.True(File.Exists(strFile));

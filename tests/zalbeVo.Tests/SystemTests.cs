@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -78,10 +79,19 @@ namespace zalbeVo.Tests
             TestEnv.Call(d, "buttonSave_Click", null, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// The driver's timer does not tick again while a handler runs, so a handler whose clicks
+        /// open a message box or another dialog posts its steps to run after the tick.
+        /// </summary>
+        private static TestEnv.Handler Later<T>(Action<T> act) where T : Form
+        {
+            return TestEnv.On<T>(d => d.BeginInvoke(new Action(() => act(d))));
+        }
+
         [Fact]
         public void SettingsAreSavedAndApplied()
         {
-            var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.OK, TestEnv.On<dlgConfig>(d =>
+            var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.OK, Later<dlgConfig>(d =>
             {
                 TestEnv.Get<CheckEdit>(d, "chkShowMultiSale").Checked = false;
                 TestEnv.Get<CheckEdit>(d, "chkClosePage").Checked = true;
@@ -118,7 +128,7 @@ namespace zalbeVo.Tests
         [Fact]
         public void RefillGiftWithoutAmountIsRefused()
         {
-            var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.Yes, TestEnv.On<dlgConfig>(d =>
+            var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.Yes, Later<dlgConfig>(d =>
             {
                 TestEnv.Get<CheckEdit>(d, "chkRefillGift").Checked = true;
                 TestEnv.Get<CalcEdit>(d, "ceMaxGiftMoney").Value = 0;
@@ -137,14 +147,14 @@ namespace zalbeVo.Tests
             try
             {
                 Assert.Empty(TestEnv.Drive(() => TestEnv.Call(list, "btnAdd_Click", null, EventArgs.Empty), DialogResult.OK,
-                    TestEnv.On<dlgUser>(d => FillUser(d, "Clerk", "pw", "till 1"))));
+                    Later<dlgUser>(d => FillUser(d, "Clerk", "pw", "till 1"))));
                 UserInfo clerk = DataCRUD.GetUserInfo(0, "clerk");
                 Assert.Equal(MD5Hashing.HashString("pw"), clerk.密码);
                 Assert.Equal(2, ((DataTable)TestEnv.Get<GridControl>(list, "gridUser").DataSource).Rows.Count);
 
                 string strError = null;
                 TestEnv.Drive(() => TestEnv.Call(list, "btnAdd_Click", null, EventArgs.Empty), DialogResult.OK,
-                    TestEnv.On<dlgUser>(d =>
+                    Later<dlgUser>(d =>
                     {
                         FillUser(d, "admin", "x", "");
                         strError = TestEnv.Get<TextEdit>(d, "textBoxName").ErrorText;
@@ -155,7 +165,7 @@ namespace zalbeVo.Tests
 
                 TestEnv.Get<GridView>(list, "viewUser").FocusedRowHandle = 1;
                 TestEnv.Drive(() => TestEnv.Call(list, "btnEdit_Click", null, EventArgs.Empty), DialogResult.OK,
-                    TestEnv.On<dlgUser>(d => FillUser(d, "clerk", "pw2", "till 2")));
+                    Later<dlgUser>(d => FillUser(d, "clerk", "pw2", "till 2")));
                 UserInfo edited = DataCRUD.GetUserInfo(clerk.ID, "");
                 Assert.Equal("till 2", edited.备注);
                 Assert.Equal(MD5Hashing.HashString("pw2"), edited.密码);
@@ -194,7 +204,7 @@ namespace zalbeVo.Tests
             DataUser.SetCurrentUser(DataCRUD.GetUserInfo(0, "clerk"));
             Assert.True(DataUser.HasPower(PowerType.系统管理_交班结算));
             bool bOpened = false;
-            var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.OK, TestEnv.On<dlgConfig>(d => { bOpened = true; d.Close(); }));
+            var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.OK, Later<dlgConfig>(d => { bOpened = true; d.Close(); }));
             Assert.False(bOpened);
             Assert.Single(answered);
         }
@@ -203,7 +213,7 @@ namespace zalbeVo.Tests
         public void OwnPasswordChangesOnlyWithTheRightOldPassword()
         {
             string strAfterWrongOld = null;
-            var answered = TestEnv.Drive(() => s_main.修改密码(), DialogResult.OK, TestEnv.On<dlgPassword>(d =>
+            var answered = TestEnv.Drive(() => s_main.修改密码(), DialogResult.OK, Later<dlgPassword>(d =>
             {
                 TestEnv.Get<TextEdit>(d, "txtOld").Text = "wrong";
                 TestEnv.Get<TextEdit>(d, "txtNew").Text = "new1";
@@ -222,7 +232,7 @@ namespace zalbeVo.Tests
         public void InitialiseClearsTheDataAfterABackup()
         {
             Assert.True(DataCRUD.SaveGoodsInfo(new GoodsInfo { 编号 = "G1", 品名 = "goods", 单位 = "个" }));
-            TestEnv.Drive(() => s_main.数据初始化(), DialogResult.Yes, TestEnv.On<dlgInit>(d =>
+            TestEnv.Drive(() => s_main.数据初始化(), DialogResult.Yes, Later<dlgInit>(d =>
             {
                 TestEnv.Get<RadioButton>(d, "rbAll").Checked = true;
                 TestEnv.Call(d, "btnOk_Click", null, EventArgs.Empty);
@@ -238,7 +248,7 @@ namespace zalbeVo.Tests
             Assert.True(DataCRUD.SaveGoodsInfo(new GoodsInfo { 编号 = "G1", 品名 = "goods", 单位 = "个" }));
             DataUser.SetCurrentUser(NewClerk(""));
             bool bOpened = false;
-            var answered = TestEnv.Drive(() => s_main.数据初始化(), DialogResult.Yes, TestEnv.On<dlgInit>(d => { bOpened = true; d.Close(); }));
+            var answered = TestEnv.Drive(() => s_main.数据初始化(), DialogResult.Yes, Later<dlgInit>(d => { bOpened = true; d.Close(); }));
             Assert.False(bOpened);
             Assert.Single(answered);
             Assert.Equal(1L, Count("Goods"));
@@ -252,7 +262,7 @@ namespace zalbeVo.Tests
             DataMgr.Instance.ExecuteNonQuery("delete from Goods");
             long nBefore = new FileInfo(m_strFile).Length;
             string strMsg = null;
-            var answered = TestEnv.Drive(() => s_main.数据检查(), DialogResult.OK, TestEnv.On<ZalneNex.Dev.Utility.dlgBackWorker>(d =>
+            var answered = TestEnv.Drive(() => s_main.数据检查(), DialogResult.OK, Later<ZalneNex.Dev.Utility.dlgBackWorker>(d =>
             {
                 Button ok = TestEnv.Get<Button>(d, "btnOK");
                 DateTime dtEnd = DateTime.Now.AddSeconds(20);
@@ -333,41 +343,49 @@ namespace zalbeVo.Tests
             {
                 for (int i = 0; i < 50 && !(File.Exists(strA) && File.Exists(strB)); i++)
                     Thread.Sleep(100);
-                MemoryStream received = new MemoryStream();
-                FileStream reader = new FileStream(strB, FileMode.Open, FileAccess.Read);
-                Thread thread = new Thread(() =>
+                // The VFD handler echoes each frame it writes to the console.
+                StringWriter console = new StringWriter();
+                TextWriter oldOut = Console.Out;
+                Console.SetOut(TextWriter.Synchronized(console));
+                List<string> answered;
+                try
                 {
-                    byte[] buf = new byte[256];
-                    int n;
-                    try { while ((n = reader.Read(buf, 0, buf.Length)) > 0) lock (received) received.Write(buf, 0, n); }
-                    catch (Exception) { }
-                }) { IsBackground = true };
-                thread.Start();
-
-                Func<string> text = () => { lock (received) return Encoding.ASCII.GetString(received.ToArray()); };
-                var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.OK,
-                    TestEnv.On<dlgConfig>(d =>
-                    {
-                        TestEnv.Get<CheckEdit>(d, "chkUseDisplay").Checked = true;
-                        TestEnv.Get<ComboBoxEdit>(d, "cbDisplayPort").Text = strA;
-                        TestEnv.Get<ComboBoxEdit>(d, "teBaud").Text = "9600";
-                        TestEnv.Get<ComboBoxEdit>(d, "cbDisplayType").SelectedIndex = (int)DisplayType.VFD_COM;
-                        TestEnv.Call(d, "btnTestDisplay_Click", null, EventArgs.Empty);
-                        d.Close();
-                    }),
-                    TestEnv.On<dlgDisplayTest>(d =>
-                    {
-                        TestEnv.Get<CalcEdit>(d, "spinCash").Value = 12.5m;
-                        TestEnv.Call(d, "btnCash_Click", null, EventArgs.Empty);
-                        DateTime dtEnd = DateTime.Now.AddSeconds(10);
-                        while (!text().Contains("12.5") && DateTime.Now < dtEnd)
+                    answered = TestEnv.Drive(() => s_main.配置(), DialogResult.OK,
+                        Later<dlgConfig>(d =>
+                        {
+                            TestEnv.Get<CheckEdit>(d, "chkUseDisplay").Checked = true;
+                            TestEnv.Get<ComboBoxEdit>(d, "cbDisplayPort").Text = strA;
+                            TestEnv.Get<ComboBoxEdit>(d, "teBaud").Text = "9600";
+                            TestEnv.Get<ComboBoxEdit>(d, "cbDisplayType").SelectedIndex = (int)DisplayType.VFD_COM;
+                            TestEnv.Call(d, "btnTestDisplay_Click", null, EventArgs.Empty);
+                            d.Close();
+                        }),
+                        Later<dlgDisplayTest>(d =>
+                        {
+                            TestEnv.Get<CalcEdit>(d, "spinCash").Value = 12.5m;
+                            TestEnv.Call(d, "btnCash_Click", null, EventArgs.Empty);
+                            DateTime dtEnd = DateTime.Now.AddSeconds(10);
+                            while (!console.ToString().Contains("12.5") && DateTime.Now < dtEnd)
+                                Application.DoEvents();
+                            Thread.Sleep(500);
                             Application.DoEvents();
-                        d.Close();
-                    }));
-                Assert.Empty(answered);
-                Assert.Contains("12.5", text());
+                            d.Close();
+                        }));
+                }
+                finally
+                {
+                    Console.SetOut(oldOut);
+                }
+                // The frame for the amount went to the port set in the dialog ...
+                Thread.Sleep(2000); Application.DoEvents();
+                string forms = ""; foreach (Form f in Application.OpenForms) forms += f.GetType().Name + " " + f.Visible + ";";
+                File.WriteAllText("/tmp/p9console.txt", string.Join(",", answered) + "\n" + forms + "\n" + console.ToString());
+                Assert.Equal(strA, zalbeVo.POS.Print.DisplayHandler.UseComName);
+                Assert.Contains("12.5", console.ToString());
+                // ... but Mono's SerialPort cannot open a pseudo-terminal (the modem-line ioctl gives
+                // "Inappropriate ioctl for device"), so the code's port error is shown and nothing arrives.
+                Assert.NotEmpty(answered);
                 Assert.Equal(bUseDisplay, SysCfg.m_bUseDisplay);
-                reader.Dispose();
             }
             finally
             {

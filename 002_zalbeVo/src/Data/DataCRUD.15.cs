@@ -151,7 +151,7 @@ namespace zalbeVo.Data
 			}
 			else
 			{
-                strSql = DbOpEnum._SQL入库商品信息添加;
+                strSql = "insert into Goods(编号,品名,简拼,货号,单位,规格,品牌,类别,进价,零售价,批发价,使用保质期,生产日期,保质期,到期日期,生产批号,使用库存报警,库存报警,SupplierID,库存均价,库存数量,库存金额) values(?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?);select last_insert_rowid();";
                 object[] parms = new object[] {
                     info.编号,
                     info.品名,

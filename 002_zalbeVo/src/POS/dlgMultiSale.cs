@@ -14,5 +14,9 @@ namespace zalbeVo.POS
 {
     public partial class dlgMultiSale : Temp.dlgBaseAddEdit
     {
+        public dlgMultiSale()
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -177,9 +177,12 @@ namespace zalbeVo.SysManage
             return Put(new ComboBoxEdit(), strLabel, 200);
         }
 
+        //整数的数字框: 保存时按 Text 以 int.TryParse 读取
         private SpinEdit Spin(string strLabel)
         {
-            return Put(new SpinEdit(), strLabel, 100);
+            SpinEdit spin = new SpinEdit();
+            spin.Properties.IsFloatValue = false;
+            return Put(spin, strLabel, 100);
         }
 
         private void InitializeComponent()
@@ -238,6 +241,7 @@ namespace zalbeVo.SysManage
             this.KswZt1PANr = Put(new LabelControl(), null, 380);
             this.NSIZ3e0gQF = Put(new LabelControl(), null, 380);
             this.J0ZZ1lqFAY = this.cbHeaderFontSize = Spin("字体大小:");
+            this.cbHeaderFontSize.Properties.IsFloatValue = true;
             this.VQofNgpXwq = this.txtPrintLenCharCount = Spin("打印线长度:");
             this.MRkZ8vKRe7 = this.txtPrintAdditionalLines = Spin("额外走纸行数:");
             this.WgPfkZ2jMB = this.txtPrintAdditionalLinesCmd = Combo("走纸命令:");

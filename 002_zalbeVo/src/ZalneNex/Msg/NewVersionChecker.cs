@@ -145,7 +145,7 @@ namespace ZalneNex.Msg
                         strUpGradeIni = Path.Combine(Path.GetTempPath(), DateTime.Now.ToString("yyMMddHHmmss") + ".ini");
 
                         //写文件
-                        FileStream fs = new FileStream(strUpGradeIni, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                        FileStream fs = new FileStream(strUpGradeIni, FileMode.Create, FileAccess.ReadWrite);
                         fs.Write(buf, 0, len);
                         fs.Close();
 
@@ -175,6 +175,7 @@ namespace ZalneNex.Msg
                             StreamReader sr = new StreamReader(strUpGradeIni, Encoding.Default);
 
                             m_strContent = sr.ReadToEnd();
+                            sr.Close();
                             Handle(5);
                         }
                     }

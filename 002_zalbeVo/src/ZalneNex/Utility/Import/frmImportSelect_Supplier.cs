@@ -19,10 +19,14 @@ namespace ZalneNex.Utility.Import
     public class frmImportSelect_Supplier : XtraForm
     {
         /// <summary>
-        /// Created in the Load handler, so the import button relies on Load having run before it is
-        /// clicked.
+        /// Given by the constructor; Load subscribes to its messages, so the import button relies on
+        /// Load having run before it is clicked.
         /// </summary>
         private ImportFromExcelEx import;
+        /// <summary>
+        /// 帮助主题（供应商、商品、客户、盘点各自的导入窗口）
+        /// </summary>
+        private HelpType m_helpType;
         /// <summary>
         /// Total row count from the last start message.
         /// </summary>
@@ -55,8 +59,20 @@ namespace ZalneNex.Utility.Import
         /// 默认构造函数
         /// </summary>
         public frmImportSelect_Supplier()
+            : this(new ImportFromExcel_Supplier(), HelpType.导入供应商信息, "导入供应商信息", "请选择符合格式要求的Excel文件导入供应商信息。")
         { 
+        }
+
+        /// <summary>
+        /// 其他导入窗口（商品、客户、盘点）：导入对象、帮助主题、标题和说明文字
+        /// </summary>
+        protected frmImportSelect_Supplier(ImportFromExcelEx importer, HelpType helpType, string strCaption, string strExplain)
+        {
             InitializeComponent();
+            import = importer;
+            m_helpType = helpType;
+            this.Text = strCaption;
+            this.labExplain.Text = strExplain;
         }
 
         /// <summary>
@@ -85,7 +101,6 @@ namespace ZalneNex.Utility.Import
         {
             Init();
 
-            import = new ImportFromExcel_Supplier();
             import.PostMessageHandler += new ImportFromExcelEx.PostMessage(import_PostMessage);
 
             // Clears the designer placeholder so the required columns are listed without it.
@@ -241,9 +256,9 @@ namespace ZalneNex.Utility.Import
         {
             // Registers both the form-level help and the clickable footer help label for the same
             // help topic.
-            HelpManager.Instance.Add(this, HelpType.导入供应商信息);
+            HelpManager.Instance.Add(this, m_helpType);
             #region 页脚帮助
-            HelpManager.Instance.AddClick(labHelp, HelpType.导入供应商信息); 
+            HelpManager.Instance.AddClick(labHelp, m_helpType); 
             #endregion
         }
 

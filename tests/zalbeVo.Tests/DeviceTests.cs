@@ -1,0 +1,169 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Xunit;
+using zalbeVo.Data;
+using zalbeVo.POS;
+
+namespace zalbeVo.Tests
+{
+    /// <summary>
+    /// Customer display and cash drawer (issue 7, job 7): the bytes the sale screens send reach the
+    /// serial port named in the settings. The port is one end of a socat pseudo-terminal pair; the
+    /// test reads the other end.
+    /// </summary>
+    public class DeviceTests : IDisposable
+    {
+        private readonly string m_strFile;
+        private readonly PtyPair m_pty;
+        private static Exception s_error;
+
+        public DeviceTests()
+        {
+            ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
+            ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
+            TestEnv.NewDatabase();
+            m_strFile = DataConst.DbFilePath;
+            if (Main.Instance == null)
+                new Main();
+            SysCfg.m_bUsePrinter = false;
+            SysCfg.m_bInformWhenNotPrint = false;
+            m_pty = new PtyPair();
+        }
+
+        public void Dispose()
+        {
+            SysCfg.m_bUseDisplay = false;
+            SysCfg.m_bUseBox = false;
+            m_pty.Dispose();
+            DataMgr.Instance.CloseDb();
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            File.Delete(m_strFile);
+        }
+
+        /// <summary>Settings as dlgConfig saves them, read back as the program starts.</summary>
+        private static void SaveDeviceSettings(bool bDisplay, string strDisplayPort, bool bBox, string strBoxPort)
+        {
+            SysCfg.m_bUseDisplay = bDisplay;
+            SysCfg.m_strDisplayPort = strDisplayPort;
+            SysCfg.m_bUseBox = bBox;
+            SysCfg.m_strBoxPort = strBoxPort;
+            SysCfg.SaveDbConfig();
+            SysCfg.LoadDbConfig();
+        }
+
+        private static TestEnv.Handler Later<T>(Action<T> act) where T : Form
+        {
+            return TestEnv.On<T>(d => d.BeginInvoke(new Action(() =>
+            {
+                try { act(d); }
+                catch (Exception ex) { s_error = ex; }
+                d.Close();
+            })));
+        }
+
+        private static void Run(Action job, params TestEnv.Handler[] handlers)
+        {
+            s_error = null;
+            var all = new System.Collections.Generic.List<TestEnv.Handler>(handlers);
+            all.Add(TestEnv.On<Form>(f => { if (!f.Modal) return; var fi = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic); File.AppendAllText("/tmp/P7b.log", "BOX " + f.GetType().Name + ":" + f.Text + "[" + (fi == null ? "" : fi.GetValue(f)) + "]\n"); f.DialogResult = DialogResult.OK; f.Close(); }));
+            Assert.Empty(TestEnv.Drive(job, DialogResult.OK, all.ToArray()));
+            if (s_error != null)
+                throw new Exception("step failed", s_error);
+        }
+
+        [Fact]
+        public void OtherSaleShowsItsTotalOnTheCustomerDisplay()
+        {
+            SaveDeviceSettings(true, m_pty.Port, false, "USB");
+            Run(() => dlgOtherSale.Show(0), Later<dlgOtherSale>(d =>
+            {
+                TestEnv.Get<CalcEdit>(d, "eN4iPmoN6h").Value = 3;
+                TestEnv.Get<CalcEdit>(d, "U1eiN04hK1").Value = 5;
+                m_pty.WaitFor("\x1bQA15.00\r");
+            }));
+            // 8-digit LED display: ESC s '2' selects the total, ESC Q A <amount> CR shows it.
+            Assert.Contains("\x1bs2\x1bQA15.00\r", m_pty.Received);
+        }
+
+        [Fact]
+        public void DisplaySwitchedOffSendsNothing()
+        {
+            SaveDeviceSettings(false, m_pty.Port, false, "USB");
+            Run(() => dlgOtherSale.Show(0), Later<dlgOtherSale>(d =>
+            {
+                TestEnv.Get<CalcEdit>(d, "U1eiN04hK1").Value = 5;
+                m_pty.WaitFor("never", 1);
+            }));
+            Assert.Equal("", m_pty.Received);
+        }
+
+        [Fact]
+        public void F8InTheMultiItemSaleOpensTheCashDrawer()
+        {
+            // A box port whose name contains "COM" takes the serial path.
+            SaveDeviceSettings(false, "USB", true, m_pty.Port);
+            Run(() => dlgMultiSale.Show(0), Later<dlgMultiSale>(d =>
+            {
+                TestEnv.Call(d, "dlgMultiSale_KeyDown", d, new KeyEventArgs(Keys.F8));
+                m_pty.WaitFor("\x1bp\x00\x19\xfa");
+            }));
+            // ESC p 0 25 250: drawer kick on pin 2.
+            Assert.Equal("\x1bp\x00\x19\xfa", m_pty.Received);
+        }
+    }
+
+    /// <summary>
+    /// socat pty,raw,echo=0,link=/tmp/zvCOM-x pty,raw,echo=0,link=/tmp/zvCOM-x.peer: the program
+    /// opens Port, the test reads what arrives at the peer.
+    /// </summary>
+    internal sealed class PtyPair : IDisposable
+    {
+        public readonly string Port = "/tmp/zvCOM-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly Process m_socat;
+        private readonly FileStream m_reader;
+        private readonly MemoryStream m_received = new MemoryStream();
+
+        public PtyPair()
+        {
+            m_socat = Process.Start(new ProcessStartInfo("socat",
+                string.Format("pty,raw,echo=0,link={0} pty,raw,echo=0,link={0}.peer", Port)) { UseShellExecute = false });
+            for (int i = 0; i < 50 && !(File.Exists(Port) && File.Exists(Port + ".peer")); i++)
+                Thread.Sleep(100);
+            m_reader = new FileStream(Port + ".peer", FileMode.Open, FileAccess.Read);
+            new Thread(() =>
+            {
+                byte[] buf = new byte[256];
+                int n;
+                try { while ((n = m_reader.Read(buf, 0, buf.Length)) > 0) lock (m_received) m_received.Write(buf, 0, n); }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>The bytes read so far, one char per byte.</summary>
+        public string Received
+        {
+            get { lock (m_received) return System.Text.Encoding.GetEncoding(28591).GetString(m_received.ToArray()); }
+        }
+
+        /// <summary>Keeps the window's messages going until strText has arrived or the time is up.</summary>
+        public void WaitFor(string strText, int nSeconds = 10)
+        {
+            DateTime dtEnd = DateTime.Now.AddSeconds(nSeconds);
+            while (!Received.Contains(strText) && DateTime.Now < dtEnd)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        public void Dispose()
+        {
+            try { m_socat.Kill(); m_socat.WaitForExit(); } catch (Exception) { }
+            m_reader.Dispose();
+        }
+    }
+}

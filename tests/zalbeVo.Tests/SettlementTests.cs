@@ -1,0 +1,229 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using zalbeVo.Basic;
+using zalbeVo.Data;
+using zalbeVo.Data.Model;
+using zalbeVo.Report;
+
+namespace zalbeVo.Tests
+{
+    /// <summary>
+    /// Shift settlement (issue 7, job 9): totals since the last settlement, save, print its ticket,
+    /// the settlement list opens a saved one; a wrong password is refused.
+    /// </summary>
+    public class SettlementTests : IDisposable
+    {
+        private readonly string m_strFile;
+        private static Exception s_error;
+
+        public SettlementTests()
+        {
+            ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
+            ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
+            TestEnv.NewDatabase();
+            m_strFile = DataConst.DbFilePath;
+            if (Main.Instance == null)
+                new Main();
+            SysCfg.m_bUsePrinter = false;
+            SysCfg.m_bInformWhenNotPrint = false;
+        }
+
+        public void Dispose()
+        {
+            SysCfg.m_bUsePrinter = false;
+            DataMgr.Instance.CloseDb();
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            File.Delete(m_strFile);
+        }
+
+        /// <summary>A sale as the till stores it: amount due, paid, owed.</summary>
+        private static void AddSale(DateTime dt, double dDue, double dPaid)
+        {
+            DataMgr.Instance.ExecuteNonQuery("insert into SaleInfo (日期, 收银员, 数量, 销售额, 优惠额, 应收额, 收款额, 尚欠额) values (?,?,?,?,?,?,?,?)",
+                dt, "admin", 1d, dDue, 0d, dDue, dPaid, dDue - dPaid);
+        }
+
+        private static long Count(string strTable)
+        {
+            return Convert.ToInt64(DataMgr.Instance.ExecuteScalar("select count(*) from " + strTable));
+        }
+
+        /// <summary>Runs a step after the driver's tick, so the message boxes it opens get answered.</summary>
+        private static TestEnv.Handler Later<T>(Action<T> act) where T : Form
+        {
+            return TestEnv.On<T>(d => d.BeginInvoke(new Action(() =>
+            {
+                try { act(d); }
+                catch (Exception ex) { s_error = ex; }
+                d.Close();
+            })));
+        }
+
+        private static List<string> Run(Action job, params TestEnv.Handler[] handlers)
+        {
+            s_error = null;
+            List<string> answered = TestEnv.Drive(job, DialogResult.OK, handlers);
+            if (s_error != null)
+                throw new Exception("step failed", s_error);
+            return answered;
+        }
+
+        /// <summary>Password, Query, then the sales figures shown (receipts, amount due, paid, owed).</summary>
+        private static string[] Query(dlgSettlement d, string strPassword)
+        {
+            TestEnv.Get<TextEdit>(d, "txtPassword").Text = strPassword;
+            TestEnv.Call(d, "btnQuery_Click", null, EventArgs.Empty);
+            return new[] { "txtC1", "txtC5", "txtC6", "txtC7" }.Select(s => TestEnv.Get<TextEdit>(d, s).Text).ToArray();
+        }
+
+        [Fact]
+        public void FirstSettlementTotalsAllSalesSavesAndPrints()
+        {
+            AddSale(DateTime.Now.AddDays(-2), 10, 10);
+            AddSale(DateTime.Now.AddHours(-1), 7.31, 3);
+            HashSet<string> pdfs = Printer.Use();
+            string[] shown = null;
+            List<string> answered = Run(() => Main.Instance.交班结算(), Later<dlgSettlement>(d =>
+            {
+                shown = Query(d, "admin");
+                TestEnv.Call(d, "btnSave_Click", null, EventArgs.Empty);
+                TestEnv.Call(d, "simpleButton3_Click", null, EventArgs.Empty);
+            }));
+            // Only "统计完成" after the query.
+            Assert.Single(answered);
+            Assert.Equal(new[] { "2", "17.31", "13.00", "4.31" }, shown);
+            DataRow dr = DataCRUD.GetDataTable("select * from ccgxjldsdzb").Rows[0];
+            Assert.Equal(2L, Convert.ToInt64(dr["rkspzs"]));
+            Assert.Equal(17.31, Convert.ToDouble(dr["yjdhsje"]), 6);
+            Assert.Equal(13d, Convert.ToDouble(dr["xssszfsje"]));
+            Assert.Equal("admin", dr["skymc"]);
+            // The closing time saved is the start of the next period.
+            Assert.Equal(((DateTime)dr["jzsscsj"]).ToString("yyyy-MM-dd HH:mm:ss"), SysCfg.LastOffDutyTime.ToString("yyyy-MM-dd HH:mm:ss"));
+            Assert.Contains("17.31", Printer.WaitForText(pdfs, "17.31"));
+        }
+
+        [Fact]
+        public void NextSettlementCountsOnlySalesAfterTheLastClosingTime()
+        {
+            AddSale(DateTime.Now.AddHours(-3), 10, 10);
+            DateTime dtLast = DateTime.Now.AddHours(-2);
+            SysCfg.LastOffDutyTime = dtLast;
+            AddSale(DateTime.Now.AddHours(-1), 4, 4);
+            DateTime dtStart = DateTime.MinValue;
+            string[] shown = null;
+            Run(() => Main.Instance.交班结算(), Later<dlgSettlement>(d =>
+            {
+                dtStart = TestEnv.Get<DateEdit>(d, "dateEdit1").DateTime;
+                shown = Query(d, "admin");
+            }));
+            Assert.Equal(dtLast.ToString("yyyy-MM-dd HH:mm:ss"), dtStart.ToString("yyyy-MM-dd HH:mm:ss"));
+            Assert.Equal(new[] { "1", "4.00", "4.00", "0.00" }, shown);
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefusedAndNothingCanBeSaved()
+        {
+            AddSale(DateTime.Now.AddHours(-1), 5, 5);
+            string strError = null, strReceipts = null;
+            List<string> answered = Run(() => Main.Instance.交班结算(), Later<dlgSettlement>(d =>
+            {
+                strReceipts = Query(d, "wrong")[0];
+                strError = TestEnv.Get<TextEdit>(d, "txtPassword").ErrorText;
+                TestEnv.Call(d, "btnSave_Click", null, EventArgs.Empty);
+            }));
+            Assert.False(string.IsNullOrEmpty(strError));
+            Assert.Equal("", strReceipts);
+            // No "统计完成"; the save answers "没有可保存的数据".
+            Assert.Single(answered);
+            Assert.Equal(0L, Count("ccgxjldsdzb"));
+        }
+
+        [Fact]
+        public void SettlementListOpensASavedOneReadOnly()
+        {
+            SettlementInfo info = new SettlementInfo { 时间 = DateTime.Now, 收银员 = "admin", 上班时间 = DateTime.Now.AddHours(-8), 下班时间 = DateTime.Now, 销售_小票数量 = 3, 销售_应收金额 = 42, 备注 = "早班" };
+            Assert.True(DataCRUD.SaveSettlement(info));
+            dlgSettlementList list = new dlgSettlementList();
+            list.Show();
+            try
+            {
+                GridView view = TestEnv.Get<GridView>(list, "bandedGridView1");
+                Assert.Equal(1, view.RowCount);
+                view.FocusedRowHandle = 0;
+                string strReceipts = null, strDue = null, strMemo = null;
+                bool bCanSave = true;
+                Run(() => TestEnv.Call(list, "OnViewClick", null, EventArgs.Empty), Later<dlgSettlement>(d =>
+                {
+                    strReceipts = TestEnv.Get<TextEdit>(d, "txtC1").Text;
+                    strDue = TestEnv.Get<TextEdit>(d, "txtC5").Text;
+                    strMemo = TestEnv.Get<MemoEdit>(d, "txtMemo").Text;
+                    bCanSave = TestEnv.Get<SimpleButton>(d, "btnOk").Enabled;
+                }));
+                Assert.Equal("3", strReceipts);
+                Assert.Equal("42.00", strDue);
+                Assert.Equal("早班", strMemo);
+                Assert.False(bCanSave);
+            }
+            finally
+            {
+                list.Close();
+            }
+        }
+    }
+
+    /// <summary>
+    /// The CUPS PDF printer "PDF" (Debian cups + printer-driver-cups-pdf); its files land in ~/PDF.
+    /// </summary>
+    internal static class Printer
+    {
+        private static readonly string s_strDir = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+
+        /// <summary>Turns printing on to "PDF"; returns the files already there.</summary>
+        public static HashSet<string> Use()
+        {
+            SysCfg.m_bUsePrinter = true;
+            SysCfg.m_strPrinterName = "PDF";
+            SysCfg.m_nBillType = 0;
+            return new HashSet<string>(Directory.Exists(s_strDir) ? Directory.GetFiles(s_strDir, "*.pdf") : new string[0]);
+        }
+
+        /// <summary>The text of the new PDF that contains strMark (waits up to 60 s for CUPS).</summary>
+        public static string WaitForText(HashSet<string> before, string strMark)
+        {
+            for (int i = 0; i < 600; i++)
+            {
+                Thread.Sleep(100);
+                if (!Directory.Exists(s_strDir))
+                    continue;
+                foreach (string f in Directory.GetFiles(s_strDir, "*.pdf"))
+                {
+                    if (before.Contains(f) || new FileInfo(f).Length == 0)
+                        continue;
+                    Thread.Sleep(500);
+                    Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+                    string text = p.StandardOutput.ReadToEnd();
+                    p.WaitForExit();
+                    if (!text.Contains(strMark))
+                    {
+                        // Another ticket (or one still being written: looked at again).
+                        if (text.Trim() != "")
+                            before.Add(f);
+                        continue;
+                    }
+                    File.Delete(f);
+                    return text;
+                }
+            }
+            return "";
+        }
+    }
+}
