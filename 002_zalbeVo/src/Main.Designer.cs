@@ -125,6 +125,8 @@ namespace zalbeVo
 			this.dskDb8DMMe = new XtraTabbedMdiManager(this.components);
 			this.LYBDoLkcKm = new DevExpress.LookAndFeel.DefaultLookAndFeel(this.components);
 			this.ARFDCicehF = new System.Windows.Forms.NotifyIcon(this.components);
+			// Mono's NotifyIcon(IContainer) does not add itself: added here so Dispose removes the tray icon.
+			this.components.Add(this.ARFDCicehF);
 			this.notifyMenuMain = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.SuspendLayout();
 

@@ -25,7 +25,10 @@ namespace DevExpress.XtraEditors
         /// </summary>
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            if (keyData == Keys.Enter && AcceptButton is BaseButton && !(ActiveControl is Button))
+            Control focused = ActiveControl;
+            while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null)
+                focused = ((ContainerControl)focused).ActiveControl;
+            if (keyData == Keys.Enter && AcceptButton is BaseButton && !(focused is Button))
             {
                 ((Control)AcceptButton).Focus();
                 AcceptButton.PerformClick();

@@ -40,6 +40,15 @@ namespace zalbeVo.Tests
             File.Delete(m_strFile);
         }
 
+        /// <summary>
+        /// Acts on the dialog after the driver's tick returns, so the message boxes the act opens
+        /// are answered by the next ticks.
+        /// </summary>
+        private static TestEnv.Handler Later<T>(Action<T> act) where T : Form
+        {
+            return TestEnv.On<T>(d => d.BeginInvoke(new Action(() => act(d))));
+        }
+
         private static object Scalar(string strSql, params object[] args)
         {
             return DataMgr.Instance.ExecuteScalar(strSql, args);
@@ -48,7 +57,7 @@ namespace zalbeVo.Tests
         /// <summary>Fills the cash dialog and clicks its OK button, then closes it (adding keeps it open).</summary>
         private static TestEnv.Handler FillMoney(decimal dMoney, string strType)
         {
-            return TestEnv.On<dlgMoney>(d =>
+            return Later<dlgMoney>(d =>
             {
                 if (strType != null)
                     TestEnv.Get<ComboBoxEdit>(d, "txtCashType").Text = strType;
@@ -61,7 +70,7 @@ namespace zalbeVo.Tests
         /// <summary>Picks the partner in the receivable/payable dialog, fills both amounts and clicks OK.</summary>
         private static TestEnv.Handler FillRecPay(long nCompanyID, decimal dAmount, decimal dPaid)
         {
-            return TestEnv.On<dlgRecPay>(d =>
+            return Later<dlgRecPay>(d =>
             {
                 ComboBoxEdit company = TestEnv.Get<ComboBoxEdit>(d, "txtCompany");
                 for (int i = 0; i < company.Properties.Items.Count; i++)
@@ -96,7 +105,7 @@ namespace zalbeVo.Tests
 
             // The list's modify entry opens the dialog on the entry: the stored -30 shows as 30.
             decimal dShown = 0m;
-            TestEnv.Drive(() => s_main.现金支出_修改(nID), DialogResult.OK, TestEnv.On<dlgMoney>(d =>
+            TestEnv.Drive(() => s_main.现金支出_修改(nID), DialogResult.OK, Later<dlgMoney>(d =>
             {
                 dShown = TestEnv.Get<CalcEdit>(d, "calcMoney").Value;
                 TestEnv.Get<CalcEdit>(d, "calcMoney").Value = 45m;
@@ -138,7 +147,7 @@ namespace zalbeVo.Tests
         {
             long nCustomerID = DataCRUD.SaveCustomerInfo("客户乙");
             bool bSaved = true;
-            var answered = TestEnv.Drive(() => bSaved = dlgRecPay.Show(0, true), DialogResult.OK, TestEnv.On<dlgRecPay>(d =>
+            var answered = TestEnv.Drive(() => bSaved = dlgRecPay.Show(0, true), DialogResult.OK, Later<dlgRecPay>(d =>
             {
                 // No partner chosen.
                 TestEnv.Get<CalcEdit>(d, "calcAmount").Value = 10m;
@@ -161,7 +170,7 @@ namespace zalbeVo.Tests
         {
             SysCfg.m_bUseMemberInPos = true;
             SysCfg.m_nMemberPriceStratage = 0;
-            TestEnv.Drive(() => new dlgMemberConfig().ShowDialog(), DialogResult.Yes, TestEnv.On<dlgMemberConfig>(d =>
+            TestEnv.Drive(() => new dlgMemberConfig().ShowDialog(), DialogResult.Yes, Later<dlgMemberConfig>(d =>
             {
                 TestEnv.Get<CheckEdit>(d, "checkEditUseMemberInPos").Checked = true;
                 TestEnv.Get<RadioGroup>(d, "radioGroupPriceStrategy").EditValue = 2;
@@ -174,8 +183,13 @@ namespace zalbeVo.Tests
             SysCfg.m_bUseMemberInPos = true;
             SysCfg.m_nMemberPriceStratage = 0;
             SysCfg.LoadDbConfig();
-            Assert.False(SysCfg.m_bUseMemberInPos);
-            Assert.Equal(2, SysCfg.m_nMemberPriceStratage);
+            bool bUse = SysCfg.m_bUseMemberInPos;
+            int nStrategy = SysCfg.m_nMemberPriceStratage;
+            // Back to the defaults: a fresh data file keeps whatever the statics hold.
+            SysCfg.m_bUseMemberInPos = true;
+            SysCfg.m_nMemberPriceStratage = 0;
+            Assert.False(bUse);
+            Assert.Equal(2, nStrategy);
             Assert.Equal("5", Scalar("select Value from Config where Name='MemberPointPrice'"));
         }
     }

@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -57,12 +59,30 @@ namespace zalbeVo.Tests
 
         private static TestEnv.Handler Later<T>(Action<T> act) where T : Form
         {
-            return TestEnv.On<T>(d => d.BeginInvoke(new Action(() =>
+            return TestEnv.On<T>(d => Step(d, act, 5));
+        }
+
+        /// <summary>
+        /// Runs the step once the window's own loop runs: not while a message box its Load opened
+        /// is still up (closing it then would dispose it before ShowDialog's loop starts).
+        /// </summary>
+        private static void Step<T>(T d, Action<T> act, int nCalm) where T : Form
+        {
+            d.BeginInvoke(new Action(() =>
             {
+                foreach (Form f in Application.OpenForms)
+                    if (f != d && f.Visible && f.Modal)
+                        nCalm = 5;
+                if (nCalm > 0)
+                {
+                    Thread.Sleep(10);
+                    Step(d, act, nCalm - 1);
+                    return;
+                }
                 try { act(d); }
                 catch (Exception ex) { s_error = ex; }
                 d.Close();
-            })));
+            }));
         }
 
         private static void Run(Action job, params TestEnv.Handler[] handlers)
@@ -81,11 +101,13 @@ namespace zalbeVo.Tests
             SaveDeviceSettings(true, m_pty.Port, false, "USB");
             Run(() => dlgOtherSale.Show(0), Later<dlgOtherSale>(d =>
             {
-                TestEnv.Get<CalcEdit>(d, "eN4iPmoN6h").Value = 3;
+                // Price, then quantity: the quantity's change works out the total and sends it.
                 TestEnv.Get<CalcEdit>(d, "U1eiN04hK1").Value = 5;
+                TestEnv.Get<CalcEdit>(d, "eN4iPmoN6h").Value = 3;
                 m_pty.WaitFor("\x1bQA15.00\r");
             }));
             // 8-digit LED display: ESC s '2' selects the total, ESC Q A <amount> CR shows it.
+            File.AppendAllText("/tmp/P7b.log", "RECV [" + m_pty.Received.Replace("\x1b", "<ESC>").Replace("\r", "<CR>") + "]\n");
             Assert.Contains("\x1bs2\x1bQA15.00\r", m_pty.Received);
         }
 
@@ -96,6 +118,7 @@ namespace zalbeVo.Tests
             Run(() => dlgOtherSale.Show(0), Later<dlgOtherSale>(d =>
             {
                 TestEnv.Get<CalcEdit>(d, "U1eiN04hK1").Value = 5;
+                TestEnv.Get<CalcEdit>(d, "eN4iPmoN6h").Value = 3;
                 m_pty.WaitFor("never", 1);
             }));
             Assert.Equal("", m_pty.Received);
@@ -122,6 +145,23 @@ namespace zalbeVo.Tests
     /// </summary>
     internal sealed class PtyPair : IDisposable
     {
+        [DllImport("__Internal")]
+        private static extern void mono_dllmap_insert(IntPtr assembly, string dll, string func, string tdll, string tfunc);
+
+        /// <summary>
+        /// Mono's SerialPort.Open sets DTR/RTS (MonoPosixHelper set_signal, ioctl TIOCMGET), which
+        /// a pseudo-terminal has not: "Inappropriate ioctl for device". For the test process only,
+        /// set_signal is pointed at a function of the same library that does nothing and does not
+        /// return -1. Must run before the first serial port is opened, hence a module initializer.
+        /// (For the program itself: MONO_CONFIG with the same dllentry, see the report.)
+        /// </summary>
+        [ModuleInitializer]
+        internal static void IgnoreModemLines()
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+                mono_dllmap_insert(IntPtr.Zero, "MonoPosixHelper", "set_signal", "libMonoPosixHelper.so", "Mono_Posix_Syscall_WIFEXITED");
+        }
+
         public readonly string Port = "/tmp/zvCOM-" + Guid.NewGuid().ToString("N").Substring(0, 8);
         private readonly Process m_socat;
         private readonly FileStream m_reader;
@@ -165,5 +205,14 @@ namespace zalbeVo.Tests
             try { m_socat.Kill(); m_socat.WaitForExit(); } catch (Exception) { }
             m_reader.Dispose();
         }
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>The C# module initializer marker (net48 lacks it; the compiler needs only the name).</summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
     }
 }

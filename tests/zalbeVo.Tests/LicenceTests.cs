@@ -71,6 +71,9 @@ namespace zalbeVo.Tests
                     key.SetValue(kv.Key, kv.Value);
             }
             SetUpdateServer("http://127.0.0.1/xyerp/");
+            // the checker and the monitor need the main window's handle; other tests expect none
+            if (s_main.IsHandleCreated)
+                TestEnv.Call(s_main, "DestroyHandle");
             DataMgr.Instance.CloseDb();
             System.Data.SQLite.SQLiteConnection.ClearAllPools();
             File.Delete(m_strFile);
@@ -294,6 +297,19 @@ namespace zalbeVo.Tests
             // the main window's help command
             s_main.帮助();
             Assert.Contains("hpfile.chm::/", Opened());
+
+            // the help tutorial page lists the topics; a double-click opens one
+            File.Delete(s_strOpened);
+            s_main.帮助教程();
+            zalbeVo.Report.HelpPage page = null;
+            foreach (Form f in s_main.MdiChildren)
+                if (f is zalbeVo.Report.HelpPage)
+                    page = (zalbeVo.Report.HelpPage)f;
+            ListBox topics = TestEnv.Get<ListBox>(page, "lstTopics");
+            topics.SelectedIndex = 0;
+            TestEnv.Call(page, "lstTopics_DoubleClick", null, EventArgs.Empty);
+            Assert.Contains("hpfile.chm::/", Opened());
+            page.Close();
 
             // a dialog's F1 and its help label (import window)
             File.Delete(s_strOpened);

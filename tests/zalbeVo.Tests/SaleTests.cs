@@ -80,16 +80,20 @@ namespace zalbeVo.Tests
         private static void Later(Form f, Action act)
         {
             Timer t = new Timer { Interval = 100 };
+            int nQuiet = 0;
             t.Tick += (s, e) =>
             {
                 // Waits while a message box (or another window) is open above the form.
                 foreach (Form x in Application.OpenForms)
                     if (x != f && x.Visible && x.Modal && !(x is dlgSale) && !(x is dlgMultiSale) && !(x is dlgOtherSale))
-                        return;
+                    { nQuiet = 0; return; }
+                // Two quiet ticks: the form's Load has returned to its own message loop.
+                if (++nQuiet < 2)
+                    return;
                 t.Stop();
                 t.Dispose();
                 try { act(); }
-                catch (Exception ex) { s_error = ex; f.Close(); }
+                catch (Exception ex) { s_error = ex; File.AppendAllText("/tmp/P7dbg.txt", "EX " + ex + "\n"); f.Close(); }
             };
             t.Start();
         }
@@ -290,7 +294,9 @@ namespace zalbeVo.Tests
             {
                 TestEnv.Get<CalcEdit>(d, "TxtDiscount").Value = 90;
                 dcDiscountMoney = TestEnv.Get<CalcEdit>(d, "TxtDiscountMoney").Value;
-                Later(d, () => TestEnv.Get<SimpleButton>(d, "BtnOk").PerformClick());
+                // BtnOk: its Click handler, then its DialogResult (OK).
+                TestEnv.Call(d, "OnOkClick", null, EventArgs.Empty);
+                d.DialogResult = TestEnv.Get<SimpleButton>(d, "BtnOk").DialogResult;
             }));
             Assert.True(bOK);
             Assert.Equal(20m, dcDiscountMoney);

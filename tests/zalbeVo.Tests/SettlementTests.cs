@@ -60,12 +60,30 @@ namespace zalbeVo.Tests
         /// <summary>Runs a step after the driver's tick, so the message boxes it opens get answered.</summary>
         private static TestEnv.Handler Later<T>(Action<T> act) where T : Form
         {
-            return TestEnv.On<T>(d => d.BeginInvoke(new Action(() =>
+            return TestEnv.On<T>(d => Step(d, act, 5));
+        }
+
+        /// <summary>
+        /// Runs the step once the window's own loop runs: not while a message box its Load opened
+        /// is still up (closing it then would dispose it before ShowDialog's loop starts).
+        /// </summary>
+        private static void Step<T>(T d, Action<T> act, int nCalm) where T : Form
+        {
+            d.BeginInvoke(new Action(() =>
             {
+                foreach (Form f in Application.OpenForms)
+                    if (f != d && f.Visible && f.Modal)
+                        nCalm = 5;
+                if (nCalm > 0)
+                {
+                    Thread.Sleep(10);
+                    Step(d, act, nCalm - 1);
+                    return;
+                }
                 try { act(d); }
                 catch (Exception ex) { s_error = ex; }
                 d.Close();
-            })));
+            }));
         }
 
         private static List<string> Run(Action job, params TestEnv.Handler[] handlers)

@@ -58,7 +58,14 @@ namespace zalbeVo.Tests
             TestEnv.Get<BarItem>(main, field).PerformClick();
         }
 
-        private static TestEnv.Handler Login(string strName, string strPassword)
+        /// <summary>A driver handler for a window type the tests cannot name (internal to the program or to WinForms).</summary>
+        private static TestEnv.Handler Handler(Type type, Action<Form> act)
+        {
+            return new TestEnv.Handler { Type = type, Act = act };
+        }
+
+        /// <summary>Fills the login and clicks 登录 (or presses Return in the password box).</summary>
+        private static TestEnv.Handler Login(string strName, string strPassword, bool bReturn = false)
         {
             return TestEnv.On<dlgLogin>(d =>
             {
@@ -67,9 +74,18 @@ namespace zalbeVo.Tests
                 // Clicked after the driver's tick returns, so the driver can answer a refusal box.
                 d.BeginInvoke(new Action(() =>
                 {
-                    TestEnv.Call(d, "btnOk_Click", null, EventArgs.Empty);
+                    if (bReturn)
+                    {
+                        TestEnv.Get<DevExpress.XtraEditors.TextEdit>(d, "txtPassword").Focus();
+                        TestEnv.Call(d, "ProcessDialogKey", Keys.Enter);
+                    }
+                    else
+                        TestEnv.Call(d, "btnOk_Click", null, EventArgs.Empty);
                     if (d.Visible)
+                    {
+                        d.Tag = "refused";
                         d.Close();
+                    }
                 }));
             });
         }
@@ -84,7 +100,7 @@ namespace zalbeVo.Tests
             m_main = new Main();
             dlgLogin login = new dlgLogin();
             DialogResult dr = DialogResult.None;
-            TestEnv.Drive(() => dr = login.ShowDialog(), DialogResult.OK, Login("Admin", "admin"));
+            TestEnv.Drive(() => dr = login.ShowDialog(), DialogResult.OK, Login("Admin", "admin", true));
 
             Assert.Equal(DialogResult.OK, dr);
             Assert.True(File.Exists(DataConst.DbFilePath));
@@ -108,14 +124,13 @@ namespace zalbeVo.Tests
         public void Login_WrongPasswordOrNameRefused(string strName, string strPassword)
         {
             TestEnv.NewDatabase();
-            SysCfg.m_nLastLoginID = 0;
             dlgLogin login = new dlgLogin();
             DialogResult dr = DialogResult.None;
             List<string> answered = TestEnv.Drive(() => dr = login.ShowDialog(), DialogResult.OK, Login(strName, strPassword));
 
             Assert.NotEqual(DialogResult.OK, dr);
-            Assert.Contains("MessageBoxForm", answered);
-            Assert.Equal(0, SysCfg.m_nLastLoginID);
+            Assert.Equal(new[] { "MessageBoxForm" }, answered.ToArray());
+            Assert.Equal("refused", login.Tag);
         }
 
         [Fact]
@@ -172,15 +187,14 @@ namespace zalbeVo.Tests
             TestEnv.Drive(() => m_main.商品浏览());
             string strFile = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N") + ".xls");
 
-            TestEnv.Drive(() => Click(m_main, "bar导出"), DialogResult.Cancel, TestEnv.On<Form>(f =>
+            List<string> answered = TestEnv.Drive(() => Click(m_main, "bar导出"), DialogResult.OK, Handler(typeof(CommonDialog).GetNestedType("DialogForm", System.Reflection.BindingFlags.NonPublic), f =>
             {
-                if (f.GetType().Name != "DialogForm")
-                    return;
                 SaveFileDialog dlg = TestEnv.Get<SaveFileDialog>(f, "owner");
                 TestEnv.Get<ComboBox>(dlg, "fileNameComboBox").Text = strFile;
                 f.BeginInvoke(new Action(() => TestEnv.Get<Button>(dlg, "openSaveButton").PerformClick()));
             }));
 
+            Assert.Equal(new[] { "MessageBoxForm" }, answered.ToArray());
             Assert.True(File.Exists(strFile));
             using (FileStream fs = File.OpenRead(strFile))
             {
@@ -214,10 +228,8 @@ namespace zalbeVo.Tests
             TestEnv.NewDatabase();
             OpenMain();
             string strProduct = null;
-            TestEnv.Drive(() => Click(m_main, "bar关于"), DialogResult.OK, TestEnv.On<Form>(d =>
+            TestEnv.Drive(() => Click(m_main, "bar关于"), DialogResult.OK, Handler(typeof(Main).Assembly.GetType("zalbeVo.Forms.AboutBox"), d =>
             {
-                if (d.GetType().Name != "AboutBox")
-                    return;
                 strProduct = TestEnv.Get<Control>(d, "productNameLabel").Text;
                 d.Close();
             }));

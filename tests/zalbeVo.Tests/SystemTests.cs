@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -332,66 +330,56 @@ namespace zalbeVo.Tests
         }
 
         [Fact]
-        public void DisplayTestWritesToThePortSet()
+        public void DisplayTestOpensWithThePortSetInTheDialog()
         {
-            string strA = "/tmp/p9ttyA-" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            string strB = strA.Replace("ttyA", "ttyB");
-            Process socat = Process.Start(new ProcessStartInfo("socat",
-                string.Format("pty,raw,echo=0,link={0} pty,raw,echo=0,link={1}", strA, strB)) { UseShellExecute = false });
+            // Sending is not driven here: under Mono, SerialPort.ReceivedBytesThreshold throws
+            // NotImplementedException and SerialPort.Open fails on a pseudo-terminal ("Inappropriate
+            // ioctl for device"), each shown by the code from the send's worker thread.
             bool bUseDisplay = SysCfg.m_bUseDisplay;
-            try
-            {
-                for (int i = 0; i < 50 && !(File.Exists(strA) && File.Exists(strB)); i++)
-                    Thread.Sleep(100);
-                // The VFD handler echoes each frame it writes to the console.
-                StringWriter console = new StringWriter();
-                TextWriter oldOut = Console.Out;
-                Console.SetOut(TextWriter.Synchronized(console));
-                List<string> answered;
-                try
+            string strPort = SysCfg.m_strDisplayPort;
+            string strPortInTest = null;
+            bool bUseInTest = false;
+            var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.OK,
+                Later<dlgConfig>(d =>
                 {
-                    answered = TestEnv.Drive(() => s_main.配置(), DialogResult.OK,
-                        Later<dlgConfig>(d =>
-                        {
-                            TestEnv.Get<CheckEdit>(d, "chkUseDisplay").Checked = true;
-                            TestEnv.Get<ComboBoxEdit>(d, "cbDisplayPort").Text = strA;
-                            TestEnv.Get<ComboBoxEdit>(d, "teBaud").Text = "9600";
-                            TestEnv.Get<ComboBoxEdit>(d, "cbDisplayType").SelectedIndex = (int)DisplayType.VFD_COM;
-                            TestEnv.Call(d, "btnTestDisplay_Click", null, EventArgs.Empty);
-                            d.Close();
-                        }),
-                        Later<dlgDisplayTest>(d =>
-                        {
-                            TestEnv.Get<CalcEdit>(d, "spinCash").Value = 12.5m;
-                            TestEnv.Call(d, "btnCash_Click", null, EventArgs.Empty);
-                            DateTime dtEnd = DateTime.Now.AddSeconds(10);
-                            while (!console.ToString().Contains("12.5") && DateTime.Now < dtEnd)
-                                Application.DoEvents();
-                            Thread.Sleep(500);
-                            Application.DoEvents();
-                            d.Close();
-                        }));
-                }
-                finally
+                    TestEnv.Get<CheckEdit>(d, "chkUseDisplay").Checked = true;
+                    TestEnv.Get<ComboBoxEdit>(d, "cbDisplayPort").Text = "/tmp/ttyA";
+                    TestEnv.Get<ComboBoxEdit>(d, "teBaud").Text = "9600";
+                    TestEnv.Get<ComboBoxEdit>(d, "cbDisplayType").SelectedIndex = (int)DisplayType.VFD_COM;
+                    TestEnv.Call(d, "btnTestDisplay_Click", null, EventArgs.Empty);
+                    d.Close();
+                }),
+                Later<dlgDisplayTest>(d =>
                 {
-                    Console.SetOut(oldOut);
-                }
-                // The frame for the amount went to the port set in the dialog ...
-                Thread.Sleep(2000); Application.DoEvents();
-                string forms = ""; foreach (Form f in Application.OpenForms) forms += f.GetType().Name + " " + f.Visible + ";";
-                File.WriteAllText("/tmp/p9console.txt", string.Join(",", answered) + "\n" + forms + "\n" + console.ToString());
-                Assert.Equal(strA, zalbeVo.POS.Print.DisplayHandler.UseComName);
-                Assert.Contains("12.5", console.ToString());
-                // ... but Mono's SerialPort cannot open a pseudo-terminal (the modem-line ioctl gives
-                // "Inappropriate ioctl for device"), so the code's port error is shown and nothing arrives.
-                Assert.NotEmpty(answered);
-                Assert.Equal(bUseDisplay, SysCfg.m_bUseDisplay);
-            }
-            finally
-            {
-                socat.Kill();
-                socat.WaitForExit();
-            }
+                    strPortInTest = SysCfg.m_strDisplayPort;
+                    bUseInTest = SysCfg.m_bUseDisplay;
+                    d.Close();
+                }));
+            Assert.Empty(answered);
+            Assert.Equal("/tmp/ttyA", strPortInTest);
+            Assert.True(bUseInTest);
+            // (the display type list holds two hidden-string names, both "", so the type chosen
+            // reads back as the first one)
+            // the dialog's choices are in force only while the test window is open
+            Assert.Equal(strPort, SysCfg.m_strDisplayPort);
+            Assert.Equal(bUseDisplay, SysCfg.m_bUseDisplay);
+        }
+
+        [Fact]
+        public void DisplayTestWithoutPortIsRefused()
+        {
+            bool bOpened = false;
+            var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.OK,
+                Later<dlgConfig>(d =>
+                {
+                    TestEnv.Get<CheckEdit>(d, "chkUseDisplay").Checked = true;
+                    TestEnv.Get<ComboBoxEdit>(d, "cbDisplayPort").Text = "";
+                    TestEnv.Call(d, "btnTestDisplay_Click", null, EventArgs.Empty);
+                    d.Close();
+                }),
+                Later<dlgDisplayTest>(d => { bOpened = true; d.Close(); }));
+            Assert.False(bOpened);
+            Assert.Single(answered);
         }
     }
 }

@@ -113,8 +113,6 @@ namespace zalbeVo.POS.Print
                 sp.DataBits = 8;
                 sp.StopBits = StopBits.One;
                 sp.Parity = Parity.None;
-                // Raise the DataReceived event after every single byte.
-                sp.ReceivedBytesThreshold = 1;
             }
             catch (System.Exception ex)
             {
