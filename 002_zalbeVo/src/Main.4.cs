@@ -190,7 +190,7 @@ namespace zalbeVo
                 return;
             }
             strPath = "https://www.example.example/help";
-            Process.Start(strPath);
+            OpenWeb(strPath);
         }
         #endregion
 

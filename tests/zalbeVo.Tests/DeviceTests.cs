@@ -72,7 +72,7 @@ namespace zalbeVo.Tests
             {
                 foreach (Form f in Application.OpenForms)
                     if (f != d && f.Visible && f.Modal)
-                        nCalm = 5;
+                    { nCalm = 5; File.AppendAllText("/tmp/P7b.log", "WAIT " + f.GetType().Name + " " + f.Text + "\n"); }
                 if (nCalm > 0)
                 {
                     Thread.Sleep(10);

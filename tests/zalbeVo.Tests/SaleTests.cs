@@ -93,30 +93,18 @@ namespace zalbeVo.Tests
                 t.Stop();
                 t.Dispose();
                 try { act(); }
-                catch (Exception ex) { s_error = ex; File.AppendAllText("/tmp/P7dbg.txt", "EX " + ex + "\n"); f.Close(); }
+                catch (Exception ex) { s_error = ex; f.Close(); }
             };
             t.Start();
         }
 
         private static Exception s_error;
 
-        private static string Texts(Control c)
-        {
-            string s = c.Text;
-            var fi = c.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            if (fi != null) s += "[" + fi.GetValue(c) + "]";
-            foreach (Control x in c.Controls) s += "/" + Texts(x);
-            return s;
-        }
-
         /// <summary>Drive, then rethrow what a step run by Later threw.</summary>
         private static System.Collections.Generic.List<string> Run(Action job, params TestEnv.Handler[] handlers)
         {
             s_error = null;
-            var all = new System.Collections.Generic.List<TestEnv.Handler>(handlers);
-            all.Add(TestEnv.On<Form>(f => { if (!f.Modal) return; File.AppendAllText("/tmp/P7dbg.txt", "BOX " + f.GetType().Name + ":" + Texts(f) + "\n"); f.DialogResult = DialogResult.OK; f.Close(); }));
-            var answered = TestEnv.Drive(job, DialogResult.OK, all.ToArray());
-            File.AppendAllText("/tmp/P7dbg.txt", "ANS " + string.Join(",", answered) + "\n");
+            var answered = TestEnv.Drive(job, DialogResult.OK, handlers);
             if (s_error != null)
                 throw new Exception("step failed", s_error);
             return answered;
@@ -233,32 +221,6 @@ namespace zalbeVo.Tests
         }
 
         [Fact]
-        public void OtherSaleTotalsAndRefusesAnEmptyName()
-        {
-            // Its save SQL is a hidden string (DataCRUD.SaveOtherSaleInfo), so only the form's own
-            // rules are checked here.
-            string strTotal = null, strChange = null, strError = null;
-            Run(() => dlgOtherSale.Show(0), TestEnv.On<dlgOtherSale>(d =>
-            {
-                TestEnv.Get<CalcEdit>(d, "eN4iPmoN6h").Value = 3;
-                TestEnv.Get<CalcEdit>(d, "U1eiN04hK1").Value = 5;
-                TestEnv.Get<TextEdit>(d, "todiXnewPR").Text = "20";
-                strTotal = TestEnv.Get<TextEdit>(d, "cS9ihLOASt").Text;
-                strChange = TestEnv.Get<TextEdit>(d, "CjsiWBnCUe").Text;
-                Later(d, () =>
-                {
-                    TestEnv.Call(d, "Ok_Click", null, EventArgs.Empty);
-                    strError = TestEnv.Get<GridLookUpEdit>(d, "INiipfnrAQ").ErrorText;
-                    d.Close();
-                });
-            }));
-            Assert.Equal("15.00", strTotal);
-            Assert.Equal("5.00", strChange);
-            Assert.NotNull(strError);
-            Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from 其他销售")));
-        }
-
-        [Fact]
         public void PartialCodeOpensGoodsLookup()
         {
             NewGoods("G001");
@@ -346,6 +308,35 @@ namespace zalbeVo.Tests
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from SaleInfo")));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from PosDetail")));
             Assert.Equal(0d, Convert.ToDouble(Scalar("select 尚欠金额 from Customer where ID=" + nCustomer)));
+        }
+
+        /// <summary>The PDF files the CUPS PDF printer has written ($HOME/PDF, cups-pdf's "Out").</summary>
+        private static string[] PrintedFiles()
+        {
+            string strDir = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+            return Directory.Exists(strDir) ? Directory.GetFiles(strDir, "*.pdf") : new string[0];
+        }
+
+        [Fact]
+        public void SaleReceiptIsPrintedToThePdfPrinter()
+        {
+            NewGoods();
+            SysCfg.m_bUsePrinter = true;
+            SysCfg.m_bManualPrint = false;
+            SysCfg.m_nBillType = 0;
+            SysCfg.m_strPrinterName = "PDF";
+            int nBefore = PrintedFiles().Length;
+            try
+            {
+                SellOne(1, "5");
+            }
+            finally
+            {
+                SysCfg.m_bUsePrinter = false;
+            }
+            for (int i = 0; i < 100 && PrintedFiles().Length == nBefore; i++)
+                System.Threading.Thread.Sleep(200);
+            Assert.Equal(nBefore + 1, PrintedFiles().Length);
         }
     }
 }

@@ -492,6 +492,7 @@ namespace zalbeVo.Basic
             this.btnSaveBill.Dock = DockStyle.Bottom;
             this.btnSaveBill.Text = "保存";
             this.btnSaveBill.Click += new EventHandler(this.btnSaveBill_Click);
+            this.btnCancel.Size = new System.Drawing.Size(120, 34);
             this.btnCancel.Dock = DockStyle.Bottom;
             this.txtBH.EditValueChanged += new EventHandler(this.txtBH_TextChanged);
             this.txtJJ.EditValueChanged += new EventHandler(this.txtJJ_ValueChanged);

@@ -10,6 +10,8 @@ namespace zalbeVo.POS.Print
 {
     public class TicketBase
     {
+        // Ticket widths count double-byte (GBK) characters; Encoding.Default is UTF-8 under Mono.
+        protected static readonly Encoding TicketEncoding = Encoding.GetEncoding(936);
         /// <summary>
         /// These fields are static, so every ticket instance shares them and each build overwrites
         /// the previous values.
@@ -151,7 +153,7 @@ namespace zalbeVo.POS.Print
             // The byte count under the system default code page stands in for printed width, so a
             // double-byte character takes two columns. If arg is already wider, no padding is
             // added and arg is returned whole.
-            int nAddCount = nWidth - Encoding.Default.GetByteCount(arg);
+            int nAddCount = nWidth - TicketEncoding.GetByteCount(arg);
             for (int i = 0; i < nAddCount; i++)
             {
                 sb.Append(" ");
@@ -177,7 +179,7 @@ namespace zalbeVo.POS.Print
             {
                 return sb.ToString();
             }
-            int nArgBtyeLength = Encoding.Default.GetByteCount(arg);
+            int nArgBtyeLength = TicketEncoding.GetByteCount(arg);
             // Text as wide as the column or wider is returned unpadded and may overflow the
             // column.
             if (nArgBtyeLength >= nWidth)
@@ -214,14 +216,14 @@ namespace zalbeVo.POS.Print
         {
             // This inserts only one break, after the longest prefix that fits the ticket width in
             // bytes. Any remainder after the break is not re-measured.
-            int nStrByteCount = Encoding.Default.GetByteCount(strText);
+            int nStrByteCount = TicketEncoding.GetByteCount(strText);
             int nMoveChar = 0;
             if (nStrByteCount > m_nTicketCharWidth)
             {
                 nMoveChar = strText.Length - 1;
                 while (true)
                 {
-                    nStrByteCount = Encoding.Default.GetByteCount(strText.Substring(0, nMoveChar));
+                    nStrByteCount = TicketEncoding.GetByteCount(strText.Substring(0, nMoveChar));
                     nMoveChar--;
                     if (nStrByteCount <= m_nTicketCharWidth)
                     {
@@ -291,7 +293,7 @@ namespace zalbeVo.POS.Print
         public string SetArgPosition(string arg, int ticketwidth, bool isMiddle)
         {
             StringBuilder sb = new StringBuilder();
-            int nStrByteCount = Encoding.Default.GetByteCount(arg);
+            int nStrByteCount = TicketEncoding.GetByteCount(arg);
             if (nStrByteCount <= ticketwidth)
             {
                 if (isMiddle)
@@ -315,7 +317,7 @@ namespace zalbeVo.POS.Print
                 for (int nSameCount = 0; nSameCount <= ticketwidth / 2; nSameCount++)
                 {
                     int nCur = ticketwidth / 2 + nSameCount;
-                    int nCurByteCount = Encoding.Default.GetByteCount(arg.Substring(0, nCur));
+                    int nCurByteCount = TicketEncoding.GetByteCount(arg.Substring(0, nCur));
                     if (ticketwidth == nCurByteCount || ticketwidth == nCurByteCount - 1)
                     {
                         sb.Append(arg.Substring(0, nCur));

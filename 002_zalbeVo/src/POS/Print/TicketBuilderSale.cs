@@ -103,8 +103,8 @@ namespace zalbeVo.POS.Print
             // Widths are counted in bytes of the system default encoding, so each Chinese
             // character counts as two columns on a typical Chinese Windows codepage, matching how
             // the printer lays them out.
-            int leftWidth = Encoding.Default.GetByteCount(strRight);
-            int rightWidth = Encoding.Default.GetByteCount(strTime);
+            int leftWidth = TicketEncoding.GetByteCount(strRight);
+            int rightWidth = TicketEncoding.GetByteCount(strTime);
 
             sb.Append(AddBlankChar(strRight, leftWidth, false));
 
@@ -175,7 +175,7 @@ namespace zalbeVo.POS.Print
             row = strTagKey + "：";
             // The key width is measured in encoding bytes with the full-width colon included, so
             // the value is right-aligned in whatever remains of nColWidth.
-            keyLen = Encoding.Default.GetByteCount(row);
+            keyLen = TicketEncoding.GetByteCount(row);
 
             strValue = AddBlankChar(strValue, nColWidth - keyLen, true);
             row = row + strValue;
