@@ -289,7 +289,7 @@ namespace zalbeVo.Tests
                 TestEnv.Get<CalcEdit>(d, "h75VxYyfML").Value = 1;
                 TestEnv.Get<TextEdit>(d, "Dkjnnbu4cN").Text = "5";
                 TestEnv.Call(d, "OnButtonClick", null, EventArgs.Empty);
-                Later(d, () => TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty));
+                Later(d, () => { TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty); if (!d.IsDisposed) d.Close(); });
             }));
             DataRow dr = DataCRUD.GetDataTable("select * from SaleInfo").Rows[0];
             Assert.Equal(1d, Convert.ToDouble(dr["数量"]));

@@ -366,6 +366,32 @@ namespace zalbeVo.Tests
         }
 
         [Fact]
+        public void DisplayTestWritesToThePortSet()
+        {
+            using (PtyPair pty = new PtyPair())
+            {
+                var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.OK,
+                    Later<dlgConfig>(d =>
+                    {
+                        TestEnv.Get<CheckEdit>(d, "chkUseDisplay").Checked = true;
+                        TestEnv.Get<ComboBoxEdit>(d, "cbDisplayPort").Text = pty.Port;
+                        TestEnv.Get<ComboBoxEdit>(d, "teBaud").Text = "9600";
+                        TestEnv.Call(d, "btnTestDisplay_Click", null, EventArgs.Empty);
+                        d.Close();
+                    }),
+                    Later<dlgDisplayTest>(d =>
+                    {
+                        TestEnv.Get<CalcEdit>(d, "spinCash").Value = 12.5m;
+                        TestEnv.Call(d, "btnCash_Click", null, EventArgs.Empty);
+                        pty.WaitFor("12.50");
+                        d.Close();
+                    }));
+                File.WriteAllText("/tmp/p9disp.txt", string.Join(",", answered) + "\n" + pty.Received);
+                Assert.Contains("12.50", pty.Received);
+            }
+        }
+
+        [Fact]
         public void DisplayTestWithoutPortIsRefused()
         {
             bool bOpened = false;

@@ -178,6 +178,9 @@ namespace zalbeVo.Data
             {
                 info.GoodsID = DataCRUD.GetDB(dt.Rows[0]["GoodsID"], 0);
                 info.利润 = DataCRUD.GetDB(dt.Rows[0]["利润"], 0);
+                // The sale row keeps no goods code or sale price; the edit window reads them here.
+                info.编号 = dt.Rows[0]["编号"].ToString();
+                info.优惠价 = DataCRUD.GetDB(dt.Rows[0]["优惠价"], 0d);
             }
             return info;
         }
