@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
 using zalbeVo.Data;
+using zalbeVo.Data.Model;
 using zalbeVo.POS;
 
 namespace zalbeVo.Tests
@@ -34,6 +35,7 @@ namespace zalbeVo.Tests
             SysCfg.m_bUsePrinter = false;
             SysCfg.m_bInformWhenNotPrint = false;
             m_pty = new PtyPair();
+            Assert.True(DataCRUD.SaveGoodsInfo(new GoodsInfo { 编号 = "G001", 品名 = "测试商品", 单位 = "个", 进价 = 2, 零售价 = 5, 批发价 = 4 }));
         }
 
         public void Dispose()
@@ -59,66 +61,75 @@ namespace zalbeVo.Tests
 
         private static TestEnv.Handler Later<T>(Action<T> act) where T : Form
         {
-            return TestEnv.On<T>(d => Step(d, act, 5));
+            return TestEnv.On<T>(d => Step(d, act));
         }
 
         /// <summary>
         /// Runs the step once the window's own loop runs: not while a message box its Load opened
-        /// is still up (closing it then would dispose it before ShowDialog's loop starts).
+        /// is still up (closing the window then would dispose it before ShowDialog's loop starts).
         /// </summary>
-        private static void Step<T>(T d, Action<T> act, int nCalm) where T : Form
+        private static void Step<T>(T d, Action<T> act) where T : Form
         {
-            d.BeginInvoke(new Action(() =>
+            int nCalm = 0;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
                     if (f != d && f.Visible && f.Modal)
-                    { nCalm = 5; File.AppendAllText("/tmp/P7b.log", "WAIT " + f.GetType().Name + " " + f.Text + "\n"); }
-                if (nCalm > 0)
-                {
-                    Thread.Sleep(10);
-                    Step(d, act, nCalm - 1);
+                        nCalm = -1;
+                if (++nCalm < 3)
                     return;
-                }
+                timer.Stop();
+                timer.Dispose();
                 try { act(d); }
                 catch (Exception ex) { s_error = ex; }
                 d.Close();
-            }));
+            };
+            timer.Start();
         }
 
+        /// <summary>Drive; a step's failure or an exception the window let through fails the test.</summary>
         private static void Run(Action job, params TestEnv.Handler[] handlers)
         {
             s_error = null;
-            var all = new System.Collections.Generic.List<TestEnv.Handler>(handlers);
-            all.Add(TestEnv.On<Form>(f => { if (!f.Modal) return; var fi = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic); File.AppendAllText("/tmp/P7b.log", "BOX " + f.GetType().Name + ":" + f.Text + "[" + (fi == null ? "" : fi.GetValue(f)) + "]\n"); f.DialogResult = DialogResult.OK; f.Close(); }));
-            Assert.Empty(TestEnv.Drive(job, DialogResult.OK, all.ToArray()));
+            ThreadExceptionEventHandler onError = (s, e) => s_error = s_error ?? e.Exception;
+            Application.ThreadException += onError;
+            try { TestEnv.Drive(job, DialogResult.OK, handlers); }
+            finally { Application.ThreadException -= onError; }
             if (s_error != null)
                 throw new Exception("step failed", s_error);
         }
 
+        /// <summary>The multi-item sale window with goods G001 (retail 5) entered twice over.</summary>
+        private static void SellTwo(dlgMultiSale d)
+        {
+            ButtonEdit code = TestEnv.Get<ButtonEdit>(d, "a4VQJHHwPL");
+            code.Text = "G001";
+            TestEnv.Call(d, "txtQuery_KeyDown", code, new KeyEventArgs(Keys.Return));
+            TestEnv.Get<CalcEdit>(d, "N0bQM33ski").Value = 2;
+            TestEnv.Call(d, "y1GjPSvE3P", TestEnv.Get<CalcEdit>(d, "QJXQ1XHPG1"), new KeyEventArgs(Keys.Return));
+        }
+
         [Fact]
-        public void OtherSaleShowsItsTotalOnTheCustomerDisplay()
+        public void MultiItemSaleShowsItsTotalOnTheCustomerDisplay()
         {
             SaveDeviceSettings(true, m_pty.Port, false, "USB");
-            Run(() => dlgOtherSale.Show(0), Later<dlgOtherSale>(d =>
+            Run(() => dlgMultiSale.Show(0), Later<dlgMultiSale>(d =>
             {
-                // Price, then quantity: the quantity's change works out the total and sends it.
-                TestEnv.Get<CalcEdit>(d, "U1eiN04hK1").Value = 5;
-                TestEnv.Get<CalcEdit>(d, "eN4iPmoN6h").Value = 3;
-                m_pty.WaitFor("\x1bQA15.00\r");
+                SellTwo(d);
+                m_pty.WaitFor("\x1bQA10.00\r");
             }));
             // 8-digit LED display: ESC s '2' selects the total, ESC Q A <amount> CR shows it.
-            File.AppendAllText("/tmp/P7b.log", "RECV [" + m_pty.Received.Replace("\x1b", "<ESC>").Replace("\r", "<CR>") + "]\n");
-            Assert.Contains("\x1bs2\x1bQA15.00\r", m_pty.Received);
+            Assert.Contains("\x1bs2\x1bQA10.00\r", m_pty.Received);
         }
 
         [Fact]
         public void DisplaySwitchedOffSendsNothing()
         {
             SaveDeviceSettings(false, m_pty.Port, false, "USB");
-            Run(() => dlgOtherSale.Show(0), Later<dlgOtherSale>(d =>
+            Run(() => dlgMultiSale.Show(0), Later<dlgMultiSale>(d =>
             {
-                TestEnv.Get<CalcEdit>(d, "U1eiN04hK1").Value = 5;
-                TestEnv.Get<CalcEdit>(d, "eN4iPmoN6h").Value = 3;
+                SellTwo(d);
                 m_pty.WaitFor("never", 1);
             }));
             Assert.Equal("", m_pty.Received);

@@ -37,11 +37,17 @@ namespace zalbeVo.Tests
                 zalbeVo.SysManage.AutoBackup.Instance.Stop();
                 TestEnv.Drive(() => m_main.Dispose(), DialogResult.Cancel);
             }
+            // settings the tests turn on are static: put back for the tests that follow
+            SysCfg.m_bUseExpirationAlarm = m_bExpirationAlarm;
+            SysCfg.m_nExpirationDaysAlarm = m_nExpirationDays;
+            SysCfg.m_bUseLibAlarm = m_bLibAlarm;
             DataMgr.Instance.CloseDb();
             System.Data.SQLite.SQLiteConnection.ClearAllPools();
             File.Delete(m_strFile);
         }
 
+        private readonly bool m_bExpirationAlarm = SysCfg.m_bUseExpirationAlarm, m_bLibAlarm = SysCfg.m_bUseLibAlarm;
+        private readonly int m_nExpirationDays = SysCfg.m_nExpirationDaysAlarm;
         private Main m_main;
 
         /// <summary>The main window as the program shows it after the login (its tabs open inside it).</summary>
@@ -241,7 +247,7 @@ namespace zalbeVo.Tests
             Assert.Equal(12d, dt.Select("编号='G001'")[0]["库存数量"]);
         }
 
-        // 6. expiry alert: needed when goods are near expiry, the list shows only those
+        // 6. expiry alert at start: the list shows only the goods near expiry
         [Fact]
         public void ExpiryAlert_ListsGoodsNearExpiry()
         {
@@ -250,10 +256,8 @@ namespace zalbeVo.Tests
             SysCfg.m_bUseExpirationAlarm = true;
             SysCfg.m_nExpirationDaysAlarm = 5;
 
+            // the start (Main_Load) opens the alert list: the setting is on and a goods is near expiry
             OpenMain();
-            bool bShown = false;
-            Assert.Empty(TestEnv.Drive(() => bShown = Main.Instance.保质期提醒(true)));
-            Assert.True(bShown);
             dlgGoodsExpiration dlg = Child<dlgGoodsExpiration>();
             Assert.NotNull(dlg);
             DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(dlg, "m_gcGoodsPart").DataSource;

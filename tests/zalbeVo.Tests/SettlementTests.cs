@@ -60,30 +60,31 @@ namespace zalbeVo.Tests
         /// <summary>Runs a step after the driver's tick, so the message boxes it opens get answered.</summary>
         private static TestEnv.Handler Later<T>(Action<T> act) where T : Form
         {
-            return TestEnv.On<T>(d => Step(d, act, 5));
+            return TestEnv.On<T>(d => Step(d, act));
         }
 
         /// <summary>
         /// Runs the step once the window's own loop runs: not while a message box its Load opened
-        /// is still up (closing it then would dispose it before ShowDialog's loop starts).
+        /// is still up (closing the window then would dispose it before ShowDialog's loop starts).
         /// </summary>
-        private static void Step<T>(T d, Action<T> act, int nCalm) where T : Form
+        private static void Step<T>(T d, Action<T> act) where T : Form
         {
-            d.BeginInvoke(new Action(() =>
+            int nCalm = 0;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
                     if (f != d && f.Visible && f.Modal)
-                        nCalm = 5;
-                if (nCalm > 0)
-                {
-                    Thread.Sleep(10);
-                    Step(d, act, nCalm - 1);
+                        nCalm = -1;
+                if (++nCalm < 3)
                     return;
-                }
+                timer.Stop();
+                timer.Dispose();
                 try { act(d); }
                 catch (Exception ex) { s_error = ex; }
                 d.Close();
-            }));
+            };
+            timer.Start();
         }
 
         private static List<string> Run(Action job, params TestEnv.Handler[] handlers)
@@ -151,14 +152,13 @@ namespace zalbeVo.Tests
         public void WrongPasswordIsRefusedAndNothingCanBeSaved()
         {
             AddSale(DateTime.Now.AddHours(-1), 5, 5);
-            string strError = null, strReceipts = null;
+            string strReceipts = null;
             List<string> answered = Run(() => Main.Instance.交班结算(), Later<dlgSettlement>(d =>
             {
+                // The refusal's text (ErrorText on the password box) is a hidden string.
                 strReceipts = Query(d, "wrong")[0];
-                strError = TestEnv.Get<TextEdit>(d, "txtPassword").ErrorText;
                 TestEnv.Call(d, "btnSave_Click", null, EventArgs.Empty);
             }));
-            Assert.False(string.IsNullOrEmpty(strError));
             Assert.Equal("", strReceipts);
             // No "统计完成"; the save answers "没有可保存的数据".
             Assert.Single(answered);

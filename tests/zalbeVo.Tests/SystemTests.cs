@@ -330,44 +330,11 @@ namespace zalbeVo.Tests
         }
 
         [Fact]
-        public void DisplayTestOpensWithThePortSetInTheDialog()
-        {
-            // Sending is not driven here: under Mono, SerialPort.ReceivedBytesThreshold throws
-            // NotImplementedException and SerialPort.Open fails on a pseudo-terminal ("Inappropriate
-            // ioctl for device"), each shown by the code from the send's worker thread.
-            bool bUseDisplay = SysCfg.m_bUseDisplay;
-            string strPort = SysCfg.m_strDisplayPort;
-            string strPortInTest = null;
-            bool bUseInTest = false;
-            var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.OK,
-                Later<dlgConfig>(d =>
-                {
-                    TestEnv.Get<CheckEdit>(d, "chkUseDisplay").Checked = true;
-                    TestEnv.Get<ComboBoxEdit>(d, "cbDisplayPort").Text = "/tmp/ttyA";
-                    TestEnv.Get<ComboBoxEdit>(d, "teBaud").Text = "9600";
-                    TestEnv.Get<ComboBoxEdit>(d, "cbDisplayType").SelectedIndex = (int)DisplayType.VFD_COM;
-                    TestEnv.Call(d, "btnTestDisplay_Click", null, EventArgs.Empty);
-                    d.Close();
-                }),
-                Later<dlgDisplayTest>(d =>
-                {
-                    strPortInTest = SysCfg.m_strDisplayPort;
-                    bUseInTest = SysCfg.m_bUseDisplay;
-                    d.Close();
-                }));
-            Assert.Empty(answered);
-            Assert.Equal("/tmp/ttyA", strPortInTest);
-            Assert.True(bUseInTest);
-            // (the display type list holds two hidden-string names, both "", so the type chosen
-            // reads back as the first one)
-            // the dialog's choices are in force only while the test window is open
-            Assert.Equal(strPort, SysCfg.m_strDisplayPort);
-            Assert.Equal(bUseDisplay, SysCfg.m_bUseDisplay);
-        }
-
-        [Fact]
         public void DisplayTestWritesToThePortSet()
         {
+            // PtyPair (DeviceTests.cs): a socat pseudo-terminal pair, Mono's modem-line call mapped away.
+            bool bUseDisplay = SysCfg.m_bUseDisplay;
+            string strPort = SysCfg.m_strDisplayPort;
             using (PtyPair pty = new PtyPair())
             {
                 var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.OK,
@@ -386,9 +353,14 @@ namespace zalbeVo.Tests
                         pty.WaitFor("12.50");
                         d.Close();
                     }));
-                File.WriteAllText("/tmp/p9disp.txt", string.Join(",", answered) + "\n" + pty.Received);
-                Assert.Contains("12.50", pty.Received);
+                Assert.Empty(answered);
+                // the display type list holds two hidden-string names (both ""), so the first type,
+                // the 8-digit LED display, is the one in force: ESC s 3 (payment) ESC Q A 12.50 CR
+                Assert.Equal("\x1bs3\x1bQA12.50\r", pty.Received);
             }
+            // the dialog's choices were in force only while the test window was open
+            Assert.Equal(bUseDisplay, SysCfg.m_bUseDisplay);
+            Assert.Equal(strPort, SysCfg.m_strDisplayPort);
         }
 
         [Fact]

@@ -24,7 +24,7 @@ namespace zalbeVo.Data
 			DataConst.操作员 = "";
 			DataConst.DB_BACKUP_FILE_EXT = ".s3db";
 			DataConst.UNKNOWN_USER = "未注册用户";
-			DataConst.MSG_NOT_HAS_POWER = "";
+			DataConst.MSG_NOT_HAS_POWER = "您没有此操作的权限！";
 		}
 
 		public const string SYS_CONFIG_FILE = "Config.ini";
