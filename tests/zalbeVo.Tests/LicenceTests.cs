@@ -42,6 +42,10 @@ namespace zalbeVo.Tests
             }
             Environment.SetEnvironmentVariable("PATH", s_strBin + ":" + Environment.GetEnvironmentVariable("PATH"));
             Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", Path.Combine(s_strBin, "helpviewer"));
+            // Earlier tests of the run leave pool threads and connections busy; the update checks'
+            // callbacks and time-outs must not queue behind them.
+            System.Threading.ThreadPool.SetMinThreads(64, 64);
+            System.Net.ServicePointManager.DefaultConnectionLimit = 64;
         }
 
         public LicenceTests()
