@@ -96,3 +96,50 @@ CREATE TABLE rshp (ID INTEGER PRIMARY KEY, spdh TEXT UNIQUE, sjsfjzljzkzq INTEGE
 
 -- tills
 CREATE TABLE tb_PosInfo (ID INTEGER PRIMARY KEY, Pos INTEGER, BroughtCash REAL NOT NULL DEFAULT 0, DeleteState INTEGER NOT NULL DEFAULT 0);
+
+-- sales detail (dlgPosDetail): one row per sale line, other sales without goods
+CREATE VIEW vPosDetail AS
+    SELECT s.ID AS ID, s.日期 AS dDate, s.流水号 AS sFlowNo, s.编号 AS sBillNo, d.GoodsID AS iGdGID, g.编号 AS sGoodsNo, g.品名 AS sGoodsName,
+        d.数量 AS nQty, d.零售价 AS nPrice, d.销售额 AS nMoney, d.优惠额 AS nDiscount, d.成本价 * d.数量 AS nCost, d.利润 AS nProfit,
+        CASE WHEN d.销售额 <> 0 THEN d.利润 * 100.0 / d.销售额 ELSE 0 END AS nProfitRate,
+        s.单据类型ID AS iPosType, s.收银员 AS sTallyMan, s.CustomerID AS iClass, 0 AS iTgFS, 0 AS iBillTgFS, s.备注 AS sMemo
+    FROM PosDetail d JOIN SaleInfo s ON s.ID = d.PosID LEFT JOIN Goods g ON g.GoodsID = d.GoodsID
+    UNION ALL
+    SELECT o.ID, o.日期, o.流水号, o.流水号, 0, '', o.品名, o.数量, o.零售价, o.销售额, 0, o.成本价 * o.数量, o.利润,
+        CASE WHEN o.销售额 <> 0 THEN o.利润 * 100.0 / o.销售额 ELSE 0 END,
+        o.单据类型ID, o.收银员, o.CustomerID, 0, 0, o.备注
+    FROM 其他销售 o;
+
+-- receivables/payables as the reconciliation (Report/dlgRecPayStat) and account detail
+-- (Report/dlgRecPayDetail) read them; a partner's balance moves by 应收应付-收入+支出 (customer)
+-- or its negative (supplier), as in the 尚欠金额 updates.
+CREATE VIEW view_RecPaySheets AS SELECT r.ID AS physics_id,
+        CASE WHEN r.CompanyType = 1 THEN 1 WHEN r.单据类型ID = 2 THEN 2 ELSE 0 END AS 类型,
+        r.编号 AS 单据编号, date(r.日期) AS 制单日期, NULL AS 支付方式, r.备注,
+        CASE WHEN r.CompanyType = 0 THEN s.名称 ELSE '' END AS 供货商名称,
+        CASE WHEN r.CompanyType = 1 THEN c.名称 ELSE '' END AS 客户名称,
+        CASE WHEN r.CompanyType = 0 AND r.单据类型ID = 2 THEN 0 - (r.应收应付 - r.收入 + r.支出) ELSE r.应收应付 - r.收入 + r.支出 END AS 收款金额,
+        r.AtcChecked AS 状态,
+        CASE WHEN r.CompanyType = 1 THEN r.CompanyID ELSE 0 END AS 客户ID,
+        CASE WHEN r.CompanyType = 0 THEN r.CompanyID ELSE 0 END AS 供应商ID
+    FROM RecPay r LEFT JOIN Customer c ON r.CompanyType = 1 AND c.ID = r.CompanyID
+        LEFT JOIN xy_SupplierInfo s ON r.CompanyType = 0 AND s.ID = r.CompanyID;
+CREATE VIEW StatInput AS SELECT
+        CASE WHEN CompanyType = 1 THEN 应收应付 - 收入 + 支出 ELSE 0 - (应收应付 - 收入 + 支出) END AS exp0,
+        应收应付 - 收入 + 支出 AS 收款金额,
+        CASE WHEN CompanyType = 1 THEN CompanyID ELSE 0 END AS 客户ID,
+        CASE WHEN CompanyType = 0 THEN CompanyID ELSE 0 END AS 供应商ID,
+        日期 AS 制单日期
+    FROM RecPay;
+CREATE VIEW Acc_RecPay AS SELECT
+        CASE WHEN r.CompanyType = 1 THEN c.名称 ELSE s.名称 END AS customer_name, '' AS customer_company,
+        CASE WHEN r.CompanyType = 1 THEN c.备注 ELSE s.备注 END AS customer_remark,
+        CAST(r.ID AS TEXT) AS rp_code, r.日期 AS rp_saleout_date
+    FROM RecPay r LEFT JOIN Customer c ON r.CompanyType = 1 AND c.ID = r.CompanyID
+        LEFT JOIN xy_SupplierInfo s ON r.CompanyType = 0 AND s.ID = r.CompanyID;
+CREATE VIEW Acc_CustomerType_Tree AS SELECT CAST(ID AS TEXT) AS customer_code,
+        CASE WHEN CompanyType = 1 THEN '2' ELSE '1' END AS customer_property, '1' AS xx_yn,
+        CASE WHEN CompanyType = 1 THEN '销售收款单' ELSE '供应商付款单' END AS rp_type, '1' AS rp_yn,
+        CASE WHEN CompanyType = 1 THEN 应收应付 - 收入 + 支出 ELSE 0 - (应收应付 - 收入 + 支出) END AS rp_yfmoney,
+        0 AS rp_firstmoney
+    FROM RecPay;

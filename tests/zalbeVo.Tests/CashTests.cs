@@ -192,5 +192,52 @@ namespace zalbeVo.Tests
             Assert.Equal(2, nStrategy);
             Assert.Equal("5", Scalar("select Value from Config where Name='MemberPointPrice'"));
         }
+
+        /// <summary>Opens a report window as its job does (in the shown main window), hands it to the check, then closes it.</summary>
+        private static void InReport<T>(Action job, Action<T> check) where T : Form
+        {
+            TestEnv.Drive(() => Main.Instance.Show());
+            TestEnv.Drive(job);
+            Application.DoEvents();
+            T view = (T)Array.Find(Main.Instance.MdiChildren, x => x is T);
+            try { check(view); }
+            finally { view.Close(); Main.Instance.Hide(); }
+        }
+
+        [Fact]
+        public void ReconciliationShowsTheCustomersReceivable()
+        {
+            long nCustomerID = DataCRUD.SaveCustomerInfo("客户丙");
+            TestEnv.Drive(() => s_main.应收(), DialogResult.OK, FillRecPay(nCustomerID, 100m, 30m));
+
+            InReport<zalbeVo.Report.dlgRecPayStat>(() => Main.Instance.往来对账(), f =>
+            {
+                TestEnv.Drive(() =>
+                {
+                    TestEnv.Get<GridLookUpEdit>(f, "keXrwGHFC9").EditValue = nCustomerID;
+                    TestEnv.Call(f, "btnRefresh_Click", null, EventArgs.Empty);
+                });
+                var dt = (System.Data.DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(f, "Ichr7c2DfM").DataSource;
+                // The opening row, then the receivable: 100 less the 30 paid.
+                Assert.Equal(2, dt.Rows.Count);
+                Assert.Equal("销售单", dt.Rows[1]["类型"]);
+                Assert.Equal(70d, Convert.ToDouble(dt.Rows[1]["金额余额"]));
+            });
+        }
+
+        [Fact]
+        public void AccountDetailShowsThePartnersBalance()
+        {
+            long nCustomerID = DataCRUD.SaveCustomerInfo("客户丁");
+            TestEnv.Drive(() => s_main.应收(), DialogResult.OK, FillRecPay(nCustomerID, 100m, 30m));
+
+            InReport<zalbeVo.Report.dlgRecPayDetail>(() => zalbeVo.Report.dlgRecPayDetail.Show(nCustomerID, true, DateTime.MinValue, DateTime.MinValue), f =>
+            {
+                var dt = (System.Data.DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(f, "gridControl").DataSource;
+                Assert.Equal(1, dt.Rows.Count);
+                Assert.Equal("客户丁", dt.Rows[0]["customer_name"]);
+                Assert.Equal(70d, Convert.ToDouble(dt.Rows[0]["arrearage_Sum"]));
+            });
+        }
     }
 }

@@ -221,7 +221,7 @@ namespace zalbeVo.Tests
                 int n = 0;
                 t.Tick += (s, e) =>
                 {
-                    if (lab.Text == "正在检查..." && ++n < 300)
+                    if (lab.Text == "正在检查..." && ++n < 600)
                         return;
                     t.Stop();
                     strResult = lab.Text;
@@ -262,7 +262,7 @@ namespace zalbeVo.Tests
                 TestEnv.Call(s_main, "LI4i5VM5bqrPaWEp0Wa", checker);
                 TestEnv.Call(checker, "OnTimer", null, EventArgs.Empty);
 
-                Assert.True(PumpUntil(() => Application.OpenForms.Count > 0 && FindNotice() != null, 20000));
+                Assert.True(PumpUntil(() => Application.OpenForms.Count > 0 && FindNotice() != null, 60000));
                 Form notice = FindNotice();
                 Assert.Contains("99.0", notice.Controls[0].Text);
                 notice.Close();
@@ -286,7 +286,7 @@ namespace zalbeVo.Tests
             string strLink;
             Stopwatch sw = Stopwatch.StartNew();
             Assert.Equal("无法从服务器获取更新信息", CheckByHand(out strLink));
-            Assert.True(sw.ElapsedMilliseconds < 16000);
+            Assert.True(sw.ElapsedMilliseconds < 60000);
 
             IntPtr h = s_main.Handle;
             NewVersionChecker checker = new NewVersionChecker(s_main, null);

@@ -338,5 +338,52 @@ namespace zalbeVo.Tests
                 System.Threading.Thread.Sleep(200);
             Assert.Equal(nBefore + 1, PrintedFiles().Length);
         }
+
+        /// <summary>
+        /// Opens a report window as its ribbon job does, in a shown main window (as GoodsTests),
+        /// runs the check on it, then closes that main window and puts back the hidden one.
+        /// </summary>
+        private static void WithReport<T>(Action<Main> job, Action<T> check) where T : Form
+        {
+            Main old = Main.Instance, main = new Main();
+            try
+            {
+                TestEnv.Drive(() => main.Show());
+                TestEnv.Drive(() => job(main));
+                Application.DoEvents();
+                T view = null;
+                foreach (Form f in main.MdiChildren)
+                    if (f is T)
+                        view = (T)f;
+                Assert.NotNull(view);
+                check(view);
+            }
+            finally
+            {
+                TestEnv.Call(main, "StopTimer");
+                zalbeVo.SysManage.AutoBackup.Instance.Stop();
+                TestEnv.Drive(() => main.Dispose(), DialogResult.Cancel);
+                Main.Instance = old;
+            }
+        }
+
+        [Fact]
+        public void SalesAnalysisChartHoldsTheDaysTotal()
+        {
+            NewGoods();
+            SellOne(3, "15");
+            SellOne(1, "5");
+            WithReport<zalbeVo.Report.dlgPosAnalyse>(m => m.销售分析(), view =>
+            {
+                // Opens by month; by day the last bar is today.
+                DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraCharts.ChartControl>(view, "chartSales").DataSource;
+                Assert.Equal(DateTime.Now.ToString("yyyy-MM"), dt.Rows[dt.Rows.Count - 1]["Arguments"]);
+                TestEnv.Get<CheckEdit>(view, "chkByDay").Checked = true;
+                dt = (DataTable)TestEnv.Get<DevExpress.XtraCharts.ChartControl>(view, "chartSales").DataSource;
+                DataRow dr = dt.Rows[dt.Rows.Count - 1];
+                Assert.EndsWith(DateTime.Now.ToString("dd"), (string)dr["Arguments"]);
+                Assert.Equal(20d, Convert.ToDouble(dr["销售额"]));
+            });
+        }
     }
 }

@@ -103,7 +103,7 @@ namespace zalbeVo.Report
                 }
 
                 //按月汇总查询(销售额)
-                sCommand = String.Format("<monthly summary query> {0} {1}", sPeriods, DevDateEdit.FormatBetweenDate2(dtBegin, dtEnd));
+                sCommand = String.Format("select strftime('%Y-%m',日期) as Arguments, sum(销售额) as 销售额, sum(case when CustomerID <> 0 then 销售额 else 0 end) as Value_2 from SaleInfo where 日期 {1} group by strftime('%Y-%m',日期) order by Arguments -- {0} {1}", sPeriods, DevDateEdit.FormatBetweenDate2(dtBegin, dtEnd));
             }
             else
             {//按天分组
@@ -113,12 +113,12 @@ namespace zalbeVo.Report
                 string sFormat;
                 if (dtBegin.ToString("yyyy-MM") == dtEnd.ToString("yyyy-MM"))
                 {
-                    sGroup = "<day group in one month>";
+                    sGroup = "strftime('%d',日期)";
                     sFormat = "yyyy-MM-dd";
                 }
                 else
                 {
-                    sGroup = "<day group across months>";
+                    sGroup = "strftime('%m-%d',日期)";
                     sFormat = "yyyy-MM-dd";
                 }
                 // The time of day is dropped so that the Now-based defaults compare as whole days.
@@ -132,7 +132,7 @@ namespace zalbeVo.Report
                     sPeriods = sPeriods + String.Format("and strftime('%Y-%m','{0}') != '{0}'", d.ToString(sFormat));
                 }
 
-                sCommand = String.Format("<daily summary query> {0} {1} {2}", sPeriods, DevDateEdit.FormatBetweenDate(dtBegin, dtEnd), sGroup);
+                sCommand = String.Format("select {2} as Arguments, sum(销售额) as 销售额, sum(case when CustomerID <> 0 then 销售额 else 0 end) as Value_2 from SaleInfo where 日期 {1} group by {2} order by min(日期) -- {0} {1} {2}", sPeriods, DevDateEdit.FormatBetweenDate(dtBegin, dtEnd), sGroup);
             }
 
             //获得查询结果

@@ -34,6 +34,7 @@ namespace zalbeVo.Report
 
             // Subscribed on each load, not in the constructor.
             this.vMaster.DoubleClick += new EventHandler(CellDoubleClick);
+            RefreshTheData(null, EventArgs.Empty);
 
         }
         #endregion Load
