@@ -60,31 +60,7 @@ namespace zalbeVo.Tests
         /// <summary>Runs a step after the driver's tick, so the message boxes it opens get answered.</summary>
         private static TestEnv.Handler Later<T>(Action<T> act) where T : Form
         {
-            return TestEnv.On<T>(d => Step(d, act));
-        }
-
-        /// <summary>
-        /// Runs the step once the window's own loop runs: not while a message box its Load opened
-        /// is still up (closing the window then would dispose it before ShowDialog's loop starts).
-        /// </summary>
-        private static void Step<T>(T d, Action<T> act) where T : Form
-        {
-            int nCalm = 0;
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f != d && f.Visible && f.Modal)
-                        nCalm = -1;
-                if (++nCalm < 3)
-                    return;
-                timer.Stop();
-                timer.Dispose();
-                try { act(d); }
-                catch (Exception ex) { s_error = ex; }
-                d.Close();
-            };
-            timer.Start();
+            return TestEnv.Later(act, ex => s_error = ex);
         }
 
         private static List<string> Run(Action job, params TestEnv.Handler[] handlers)

@@ -74,6 +74,34 @@ namespace zalbeVo.Tests
             return new Handler { Type = typeof(T), Act = f => act((T)f) };
         }
 
+        /// <summary>
+        /// A handler that runs the step once the window's own loop runs: not while a message box its
+        /// Load opened is still up (closing the window then would dispose it before ShowDialog's loop
+        /// starts); then closes the window. An exception of the step goes to <paramref name="fail"/>.
+        /// </summary>
+        public static Handler Later<T>(Action<T> act, Action<Exception> fail) where T : Form
+        {
+            return On<T>(d =>
+            {
+                int nCalm = 0;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f != d && f.Visible && f.Modal)
+                            nCalm = -1;
+                    if (++nCalm < 3)
+                        return;
+                    timer.Stop();
+                    timer.Dispose();
+                    try { act(d); }
+                    catch (Exception ex) { fail(ex); }
+                    d.Close();
+                };
+                timer.Start();
+            });
+        }
+
         /// <summary>A private member of one of the program's forms (its controls are private).</summary>
         public static T Get<T>(object obj, string name)
         {

@@ -363,7 +363,7 @@ namespace zalbeVo.Data
             #region basic 基本属性
             ZalneNex.Db.Ini.IniDbWriteInt(REG_ALARM_BAKCUP, m_bAlarmBackup ? 1 : 0);
             ZalneNex.Db.Ini.IniDbWriteInt(REG_AUTO_BAKCUP, m_bAutoBackup ? 1 : 0);
-            // The path is saved with its trailing backslash. When it is read back it is checked
+            // The path is saved with its trailing separator. When it is read back it is checked
             // and normalised again.
             ZalneNex.Db.Ini.IniDbWriteString(REG_BACKUP_PATH, m_strBackupPath);
             ZalneNex.Db.Ini.IniDbWriteInt(REG_VERSIOIN_CHECK, m_bUpdateInform ? 1 : 0);
