@@ -31,6 +31,9 @@ namespace zalbeVo
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             dibDlDuDQjY38yJZBn.l0iXGyVbaluT7nnMkm.gG2HWavzYlRER();
+            // As .NET does for a desktop program: an exception in a window's event shows the exception dialog
+            // and the program goes on unless Quit is chosen (Mono, not interactive by its rules, would exit).
+            Application.ThreadException += (sender, e) => { if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort) Application.Exit(); };
             Main main = new Main();
             dlgLogin login = new dlgLogin();
             if (login.ShowDialog() != DialogResult.OK)
