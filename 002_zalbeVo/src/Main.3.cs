@@ -407,7 +407,7 @@ namespace zalbeVo
 		#region 其他
 		private void barOther1_ItemClick(object sender,DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			
+			ShowMdiChild(typeof(zalbeVo.Report.dlgPointSetup));
 		}
 		private void barOtherSale_ItemClick(object sender,DevExpress.XtraBars.ItemClickEventArgs e)
 			
@@ -416,6 +416,7 @@ namespace zalbeVo
 		}
 		private void barOther2_ItemClick(object sender,DevExpress.XtraBars.ItemClickEventArgs e)
 		{
+			ShowDialog(new zalbeVo.SysManage.dlgMemberConfig());
 		}
 		private void barBatchSale_ItemClick(object sender,DevExpress.XtraBars.ItemClickEventArgs e)
 		{

@@ -153,8 +153,8 @@ namespace zalbeVo
 			this.barSaleAnalysis = NewItem("销售分析", barSaleAnalysis_ItemClick);
 			this.bar交班结算 = NewItem("交班结算", 交班结算_ItemClick);
 			this.bar交班统计 = NewItem("交班统计", 交班统计_ItemClick);
-			this.barOther1 = NewItem("其他1", barOther1_ItemClick);
-			this.barOther2 = NewItem("其他2", barOther2_ItemClick);
+			this.barOther1 = NewItem("积分设置", barOther1_ItemClick);
+			this.barOther2 = NewItem("会员设置", barOther2_ItemClick);
 			// 财务往来
 			this.barCashIn = NewItem("现金收入", barCashIn_ItemClick);
 			this.barCashOut = NewItem("现金支出", barCashOut_ItemClick);

@@ -300,7 +300,7 @@ namespace zalbeVo.Tests
                 "保质期提醒0=dlgGoodsExpiration", "入库统计=dlgGoodsInList", "入库报表1=dlgGoodsInDetail", "出库统计=dlgGoodsOutDetail",
                 "库存盘点=dlgStocktaking", "盘点统计=dlgStocktakingList",
                 "单品销售=dlgSale", "批量销售=dlgMultiSale", "其他销售=dlgOtherSale", "销售统计=dlgPosList", "销售明细=dlgPosDetail",
-                "销售分析=dlgPosAnalyse", "交班结算=dlgSettlement", "交班统计=dlgSettlementList",
+                "销售分析=dlgPosAnalyse", "交班结算=dlgSettlement", "交班统计=dlgSettlementList", "积分设置=dlgPointSetup", "会员设置=dlgMemberConfig",
                 "现金收入=dlgMoney", "现金支出=dlgMoney", "收支统计=dlgMoneyList", "客户信息=dlgCustomerList", "供货商信息=dlgSupplierList",
                 "应收应付=dlgRecPayList", "应收增加=dlgRecPay", "应付增加=dlgRecPay", "往来对账=dlgRecPayStat", "往来明细=dlgRecPayDetail",
                 "参数配置=dlgConfig", "修改密码=dlgPassword", "用户管理=MdiChildForm_OperatorList", "数据初始化=dlgInit",
