@@ -110,14 +110,14 @@ namespace zalbeVo.Report
         }
 
         /// <summary>
-        /// The parameters the report is opened with.
+        /// The parameters the report is opened with; opened without them (from the ribbon) it has no period.
         /// </summary>
         private class xyFrmData
         {
             public string m_Title = "";
             public string m_Name = "";
             public string m_StaDay = "";
-            public string m_EndDay = "";
+            public string m_EndDay = DateTime.MaxValue.ToString("yyyy-MM-dd 23:59:59");
             public string m_TableName = "";
         }
 
