@@ -248,11 +248,23 @@ namespace zalbeVo.Tests
         }
 
         [Fact]
-        public void DiscountDialogWorksOutTheAmountDue()
+        public void DiscountDialogFromTheSaleScreenSetsTheAmountDue()
         {
+            NewGoods();
             decimal dcDiscountMoney = 0;
-            bool bOK = false;
-            Run(() => bOK = dlgDisaccount.Show(200, 100, true), TestEnv.On<dlgDisaccount>(d =>
+            Run(() => dlgSale.Show(0), TestEnv.On<dlgSale>(d =>
+            {
+                TestEnv.Get<ButtonEdit>(d, "gh1VcNFPFA").Text = "G001";
+                PressEnter(TestEnv.Get<ButtonEdit>(d, "gh1VcNFPFA"), "OnGoodsNoKeyDown", d);
+                TestEnv.Get<CalcEdit>(d, "h75VxYyfML").Value = 4;
+                Later(d, () =>
+                {
+                    TestEnv.Call(d, "dlgSale_KeyDown", d, new KeyEventArgs(Keys.F5));
+                    TestEnv.Get<TextEdit>(d, "Dkjnnbu4cN").Text = "20";
+                    TestEnv.Call(d, "OnButtonClick", null, EventArgs.Empty);
+                    Later(d, () => { TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty); d.Close(); });
+                });
+            }), TestEnv.On<dlgDisaccount>(d =>
             {
                 TestEnv.Get<CalcEdit>(d, "TxtDiscount").Value = 90;
                 dcDiscountMoney = TestEnv.Get<CalcEdit>(d, "TxtDiscountMoney").Value;
@@ -260,10 +272,11 @@ namespace zalbeVo.Tests
                 TestEnv.Call(d, "OnOkClick", null, EventArgs.Empty);
                 d.DialogResult = TestEnv.Get<SimpleButton>(d, "BtnOk").DialogResult;
             }));
-            Assert.True(bOK);
-            Assert.Equal(20m, dcDiscountMoney);
-            Assert.Equal(180d, dlgDisaccount.m_dcRealMoney);
-            Assert.Equal(90d, dlgDisaccount.m_dcDiscount);
+            Assert.Equal(2m, dcDiscountMoney);
+            DataTable dt = DataCRUD.GetDataTable("select * from SaleInfo");
+            Assert.Single(dt.Rows);
+            Assert.Equal(18d, Convert.ToDouble(dt.Rows[0]["应收额"]));
+            Assert.Equal(2d, Convert.ToDouble(dt.Rows[0]["优惠额"]));
         }
 
         private static long SellOne(decimal count, string strCash, long nCustomer = 0)

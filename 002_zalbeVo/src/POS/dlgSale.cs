@@ -233,6 +233,14 @@ namespace zalbeVo.POS
                 case Keys.F4:
                     this.B48nRHHa5c.PerformClick();
                     break;
+                case Keys.F5:
+                    // The discount dialog works on quantity × price and gives the amount due.
+                    if (dlgDisaccount.Show((double)(this.h75VxYyfML.Value * this.qXAVir1NGJ.Value), 100, true))
+                    {
+                        this.nY8nDA0fdQ.Text = dlgDisaccount.m_dcRealMoney.ToString("0.00");
+                        Ss3V76AMMO(this.nY8nDA0fdQ, EventArgs.Empty);
+                    }
+                    break;
                 case Keys.F8:
                     System.Diagnostics.Process.Start("calc");
                     break;
