@@ -357,6 +357,8 @@ namespace zalbeVo.Tests
                 // the display type list holds two hidden-string names (both ""), so the first type,
                 // the 8-digit LED display, is the one in force: ESC s 3 (payment) ESC Q A 12.50 CR
                 Assert.Equal("\x1bs3\x1bQA12.50\r", pty.Received);
+                // the baud rate saved is the one the display's port is opened with (SerialControl.LoadConfig)
+                Assert.Equal(9600, new ZalneNex.Utility.Ini().IniReadInt(pty.Port, "BaudRate", 2400));
             }
             // the dialog's choices were in force only while the test window was open
             Assert.Equal(bUseDisplay, SysCfg.m_bUseDisplay);

@@ -108,8 +108,9 @@ namespace zalbeVo.SysManage
 
         private void SaveBaud(ZalneNex.Utility.Ini ini, int nBaud, string strBaud, string strSection)
         {
-            // dlgConfig_Load 按显示屏端口从 "SerialPort" 节读取波特率
+            // dlgConfig_Load 按显示屏端口从 "SerialPort" 节读取波特率，SerialControl.LoadConfig 从端口节的 BaudRate 读取
             ini.WriteInt("SerialPort", cbDisplayPort.Text.Trim(), nBaud);
+            ini.WriteInt(cbDisplayPort.Text.Trim(), "BaudRate", nBaud);
         }
         #endregion
 
