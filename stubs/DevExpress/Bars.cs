@@ -16,13 +16,10 @@ using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
-    [Flags] public enum BarCanDockStyle { None = 0, Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
+    public enum BarItemVisibility { Always, Never, OnlyInCustomizing }
+    [Flags] public enum BarCanDockStyle { None = 0, All = 63 }
+    public enum BarDockStyle { None, Left, Top, Right, Bottom }
     public enum BarStaticItemSize { None, Content, Spring }
-    public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
-    public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
-    public enum BarItemBorderStyle { Default, None, Single, Lowered, Raised }
 
     public class ItemClickEventArgs : EventArgs
     {
@@ -43,27 +40,17 @@ namespace DevExpress.XtraBars
     public class BarItem : Component
     {
         private string caption = ""; private BarItemVisibility visibility; private bool enabled = true;
-        private Image glyph, largeGlyph; private SuperToolTip superTip; private string hint;
+        private SuperToolTip superTip;
         private readonly List<ToolStripItem> views = new List<ToolStripItem>();
 
         public BarItem() { }
         public string Caption { get { return caption; } set { caption = value ?? ""; UpdateViews(); } }
         public int Id { get; set; }
         public string Name { get; set; }
-        public object Tag { get; set; }
         public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; UpdateViews(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; UpdateViews(); } }
-        public Image Glyph { get { return glyph; } set { glyph = value; UpdateViews(); } }
-        public Image LargeGlyph { get { return largeGlyph; } set { largeGlyph = value; UpdateViews(); } }
-        public int ImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
         public SuperToolTip SuperTip { get { return superTip; } set { superTip = value; UpdateViews(); } }
-        public string Hint { get { return hint; } set { hint = value; UpdateViews(); } }
         public int Width { get; set; }
-        public BarItemPaintStyle PaintStyle { get; set; }
-        public BarItemBorderStyle Border { get; set; }
-        public DevExpress.XtraBars.Ribbon.RibbonItemStyles RibbonStyle { get; set; }
-        public BarShortcut ItemShortcut { get; set; }
         public BarManager Manager { get; set; }
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemPress;
@@ -101,42 +88,17 @@ namespace DevExpress.XtraBars
         {
             bool large = v.Tag is bool l && l;
             v.Text = caption;
-            v.Image = large ? (largeGlyph ?? glyph) : (glyph ?? largeGlyph);
             v.Visible = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
             v.Enabled = enabled;
-            v.ToolTipText = superTip != null && !superTip.IsEmpty ? superTip.ToolTipText : hint;
+            v.ToolTipText = superTip != null && !superTip.IsEmpty ? superTip.ToolTipText : null;
             if (large) { v.TextImageRelation = TextImageRelation.ImageAboveText; v.ImageScaling = ToolStripItemImageScaling.None; }
             v.DisplayStyle = v.Image != null ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Text;
         }
     }
 
-    public class BarShortcut
-    {
-        public BarShortcut() { }
-        public BarShortcut(Keys key) { Key = key; }
-        public Keys Key { get; set; }
-    }
-
     public class BarButtonItem : BarItem
     {
         public BarButtonItem() { }
-        public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; }
-        public BarButtonStyle ButtonStyle { get; set; }
-        public bool Down { get; set; }
-        public bool AllowAllUp { get; set; }
-        public int GroupIndex { get; set; }
-        public bool ActAsDropDown { get; set; }
-        public Control DropDownControl { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
-    }
-
-    public class BarCheckItem : BarItem
-    {
-        private bool isChecked;
-        public bool Checked { get { return isChecked; } set { if (isChecked == value) return; isChecked = value; UpdateViews(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
-        public event ItemClickEventHandler CheckedChanged;
-        protected internal override void OnClick(BarItemLink link) { Checked = !Checked; base.OnClick(link); }
-        protected override void UpdateView(ToolStripItem v) { base.UpdateView(v); if (v is ToolStripButton b) b.Checked = isChecked; }
     }
 
     /// <summary>Text shown in a bar or status bar.</summary>
@@ -144,8 +106,6 @@ namespace DevExpress.XtraBars
     {
         public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
         public StringAlignment TextAlignment { get; set; }
-        public int LeftIndent { get; set; }
-        public int RightIndent { get; set; }
         protected override ToolStripItem CreateViewCore(BarItemLink link, bool large)
         {
             var l = new ToolStripStatusLabel { Spring = AutoSize == BarStaticItemSize.Spring };
@@ -188,59 +148,18 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>A sub-menu of other items.</summary>
-    public class BarSubItem : BarItem
-    {
-        public BarSubItem() { ItemLinks = new BarItemLinkCollection(); }
-        public BarItemLinkCollection ItemLinks { get; private set; }
-        public BarItemLinkCollection LinksPersistInfo { get { return ItemLinks; } }
-        public void AddItem(BarItem item) { ItemLinks.Add(item); }
-        public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }
-        protected override ToolStripItem CreateViewCore(BarItemLink link, bool large)
-        {
-            var b = new ToolStripDropDownButton();
-            b.DropDownOpening += (s, e) =>
-            {
-                b.DropDownItems.Clear();
-                foreach (BarItemLink l in ItemLinks) { var v = l.Item.CreateView(l, false); if (l.BeginGroup && b.DropDownItems.Count > 0) b.DropDownItems.Add(new ToolStripSeparator()); b.DropDownItems.Add(v); }
-            };
-            b.DropDownItems.Add(new ToolStripMenuItem(" "));
-            return b;
-        }
-    }
-
-    public class BarEditItem : BarItem
-    {
-        public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
-        public object EditValue { get; set; }
-        public int EditWidth { get; set; } = 100;
-        public event EventHandler EditValueChanged;
-        protected override ToolStripItem CreateViewCore(BarItemLink link, bool large)
-        {
-            var t = new ToolStripTextBox { Width = EditWidth };
-            t.TextChanged += (s, e) => { EditValue = t.Text; EditValueChanged?.Invoke(this, EventArgs.Empty); };
-            return t;
-        }
-        protected override void UpdateView(ToolStripItem v) { v.Visible = Visibility != BarItemVisibility.Never; v.Enabled = Enabled; v.Text = Convert.ToString(EditValue); }
-    }
-
     public class BarItemLink
     {
         internal BarItemLink(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
         public BarItem Item { get; private set; }
         public bool BeginGroup { get; set; }
-        public string Caption { get { return Item.Caption; } }
-        public bool Visible { get; set; } = true;
     }
 
     public class BarItemLinkCollection : CollectionBase
     {
         public event EventHandler Changed;
-        public BarItemLink this[int index] { get { return (BarItemLink)List[index]; } }
         public BarItemLink Add(BarItem item) { return Add(item, false); }
         public BarItemLink Add(BarItem item, bool beginGroup) { var l = new BarItemLink(item, beginGroup); List.Add(l); return l; }
-        public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
-        public void Remove(BarItem item) { foreach (BarItemLink l in List) if (l.Item == item) { List.Remove(l); return; } }
         protected override void OnInsertComplete(int index, object value) { Changed?.Invoke(this, EventArgs.Empty); }
         protected override void OnRemoveComplete(int index, object value) { Changed?.Invoke(this, EventArgs.Empty); }
         protected override void OnClearComplete() { Changed?.Invoke(this, EventArgs.Empty); }
@@ -249,19 +168,13 @@ namespace DevExpress.XtraBars
     public class BarItems : CollectionBase
     {
         internal Action<BarItem> Added;
-        public BarItem this[int index] { get { return (BarItem)List[index]; } }
-        public BarItem this[string name] { get { foreach (BarItem i in List) if (i.Name == name) return i; return null; } }
         public int Add(BarItem item) { return List.Add(item); }
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
-        public bool Contains(BarItem item) { return List.Contains(item); }
-        public void Remove(BarItem item) { List.Remove(item); }
         protected override void OnInsertComplete(int index, object value) { Added?.Invoke((BarItem)value); }
     }
 
     public class LinkPersistInfo
     {
-        public LinkPersistInfo(BarItem item) : this(item, false) { }
-        public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
         public BarItem Item { get; private set; }
         public bool BeginGroup { get; set; }
     }
@@ -269,8 +182,6 @@ namespace DevExpress.XtraBars
     public class LinksInfo : CollectionBase
     {
         internal Action Changed;
-        public LinkPersistInfo this[int index] { get { return (LinkPersistInfo)List[index]; } }
-        public int Add(LinkPersistInfo info) { return List.Add(info); }
         public void AddRange(LinkPersistInfo[] infos) { foreach (var i in infos) List.Add(i); Changed?.Invoke(); }
     }
 
@@ -279,8 +190,6 @@ namespace DevExpress.XtraBars
         public bool AllowQuickCustomization { get; set; } = true;
         public bool DrawDragBorder { get; set; } = true;
         public bool UseWholeRow { get; set; }
-        public bool MultiLine { get; set; }
-        public bool DrawSizeGrip { get; set; }
     }
 
     /// <summary>A toolbar of a BarManager, shown as a ToolStrip (a status bar as a StatusStrip).</summary>
@@ -288,9 +197,6 @@ namespace DevExpress.XtraBars
     {
         private ToolStrip strip;
         public Bar() { LinksPersistInfo = new LinksInfo { Changed = Rebuild }; ItemLinks = new BarItemLinkCollection(); ItemLinks.Changed += (s, e) => Rebuild(); OptionsBar = new BarOptions(); }
-        public Bar(BarManager manager) : this() { Manager = manager; manager?.Bars.Add(this); }
-        public Bar(BarManager manager, string name) : this(manager) { BarName = name; Text = name; }
-        public BarManager Manager { get; internal set; }
         public string BarName { get; set; }
         public string Text { get; set; }
         public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.All;
@@ -300,9 +206,6 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; private set; }
         public BarItemLinkCollection ItemLinks { get; private set; }
         public BarOptions OptionsBar { get; private set; }
-        public bool Visible { get; set; } = true;
-        public void AddItem(BarItem item) { ItemLinks.Add(item); }
-        public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }
 
         internal ToolStrip Strip(bool status)
         {
@@ -325,9 +228,7 @@ namespace DevExpress.XtraBars
 
     public class Bars : CollectionBase
     {
-        public Bar this[int index] { get { return (Bar)List[index]; } }
         public int Add(Bar bar) { return List.Contains(bar) ? List.IndexOf(bar) : List.Add(bar); }
-        public void AddRange(Bar[] bars) { foreach (var b in bars) Add(b); }
         public bool Contains(Bar bar) { return List.Contains(bar); }
     }
 
@@ -335,7 +236,6 @@ namespace DevExpress.XtraBars
     public class BarDockControl : Control
     {
         public BarDockControl() { Size = Size.Empty; TabStop = false; }
-        public BarManager Manager { get; set; }
     }
 
     /// <summary>Keeps the bar items and shows the bars on Form.</summary>
@@ -343,18 +243,12 @@ namespace DevExpress.XtraBars
     {
         private Control form;
         public BarManager() { Items = new BarItems { Added = i => i.Manager = this }; Bars = new Bars(); DockControls = new DevExpress.XtraBars.Helpers.Docking.BarDockControls(); }
-        public BarManager(IContainer container) : this() { container?.Add(this); }
         public Control Form { get { return form; } set { form = value; } }
         public BarItems Items { get; private set; }
         public Bars Bars { get; private set; }
         public DevExpress.XtraBars.Helpers.Docking.BarDockControls DockControls { get; private set; }
         public int MaxItemId { get; set; }
         public Bar StatusBar { get; set; }
-        public Bar MainMenu { get; set; }
-        public bool AllowCustomization { get; set; }
-        public bool AllowQuickCustomization { get; set; }
-        public bool AllowShowToolbarsPopup { get; set; }
-        public ImageList Images { get; set; }
         public event ItemClickEventHandler ItemClick;
         internal void RaiseItemClick(ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
         public void BeginInit() { }
@@ -369,34 +263,12 @@ namespace DevExpress.XtraBars
                 if (!form.Controls.Contains(strip)) form.Controls.Add(strip);
             }
         }
-        public void ForceInitialize() { EndInit(); }
     }
 
     public class PopupMenu : Component
     {
         public PopupMenu() { ItemLinks = new BarItemLinkCollection(); }
-        public PopupMenu(IContainer container) : this() { container?.Add(this); }
         public BarItemLinkCollection ItemLinks { get; private set; }
-        public BarManager Manager { get; set; }
-        public RibbonControl Ribbon { get; set; }
-        public void AddItem(BarItem item) { ItemLinks.Add(item); }
-        public void ShowPopup(Point screenPoint)
-        {
-            var menu = new ContextMenuStrip();
-            foreach (BarItemLink l in ItemLinks) { if (l.BeginGroup && menu.Items.Count > 0) menu.Items.Add(new ToolStripSeparator()); menu.Items.Add(l.Item.CreateView(l, false)); }
-            menu.Closed += (s, e) => menu.BeginInvoke(new Action(menu.Dispose));
-            menu.Show(screenPoint);
-        }
-    }
-}
-
-namespace DevExpress.XtraBars.Helpers
-{
-    /// <summary>Skin menu helper: no skins exist in the stand-in.</summary>
-    public static class SkinHelper
-    {
-        public static void InitSkinGallery(object gallery) { }
-        public static void InitSkinGallery(object gallery, bool useDefaultCustomization) { }
     }
 }
 
@@ -404,23 +276,17 @@ namespace DevExpress.XtraBars.Helpers.Docking
 {
     public class BarDockControls : CollectionBase
     {
-        public BarDockControl this[int index] { get { return (BarDockControl)List[index]; } }
         public int Add(BarDockControl control) { return List.Add(control); }
     }
 }
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
-    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, Office2019 }
-    public enum ShowPageHeadersMode { Default, Show, ShowOnMultiplePages, Hide }
-
     /// <summary>A form with a ribbon and a ribbon status bar.</summary>
     public class RibbonForm : XtraForm
     {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
-        public DefaultBoolean AllowFormGlass { get; set; }
     }
 
     public class RibbonPageGroup : Component
@@ -429,27 +295,16 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageGroup() { ItemLinks = new BarItemLinkCollection(); ItemLinks.Changed += (s, e) => Page?.Changed(); }
         public RibbonPageGroup(string text) : this() { this.text = text ?? ""; }
         public string Text { get { return text; } set { text = value ?? ""; Page?.Changed(); } }
-        public string Name { get; set; }
         public bool Visible { get { return visible; } set { visible = value; Page?.Changed(); } }
-        public bool ShowCaptionButton { get; set; } = true;
-        public bool AllowMinimize { get; set; } = true;
-        public bool AllowTextClipping { get; set; } = true;
         public BarItemLinkCollection ItemLinks { get; private set; }
-        public Image Glyph { get; set; }
-        public object Tag { get; set; }
         internal RibbonPage Page { get; set; }
-        public event EventHandler CaptionButtonClick;
-        public void AddItem(BarItem item) { ItemLinks.Add(item); }
     }
 
     public class RibbonPageGroupCollection : CollectionBase
     {
         private readonly RibbonPage page;
         internal RibbonPageGroupCollection(RibbonPage page) { this.page = page; }
-        public RibbonPageGroup this[int index] { get { return (RibbonPageGroup)List[index]; } }
         public int Add(RibbonPageGroup group) { return List.Add(group); }
-        public void AddRange(RibbonPageGroup[] groups) { foreach (var g in groups) Add(g); }
-        public bool Contains(RibbonPageGroup group) { return List.Contains(group); }
         protected override void OnInsertComplete(int index, object value) { ((RibbonPageGroup)value).Page = page; page.Changed(); }
         protected override void OnRemoveComplete(int index, object value) { page.Changed(); }
         protected override void OnClearComplete() { page.Changed(); }
@@ -461,10 +316,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
         public RibbonPage(string text) : this() { this.text = text ?? ""; }
         public string Text { get { return text; } set { text = value ?? ""; Changed(); } }
-        public string Name { get; set; }
         public bool Visible { get { return visible; } set { visible = value; Changed(); } }
-        public object Tag { get; set; }
-        public Image Image { get; set; }
         public RibbonPageGroupCollection Groups { get; private set; }
         internal RibbonControl Ribbon { get; set; }
         internal void Changed() { Ribbon?.RequestBuild(); }
@@ -474,11 +326,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         private readonly RibbonControl ribbon;
         internal RibbonPageCollection(RibbonControl ribbon) { this.ribbon = ribbon; }
-        public RibbonPage this[int index] { get { return (RibbonPage)List[index]; } }
         public int Add(RibbonPage page) { return List.Add(page); }
-        public void AddRange(RibbonPage[] pages) { foreach (var p in pages) Add(p); }
-        public bool Contains(RibbonPage page) { return List.Contains(page); }
-        public void Remove(RibbonPage page) { List.Remove(page); }
         protected override void OnInsertComplete(int index, object value) { ((RibbonPage)value).Ribbon = ribbon; ribbon.RequestBuild(); }
         protected override void OnRemoveComplete(int index, object value) { ribbon.RequestBuild(); }
         protected override void OnClearComplete() { ribbon.RequestBuild(); }
@@ -486,19 +334,11 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonQuickAccessToolbar
     {
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        public bool ShowCustomizeItem { get; set; }
     }
 
     /// <summary>The application menu of the ribbon (its items show in a "☰" menu tab).</summary>
     public class ApplicationMenu : PopupMenu
     {
-        public ApplicationMenu() { }
-        public ApplicationMenu(IContainer container) : base(container) { }
-        public bool ShowRightPane { get; set; }
-        public int RightPaneWidth { get; set; }
-        public Control RightPaneControlContainer { get; set; }
-        public Control BottomPaneControlContainer { get; set; }
     }
 
     /// <summary>The ribbon: a TabControl with one tab per page; each group is a captioned ToolStrip of its items.</summary>
@@ -507,7 +347,6 @@ namespace DevExpress.XtraBars.Ribbon
         private readonly TabControl tabs;
         private bool buildPending;
         private bool building;
-        private Control appMenuHost;
 
         public RibbonControl()
         {
@@ -527,20 +366,6 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonQuickAccessToolbar Toolbar { get; private set; }
         public BarButtonItem ExpandCollapseItem { get; private set; }
         public RibbonStatusBar StatusBar { get; set; }
-        public int MaxItemId { get; set; }
-        public Image ApplicationIcon { get; set; }
-        public string ApplicationButtonText { get; set; }
-        public string ApplicationCaption { get; set; }
-        public Control ApplicationButtonDropDownControl { get { return appMenuHost; } set { appMenuHost = value; } }
-        public object ApplicationButtonDropDownControlObject { get; set; }
-        public DefaultBoolean ShowApplicationButton { get; set; }
-        public bool ShowExpandCollapseButton { get; set; }
-        public bool ShowToolbarCustomizeItem { get; set; }
-        public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
-        public RibbonControlStyle RibbonStyle { get; set; }
-        public bool Minimized { get; set; }
-        public ImageList Images { get; set; }
-        public ImageList LargeImages { get; set; }
         public event ItemClickEventHandler ItemClick;
         public event EventHandler SelectedPageChanged;
         internal void RaiseItemClick(ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
@@ -604,7 +429,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public void BeginInit() { }
         public void EndInit() { RequestBuild(); }
-        public void Minimize() { }
     }
 
     /// <summary>The status bar under the ribbon: a StatusStrip of its item links.</summary>
@@ -636,9 +460,7 @@ namespace DevExpress.XtraBars.Ribbon
 
 namespace DevExpress.XtraTab
 {
-    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InActiveTabPageAndTabControlHeader, InAllTabPagesAndTabControlHeader, InTabControlHeader, InAllTabPagesAndActiveTabPageHeader, InActiveTabPageHeaderAndOnMouseHover }
-    public enum TabHeaderLocation { Top, Left, Right, Bottom }
-    public enum TabButtonShowMode { Default, Always, WhenNeeded, Never }
+    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InActiveTabPageAndTabControlHeader }
 
     public class TabPageChangedEventArgs : EventArgs
     {
@@ -659,34 +481,7 @@ namespace DevExpress.XtraTab
     public class XtraTabPage : TabPage
     {
         public XtraTabPage() { UseVisualStyleBackColor = true; }
-        public XtraTabPage(string text) : this() { Text = text; }
-        public Image Image { get; set; }
-        public string Tooltip { get { return ToolTipText; } set { ToolTipText = value; } }
-        public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
-        public DefaultBoolean ShowCloseButton { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
 
-        /// <summary>Hiding a page takes its tab out of the control; showing puts it back in its place.</summary>
-        public bool PageVisible
-        {
-            get { return pageVisible; }
-            set
-            {
-                if (pageVisible == value) return;
-                pageVisible = value;
-                var owner = Owner;
-                if (owner == null) return;
-                if (!value) { owner.HiddenPages[this] = owner.RealTabPages.IndexOf(this); owner.RealTabPages.Remove(this); }
-                else
-                {
-                    int i; if (!owner.HiddenPages.TryGetValue(this, out i)) i = owner.RealTabPages.Count;
-                    owner.HiddenPages.Remove(this);
-                    owner.RealTabPages.Insert(Math.Min(i, owner.RealTabPages.Count), this);
-                }
-            }
-        }
-        private bool pageVisible = true;
         internal XtraTabControl Owner { get; set; }
     }
 
@@ -695,17 +490,8 @@ namespace DevExpress.XtraTab
         private readonly XtraTabControl owner;
         internal XtraTabPageCollection(XtraTabControl owner) { this.owner = owner; }
         private TabControl.TabPageCollection Pages { get { return owner.RealTabPages; } }
-        public XtraTabPage this[int index] { get { return (XtraTabPage)Pages[index]; } }
-        public int Count { get { return Pages.Count; } }
         public void Add(XtraTabPage page) { page.Owner = owner; Pages.Add(page); if (owner.PendingSelected == page) owner.SelectedTabPage = page; }
-        public XtraTabPage Add(string text) { var p = new XtraTabPage(text); Add(p); return p; }
         public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) Add(p); }
-        public void Insert(int index, XtraTabPage page) { page.Owner = owner; Pages.Insert(index, page); }
-        public void Remove(XtraTabPage page) { Pages.Remove(page); }
-        public void RemoveAt(int index) { Pages.RemoveAt(index); }
-        public int IndexOf(XtraTabPage page) { return Pages.IndexOf(page); }
-        public bool Contains(XtraTabPage page) { return Pages.Contains(page); }
-        public void Clear() { Pages.Clear(); }
         public IEnumerator GetEnumerator() { return Pages.GetEnumerator(); }
     }
 
@@ -713,7 +499,6 @@ namespace DevExpress.XtraTab
     public class XtraTabControl : TabControl, ISupportInitialize
     {
         private XtraTabPage lastPage;
-        internal readonly Dictionary<XtraTabPage, int> HiddenPages = new Dictionary<XtraTabPage, int>();
         public XtraTabControl() { TabPages = new XtraTabPageCollection(this); LookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel(); }
         internal TabPageCollection RealTabPages { get { return base.TabPages; } }
         public new XtraTabPageCollection TabPages { get; private set; }
@@ -725,20 +510,9 @@ namespace DevExpress.XtraTab
         }
         internal XtraTabPage PendingSelected;
         public int SelectedTabPageIndex { get { return SelectedIndex; } set { if (value >= 0 && value < RealTabPages.Count) SelectedIndex = value; } }
-        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
-        public TabHeaderLocation HeaderLocation
-        {
-            get { return Alignment == TabAlignment.Bottom ? TabHeaderLocation.Bottom : Alignment == TabAlignment.Left ? TabHeaderLocation.Left : Alignment == TabAlignment.Right ? TabHeaderLocation.Right : TabHeaderLocation.Top; }
-            set { Alignment = value == TabHeaderLocation.Bottom ? TabAlignment.Bottom : value == TabHeaderLocation.Left ? TabAlignment.Left : value == TabHeaderLocation.Right ? TabAlignment.Right : TabAlignment.Top; }
-        }
-        public DefaultBoolean ShowTabHeader { get; set; }
-        public TabButtonShowMode HeaderButtonsShowMode { get; set; }
-        public string PaintStyleName { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
-        public event EventHandler CloseButtonClick;
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
             base.OnSelecting(e);
@@ -770,8 +544,6 @@ namespace DevExpress.XtraTabbedMdi
         public Form MdiChild { get; private set; }
         public string Text { get { return text; } set { text = value ?? ""; Tab.Text = text; } }
         public Image Image { get { return image; } set { image = value; Manager?.SetTabImage(this, value); } }
-        public string Tooltip { get { return Tab.ToolTipText; } set { Tab.ToolTipText = value; } }
-        public DevExpress.Utils.DefaultBoolean ShowCloseButton { get; set; }
     }
 
     public class XtraMdiTabPageCollection : IEnumerable
@@ -808,19 +580,9 @@ namespace DevExpress.XtraTabbedMdi
 
         public XtraMdiTabPageCollection Pages { get; private set; }
         public DevExpress.XtraTab.ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
-        public DevExpress.XtraTab.TabButtonShowMode HeaderButtonsShowMode { get; set; }
-        public DevExpress.XtraTab.TabHeaderLocation HeaderLocation { get; set; }
-        public bool ShowToolTips { get; set; } = true;
-        public DevExpress.Utils.AppearanceObject AppearancePage { get; } = new DevExpress.Utils.AppearanceObject();
         public event EventHandler SelectedPageChanged;
         public event MdiTabPageEventHandler PageAdded;
         public event MdiTabPageEventHandler PageRemoved;
-
-        public XtraMdiTabPage SelectedPage
-        {
-            get { return strip?.SelectedTab?.Tag as XtraMdiTabPage; }
-            set { if (value != null) value.MdiChild.Activate(); }
-        }
 
         public Form MdiParent
         {

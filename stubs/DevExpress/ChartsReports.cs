@@ -18,8 +18,6 @@ namespace DevExpress.XtraCharts
 {
     public enum FillMode { Empty, Solid, Gradient, Hatch }
     public enum NumericFormat { General, Scientific, FixedPoint, Currency, Percent, Number }
-    public enum ViewType { Bar, StackedBar, Line, Pie, Doughnut, Area, Point, Funnel, Funnel3D, Pie3D }
-    public enum ScaleType { Auto, Qualitative, Numerical, DateTime }
 
     public class NumericOptions
     {
@@ -42,11 +40,9 @@ namespace DevExpress.XtraCharts
     public class PointOptions
     {
         public NumericOptions ValueNumericOptions { get; } = new NumericOptions();
-        public NumericOptions ArgumentNumericOptions { get; } = new NumericOptions();
-        public string Pattern { get; set; }
     }
 
-    public class Shadow { public bool Visible { get; set; } public Color Color { get; set; } }
+    public class Shadow { public bool Visible { get; set; } }
     public class RectangleFillStyle { public FillMode FillMode { get; set; } }
 
     public abstract class SeriesViewBase : ISupportInitialize
@@ -59,34 +55,23 @@ namespace DevExpress.XtraCharts
     {
         public RectangleFillStyle FillStyle { get; } = new RectangleFillStyle();
         public Shadow Shadow { get; } = new Shadow();
-        public double BarWidth { get; set; } = 0.6;
     }
     public class SideBySideBarSeriesView : BarSeriesView { }
-    public class LineSeriesView : SeriesViewBase { }
-    public class PieSeriesView : SeriesViewBase { }
     public class FunnelSeriesViewBase : SeriesViewBase
     {
-        public int PointDistance { get; set; } = 4;
-        public double HeightToWidthRatio { get; set; } = 1;
     }
-    public class FunnelSeriesView : FunnelSeriesViewBase { }
-    public class Funnel3DView : FunnelSeriesViewBase { }
 
     public class SeriesLabelBase : ISupportInitialize
     {
-        public string TextPattern { get; set; }
         public bool Visible { get; set; } = true;
         public bool LineVisible { get; set; }
-        public DefaultBoolean Antialiasing { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
     public class SideBySideBarSeriesLabel : SeriesLabelBase { }
-    public class FunnelSeriesLabel : SeriesLabelBase { }
 
     public class SeriesPoint
     {
-        public SeriesPoint() { Values = new double[0]; }
         public SeriesPoint(object argument, params double[] values) { Argument = Convert.ToString(argument, CultureInfo.CurrentCulture); Values = values ?? new double[0]; }
         public string Argument { get; set; }
         public double[] Values { get; set; }
@@ -95,9 +80,6 @@ namespace DevExpress.XtraCharts
     public class SeriesPointCollection : CollectionBase
     {
         internal Action Changed;
-        public SeriesPoint this[int index] { get { return (SeriesPoint)List[index]; } }
-        public int Add(SeriesPoint point) { return List.Add(point); }
-        public void AddRange(SeriesPoint[] points) { foreach (var p in points) List.Add(p); }
         protected override void OnInsertComplete(int index, object value) { Changed?.Invoke(); }
         protected override void OnClearComplete() { Changed?.Invoke(); }
     }
@@ -109,10 +91,7 @@ namespace DevExpress.XtraCharts
         public PointOptions PointOptions { get; set; } = new PointOptions();
         public string ArgumentDataMember { get; set; } = "";
         public string ValueDataMembersSerializable { get; set; } = "";
-        public ScaleType ArgumentScaleType { get; set; }
-        public ScaleType ValueScaleType { get; set; }
         public DefaultBoolean LabelsVisibility { get; set; }
-        public bool ShowInLegend { get; set; } = true;
     }
 
     /// <summary>One series of the chart: points added in code, or rows of the chart's DataSource.</summary>
@@ -121,18 +100,12 @@ namespace DevExpress.XtraCharts
         private bool visible = true;
         internal ChartControl Chart;
         public Series() { Points = new SeriesPointCollection { Changed = () => Chart?.Invalidate() }; View = new SideBySideBarSeriesView(); }
-        public Series(string name, ViewType viewType) : this()
-        {
-            Name = name;
-            View = viewType == ViewType.Funnel || viewType == ViewType.Funnel3D ? (SeriesViewBase)new Funnel3DView() : viewType == ViewType.Line ? new LineSeriesView() : viewType == ViewType.Pie || viewType == ViewType.Pie3D ? (SeriesViewBase)new PieSeriesView() : new SideBySideBarSeriesView();
-        }
         public string Name { get; set; } = "";
         public string LegendText { get; set; }
         public SeriesViewBase View { get; set; }
         public bool Visible { get { return visible; } set { visible = value; Chart?.Invalidate(); } }
         public SeriesPointCollection Points { get; private set; }
         public object DataSource { get; set; }
-        public object Tag { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -161,10 +134,7 @@ namespace DevExpress.XtraCharts
         private readonly ChartControl chart;
         internal SeriesCollection(ChartControl chart) { this.chart = chart; }
         public Series this[int index] { get { return (Series)List[index]; } }
-        public Series this[string name] { get { foreach (Series s in List) if (s.Name == name) return s; return null; } }
-        public int Add(Series series) { return List.Add(series); }
         public void AddRange(Series[] series) { foreach (var s in series) List.Add(s); }
-        public void Remove(Series series) { List.Remove(series); }
         public int IndexOf(Series series) { return List.IndexOf(series); }
         public Series[] ToArray() { return List.Cast<Series>().ToArray(); }
         protected override void OnInsertComplete(int index, object value) { ((Series)value).Chart = chart; chart.Invalidate(); }
@@ -177,15 +147,11 @@ namespace DevExpress.XtraCharts
     {
         public ScrollingRange ScrollingRange { get; } = new ScrollingRange();
         public bool SideMarginsEnabled { get; set; }
-        public bool Auto { get; set; } = true;
     }
-    public class AxisTitle { public string Text { get; set; } public DefaultBoolean Visibility { get; set; } }
     public class Axis
     {
         public AxisRange Range { get; } = new AxisRange();
         public string VisibleInPanesSerializable { get; set; }
-        public AxisTitle Title { get; } = new AxisTitle();
-        public bool Visible { get; set; } = true;
     }
     public class AxisX : Axis { }
     public class AxisY : Axis { }
@@ -194,20 +160,11 @@ namespace DevExpress.XtraCharts
     {
         public AxisX AxisX { get; } = new AxisX();
         public AxisY AxisY { get; } = new AxisY();
-        public bool Rotated { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
-    public class SimpleDiagram : Diagram { }
 
-    public class Legend { public bool Visible { get; set; } = true; public DefaultBoolean Visibility { get; set; } }
-    public class ChartTitle { public string Text { get; set; } public Font Font { get; set; } }
-    public class ChartTitleCollection : CollectionBase
-    {
-        public ChartTitle this[int index] { get { return (ChartTitle)List[index]; } }
-        public int Add(ChartTitle title) { return List.Add(title); }
-        public void AddRange(ChartTitle[] titles) { foreach (var t in titles) List.Add(t); }
-    }
+    public class Legend { public bool Visible { get; set; } = true; }
 
     /// <summary>A chart control drawing its visible series as grouped bars (funnel views as centred bars).</summary>
     public class ChartControl : Control, ISupportInitialize
@@ -228,11 +185,8 @@ namespace DevExpress.XtraCharts
         public SeriesBase SeriesTemplate { get; } = new SeriesBase();
         public Diagram Diagram { get; set; }
         public Legend Legend { get; } = new Legend();
-        public ChartTitleCollection Titles { get; } = new ChartTitleCollection();
-        public bool RuntimeHitTesting { get; set; }
         public void BeginInit() { }
         public void EndInit() { Invalidate(); }
-        public void RefreshData() { Invalidate(); }
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -344,16 +298,7 @@ namespace DevExpress.XtraCharts
             doc.PrintPage += (s, e) => { Draw(e.Graphics, e.MarginBounds); e.HasMorePages = false; };
             return doc;
         }
-        public void Print() { Document().Print(); }
         public void ShowPrintPreview() { using (var dlg = new PrintPreviewDialog { Document = Document(), Width = 800, Height = 600 }) dlg.ShowDialog(FindForm()); }
-        public void ExportToImage(string path, System.Drawing.Imaging.ImageFormat format)
-        {
-            using (var bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height)))
-            {
-                using (var g = Graphics.FromImage(bmp)) { g.Clear(BackColor); Draw(g, new Rectangle(0, 0, bmp.Width, bmp.Height)); }
-                bmp.Save(path, format);
-            }
-        }
     }
 }
 
@@ -365,17 +310,11 @@ namespace DevExpress.XtraReports.Parameters
     {
         public string Name { get; set; } = "";
         public object Value { get; set; }
-        public string Description { get; set; }
-        public Type Type { get; set; } = typeof(string);
-        public bool Visible { get; set; } = true;
     }
 
     public class ParameterCollection : CollectionBase
     {
-        public Parameter this[int index] { get { return (Parameter)List[index]; } }
-        public Parameter this[string name] { get { foreach (Parameter p in List) if (p.Name == name) return p; return null; } }
         public int Add(Parameter parameter) { return List.Add(parameter); }
-        public void AddRange(Parameter[] parameters) { foreach (var p in parameters) List.Add(p); }
     }
 }
 
@@ -401,8 +340,6 @@ namespace DevExpress.XtraReports.UI
         {
             return new XtraReport { SourceUrl = path, DisplayName = System.IO.Path.GetFileNameWithoutExtension(path ?? "") };
         }
-        public void SaveLayout(string path) { }
-        public void LoadLayout(string path) { SourceUrl = path; }
 
         private DataTable Table
         {
@@ -472,18 +409,14 @@ namespace DevExpress.XtraReports.UI
         }
 
         public void Print() { CreatePrintDocument().Print(); }
-        public void Print(string printerName) { PrinterName = printerName; Print(); }
-        public void PrintDialog() { using (var d = new System.Windows.Forms.PrintDialog { Document = CreatePrintDocument() }) if (d.ShowDialog() == DialogResult.OK) d.Document.Print(); }
         public void ShowPreview() { using (var dlg = new PrintPreviewDialog { Document = CreatePrintDocument(), Width = 700, Height = 800 }) dlg.ShowDialog(); }
-        public void ShowPreviewDialog() { ShowPreview(); }
         public void ShowDesigner() { using (var f = new DevExpress.XtraReports.UserDesigner.XRDesignFormEx()) { f.OpenReport(this); f.ShowDialog(); } }
-        public void CreateDocument() { }
     }
 }
 
 namespace DevExpress.XtraReports.UserDesigner
 {
-    [Flags] public enum DesignDockPanelType { None = 0, FieldList = 1, PropertyGrid = 2, ReportExplorer = 4, ToolBox = 8, GroupAndSort = 16, ErrorList = 32, All = 63 }
+    [Flags] public enum DesignDockPanelType { None = 0, ReportExplorer = 4, GroupAndSort = 16 }
 
     /// <summary>The report designer window. The stand-in cannot edit layouts: it shows the layout file, the
     /// parameters and the data, and can preview the report.</summary>
@@ -521,47 +454,11 @@ namespace DevExpress.XtraReports.UserDesigner
     }
 }
 
-namespace DevExpress.XtraPrinting
-{
-    public class PrintingSystem : Component { }
-
-    /// <summary>A printable link over a component; the stand-in prints grids and charts it knows.</summary>
-    public class PrintableComponentLink : Component
-    {
-        public PrintableComponentLink() { }
-        public PrintableComponentLink(PrintingSystem ps) { PrintingSystem = ps; }
-        public object Component { get; set; }
-        public PrintingSystem PrintingSystem { get; set; }
-        public bool Landscape { get; set; }
-        public void CreateDocument() { }
-        public void ShowPreview()
-        {
-            if (Component is DevExpress.XtraGrid.GridControl g) g.ShowPrintPreview();
-            else if (Component is DevExpress.XtraCharts.ChartControl c) c.ShowPrintPreview();
-        }
-        public void Print()
-        {
-            if (Component is DevExpress.XtraGrid.GridControl g) g.Print();
-            else if (Component is DevExpress.XtraCharts.ChartControl c) c.Print();
-        }
-        public void ShowPreviewDialog() { ShowPreview(); }
-    }
-}
-
 namespace DevExpress.XtraPrinting.Localization
 {
-    public enum PreviewStringId { Button_Ok, Button_Cancel, Button_Help, Button_Apply, PreviewForm_Caption, Msg_EmptyDocument, MenuItem_File, MenuItem_View, MenuItem_Print, MenuItem_Exit }
-
-    /// <summary>Print preview texts; the program may install its own localizer as Active.</summary>
-    public class PreviewLocalizer
-    {
-        public static PreviewLocalizer Active { get; set; } = new PreviewLocalizer();
-        public virtual string Language { get { return "English"; } }
-        public virtual string GetLocalizedString(PreviewStringId id) { return id.ToString(); }
-    }
+    public enum PreviewStringId { Button_Ok }
 }
 
 namespace DevExpress.XtraPrinting.Drawing { internal static class Placeholder { } }
-namespace DevExpress.XtraTreeList { internal static class Placeholder { } }
 namespace DevExpress.XtraTreeList.Columns { internal static class Placeholder { } }
 namespace DevExpress.XtraTreeList.Nodes { internal static class Placeholder { } }

@@ -19,8 +19,8 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
-    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
-    public enum PopupCloseMode { Normal, Cancel, Immediate, ButtonClick, CloseUpKey }
+    public enum ImageAlignToText { None, LeftTop, LeftCenter }
+    public enum PopupCloseMode { Normal, Cancel, Immediate, ButtonClick }
 
     /// <summary>Base of the DevExpress controls: tooltips, look-and-feel and an optional hosted WinForms control.</summary>
     public class BaseControl : Control
@@ -122,7 +122,6 @@ namespace DevExpress.XtraEditors
         public ImageAlignToText ImageAlignToText { get; set; }
         public bool AllowHtmlString { get; set; }
         public bool UseMnemonic { get; set; } = true;
-        public bool LineVisible { get; set; }
 
         private string PlainText { get { return AllowHtmlString ? Regex.Replace(Text ?? "", "<[^>]+>", "") : Text ?? ""; } }
         private Image LabelImage { get { return Appearance.Image; } }
@@ -199,11 +198,6 @@ namespace DevExpress.XtraEditors
             Size = new Size(75, 23);
         }
         public Image Image { get { return button.Image; } set { button.Image = value; } }
-        public ImageList ImageList { get { return button.ImageList; } set { button.ImageList = value; } }
-        public int ImageIndex { get { return button.ImageIndex; } set { button.ImageIndex = value; } }
-        public ImageLocation ImageLocation { get; set; }
-        public bool AllowFocus { get { return button.TabStop; } set { button.TabStop = value; } }
-        public string Hint { get { return ToolTip; } set { ToolTip = value; } }
         public override void NotifyDefault(bool value) { button.NotifyDefault(value); }
         protected override void OnAppearanceChanged()
         {
@@ -211,14 +205,6 @@ namespace DevExpress.XtraEditors
             if (!Appearance.BackColor.IsEmpty) { button.UseVisualStyleBackColor = false; button.BackColor = Appearance.BackColor; }
             if (Appearance.TextOptions.HAlignment != HorzAlignment.Default) button.TextAlign = Appearance.TextOptions.ToContentAlignment(ContentAlignment.MiddleCenter);
         }
-    }
-
-    public class CheckButton : SimpleButton
-    {
-        private bool isChecked;
-        public bool Checked { get { return isChecked; } set { if (isChecked == value) return; isChecked = value; CheckedChanged?.Invoke(this, EventArgs.Empty); } }
-        public event EventHandler CheckedChanged;
-        protected override void OnClick(EventArgs e) { Checked = !Checked; base.OnClick(e); }
     }
 
     /// <summary>Base of the editors: keeps EditValue (the assigned object, type kept) and raises EditValueChanged.</summary>
@@ -245,7 +231,6 @@ namespace DevExpress.XtraEditors
         protected virtual Control CreateInner() { return null; }
 
         public RepositoryItem Properties { get { return properties; } }
-        public virtual string EditorTypeName { get { return GetType().Name; } }
 
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
@@ -329,26 +314,20 @@ namespace DevExpress.XtraEditors
         public bool DoValidate(PopupCloseMode mode) { return DoValidate(); }
 
         public bool IsEditorActive { get { return ContainsFocus; } }
-        public bool IsModified { get; set; }
         public bool EnterMoveNextControl { get; set; }
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
-        public bool InplaceType { get; set; }
-        public bool ReadOnly { get { return properties.ReadOnly; } set { properties.ReadOnly = value; } }
 
         public string ErrorText
         {
             get { return errorText; }
             set { errorText = value ?? ""; errors.SetError(this, errorText); }
         }
-        public Image ErrorIcon { get; set; }
 
         public virtual void SelectAll()
         {
             if (Inner is TextBoxBase t) t.SelectAll();
             else if (Inner is ComboBox c) c.SelectAll();
         }
-
-        public virtual void Reset() { EditValue = null; }
 
         protected override void InnerKeyDown(KeyEventArgs e)
         {
@@ -436,13 +415,6 @@ namespace DevExpress.XtraEditors
             if (p.Appearance.TextOptions.HAlignment != HorzAlignment.Default)
                 tb.TextAlign = p.Appearance.TextOptions.HAlignment == HorzAlignment.Far ? HorizontalAlignment.Right : p.Appearance.TextOptions.HAlignment == HorzAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left;
         }
-
-        public int SelectionStart { get { return TextBox?.SelectionStart ?? 0; } set { if (TextBox != null) TextBox.SelectionStart = value; } }
-        public int SelectionLength { get { return TextBox?.SelectionLength ?? 0; } set { if (TextBox != null) TextBox.SelectionLength = value; } }
-        public string SelectedText { get { return TextBox?.SelectedText ?? ""; } set { if (TextBox != null) TextBox.SelectedText = value; } }
-        public void Select(int start, int length) { TextBox?.Select(start, length); }
-        public void DeselectAll() { TextBox?.DeselectAll(); }
-        public int MaxLength { get { return Properties.MaxLength; } set { Properties.MaxLength = value; } }
     }
 
     public class MemoEdit : TextEdit
@@ -461,7 +433,6 @@ namespace DevExpress.XtraEditors
             base.OnPropertiesChanged();
             if (TextBox != null) { TextBox.ScrollBars = Properties.ScrollBars; TextBox.WordWrap = Properties.WordWrap; TextBox.AcceptsTab = Properties.AcceptsTab; }
         }
-        public string[] Lines { get { return TextBox.Lines; } set { TextBox.Lines = value; } }
     }
 
     /// <summary>A text editor with buttons (Properties.Buttons) raising ButtonClick.</summary>
@@ -478,7 +449,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
-        public int ActionButtonIndex { get; set; }
 
         /// <summary>Whether a button is drawn as its own button (drop-down buttons of list editors are not).</summary>
         protected virtual bool ShowButton(EditorButton b) { return b.Visible; }
@@ -572,8 +542,6 @@ namespace DevExpress.XtraEditors
             if (value == null || value is DBNull) return "";
             return Convert.ToString(value, CultureInfo.CurrentCulture);
         }
-        public decimal Round() { return Math.Round(Value, Properties.Precision); }
-        public decimal Round(int decimals) { return Math.Round(Value, decimals); }
     }
 
     /// <summary>A numeric up-down editor; Value is decimal.</summary>
@@ -825,8 +793,6 @@ namespace DevExpress.XtraEditors
         public override void ClosePopup() { if (Combo != null) Combo.DroppedDown = false; }
     }
 
-    public class ImageComboBoxEdit : ComboBoxEdit { }
-
     /// <summary>A check box. EditValue is a bool; RadioGroupIndex makes check edits of one group exclusive.</summary>
     public class CheckEdit : BaseEdit
     {
@@ -848,11 +814,6 @@ namespace DevExpress.XtraEditors
         {
             get { return IsChecked(EditValue); }
             set { EditValue = value; }
-        }
-        public CheckState CheckState
-        {
-            get { return EditValue == null || EditValue is DBNull ? (Properties.AllowGrayed ? CheckState.Indeterminate : CheckState.Unchecked) : Checked ? CheckState.Checked : CheckState.Unchecked; }
-            set { EditValue = value == CheckState.Indeterminate ? null : (object)(value == CheckState.Checked); }
         }
         private bool IsChecked(object v)
         {
@@ -935,7 +896,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPictureEdit(); }
         protected override Control CreateInner() { return new PictureBox { SizeMode = PictureBoxSizeMode.Normal }; }
         public new RepositoryItemPictureEdit Properties { get { return (RepositoryItemPictureEdit)base.Properties; } }
-        public Image Image { get { return Box?.Image; } set { EditValue = value; } }
         protected override void ShowValue(object value)
         {
             if (Box == null) return;
@@ -1008,8 +968,6 @@ namespace DevExpress.XtraEditors
             var values = Properties.Items.GetCheckedValues();
             EditValue = values.Count == 0 ? "" : string.Join(Separator, values.Select(v => Convert.ToString(v, CultureInfo.InvariantCulture)));
         }
-        public void CheckAll() { foreach (CheckedListBoxItem i in Properties.Items) i.CheckState = CheckState.Checked; RefreshEditValue(); }
-        public void SetEditValue(object value) { EditValue = value; }
 
         public override object EditValue
         {
@@ -1129,8 +1087,6 @@ namespace DevExpress.XtraEditors
 
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); var g = PopupGrid; UpdateDisplay(); }
 
-        public object GetSelectedDataRow() { return Properties.FindRowByValue(EditValue); }
-
         protected override string GetDisplayText(object value)
         {
             string text = Properties.GetDisplayText(value);
@@ -1219,8 +1175,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class LookUpEdit : GridLookUpEdit { }
-
     public class ProgressBarBaseControl : BaseEdit
     {
         protected ProgressBar Bar { get { return Inner as ProgressBar; } }
@@ -1238,9 +1192,6 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemProgressBar(); }
         public new RepositoryItemProgressBar Properties { get { return (RepositoryItemProgressBar)base.Properties; } }
-        public int Position { get { return Bar.Value; } set { EditValue = value; } }
-        public void PerformStep() { Position = Math.Min(Properties.Maximum, Position + Properties.Step); }
-        public void Increment(int value) { Position = Math.Min(Properties.Maximum, Position + value); }
         protected override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
@@ -1283,8 +1234,6 @@ namespace DevExpress.XtraEditors
             set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : value == BorderStyles.Style3D ? System.Windows.Forms.BorderStyle.Fixed3D : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
         public Image ContentImage { get { return BackgroundImage; } set { BackgroundImage = value; } }
-        public ContentAlignment ContentImageAlignment { get; set; }
-        public SuperToolTip SuperTip { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -1302,8 +1251,6 @@ namespace DevExpress.XtraEditors
         }
         public AppearanceObject AppearanceCaption { get; private set; }
         public Image CaptionImage { get; set; }
-        public bool ShowCaption { get { return showCaption; } set { showCaption = value; UpdateCaption(); } }
-        public DevExpress.Utils.Locations CaptionLocation { get; set; }
         private int CaptionHeight { get { return showCaption ? (AppearanceCaption.Font ?? Font).Height + 6 : 0; } }
         private void UpdateCaption() { Padding = new Padding(2, CaptionHeight + 1, 2, 2); Invalidate(); }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); UpdateCaption(); }
@@ -1331,16 +1278,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; private set; }
     }
 
-    public class XtraUserControl : UserControl
-    {
-        public XtraUserControl() { LookAndFeel = new UserLookAndFeel(); }
-        public UserLookAndFeel LookAndFeel { get; private set; }
-    }
-
     public class SplitGroupPanel : Panel { }
-
-    public enum SplitFixedPanel { None, Panel1, Panel2 }
-    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
 
     /// <summary>Two panels with a splitter, on a WinForms SplitContainer.</summary>
     public class SplitContainerControl : Control, ISupportInitialize
@@ -1359,15 +1297,7 @@ namespace DevExpress.XtraEditors
         }
         public SplitGroupPanel Panel1 { get; private set; }
         public SplitGroupPanel Panel2 { get; private set; }
-        /// <summary>True: panels side by side (the default).</summary>
-        public bool Horizontal { get { return split.Orientation == Orientation.Vertical; } set { split.Orientation = value ? Orientation.Vertical : Orientation.Horizontal; ApplyPosition(); } }
         public int SplitterPosition { get { return split.SplitterDistance; } set { splitterPosition = value; ApplyPosition(); } }
-        public SplitFixedPanel FixedPanel { get; set; }
-        public SplitPanelVisibility PanelVisibility
-        {
-            get { return split.Panel1Collapsed ? SplitPanelVisibility.Panel2 : split.Panel2Collapsed ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both; }
-            set { split.Panel1Collapsed = value == SplitPanelVisibility.Panel2; split.Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
-        }
         private void ApplyPosition()
         {
             if (splitterPosition < 0) return;
@@ -1382,17 +1312,8 @@ namespace DevExpress.XtraEditors
     /// <summary>Message boxes: WinForms MessageBox.</summary>
     public static class XtraMessageBox
     {
-        public static bool AllowCustomLookAndFeel { get; set; }
         public static DialogResult Show(string text) { return MessageBox.Show(text ?? ""); }
-        public static DialogResult Show(string text, string caption) { return MessageBox.Show(text ?? "", caption ?? ""); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text ?? "", caption ?? "", buttons); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text ?? "", caption ?? "", buttons, icon); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(text ?? "", caption ?? "", buttons, icon, defaultButton); }
         public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text ?? ""); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text ?? "", caption ?? ""); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, text ?? "", caption ?? "", buttons); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text ?? "", caption ?? "", buttons, icon); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(owner, text ?? "", caption ?? "", buttons, icon, defaultButton); }
-        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text ?? "", caption ?? "", buttons, icon); }
     }
 }

@@ -15,15 +15,12 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D }
     public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, OK, Plus, Minus, Ellipsis, Delete, Undo, Redo, SpinUp, SpinDown, SpinRight, SpinLeft, Combo, DropDown, Search, Clear }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum ProgressViewStyle { Broken, Solid }
     public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
-    public enum CheckStyles { Standard, Radio, Style1, Style2, UserDefined }
-    public enum ImageLocation { Default, MiddleCenter, MiddleLeft, MiddleRight, TopCenter, BottomCenter }
-    public enum PopupFilterMode { Default, StartsWith, Contains }
-    public enum EditValueChangedFiringMode { Default, Buffered }
+    public enum CheckStyles { Standard, Radio }
 
     public class EditorButton
     {
@@ -37,11 +34,7 @@ namespace DevExpress.XtraEditors.Controls
         public bool Visible { get { return visible; } set { visible = value; Collection?.RaiseChanged(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; Collection?.RaiseChanged(); } }
         public int Width { get; set; }
-        public bool IsLeft { get; set; }
         public Image Image { get; set; }
-        public string ToolTip { get; set; }
-        public object Tag { get; set; }
-        public int Index { get { return Collection == null ? -1 : Collection.IndexOf(this); } }
 
         /// <summary>The text drawn on the button for this kind.</summary>
         internal string DisplayCaption
@@ -74,9 +67,7 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton this[int index] { get { return (EditorButton)List[index]; } }
         public int Add(EditorButton button) { return List.Add(button); }
         public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) List.Add(b); }
-        public void Insert(int index, EditorButton button) { List.Insert(index, button); }
         public void Remove(EditorButton button) { List.Remove(button); }
-        public int IndexOf(EditorButton button) { return List.IndexOf(button); }
         public bool Contains(EditorButton button) { return List.Contains(button); }
         protected override void OnInsertComplete(int index, object value) { ((EditorButton)value).Collection = this; RaiseChanged(); }
         protected override void OnRemoveComplete(int index, object value) { ((EditorButton)value).Collection = null; RaiseChanged(); }
@@ -100,10 +91,7 @@ namespace DevExpress.XtraEditors.Controls
         public int Add(object item) { return List.Add(item); }
         public void AddRange(object[] items) { BeginUpdate(); try { foreach (var i in items) List.Add(i); } finally { EndUpdate(); } }
         public void AddRange(ICollection items) { BeginUpdate(); try { foreach (var i in items) List.Add(i); } finally { EndUpdate(); } }
-        public void Insert(int index, object item) { List.Insert(index, item); }
-        public void Remove(object item) { List.Remove(item); }
         public int IndexOf(object item) { return List.IndexOf(item); }
-        public bool Contains(object item) { return List.Contains(item); }
         public void BeginUpdate() { update++; }
         public void EndUpdate() { if (--update <= 0) { update = 0; Raise(); } }
         protected override void OnInsertComplete(int index, object value) { Raise(); }
@@ -114,7 +102,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CheckedListBoxItem
     {
-        public CheckedListBoxItem() { Enabled = true; }
         public CheckedListBoxItem(object value, string description, CheckState state, bool enabled) { Value = value; Description = description; CheckState = state; Enabled = enabled; }
         public object Value { get; set; }
         public string Description { get; set; }
@@ -127,13 +114,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public event EventHandler Changed;
         private void Raise() { Changed?.Invoke(this, EventArgs.Empty); }
-        public CheckedListBoxItem this[int index] { get { return (CheckedListBoxItem)List[index]; } }
-        public int Add(object value) { return Add(value, Convert.ToString(value), CheckState.Unchecked, true); }
-        public int Add(object value, string description) { return Add(value, description, CheckState.Unchecked, true); }
-        public int Add(object value, bool isChecked) { return Add(value, Convert.ToString(value), isChecked ? CheckState.Checked : CheckState.Unchecked, true); }
         public int Add(object value, string description, CheckState state, bool enabled) { return List.Add(new CheckedListBoxItem(value, description, state, enabled)); }
-        public int Add(CheckedListBoxItem item) { return List.Add(item); }
-        public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) List.Add(i); }
         public List<object> GetCheckedValues()
         {
             var r = new List<object>();
@@ -158,7 +139,6 @@ namespace DevExpress.XtraEditors.Controls
     {
         public event EventHandler Changed;
         public RadioGroupItem this[int index] { get { return (RadioGroupItem)List[index]; } }
-        public int Add(RadioGroupItem item) { return List.Add(item); }
         public void AddRange(RadioGroupItem[] items) { foreach (var i in items) List.Add(i); }
         public int GetItemIndexByValue(object value)
         {
@@ -205,19 +185,13 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric }
 
     /// <summary>Input mask settings. The stand-in keeps them; a numeric mask makes editors parse numbers.</summary>
     public class MaskProperties
     {
         public string EditMask { get; set; } = "";
         public MaskType MaskType { get; set; }
-        public bool UseMaskAsDisplayFormat { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool SaveLiteral { get; set; } = true;
-        public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
-        public bool BeepOnError { get; set; }
     }
 }
 
@@ -252,10 +226,6 @@ namespace DevExpress.XtraEditors.Repository
         public UserLookAndFeel LookAndFeel { get; private set; }
         public BorderStyles BorderStyle { get; set; }
         public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
-        public bool AllowFocused { get; set; } = true;
-        public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
-        public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
         public event EventHandler EditValueChanged;
         internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
         public virtual void Assign(RepositoryItem item)
@@ -284,10 +254,6 @@ namespace DevExpress.XtraEditors.Repository
         public int MaxLength { get { return maxLength; } set { maxLength = value; OnChanged(); } }
         public bool UseSystemPasswordChar { get; set; }
         public CharacterCasing CharacterCasing { get; set; }
-        public string NullValuePrompt { get; set; }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
-        public bool ValidateOnEnterKey { get; set; }
-        public HorzAlignment HideSelection { get; set; }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -296,7 +262,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit() { Buttons = new EditorButtonCollection(); Buttons.Changed += (s, e) => OnChanged(); }
         public EditorButtonCollection Buttons { get; private set; }
         public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnChanged(); } }
-        public bool ButtonsStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); ButtonClick?.Invoke(sender, e); }
@@ -305,10 +270,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
-        public bool ShowDropDown { get; set; } = true;
-        public bool CloseOnOuterMouseClick { get; set; } = true;
-        public bool ShowPopupShadow { get; set; } = true;
         public event EventHandler Popup;
         public event EventHandler CloseUp;
         internal void RaisePopup(object sender) { Popup?.Invoke(sender, EventArgs.Empty); }
@@ -319,9 +280,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         private int precision = 2;
         public int Precision { get { return precision; } set { precision = value; OnChanged(); } }
-        public bool ShowCloseButton { get; set; }
-        public decimal MaxValue { get; set; }
-        public decimal MinValue { get; set; }
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
@@ -342,12 +300,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemDateEdit() { VistaTimeProperties = new RepositoryItemTimeEdit(); MinValue = DateTime.MinValue; MaxValue = DateTime.MinValue; }
         public RepositoryItemTimeEdit VistaTimeProperties { get; private set; }
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
-        public bool ShowToday { get; set; } = true;
-        public bool ShowClear { get; set; } = true;
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
@@ -355,14 +309,9 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemComboBox() { Items = new ComboBoxItemCollection(); Items.Changed += (s, e) => OnChanged(); DropDownRows = 7; }
         public ComboBoxItemCollection Items { get; private set; }
         public int DropDownRows { get; set; }
-        public bool Sorted { get; set; }
-        public bool AutoComplete { get; set; } = true;
-        public bool CaseSensitiveSearch { get; set; }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); }
     }
-
-    public class RepositoryItemImageComboBox : RepositoryItemComboBox { }
 
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
@@ -375,7 +324,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool SelectAllValueOnCheck { get; set; }
         public char SeparatorCharacter { get { return sep; } set { sep = value; OnChanged(); } }
         public bool Sorted { get; set; }
-        public List<object> GetCheckedValues() { return Items.GetCheckedValues(); }
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
@@ -394,9 +342,6 @@ namespace DevExpress.XtraEditors.Repository
         public string ValueMember { get { return valueMember; } set { valueMember = value ?? ""; OnChanged(); } }
         public string DisplayMember { get { return displayMember; } set { displayMember = value ?? ""; OnChanged(); } }
         public bool AutoComplete { get; set; } = true;
-        public bool ImmediatePopup { get; set; }
-        public PopupFilterMode PopupFilterMode { get; set; }
-        public int DropDownRows { get; set; } = 7;
         internal event EventHandler DataSourceChanged;
 
         /// <summary>The rows of the data source in view order (DataTable, DataView or DataSet's first table).</summary>
@@ -436,8 +381,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase { }
-
     public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase
     {
         private DevExpress.XtraGrid.Views.Grid.GridView view;
@@ -449,7 +392,6 @@ namespace DevExpress.XtraEditors.Repository
             set { view = value; OnChanged(); ViewChanged?.Invoke(this, EventArgs.Empty); }
         }
         internal event EventHandler ViewChanged;
-        public bool KeepMenuPosition { get; set; }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -458,10 +400,7 @@ namespace DevExpress.XtraEditors.Repository
         public string Caption { get { return caption; } set { caption = value ?? ""; OnChanged(); } }
         public int RadioGroupIndex { get { return radioGroupIndex; } set { radioGroupIndex = value; OnChanged(); } }
         public CheckStyles CheckStyle { get; set; }
-        public HorzAlignment GlyphAlignment { get; set; }
-        public bool AllowGrayed { get; set; }
         public object ValueChecked { get; set; } = true;
-        public object ValueUnchecked { get; set; } = false;
         public event EventHandler CheckedChanged;
         internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); }
         public override void Assign(RepositoryItem item)
@@ -476,7 +415,6 @@ namespace DevExpress.XtraEditors.Repository
         private string caption = "";
         public string Caption { get { return caption; } set { caption = value ?? ""; OnChanged(); } }
         public Color LinkColor { get; set; }
-        public bool SingleClick { get; set; }
         public event OpenLinkEventHandler OpenLink;
         internal void RaiseOpenLink(object sender, OpenLinkEventArgs e) { OpenLink?.Invoke(sender, e); }
     }
@@ -485,17 +423,13 @@ namespace DevExpress.XtraEditors.Repository
     {
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
-        public bool AcceptsReturn { get; set; } = true;
         public bool AcceptsTab { get; set; }
-        public int LinesCount { get; set; }
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
         private PictureSizeMode sizeMode;
         public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnChanged(); } }
-        public bool ShowMenu { get; set; } = true;
-        public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -512,21 +446,17 @@ namespace DevExpress.XtraEditors.Repository
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
         public int Step { get; set; } = 10;
-        public bool PercentView { get; set; } = true;
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItem
     {
         private bool stopped;
         public bool Stopped { get { return stopped; } set { stopped = value; OnChanged(); } }
-        public bool ShowTitle { get; set; }
         public int MarqueeAnimationSpeed { get; set; } = 100;
     }
 
     public class RepositoryItemCollection : CollectionBase
     {
-        public RepositoryItem this[int index] { get { return (RepositoryItem)List[index]; } }
-        public int Add(RepositoryItem item) { return List.Add(item); }
         public void AddRange(RepositoryItem[] items) { foreach (var i in items) List.Add(i); }
     }
 }
@@ -547,44 +477,7 @@ namespace DevExpress.XtraEditors.Container
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-    public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
-
-    public class ControlErrorProperties
-    {
-        public Size MinSize { get; set; } = new Size(16, 16);
-    }
-
-    /// <summary>Error marks beside controls, on a WinForms ErrorProvider.</summary>
-    public class DXErrorProvider : Component
-    {
-        private readonly ErrorProvider provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
-        private readonly Dictionary<Control, ControlErrorProperties> props = new Dictionary<Control, ControlErrorProperties>();
-        public DXErrorProvider() { }
-        public DXErrorProvider(IContainer container) : this() { container?.Add(this); }
-        public ContainerControl ContainerControl { get { return provider.ContainerControl; } set { provider.ContainerControl = value; } }
-        public object DataSource { get { return provider.DataSource; } set { provider.DataSource = value; } }
-        public bool HasErrors { get; private set; }
-        public void SetError(Control control, string text) { SetError(control, text, ErrorType.Default); }
-        public void SetError(Control control, string text, ErrorType type) { provider.SetError(control, text ?? ""); if (!string.IsNullOrEmpty(text)) HasErrors = true; }
-        public string GetError(Control control) { return provider.GetError(control) ?? ""; }
-        public void ClearErrors() { provider.Clear(); HasErrors = false; }
-        public ControlErrorProperties GetPropertiesOfControl(Control control)
-        {
-            ControlErrorProperties p;
-            if (!props.TryGetValue(control, out p)) { p = new ControlErrorProperties { MinSize = control.MinimumSize.IsEmpty ? control.Size : control.MinimumSize }; props[control] = p; }
-            return p;
-        }
-        protected override void Dispose(bool disposing) { if (disposing) provider.Dispose(); base.Dispose(disposing); }
-    }
-
-    public class DXValidationProvider : Component
-    {
-        private readonly DXErrorProvider provider = new DXErrorProvider();
-        public DXValidationProvider() { }
-        public DXValidationProvider(IContainer container) : this() { container?.Add(this); }
-        public void SetIconAlignment(Control control, ErrorIconAlignment a) { }
-        public string GetError(Control control) { return provider.GetError(control); }
-    }
+    public enum ErrorType { None, Default }
 }
 
 namespace DevExpress.XtraEditors.Filtering

@@ -27,8 +27,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : EditorContainer, ISupportInitialize
     {
         public const int InvalidRowHandle = -2147483648;
-        public const int NewItemRowHandle = -2147483647;
-        public const int AutoFilterRowHandle = -2147483646;
 
         internal readonly GridDataGridView Grid;
         private readonly FooterPanel footer;
@@ -98,7 +96,6 @@ namespace DevExpress.XtraGrid
             get { return dataSource; }
             set { dataSource = value; Bind(); }
         }
-        public string DataMember { get { return dataMember; } set { dataMember = value ?? ""; Bind(); } }
 
         /// <summary>The view shown by the grid.</summary>
         public BaseView MainView
@@ -116,13 +113,9 @@ namespace DevExpress.XtraGrid
                 Bind();
             }
         }
-        public BaseView DefaultView { get { return mainView; } }
-        public BaseView FocusedView { get { return mainView; } set { } }
-        public BaseView KeyboardFocusView { get { return mainView; } }
         public ViewRepositoryCollection ViewCollection { get; private set; }
         public ControlNavigator EmbeddedNavigator { get; private set; }
         public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
         public bool IsFocused { get { return ContainsFocus; } }
         public new bool Focused { get { return ContainsFocus; } }
 
@@ -272,23 +265,9 @@ namespace DevExpress.XtraGrid
         private bool initializing;
         public void BeginInit() { initializing = true; }
         public void EndInit() { initializing = false; if (layoutPending) { layoutPending = false; RequestLayout(); } }
-        public void BeginUpdate() { Grid.SuspendLayout(); }
-        public void EndUpdate() { Grid.ResumeLayout(); RefreshDataSource(); }
-        public void ForceInitialize() { if (!IsHandleCreated) CreateControl(); RebuildColumns(); }
 
-        /// <summary>Prints the rows through a print preview of the DataGridView contents.</summary>
-        public void ShowPrintPreview() { GridPrinter.Preview(this, FindForm()?.Text ?? ""); }
         public void ShowPrintPreview(string title) { GridPrinter.Preview(this, title); }
         public void Print() { GridPrinter.Print(this, FindForm()?.Text ?? ""); }
-        public void ExportToText(string path) { GridPrinter.ExportText(this, path, "\t"); }
-        public void ExportToCsv(string path) { GridPrinter.ExportText(this, path, ","); }
-        /// <summary>Tab-separated text, which Excel opens as a sheet.</summary>
-        public void ExportToXls(string path) { GridPrinter.ExportText(this, path, "\t"); }
-        public void ShowExportExcelDialog(string title)
-        {
-            using (var dlg = new SaveFileDialog { Filter = "Excel (*.xls)|*.xls|CSV (*.csv)|*.csv", FileName = title ?? "" })
-                if (dlg.ShowDialog(FindForm()) == DialogResult.OK) GridPrinter.ExportText(this, dlg.FileName, dlg.FilterIndex == 2 ? "," : "\t");
-        }
 
         internal class GridDataGridView : DataGridView
         {
@@ -335,15 +314,6 @@ namespace DevExpress.XtraGrid
             if (view == null) return rows;
             for (int h = 0; h < view.RowCount; h++) rows.Add(cols.Select(c => view.GetRowCellDisplayText(h, c)).ToArray());
             return rows;
-        }
-
-        internal static void ExportText(GridControl grid, string path, string sep)
-        {
-            string[] headers;
-            var rows = Rows(grid, out headers);
-            var lines = new List<string> { string.Join(sep, headers) };
-            lines.AddRange(rows.Select(r => string.Join(sep, r)));
-            System.IO.File.WriteAllLines(path, lines, System.Text.Encoding.UTF8);
         }
 
         internal static System.Drawing.Printing.PrintDocument Document(GridControl grid, string title)
@@ -395,7 +365,6 @@ namespace DevExpress.XtraGrid
         public SummaryItemType SummaryType { get { return summaryType; } set { summaryType = value; Changed(); } }
         public virtual string FieldName { get { return fieldName; } set { fieldName = value ?? ""; Changed(); } }
         public string DisplayFormat { get { return displayFormat; } set { displayFormat = value ?? ""; Changed(); } }
-        public object Tag { get; set; }
         protected void Changed() { (OwnerView?.GridControl)?.InvalidateFooter(); }
 
         /// <summary>The value computed over the view's rows now.</summary>
@@ -445,7 +414,6 @@ namespace DevExpress.XtraGrid
     public class GridColumnSummaryItem : GridSummaryItem
     {
         private readonly GridColumn column;
-        public GridColumnSummaryItem() { }
         internal GridColumnSummaryItem(GridColumn column) { this.column = column; }
         public override string FieldName
         {
@@ -457,7 +425,6 @@ namespace DevExpress.XtraGrid
 
     public class GridGroupSummaryItem : GridSummaryItem
     {
-        public GridGroupSummaryItem() { }
         public GridGroupSummaryItem(SummaryItemType type, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat) : base(type, fieldName, displayFormat) { ShowInGroupColumnFooter = showInGroupColumnFooter; }
         public GridColumn ShowInGroupColumnFooter { get; set; }
     }
@@ -466,9 +433,7 @@ namespace DevExpress.XtraGrid
     {
         private readonly ColumnView view;
         internal GridGroupSummaryItemCollection(ColumnView view) { this.view = view; }
-        public GridSummaryItem this[int index] { get { return (GridSummaryItem)List[index]; } }
         public int Add(GridSummaryItem item) { item.OwnerView = view; return List.Add(item); }
-        public GridGroupSummaryItem Add(SummaryItemType type, string fieldName, GridColumn column, string displayFormat) { var i = new GridGroupSummaryItem(type, fieldName, column, displayFormat); Add(i); return i; }
         public void AddRange(GridSummaryItem[] items) { foreach (var i in items) Add(i); }
     }
 }
@@ -478,18 +443,12 @@ namespace DevExpress.XtraEditors
     public class NavigatorButton
     {
         public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
-        public string Hint { get; set; }
     }
 
     public class NavigatorButtons
     {
-        public NavigatorButton First { get; } = new NavigatorButton();
         public NavigatorButton PrevPage { get; } = new NavigatorButton();
-        public NavigatorButton Prev { get; } = new NavigatorButton();
-        public NavigatorButton Next { get; } = new NavigatorButton();
         public NavigatorButton NextPage { get; } = new NavigatorButton();
-        public NavigatorButton Last { get; } = new NavigatorButton();
         public NavigatorButton Append { get; } = new NavigatorButton();
         public NavigatorButton Remove { get; } = new NavigatorButton();
         public NavigatorButton Edit { get; } = new NavigatorButton();
@@ -501,8 +460,6 @@ namespace DevExpress.XtraEditors
     public class ControlNavigator
     {
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
-        public bool ShowToolTips { get; set; }
-        public string TextStringFormat { get; set; }
     }
 }
 
@@ -512,18 +469,15 @@ namespace DevExpress.XtraGrid.Repository
     {
         private readonly GridControl owner;
         internal ViewRepositoryCollection(GridControl owner) { this.owner = owner; }
-        public BaseView this[int index] { get { return (BaseView)List[index]; } }
         public int Add(BaseView view) { int i = List.Add(view); view.SetGridControl(owner); return i; }
         public void AddRange(BaseView[] views) { foreach (var v in views) if (!List.Contains(v)) Add(v); }
         public bool Contains(BaseView view) { return List.Contains(view); }
-        public void Remove(BaseView view) { List.Remove(view); }
     }
 }
 
 namespace DevExpress.XtraGrid.Columns
 {
     public enum FixedStyle { None, Left, Right }
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
 
     public class OptionsColumn
     {
@@ -534,21 +488,10 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowSort { get { return allowSort; } set { allowSort = value; Changed?.Invoke(); } }
         public bool FixedWidth { get { return fixedWidth; } set { fixedWidth = value; Changed?.Invoke(); } }
         public bool ShowInCustomizationForm { get; set; } = true;
-        public bool AllowFocus { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
-        public bool ShowCaption { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; } = true;
-        public bool TabStop { get; set; } = true;
-        public DefaultBoolean AllowMerge { get; set; }
-        public bool ShowInExpressionEditor { get; set; } = true;
     }
 
     public class OptionsColumnFilter
     {
-        public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
     }
 
     /// <summary>A column of a grid view: which field it shows and how.</summary>
@@ -576,7 +519,6 @@ namespace DevExpress.XtraGrid.Columns
         public string CustomizationCaption { get; set; }
         public string Name { get { return name; } set { name = value ?? ""; } }
         public string GetCaption() { return string.IsNullOrEmpty(caption) ? fieldName : caption; }
-        public string GetTextCaption() { return GetCaption(); }
 
         /// <summary>Visible=true puts a hidden column at the end; false sets VisibleIndex to -1.</summary>
         public bool Visible
@@ -600,8 +542,6 @@ namespace DevExpress.XtraGrid.Columns
         public int Width { get { return width; } set { width = value; Layout(); } }
         internal void SetWidthFromGrid(int w) { width = w; }
         public int MinWidth { get; set; } = 20;
-        public int MaxWidth { get; set; }
-        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
         public GridColumnSummaryItem SummaryItem { get; private set; }
         public AppearanceObjectEx AppearanceCell { get; private set; }
         public AppearanceObjectEx AppearanceHeader { get; private set; }
@@ -610,20 +550,6 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumnFilter OptionsFilter { get; private set; }
         public FixedStyle Fixed { get { return fixedStyle; } set { fixedStyle = value; Layout(); } }
         public RepositoryItem ColumnEdit { get; set; }
-        public RepositoryItem RealColumnEdit { get { return ColumnEdit; } }
-        public ColumnSortOrder SortOrder { get; set; }
-        public int SortIndex { get; set; } = -1;
-        public int GroupIndex { get; set; } = -1;
-        public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
-        public string ToolTip { get; set; }
-        public object Tag { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public Type ColumnType
-        {
-            get { var t = (View?.GridControl?.List as DataView)?.Table; return t != null && t.Columns.Contains(fieldName) ? t.Columns[fieldName].DataType : typeof(object); }
-        }
-        public ColumnView ViewInfo { get { return View; } }
 
         public void BestFit()
         {
@@ -648,10 +574,8 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumnCollection : CollectionBase
     {
         internal readonly ColumnView View;
-        public GridColumnCollection() { }
         internal GridColumnCollection(ColumnView view) { View = view; }
 
-        public GridColumn this[int index] { get { return (GridColumn)List[index]; } }
         /// <summary>The column with this FieldName (or, failing that, this Name); null if none.</summary>
         public GridColumn this[string fieldName] { get { return ColumnByFieldName(fieldName) ?? ColumnByName(fieldName); } }
         public GridColumn ColumnByFieldName(string fieldName)
@@ -668,13 +592,7 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn Add() { var c = new GridColumn(); Add(c); return c; }
         public int Add(GridColumn column) { return List.Add(column); }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
-        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName }; Add(c); return c; }
-        public GridColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
-        public GridColumn AddVisible(string fieldName, string caption) { var c = AddVisible(fieldName); c.Caption = caption; return c; }
-        public void Insert(int index, GridColumn column) { List.Insert(index, column); }
         public void Remove(GridColumn column) { if (column != null && List.Contains(column)) List.Remove(column); }
-        public int IndexOf(GridColumn column) { return List.IndexOf(column); }
-        public bool Contains(GridColumn column) { return List.Contains(column); }
         protected override void OnInsertComplete(int index, object value)
         {
             var c = (GridColumn)value;
@@ -695,8 +613,6 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         private GridControl grid;
         public string Name { get; set; }
-        public string ViewCaption { get; set; }
-        public object Tag { get; set; }
 
         public GridControl GridControl
         {
@@ -710,7 +626,6 @@ namespace DevExpress.XtraGrid.Views.Base
             OnDataSourceChanged();
             grid?.RequestLayout();
         }
-        public object DataSource { get { return grid?.DataSource; } }
         internal virtual void OnDataSourceChanged() { }
 
         public event EventHandler DoubleClick;
@@ -720,8 +635,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event KeyPressEventHandler KeyPress;
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
-        public event EventHandler GotFocus;
-        public event EventHandler LostFocus;
         internal void RaiseDoubleClick(EventArgs e) { DoubleClick?.Invoke(this, e); }
         internal void RaiseClick(EventArgs e) { Click?.Invoke(this, e); }
         internal void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
@@ -730,17 +643,9 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RaiseMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, e); }
         internal void RaiseMouseUp(MouseEventArgs e) { MouseUp?.Invoke(this, e); }
 
-        public bool IsFocusedView { get { return grid != null && grid.ContainsFocus; } }
-        public void Focus() { grid?.Focus(); }
         public virtual void RefreshData() { grid?.RefreshDataSource(); }
-        public void LayoutChanged() { grid?.RequestLayout(); }
-        public void BeginUpdate() { }
-        public void EndUpdate() { LayoutChanged(); }
-        public void BeginDataUpdate() { }
-        public void EndDataUpdate() { RefreshData(); }
         public void BeginInit() { }
         public void EndInit() { grid?.RequestLayout(); }
-        public void Invalidate() { grid?.Grid.Invalidate(); }
     }
 
     public class ColumnViewOptionsBehavior
@@ -750,14 +655,7 @@ namespace DevExpress.XtraGrid.Views.Base
         protected void Raise() { Changed?.Invoke(); }
         public bool Editable { get { return editable; } set { editable = value; Raise(); } }
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; Raise(); } }
-        public bool AllowAddRows { get; set; }
-        public bool AllowDeleteRows { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool FocusLeaveOnTab { get; set; }
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public bool KeepFocusedRowOnUpdate { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; }
-        public bool CacheValuesOnRowUpdating { get; set; }
     }
 
     public class ColumnViewOptionsSelection
@@ -766,8 +664,6 @@ namespace DevExpress.XtraGrid.Views.Base
         private bool multiSelect;
         public bool MultiSelect { get { return multiSelect; } set { multiSelect = value; Changed?.Invoke(); } }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
     }
 
     public class CustomDrawEventArgs : EventArgs
@@ -807,14 +703,6 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
-    public class FocusedColumnChangedEventArgs : EventArgs
-    {
-        public FocusedColumnChangedEventArgs(GridColumn prev, GridColumn focused) { PrevFocusedColumn = prev; FocusedColumn = focused; }
-        public GridColumn PrevFocusedColumn { get; private set; }
-        public GridColumn FocusedColumn { get; private set; }
-    }
-    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
-
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
         public CustomColumnDisplayTextEventArgs(int rowHandle, GridColumn column, object value, string displayText) { RowHandle = rowHandle; ListSourceRowIndex = rowHandle; Column = column; Value = value; DisplayText = displayText; }
@@ -825,13 +713,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string DisplayText { get; set; }
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
-
-    public class InitNewRowEventArgs : EventArgs
-    {
-        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
-        public int RowHandle { get; private set; }
-    }
-    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 
     /// <summary>A view of rows and columns over the grid's data source.</summary>
     public class ColumnView : BaseView
@@ -857,14 +738,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public string FindFilterText { get; private set; } = "";
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
-        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event EventHandler SelectionChanged;
         public event EventHandler RowCountChanged;
         public event EventHandler ColumnFilterChanged;
         public event CancelEventHandler ShowingEditor;
-        public event InitNewRowEventHandler InitNewRow;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
 
         protected void OnOptionsChanged() { GridControl?.RequestLayout(); }
@@ -914,15 +792,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private IList List { get { return GridControl?.List; } }
         public int RowCount { get { return List?.Count ?? 0; } }
-        public int DataRowCount { get { return RowCount; } }
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
-        public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
-        public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
-        public bool IsGroupRow(int rowHandle) { return false; }
 
         public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? List[rowHandle] : null; }
         public DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as DataRowView)?.Row; }
-        public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
         public DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
 
         public int GetDataSourceRowIndex(int rowHandle)
@@ -957,38 +830,6 @@ namespace DevExpress.XtraGrid.Views.Base
             object v = GetRowCellValue(rowHandle, column);
             return GetDisplayText(rowHandle, column, v);
         }
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns[fieldName] ?? new GridColumn { FieldName = fieldName }); }
-        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
-        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(FocusedRowHandle, column); }
-        public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(FocusedRowHandle, column); }
-        public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(FocusedRowHandle, fieldName); }
-        public object FocusedValue { get { return FocusedColumn == null ? null : GetFocusedRowCellValue(FocusedColumn); } }
-
-        /// <summary>Writes a value into the row's field and raises CellValueChanged.</summary>
-        public void SetRowCellValue(int rowHandle, string fieldName, object value)
-        {
-            object row = GetRow(rowHandle);
-            if (row == null || string.IsNullOrEmpty(fieldName)) return;
-            if (row is DataRowView drv)
-            {
-                if (!drv.Row.Table.Columns.Contains(fieldName)) return;
-                drv.Row[fieldName] = value ?? DBNull.Value;
-            }
-            else
-            {
-                var pd = TypeDescriptor.GetProperties(row)[fieldName];
-                if (pd == null || pd.IsReadOnly) return;
-                pd.SetValue(row, value);
-            }
-            var g = GridControl?.Grid;
-            if (g != null && rowHandle < g.Rows.Count) g.InvalidateRow(rowHandle);
-            GridControl?.InvalidateFooter();
-            RaiseCellValueChanged(rowHandle, Columns[fieldName] ?? new GridColumn { FieldName = fieldName }, value);
-        }
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
-        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
-        public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
-        public void SetFocusedValue(object value) { if (FocusedColumn != null) SetFocusedRowCellValue(FocusedColumn, value); }
 
         internal void RaiseCellValueChanged(int rowHandle, GridColumn column, object value)
         {
@@ -1005,11 +846,6 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Ends the row edit started by in-place editing, so the table holds the value.</summary>
         internal void PostRow(int rowHandle) { (GetRow(rowHandle) as DataRowView)?.EndEdit(); }
         public bool PostEditor() { var g = GridControl?.Grid; if (g != null && g.IsCurrentCellInEditMode) g.EndEdit(); return true; }
-        public void CloseEditor() { PostEditor(); }
-        public void HideEditor() { GridControl?.Grid.CancelEdit(); }
-        public void ShowEditor() { GridControl?.Grid.BeginEdit(true); }
-        public bool UpdateCurrentRow() { PostEditor(); PostRow(FocusedRowHandle); return true; }
-        public bool IsEditing { get { return GridControl?.Grid.IsCurrentCellInEditMode ?? false; } }
 
         public void DeleteRow(int rowHandle)
         {
@@ -1018,23 +854,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (row is DataRowView drv) drv.Delete();
             else List.RemoveAt(rowHandle);
             ClampFocus();
-        }
-        public void DeleteSelectedRows()
-        {
-            foreach (int h in GetSelectedRows().OrderByDescending(x => x)) DeleteRow(h);
-        }
-
-        /// <summary>Adds a new row to the data source and focuses it.</summary>
-        public void AddNewRow()
-        {
-            var dv = List as DataView;
-            if (dv != null) { DataRow r = dv.Table.NewRow(); dv.Table.Rows.Add(r); }
-            else if (List is IBindingList bl && bl.AllowNew) bl.AddNew();
-            else return;
-            int h = RowCount - 1;
-            var dv2 = List as DataView;
-            FocusedRowHandle = h;
-            InitNewRow?.Invoke(this, new InitNewRowEventArgs(h));
         }
 
         // ---- focus ----
@@ -1141,25 +960,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (h >= 0) FocusedRowHandle = h;
             TopRowIndex = topRowIndex;
         }
-        public void MoveFirst() { FocusedRowHandle = 0; }
-        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
-        public void MoveNext() { if (FocusedRowHandle + 1 < RowCount) FocusedRowHandle = FocusedRowHandle + 1; }
-        public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
-        public void MakeRowVisible(int rowHandle) { if (IsValidRowHandle(rowHandle) && (GridControl?.Grid.Rows.Count ?? 0) > rowHandle) { topRowIndex = rowHandle; ApplyTopRow(); } }
-
-        public GridColumn FocusedColumn
-        {
-            get { var g = GridControl?.Grid; return g?.CurrentCell != null ? g.Columns[g.CurrentCell.ColumnIndex].Tag as GridColumn : null; }
-            set
-            {
-                var g = GridControl?.Grid;
-                if (g == null || value == null) return;
-                var prev = FocusedColumn;
-                foreach (DataGridViewColumn dc in g.Columns)
-                    if (dc.Tag == value && focusedRowHandle >= 0 && focusedRowHandle < g.Rows.Count) { try { g.CurrentCell = g[dc.Index, focusedRowHandle]; } catch (InvalidOperationException) { } }
-                if (prev != value) FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prev, value));
-            }
-        }
 
         /// <summary>First row at or after startRowHandle whose field equals the value; InvalidRowHandle when none.</summary>
         public int LocateByValue(int startRowHandle, GridColumn column, object value)
@@ -1167,7 +967,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (column == null) return GridControl.InvalidRowHandle;
             return LocateByValue(startRowHandle, column.FieldName, value);
         }
-        public int LocateByValue(string fieldName, object value) { return LocateByValue(0, fieldName, value); }
         public int LocateByValue(int startRowHandle, string fieldName, object value)
         {
             for (int h = Math.Max(0, startRowHandle); h < RowCount; h++)
@@ -1201,9 +1000,6 @@ namespace DevExpress.XtraGrid.Views.Base
             var g = GridControl?.Grid;
             if (g != null && rowHandle >= 0 && rowHandle < g.Rows.Count) g.Rows[rowHandle].Selected = false;
         }
-        public bool IsRowSelected(int rowHandle) { return GetSelectedRows().Contains(rowHandle); }
-        public void SelectAll() { if (OptionsSelection.MultiSelect) GridControl?.Grid.SelectAll(); }
-        public void ClearSelection() { GridControl?.Grid.ClearSelection(); }
 
         // ---- display ----
 
@@ -1247,39 +1043,22 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
         }
-        public void ShowFindPanel() { FindPanelVisible = true; OnOptionsChanged(); }
-        public void HideFindPanel() { FindPanelVisible = false; ApplyFindFilter(""); OnOptionsChanged(); }
-        public void ApplyFindFilter(string text, bool unused) { ApplyFindFilter(text); }
-        public string ActiveFilterString { get { return (GridControl?.List as DataView)?.RowFilter ?? ""; } set { var dv = GridControl?.List as DataView; if (dv != null) dv.RowFilter = value ?? ""; } }
-        public void ClearColumnsFilter() { ActiveFilterString = ""; }
-        public void ClearSorting() { var dv = GridControl?.List as DataView; if (dv != null) dv.Sort = ""; }
     }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
-    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
-    public enum NewItemRowPosition { None, Top, Bottom }
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus }
 
     public class GridOptionsBehavior : ColumnViewOptionsBehavior
     {
         private EditorShowMode editorShowMode;
         public EditorShowMode EditorShowMode { get { return editorShowMode; } set { editorShowMode = value; Raise(); } }
-        public DefaultBoolean AlignGroupSummaryInGroupRow { get; set; }
-        public bool AutoExpandAllGroups { get; set; }
         public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
-        public bool AllowFixedGroups { get; set; }
-        public bool AutoSelectAllInEditor { get; set; } = true;
-        public bool SmartVertScrollBar { get; set; } = true;
     }
 
     public class GridOptionsSelection : ColumnViewOptionsSelection
     {
-        public GridMultiSelectMode MultiSelectMode { get; set; }
-        public bool InvertSelection { get; set; }
-        public bool UseIndicatorForSelection { get; set; } = true;
     }
 
     public class GridOptionsView
@@ -1297,63 +1076,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean ShowVerticalLines { get { return vLines; } set { vLines = value; Raise(); } }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
-        public bool RowAutoHeight { get; set; }
-        public bool ShowDetailButtons { get; set; } = true;
-        public bool ShowViewCaption { get; set; }
-        public bool AllowCellMerge { get; set; }
-        public bool ShowGroupedColumns { get; set; }
-        public bool ShowChildrenInGroupPanel { get; set; }
-        public bool ShowPreview { get; set; }
-        public bool ShowButtonMode { get; set; }
-        public NewItemRowPosition NewItemRowPosition { get; set; }
-        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
-        public bool ShowBands { get; set; } = true;
     }
 
     public class GridOptionsMenu
     {
-        public bool EnableColumnMenu { get; set; } = true;
-        public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
         public bool ShowGroupSortSummaryItems { get; set; } = true;
-        public bool ShowAutoFilterRowItem { get; set; } = true;
-        public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
     }
 
     public class GridOptionsNavigation
     {
         public bool EnterMoveNextColumn { get; set; }
-        public bool AutoMoveRowFocus { get; set; } = true;
-        public bool AutoFocusNewRow { get; set; }
-        public bool UseTabKey { get; set; } = true;
-    }
-
-    public class GridOptionsCustomization
-    {
-        public bool AllowFilter { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
-        public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
-        public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
-    }
-
-    public class GridOptionsPrint
-    {
-        public bool AutoWidth { get; set; } = true;
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
-        public bool PrintGroupFooter { get; set; } = true;
-        public bool UsePrintStyles { get; set; } = true;
-    }
-
-    public class GridOptionsFind
-    {
-        public bool AlwaysVisible { get; set; }
-        public bool AllowFindPanel { get; set; } = true;
-        public bool ShowCloseButton { get; set; } = true;
     }
 
     public class GridViewAppearances
@@ -1368,22 +1100,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
         public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
-        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
-        public AppearanceObject ViewCaption { get; } = new AppearanceObject();
-        public AppearanceObject TopNewRow { get; } = new AppearanceObject();
-        public AppearanceObject Preview { get; } = new AppearanceObject();
-        public AppearanceObject HorzLine { get; } = new AppearanceObject();
-        public AppearanceObject VertLine { get; } = new AppearanceObject();
-        public AppearanceObject FilterPanel { get; } = new AppearanceObject();
-        public AppearanceObject ColumnFilterButton { get; } = new AppearanceObject();
-        public AppearanceObject BandPanel { get; } = new AppearanceObject();
     }
 
     public class RowCellStyleEventArgs : EventArgs
@@ -1401,14 +1121,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; private set; }
         public AppearanceObject Appearance { get; private set; }
-        public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
     public class IndicatorObjectInfoArgs
     {
         public string DisplayText { get; set; }
-        public int ImageIndex { get; set; } = -1;
     }
     public class RowIndicatorCustomDrawEventArgs : EventArgs
     {
@@ -1430,28 +1148,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             OptionsView = new GridOptionsView { Changed = OnOptionsChanged };
             Appearance = new GridViewAppearances { Changed = OnOptionsChanged };
         }
-        public GridView(GridControl grid) : this() { GridControl = grid; }
 
         public GridOptionsView OptionsView { get; private set; }
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
-        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
-        public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
-        public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
         public GridViewAppearances Appearance { get; private set; }
-        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public string PaintStyleName { get; set; }
         public int FixedLineWidth { get; set; } = 2;
         private int indicatorWidth = -1, rowHeight = -1;
         public int IndicatorWidth { get { return indicatorWidth; } set { indicatorWidth = value; OnOptionsChanged(); } }
         public int RowHeight { get { return rowHeight; } set { rowHeight = value; OnOptionsChanged(); } }
-        public int LevelIndent { get; set; }
-        public string GroupPanelText { get; set; }
-        public int GroupCount { get { return 0; } }
-        public int HorzScrollStep { get; set; }
-        public ScrollStyleFlags ScrollStyle { get; set; }
-        public ShowButtonModeEnum ShowButtonMode { get; set; }
 
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event RowCellStyleEventHandler RowCellStyle;
@@ -1516,25 +1223,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        public GridHitInfo CalcHitInfo(Point pt)
-        {
-            var info = new GridHitInfo { HitPoint = pt, View = this };
-            var gc = GridControl;
-            if (gc == null) return info;
-            Point p = gc.Grid.PointToClient(gc.PointToScreen(pt));
-            var ht = gc.Grid.HitTest(p.X, p.Y);
-            if (ht.ColumnIndex >= 0 && ht.ColumnIndex < gc.Grid.Columns.Count) info.Column = gc.Grid.Columns[ht.ColumnIndex].Tag as GridColumn;
-            switch (ht.Type)
-            {
-                case DataGridViewHitTestType.Cell: info.RowHandle = ht.RowIndex; info.HitTest = GridHitTest.RowCell; break;
-                case DataGridViewHitTestType.RowHeader: info.RowHandle = ht.RowIndex; info.HitTest = GridHitTest.RowIndicator; break;
-                case DataGridViewHitTestType.ColumnHeader: info.HitTest = GridHitTest.Column; break;
-                default: info.HitTest = gc.Grid.ClientRectangle.Contains(p) ? GridHitTest.EmptyRow : GridHitTest.None; break;
-            }
-            return info;
-        }
-        public GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
-
         public void CopyToClipboard()
         {
             var g = GridControl?.Grid;
@@ -1559,40 +1247,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 f.ShowDialog(GridControl?.FindForm());
             }
         }
-        public void HideCustomization() { }
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
-        public void ClearGrouping() { }
-        public void RefreshRow(int rowHandle) { var g = GridControl?.Grid; if (g != null && rowHandle >= 0 && rowHandle < g.Rows.Count) g.InvalidateRow(rowHandle); }
-        public void InvalidateRow(int rowHandle) { RefreshRow(rowHandle); }
-        public void UpdateTotalSummary() { GridControl?.InvalidateFooter(); }
-        public void ShowPrintPreview() { if (GridControl != null) GridControl.ShowPrintPreview(); }
-        public void Print() { GridControl?.Print(); }
     }
-
-    public enum ScrollStyleFlags { None, LiveVertScroll, LiveHorzScroll }
-    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    public enum GridHitTest { None, RowCell, Row, RowIndicator, Column, ColumnButton, EmptyRow, Footer, GroupPanel, RowDetail }
-
-    public class GridHitInfo
-    {
-        public int RowHandle { get; internal set; } = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
-        public GridColumn Column { get; internal set; }
-        public GridHitTest HitTest { get; internal set; }
-        public Point HitPoint { get; internal set; }
-        public DevExpress.XtraGrid.Views.Base.BaseView View { get; internal set; }
-        public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.Row || HitTest == GridHitTest.RowIndicator; } }
-        public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
-        public bool InColumn { get { return HitTest == GridHitTest.Column; } }
-        public bool InColumnPanel { get { return HitTest == GridHitTest.Column; } }
-        public bool InFooter { get { return HitTest == GridHitTest.Footer; } }
-        public bool InGroupPanel { get { return HitTest == GridHitTest.GroupPanel; } }
-        public bool IsValid { get { return HitTest != GridHitTest.None; } }
-    }
+    public enum GridHitTest { None }
 }
 
 namespace DevExpress.XtraGrid.Views.BandedGrid
@@ -1600,17 +1260,11 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class BandedGridColumn : GridColumn
     {
         public GridBand OwnerBand { get; set; }
-        public int ColVIndex { get; set; }
-        public int RowIndex { get; set; }
-        public bool AutoFillDown { get; set; }
-        public int RowCount { get; set; } = 1;
     }
 
     public class BandedGridColumnCollection : GridColumnCollection
     {
         internal BandedGridColumnCollection(ColumnView view) : base(view) { }
-        public new BandedGridColumn this[int index] { get { return (BandedGridColumn)base[index]; } }
-        public new BandedGridColumn this[string fieldName] { get { return base[fieldName] as BandedGridColumn; } }
         public void AddRange(BandedGridColumn[] columns) { foreach (var c in columns) Add(c); }
     }
 
@@ -1618,9 +1272,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     {
         private readonly GridBand band;
         internal GridBandColumnCollection(GridBand band) { this.band = band; }
-        public BandedGridColumn this[int index] { get { return (BandedGridColumn)List[index]; } }
         public int Add(BandedGridColumn column) { column.OwnerBand = band; return List.Add(column); }
-        public void AddRange(BandedGridColumn[] columns) { foreach (var c in columns) Add(c); }
     }
 
     /// <summary>A header band over some columns (the stand-in grid shows the columns without the band row).</summary>
@@ -1630,29 +1282,14 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public string Caption { get; set; } = "";
         public string Name { get; set; } = "";
         public int Width { get; set; } = 75;
-        public bool Visible { get; set; } = true;
-        public int VisibleIndex { get; set; }
         public GridBandColumnCollection Columns { get; private set; }
         public AppearanceObjectEx AppearanceHeader { get; private set; }
         public GridBandCollection Children { get; private set; }
-        public DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }
-        public OptionsBand OptionsBand { get; } = new OptionsBand();
-    }
-
-    public class OptionsBand
-    {
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
-        public bool ShowCaption { get; set; } = true;
-        public bool FixedWidth { get; set; }
     }
 
     public class GridBandCollection : CollectionBase
     {
-        public GridBand this[int index] { get { return (GridBand)List[index]; } }
-        public GridBand this[string name] { get { foreach (GridBand b in List) if (b.Name == name) return b; return null; } }
         public int Add(GridBand band) { return List.Add(band); }
-        public GridBand AddBand(string caption) { var b = new GridBand { Caption = caption }; Add(b); return b; }
         public void AddRange(GridBand[] bands) { foreach (var b in bands) Add(b); }
     }
 
@@ -1662,10 +1299,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         protected override GridColumnCollection CreateColumnCollection() { return new BandedGridColumnCollection(this); }
         public new BandedGridColumnCollection Columns { get { return (BandedGridColumnCollection)base.Columns; } }
         public GridBandCollection Bands { get; } = new GridBandCollection();
-        public int BandPanelRowHeight { get; set; }
     }
-
-    public class AdvBandedGridView : BandedGridView { }
 }
 
 namespace DevExpress.XtraGrid.Base { internal static class Placeholder { } }

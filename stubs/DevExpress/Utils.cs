@@ -8,16 +8,9 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 
-namespace DevExpress
-{
-    internal static class StubInfo { internal const string Name = "DevExpress stand-in on plain WinForms"; }
-}
-
 namespace DevExpress.Data
 {
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
-    public enum ChartDataVariantType { Auto, Numerical, Qualitative, DateTime }
-    public enum ColumnSortOrder { None, Ascending, Descending }
 }
 
 namespace DevExpress.Data.Filtering
@@ -31,14 +24,10 @@ namespace DevExpress.Utils
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
-    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
     public enum FormatType { None, Numeric, DateTime, Custom }
-    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
-    public enum FixedStyle { None, Left, Right }
-    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click }
+    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand }
     public enum ToolTipType { Default, Standard, SuperTip }
-    public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight }
-    public enum Locations { Default, Left, Top, Right, Bottom }
 
     public class AppearanceOptions
     {
@@ -47,19 +36,16 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseImage { get; set; }
-        public bool UseBorderColor { get; set; }
     }
 
     public class TextOptions
     {
         private readonly AppearanceObject owner;
         private HorzAlignment h; private VertAlignment v; private WordWrap w;
-        public TextOptions() { }
         internal TextOptions(AppearanceObject owner) { this.owner = owner; }
         public HorzAlignment HAlignment { get { return h; } set { h = value; owner?.RaiseChanged(); } }
         public VertAlignment VAlignment { get { return v; } set { v = value; owner?.RaiseChanged(); } }
         public WordWrap WordWrap { get { return w; } set { w = value; owner?.RaiseChanged(); } }
-        public Trimming Trimming { get; set; }
 
         /// <summary>The alignment as a WinForms ContentAlignment (middle row unless VAlignment says otherwise).</summary>
         internal ContentAlignment ToContentAlignment(ContentAlignment fallback)
@@ -88,11 +74,8 @@ namespace DevExpress.Utils
         public Color ForeColor { get { return fore; } set { fore = value; RaiseChanged(); } }
         public Color BackColor { get { return back; } set { back = value; RaiseChanged(); } }
         public Color BackColor2 { get { return back2; } set { back2 = value; RaiseChanged(); } }
-        public Color BorderColor { get { return border; } set { border = value; RaiseChanged(); } }
         public Image Image { get { return image; } set { image = value; RaiseChanged(); } }
         public ContentAlignment ImageAlign { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
-        public HorzAlignment HAlignment { get { return TextOptions.HAlignment; } }
 
         public void Assign(AppearanceObject source)
         {
@@ -102,8 +85,6 @@ namespace DevExpress.Utils
             TextOptions.VAlignment = source.TextOptions.VAlignment;
             RaiseChanged();
         }
-
-        public void Reset() { font = null; fore = back = back2 = border = Color.Empty; image = null; RaiseChanged(); }
 
         /// <summary>Puts what was set on this appearance onto a WinForms control.</summary>
         internal void ApplyTo(Control c)
@@ -134,7 +115,6 @@ namespace DevExpress.Utils
     {
         public FormatType FormatType { get; set; }
         public string FormatString { get; set; } = "";
-        public IFormatProvider Format { get; set; }
         public bool IsEmpty { get { return FormatType == FormatType.None || string.IsNullOrEmpty(FormatString); } }
 
         public string GetDisplayText(object value)
@@ -173,21 +153,12 @@ namespace DevExpress.Utils
     public class ToolTipItem : BaseToolTipItem
     {
         public string Text { get; set; } = "";
-        public Image Image { get; set; }
-        public bool AllowHtmlText { get; set; }
-        public DefaultBoolean AllowHtmlTextDefault { get; set; }
         internal override string PlainText { get { return Text; } }
     }
 
-    public class ToolTipTitleItem : ToolTipItem { }
-    public class ToolTipSeparatorItem : BaseToolTipItem { internal override string PlainText { get { return ""; } } }
-
     public class ToolTipItemCollection : CollectionBase
     {
-        public BaseToolTipItem this[int index] { get { return (BaseToolTipItem)List[index]; } }
         public int Add(BaseToolTipItem item) { return List.Add(item); }
-        public ToolTipItem Add(string text) { var t = new ToolTipItem { Text = text }; List.Add(t); return t; }
-        public void AddRange(BaseToolTipItem[] items) { foreach (var i in items) List.Add(i); }
     }
 
     /// <summary>A rich tooltip; shown here as plain text lines.</summary>
@@ -196,7 +167,6 @@ namespace DevExpress.Utils
         public SuperToolTip() { Items = new ToolTipItemCollection(); }
         public ToolTipItemCollection Items { get; private set; }
         public DefaultBoolean AllowHtmlText { get; set; }
-        public int MaxWidth { get; set; }
         public bool IsEmpty { get { return Items.Count == 0; } }
         public string ToolTipText
         {
@@ -215,21 +185,11 @@ namespace DevExpress.Utils
     {
         private readonly ToolTip tip = new ToolTip();
         public ToolTipController() { }
-        public ToolTipController(IContainer container) : this() { container?.Add(this); }
-        public static ToolTipController DefaultController { get; } = new ToolTipController();
         public bool AllowHtmlText { get; set; }
         public bool Rounded { get; set; }
         public bool ShowBeak { get; set; }
         public int AutoPopDelay { get { return tip.AutoPopDelay; } set { tip.AutoPopDelay = value; } }
-        public int InitialDelay { get { return tip.InitialDelay; } set { tip.InitialDelay = value; } }
         public ToolTipType ToolTipType { get; set; }
-        public ToolTipIconType IconType { get; set; }
-        public bool Active { get { return tip.Active; } set { tip.Active = value; } }
-        public void SetToolTip(Control c, string text) { tip.SetToolTip(c, text); }
-        public void SetSuperTip(Control c, SuperToolTip st) { tip.SetToolTip(c, st == null ? null : st.ToolTipText); }
-        public void SetTitle(Control c, string title) { tip.ToolTipTitle = title; }
-        public void ShowHint(string text, Point screenPoint) { var f = Form.ActiveForm; if (f != null) tip.Show(text, f, f.PointToClient(screenPoint), 3000); }
-        public void HideHint() { var f = Form.ActiveForm; if (f != null) tip.Hide(f); }
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
 }
@@ -246,26 +206,19 @@ namespace DevExpress.Utils.Paint
     {
         public static void ForceTextRenderPaint() { }
         public static void ForceAPIPaint() { }
-        public static void ForceGDIPlusPaint() { }
     }
 }
 
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
-
     /// <summary>Look-and-feel settings. Skins do not exist in the stand-in, so the skin name is only kept.</summary>
     public class UserLookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public string SkinName { get; set; } = "";
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
-        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
-        public string ActiveSkinName { get { return SkinName; } }
         public event EventHandler StyleChanged;
         public void SetSkinStyle(string skinName) { SkinName = skinName ?? ""; StyleChanged?.Invoke(this, EventArgs.Empty); }
-        public void SetDefaultStyle() { SetSkinStyle(""); }
     }
 
     public class DefaultLookAndFeel : Component
@@ -288,8 +241,6 @@ namespace DevExpress.Skins
     {
         private readonly List<SkinContainer> list = new List<SkinContainer>();
         public SkinContainerCollection(params string[] names) { foreach (string name in names) list.Add(new SkinContainer(name)); }
-        public int Count { get { return list.Count; } }
-        public SkinContainer this[int index] { get { return list[index]; } }
         public IEnumerator<SkinContainer> GetEnumerator() { return list.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return list.GetEnumerator(); }
     }
@@ -303,7 +254,6 @@ namespace DevExpress.Skins
             "Office 2007 Blue", "Office 2007 Black", "Office 2007 Silver", "Office 2007 Green", "Office 2007 Pink");
         public static void EnableFormSkins() { }
         public static void EnableMdiFormSkins() { }
-        public static void DisableFormSkins() { }
     }
 }
 

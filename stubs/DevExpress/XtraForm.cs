@@ -17,7 +17,6 @@ namespace DevExpress.XtraEditors
         /// <summary>Font and colours of the form (applied to the Form's own Font/ForeColor/BackColor).</summary>
         public AppearanceObject Appearance { get; private set; }
         public UserLookAndFeel LookAndFeel { get; private set; }
-        public bool AllowFormSkin { get; set; }
 
         /// <summary>
         /// Return clicks the AcceptButton. Mono focuses the AcceptButton first and clicks it only if it is then the

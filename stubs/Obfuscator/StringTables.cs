@@ -6,8 +6,6 @@
 public static class StringTable
 {
     public static string Get(int id) { return string.Empty; }
-
-    public static string GetString(int id) { return string.Empty; }
 }
 
 public static class StringPool

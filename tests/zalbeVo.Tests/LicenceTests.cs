@@ -42,14 +42,14 @@ namespace zalbeVo.Tests
             }
             Environment.SetEnvironmentVariable("PATH", s_strBin + ":" + Environment.GetEnvironmentVariable("PATH"));
             Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", Path.Combine(s_strBin, "helpviewer"));
-            // Earlier tests of the run leave pool threads and connections busy; the update checks'
-            // callbacks and time-outs must not queue behind them.
-            System.Threading.ThreadPool.SetMinThreads(64, 64);
-            System.Net.ServicePointManager.DefaultConnectionLimit = 64;
         }
 
         public LicenceTests()
         {
+            // Mono's browser stand-in (no engine) is switched off for the whole process when any browser is
+            // finalized: the registration and buy windows of earlier tests are finalized before these open theirs.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
             ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
             TestEnv.NewDatabase();

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Drawing.Printing;
-using System.Media;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -95,14 +94,16 @@ namespace ZalneNex
         #endregion
 
         #region [ 提示音 ]
+        // The console bell: Mono's SoundPlayer (SystemSounds) never returns on a machine without a sound
+        // device and keeps a pool thread busy for good at each sound.
         public static void PlayOKSound()
         {
-            SystemSounds.Asterisk.Play();
+            Console.Beep();
         }
 
         public static void PlayErrorSound()
         {
-            SystemSounds.Hand.Play();
+            Console.Beep();
         }
         #endregion
 
