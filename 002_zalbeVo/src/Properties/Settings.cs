@@ -15,16 +15,6 @@ namespace zalbeVo.Properties
         }
 
         /// <summary>
-        /// 取盘点信息的存储过程名
-        /// </summary>
-        [ApplicationScopedSetting]
-        [DefaultSettingValue("")]
-        public string cmdStockingInfoExec
-        {
-            get { return (string)this["cmdStockingInfoExec"]; }
-        }
-
-        /// <summary>
         /// 检查更新的服务器（Content.xml、Package.ini 和下载页所在的目录）。The program shipped with
         /// http://203.0.113.10/xyerp/ written in NewVersionChecker; the default here is the
         /// loopback address, so no run reaches another host unless its config names one.

@@ -18,11 +18,6 @@ namespace ZalneNex.Dev
     public static class DevFunc
     {
         /// <summary>
-        /// 累计输入（F3）的提示
-        /// </summary>
-        public static string InputAccumulationTag = "";
-
-        /// <summary>
         /// 表格的公共外观：不显示分组栏，整行焦点。
         /// </summary>
         public static void InitGrid(GridView view)
