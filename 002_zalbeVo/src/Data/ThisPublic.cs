@@ -87,21 +87,6 @@ namespace zalbeVo.Data
                 combo.Properties.Items.Add(dr[0].ToString());
             }
         }
-        public static void InitComboBox(ComboBoxEdit combo, GoodsPartInfo infoType)
-        {
-            InitGoodsPartInfo(combo, infoType);
-        }
-        public static void InitGridView(GridView view)
-        {
-            DevFunc.InitGrid(view);
-        }
-        /// <summary>
-        /// 新盘点编号
-        /// </summary>
-        public static string GetNewCode()
-        {
-            return DataCRUD.GetNewStocktakingNo();
-        }
         /// <summary>
         /// 初始化商品类型下拉列表
         /// </summary>

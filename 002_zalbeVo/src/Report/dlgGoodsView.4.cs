@@ -522,11 +522,6 @@ namespace zalbeVo.Report
             return MethodBase.GetCurrentMethod();
         }
 
-        internal static void ShowException(object e, object m, object o)
-        {
-            ZalneNex.PublicFunc.ShowExceptionErr((Exception) e, (MethodBase) m, (string[]) o);
-        }
-
         /// <summary>
         /// This is local time, so compared values must also be local.
         /// </summary>

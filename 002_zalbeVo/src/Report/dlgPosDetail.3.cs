@@ -194,11 +194,6 @@ namespace zalbeVo.Report
         internal static void ResumeFormLayout(object e, bool m) => ((DevExpress.XtraEditors.XtraForm)e).ResumeLayout(m);
         #endregion
         /// <summary>
-        /// The two DateTime arguments are forwarded to the form in the same order they are
-        /// received.
-        /// </summary>
-        internal static void SetDateRange(object e, System.DateTime m, System.DateTime o) => ((dlgPosDetail)e).SetDateTime(m, o);
-        /// <summary>
         /// ShowDialog blocks until the form closes. The returned DialogResult tells the caller how
         /// it was closed.
         /// </summary>

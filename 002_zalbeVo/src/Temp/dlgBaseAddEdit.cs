@@ -98,14 +98,6 @@ namespace zalbeVo.Temp
         {
         }
 
-        protected virtual void HandleEditInfo()
-        {
-        }
-
-        protected virtual void OK_Processing(bool bBaocun)
-        {
-        }
-
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);

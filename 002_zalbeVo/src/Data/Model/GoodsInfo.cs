@@ -54,10 +54,5 @@ namespace zalbeVo.Data.Model
             this.生产日期 = DateTime.Now;
             this.到期日期 = DateTime.Now;
         }
-
-        public static GoodsInfo GetByPID(string strNo, long nID)
-        {
-            return DataCRUD.GetGoodsInfo(strNo, nID);
-        }
     }
 }

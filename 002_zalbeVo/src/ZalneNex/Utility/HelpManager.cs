@@ -248,13 +248,6 @@ namespace ZalneNex.Utility
             AddClick(obj, htType);
         }
 
-        /// <summary>
-        /// 帮助控件显示帮助光标
-        /// </summary>
-        public static void SetHelpStyle(object obj)
-        {
-            if (obj is Control) (obj as Control).Cursor = Cursors.Help;
-        }
         #endregion
 
         #region [ 响应控件的Click事件 ]
