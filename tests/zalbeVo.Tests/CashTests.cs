@@ -23,8 +23,6 @@ namespace zalbeVo.Tests
 
         public CashTests()
         {
-            ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
-            ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
             TestEnv.NewDatabase();
             m_strFile = DataConst.DbFilePath;
             if (s_main == null)
@@ -35,9 +33,7 @@ namespace zalbeVo.Tests
         {
             foreach (Form f in s_main.MdiChildren)
                 f.Close();
-            DataMgr.Instance.CloseDb();
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            File.Delete(m_strFile);
+            TestEnv.DeleteDatabase(m_strFile);
         }
 
         /// <summary>

@@ -18,9 +18,6 @@ namespace zalbeVo.Tests
 
         public DataTests()
         {
-            // A Sqlite made elsewhere (SqliteTests) takes over the static instance and connection.
-            ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
-            ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
             TestEnv.NewDatabase();
             Assert.True(DataMgr.Instance.IsOpened);
             m_strFile = DataConst.DbFilePath;
@@ -28,9 +25,7 @@ namespace zalbeVo.Tests
 
         public void Dispose()
         {
-            DataMgr.Instance.CloseDb();
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            File.Delete(m_strFile);
+            TestEnv.DeleteDatabase(m_strFile);
         }
 
         private static GoodsInInfo NewGoodsIn(long nGoodsID, double dbCount, double dbPrice)

@@ -26,8 +26,6 @@ namespace zalbeVo.Tests
 
         public DeviceTests()
         {
-            ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
-            ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
             TestEnv.NewDatabase();
             m_strFile = DataConst.DbFilePath;
             if (Main.Instance == null)
@@ -43,9 +41,7 @@ namespace zalbeVo.Tests
             SysCfg.m_bUseDisplay = false;
             SysCfg.m_bUseBox = false;
             m_pty.Dispose();
-            DataMgr.Instance.CloseDb();
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            File.Delete(m_strFile);
+            TestEnv.DeleteDatabase(m_strFile);
         }
 
         /// <summary>Settings as dlgConfig saves them, read back as the program starts.</summary>

@@ -23,8 +23,6 @@ namespace zalbeVo.Tests
 
         public GoodsTests()
         {
-            ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
-            ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
             TestEnv.NewDatabase();
             m_strFile = DataConst.DbFilePath;
         }
@@ -41,9 +39,7 @@ namespace zalbeVo.Tests
             SysCfg.m_bUseExpirationAlarm = m_bExpirationAlarm;
             SysCfg.m_nExpirationDaysAlarm = m_nExpirationDays;
             SysCfg.m_bUseLibAlarm = m_bLibAlarm;
-            DataMgr.Instance.CloseDb();
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            File.Delete(m_strFile);
+            TestEnv.DeleteDatabase(m_strFile);
         }
 
         private readonly bool m_bExpirationAlarm = SysCfg.m_bUseExpirationAlarm, m_bLibAlarm = SysCfg.m_bUseLibAlarm;

@@ -23,8 +23,6 @@ namespace zalbeVo.Tests
 
         public ImportTests()
         {
-            ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
-            ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
             TestEnv.NewDatabase();
             m_strFile = DataConst.DbFilePath;
             m_strDir = Path.Combine(Path.GetTempPath(), "p10-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
@@ -36,9 +34,7 @@ namespace zalbeVo.Tests
 
         public void Dispose()
         {
-            DataMgr.Instance.CloseDb();
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            File.Delete(m_strFile);
+            TestEnv.DeleteDatabase(m_strFile);
             Directory.Delete(m_strDir, true);
         }
 

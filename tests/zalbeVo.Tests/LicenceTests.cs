@@ -50,8 +50,6 @@ namespace zalbeVo.Tests
             // finalized: the registration and buy windows of earlier tests are finalized before these open theirs.
             GC.Collect();
             GC.WaitForPendingFinalizers();
-            ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
-            ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
             TestEnv.NewDatabase();
             m_strFile = DataConst.DbFilePath;
             if (s_main == null)
@@ -78,9 +76,7 @@ namespace zalbeVo.Tests
             // the checker and the monitor need the main window's handle; other tests expect none
             if (s_main.IsHandleCreated)
                 TestEnv.Call(s_main, "DestroyHandle");
-            DataMgr.Instance.CloseDb();
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            File.Delete(m_strFile);
+            TestEnv.DeleteDatabase(m_strFile);
         }
 
         /// <summary>The UpdateServer setting (Properties.Settings is internal to the program).</summary>

@@ -26,8 +26,6 @@ namespace zalbeVo.Tests
 
         public PurchaseTests()
         {
-            ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
-            ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
             TestEnv.NewDatabase();
             m_strFile = DataConst.DbFilePath;
             if (s_main == null)
@@ -39,9 +37,7 @@ namespace zalbeVo.Tests
             foreach (Form f in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
                 if (f is dlgGoodsInList || f is dlgStocktakingList)
                     f.Close();
-            DataMgr.Instance.CloseDb();
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            File.Delete(m_strFile);
+            TestEnv.DeleteDatabase(m_strFile);
         }
 
         private static object Scalar(string strSql, params object[] args)

@@ -20,8 +20,6 @@ namespace zalbeVo.Tests
 
         public SaleTests()
         {
-            ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
-            ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
             TestEnv.NewDatabase();
             m_strFile = DataConst.DbFilePath;
             // The sale windows size themselves from the main window.
@@ -33,9 +31,7 @@ namespace zalbeVo.Tests
 
         public void Dispose()
         {
-            DataMgr.Instance.CloseDb();
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            File.Delete(m_strFile);
+            TestEnv.DeleteDatabase(m_strFile);
         }
 
         /// <summary>Goods G001 (retail 5, wholesale 4) with 10 in stock bought at 2.</summary>

@@ -27,8 +27,6 @@ namespace zalbeVo.Tests
 
         public SettlementTests()
         {
-            ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
-            ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
             TestEnv.NewDatabase();
             m_strFile = DataConst.DbFilePath;
             if (Main.Instance == null)
@@ -40,9 +38,7 @@ namespace zalbeVo.Tests
         public void Dispose()
         {
             SysCfg.m_bUsePrinter = false;
-            DataMgr.Instance.CloseDb();
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            File.Delete(m_strFile);
+            TestEnv.DeleteDatabase(m_strFile);
         }
 
         /// <summary>A sale as the till stores it: amount due, paid, owed.</summary>

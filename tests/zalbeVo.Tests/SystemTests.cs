@@ -32,8 +32,6 @@ namespace zalbeVo.Tests
 
         public SystemTests()
         {
-            ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
-            ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
             TestEnv.NewDatabase();
             m_strFile = DataConst.DbFilePath;
             m_strBackupDir = Path.Combine(Path.GetTempPath(), "p9-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
@@ -45,9 +43,7 @@ namespace zalbeVo.Tests
 
         public void Dispose()
         {
-            DataMgr.Instance.CloseDb();
-            System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            File.Delete(m_strFile);
+            TestEnv.DeleteDatabase(m_strFile);
             Directory.Delete(m_strBackupDir, true);
         }
 

@@ -22,12 +22,23 @@ namespace zalbeVo.Tests
         /// </summary>
         public static void NewDatabase()
         {
+            // A Sqlite made elsewhere (SqliteTests) takes over the static instance and connection.
+            ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
+            ZalneNex.Db.Sqlite.Connection = DataMgr.Instance.m_instanceConnection;
             DataMgr.Instance.CloseDb();
             DataConst.DB_FILE = "test-" + Guid.NewGuid().ToString("N") + ".s3db";
             Assert.True(DataMgr.Instance.OpenDb());
             SysCfg.LoadConfig();
             SysCfg.LoadDbConfig();
             DataUser.SetCurrentUser(DataCRUD.GetUserInfo(1, ""));
+        }
+
+        /// <summary>Closes the data file NewDatabase made and deletes it.</summary>
+        public static void DeleteDatabase(string strFile)
+        {
+            DataMgr.Instance.CloseDb();
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            System.IO.File.Delete(strFile);
         }
 
         /// <summary>
