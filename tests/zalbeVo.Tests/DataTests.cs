@@ -18,9 +18,8 @@ namespace zalbeVo.Tests
 
         public DataTests()
         {
-            TestEnv.NewDatabase();
+            m_strFile = TestEnv.NewDatabase();
             Assert.True(DataMgr.Instance.IsOpened);
-            m_strFile = DataConst.DbFilePath;
         }
 
         public void Dispose()

@@ -26,12 +26,8 @@ namespace zalbeVo.Tests
 
         public DeviceTests()
         {
-            TestEnv.NewDatabase();
-            m_strFile = DataConst.DbFilePath;
-            if (Main.Instance == null)
-                new Main();
-            SysCfg.m_bUsePrinter = false;
-            SysCfg.m_bInformWhenNotPrint = false;
+            m_strFile = TestEnv.NewDatabase();
+            TestEnv.MainWithoutPrinter();
             m_pty = new PtyPair();
             Assert.True(DataCRUD.SaveGoodsInfo(new GoodsInfo { 编号 = "G001", 品名 = "测试商品", 单位 = "个", 进价 = 2, 零售价 = 5, 批发价 = 4 }));
         }

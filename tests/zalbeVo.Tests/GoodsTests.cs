@@ -23,8 +23,7 @@ namespace zalbeVo.Tests
 
         public GoodsTests()
         {
-            TestEnv.NewDatabase();
-            m_strFile = DataConst.DbFilePath;
+            m_strFile = TestEnv.NewDatabase();
         }
 
         public void Dispose()

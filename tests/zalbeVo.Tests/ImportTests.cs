@@ -23,8 +23,7 @@ namespace zalbeVo.Tests
 
         public ImportTests()
         {
-            TestEnv.NewDatabase();
-            m_strFile = DataConst.DbFilePath;
+            m_strFile = TestEnv.NewDatabase();
             m_strDir = Path.Combine(Path.GetTempPath(), "p10-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(m_strDir);
             SysCfg.m_strBackupPath = m_strDir;

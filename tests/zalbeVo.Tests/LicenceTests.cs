@@ -50,8 +50,7 @@ namespace zalbeVo.Tests
             // finalized: the registration and buy windows of earlier tests are finalized before these open theirs.
             GC.Collect();
             GC.WaitForPendingFinalizers();
-            TestEnv.NewDatabase();
-            m_strFile = DataConst.DbFilePath;
+            m_strFile = TestEnv.NewDatabase();
             if (s_main == null)
                 s_main = new Main();
             File.Delete(s_strOpened);

@@ -26,8 +26,7 @@ namespace zalbeVo.Tests
 
         public PurchaseTests()
         {
-            TestEnv.NewDatabase();
-            m_strFile = DataConst.DbFilePath;
+            m_strFile = TestEnv.NewDatabase();
             if (s_main == null)
                 s_main = new Main();
         }

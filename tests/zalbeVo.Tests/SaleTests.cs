@@ -20,13 +20,8 @@ namespace zalbeVo.Tests
 
         public SaleTests()
         {
-            TestEnv.NewDatabase();
-            m_strFile = DataConst.DbFilePath;
-            // The sale windows size themselves from the main window.
-            if (Main.Instance == null)
-                new Main();
-            SysCfg.m_bUsePrinter = false;
-            SysCfg.m_bInformWhenNotPrint = false;
+            m_strFile = TestEnv.NewDatabase();
+            TestEnv.MainWithoutPrinter();
         }
 
         public void Dispose()

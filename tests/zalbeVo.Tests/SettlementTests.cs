@@ -27,12 +27,8 @@ namespace zalbeVo.Tests
 
         public SettlementTests()
         {
-            TestEnv.NewDatabase();
-            m_strFile = DataConst.DbFilePath;
-            if (Main.Instance == null)
-                new Main();
-            SysCfg.m_bUsePrinter = false;
-            SysCfg.m_bInformWhenNotPrint = false;
+            m_strFile = TestEnv.NewDatabase();
+            TestEnv.MainWithoutPrinter();
         }
 
         public void Dispose()

@@ -32,8 +32,7 @@ namespace zalbeVo.Tests
 
         public SystemTests()
         {
-            TestEnv.NewDatabase();
-            m_strFile = DataConst.DbFilePath;
+            m_strFile = TestEnv.NewDatabase();
             m_strBackupDir = Path.Combine(Path.GetTempPath(), "p9-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(m_strBackupDir);
             SysCfg.m_strBackupPath = m_strBackupDir;

@@ -18,9 +18,9 @@ namespace zalbeVo.Tests
     {
         /// <summary>
         /// A new data file beside the test assembly (created from schema.sql by DataMgr.OpenDb),
-        /// settings loaded and the first user (the administrator) logged in.
+        /// settings loaded and the first user (the administrator) logged in. Returns the file's path.
         /// </summary>
-        public static void NewDatabase()
+        public static string NewDatabase()
         {
             // A Sqlite made elsewhere (SqliteTests) takes over the static instance and connection.
             ZalneNex.Db.Sqlite.Instance = DataMgr.Instance;
@@ -31,6 +31,16 @@ namespace zalbeVo.Tests
             SysCfg.LoadConfig();
             SysCfg.LoadDbConfig();
             DataUser.SetCurrentUser(DataCRUD.GetUserInfo(1, ""));
+            return DataConst.DbFilePath;
+        }
+
+        /// <summary>The main window the sale screens size themselves from, and receipts not printed.</summary>
+        public static void MainWithoutPrinter()
+        {
+            if (Main.Instance == null)
+                new Main();
+            SysCfg.m_bUsePrinter = false;
+            SysCfg.m_bInformWhenNotPrint = false;
         }
 
         /// <summary>Closes the data file NewDatabase made and deletes it.</summary>

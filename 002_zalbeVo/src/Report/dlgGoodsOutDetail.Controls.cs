@@ -173,26 +173,12 @@ namespace zalbeVo.Report
 
         private void AddQuery(Control ctl, string strLabel, int nCol, int nRow)
         {
-            if (strLabel != null)
-            {
-                DevExpress.XtraEditors.LabelControl lbl = new DevExpress.XtraEditors.LabelControl();
-                lbl.Text = strLabel;
-                lbl.Location = new System.Drawing.Point(10 + nCol * 180, 28 + nRow * 26);
-                this.gcQuery.Controls.Add(lbl);
-            }
-            ctl.Location = new System.Drawing.Point(60 + nCol * 180, 25 + nRow * 26);
-            ctl.Size = new System.Drawing.Size(strLabel == null ? 80 : 120, 20);
-            this.gcQuery.Controls.Add(ctl);
+            ZalneNex.Dev.DevFunc.AddQueryControl(this.gcQuery, ctl, strLabel, nCol, nRow);
         }
 
         private void AddColumn(DevExpress.XtraGrid.Columns.GridColumn col, string strField, string strCaption)
         {
-            col.FieldName = strField;
-            col.Caption = strCaption;
-            col.Name = "col" + strField;
-            col.Visible = true;
-            col.VisibleIndex = this.vgtJkWCY9o.Columns.Count;
-            this.vgtJkWCY9o.Columns.Add(col);
+            ZalneNex.Dev.DevFunc.AddGridColumn(this.vgtJkWCY9o, col, strField, strCaption);
         }
     }
 }

@@ -18,6 +18,35 @@ namespace ZalneNex.Dev
     public static class DevFunc
     {
         /// <summary>
+        /// Puts a query editor (with its label, unless strLabel is null) in the query panel of a report, in a grid of
+        /// 180 × 26 pixel cells.
+        /// </summary>
+        public static void AddQueryControl(Control panel, Control ctl, string strLabel, int nCol, int nRow)
+        {
+            if (strLabel != null)
+            {
+                LabelControl lbl = new LabelControl();
+                lbl.Text = strLabel;
+                lbl.Location = new System.Drawing.Point(10 + nCol * 180, 28 + nRow * 26);
+                panel.Controls.Add(lbl);
+            }
+            ctl.Location = new System.Drawing.Point(60 + nCol * 180, 25 + nRow * 26);
+            ctl.Size = new System.Drawing.Size(strLabel == null ? 80 : 120, 20);
+            panel.Controls.Add(ctl);
+        }
+
+        /// <summary>Shows a report column for strField after the view's last column.</summary>
+        public static void AddGridColumn(GridView view, GridColumn col, string strField, string strCaption)
+        {
+            col.FieldName = strField;
+            col.Caption = strCaption;
+            col.Name = "col" + strField;
+            col.Visible = true;
+            col.VisibleIndex = view.Columns.Count;
+            view.Columns.Add(col);
+        }
+
+        /// <summary>
         /// 表格的公共外观：不显示分组栏，整行焦点。
         /// </summary>
         public static void InitGrid(GridView view)
