@@ -120,8 +120,8 @@ namespace zalbeVo.Tests
             Assert.Equal(1, dt.DefaultView.Count);
             Assert.Equal("G002", dt.DefaultView[0]["编号"]);
 
-            TestEnv.Get<TextEdit>(view, "VHBuTq5rSF").Text = "";
-            TestEnv.Call(view, "OnFilterClick", null, EventArgs.Empty);
+            TestEnv.Call(view, "OnResetClick", null, EventArgs.Empty);
+            Assert.Equal(2, ((DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "M4Upj0pbXf").DataSource).DefaultView.Count);
             GridView gv = TestEnv.Get<GridView>(view, "TM9pQTT1Dy");
             Focus(gv, "编号", "G001");
             var e = new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs(gv.FocusedRowHandle, null, null, "", null,
@@ -228,14 +228,17 @@ namespace zalbeVo.Tests
             dlgGoodsView view = OpenGoodsView();
             Focus(TestEnv.Get<GridView>(view, "TM9pQTT1Dy"), "编号", "G001");
 
-            TestEnv.Drive(() => TestEnv.Call(view, "JeTpIU6VLW", null, EventArgs.Empty), DialogResult.OK,
-                Later<dlgAdjustInventory>(d =>
-                {
-                    TestEnv.Get<CalcEdit>(d, "calcStock").Value = 12;
-                    TestEnv.Call(d, "btnOK_Click", null, EventArgs.Empty);
-                }));
+            foreach (int nStock in new[] { 10, 12 })
+                TestEnv.Drive(() => TestEnv.Call(view, "JeTpIU6VLW", null, EventArgs.Empty), DialogResult.OK,
+                    Later<dlgAdjustInventory>(d =>
+                    {
+                        TestEnv.Get<CalcEdit>(d, "calcStock").Value = nStock;
+                        TestEnv.Call(d, "btnOK_Click", null, EventArgs.Empty);
+                    }));
 
             Assert.Equal(12d, Scalar("select 库存数量 from Goods where GoodsID=?", g.GoodsID));
+            // each correction has a number of its own in the table it writes
+            Assert.Equal(2L, Scalar("select count(distinct 单据编号) from Goods_In"));
             Assert.True(LibraryCore.CalcLibrary(g.GoodsID));
             Assert.Equal(12d, Scalar("select 库存数量 from Goods where GoodsID=?", g.GoodsID));
             DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "M4Upj0pbXf").DataSource;

@@ -207,8 +207,9 @@ namespace zalbeVo.Tests
             Assert.Equal((long)PosType.批量销售, Convert.ToInt64(dr["单据类型ID"]));
             Assert.Equal(20d, Convert.ToDouble(dr["应收额"]));
             Assert.Equal(2L, Convert.ToInt64(Scalar("select count(*) from PosDetail where PosID=" + dr["ID"])));
-            // The bill's save (DataCRUD.SaveSaleInfo(info, nOldCustomerID)) recounts no stock.
             Assert.Equal("G002", Scalar("select 编号 from PosDetail where PosID=" + dr["ID"] + " order by ID desc"));
+            Assert.Equal(8d, Stock(g1.GoodsID));
+            Assert.Equal(8d, Stock(g2.GoodsID));
         }
 
         [Fact]
@@ -238,20 +239,19 @@ namespace zalbeVo.Tests
             Assert.Equal("G001", strCode);
         }
 
-        [Fact]
-        public void DiscountDialogFromTheSaleScreenSetsTheAmountDue()
+        /// <summary>A single sale of G001 with the discount dialog (F5) at 90 %; returns the discount it showed.</summary>
+        private static decimal SellWithDiscount(decimal count, string strCash)
         {
-            NewGoods();
             decimal dcDiscountMoney = 0;
             Run(() => dlgSale.Show(0), TestEnv.On<dlgSale>(d =>
             {
                 TestEnv.Get<ButtonEdit>(d, "gh1VcNFPFA").Text = "G001";
                 PressEnter(TestEnv.Get<ButtonEdit>(d, "gh1VcNFPFA"), "OnGoodsNoKeyDown", d);
-                TestEnv.Get<CalcEdit>(d, "h75VxYyfML").Value = 4;
+                TestEnv.Get<CalcEdit>(d, "h75VxYyfML").Value = count;
                 Later(d, () =>
                 {
                     TestEnv.Call(d, "dlgSale_KeyDown", d, new KeyEventArgs(Keys.F5));
-                    TestEnv.Get<TextEdit>(d, "Dkjnnbu4cN").Text = "20";
+                    TestEnv.Get<TextEdit>(d, "Dkjnnbu4cN").Text = strCash;
                     TestEnv.Call(d, "OnButtonClick", null, EventArgs.Empty);
                     Later(d, () => { TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty); d.Close(); });
                 });
@@ -263,7 +263,14 @@ namespace zalbeVo.Tests
                 TestEnv.Call(d, "OnOkClick", null, EventArgs.Empty);
                 d.DialogResult = TestEnv.Get<SimpleButton>(d, "BtnOk").DialogResult;
             }));
-            Assert.Equal(2m, dcDiscountMoney);
+            return dcDiscountMoney;
+        }
+
+        [Fact]
+        public void DiscountDialogFromTheSaleScreenSetsTheAmountDue()
+        {
+            NewGoods();
+            Assert.Equal(2m, SellWithDiscount(4, "20"));
             DataTable dt = DataCRUD.GetDataTable("select * from SaleInfo");
             Assert.Single(dt.Rows);
             Assert.Equal(18d, Convert.ToDouble(dt.Rows[0]["应收额"]));
@@ -315,32 +322,22 @@ namespace zalbeVo.Tests
         }
 
         /// <summary>The PDF files the CUPS PDF printer has written ($HOME/PDF, cups-pdf's "Out").</summary>
-        private static string[] PrintedFiles()
-        {
-            string strDir = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
-            return Directory.Exists(strDir) ? Directory.GetFiles(strDir, "*.pdf") : new string[0];
-        }
-
         [Fact]
         public void SaleReceiptIsPrintedToThePdfPrinter()
         {
             NewGoods();
-            SysCfg.m_bUsePrinter = true;
             SysCfg.m_bManualPrint = false;
-            SysCfg.m_nBillType = 0;
-            SysCfg.m_strPrinterName = "PDF";
-            int nBefore = PrintedFiles().Length;
+            var before = Printer.Use();
             try
             {
-                SellOne(1, "5");
+                SellWithDiscount(3, "14");
             }
             finally
             {
                 SysCfg.m_bUsePrinter = false;
             }
-            for (int i = 0; i < 100 && PrintedFiles().Length == nBefore; i++)
-                System.Threading.Thread.Sleep(200);
-            Assert.Equal(nBefore + 1, PrintedFiles().Length);
+            // The amounts are read back from the stored sale: 13.50 due, not rounded to 14.
+            Assert.Contains("应收： 13.50", Printer.WaitForText(before, "收银员"));
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace zalbeVo.Basic
                 return;
             }
 
-            string strNo = DataCRUD.GetNewStocktakingNo();
+            string strNo = dbQty > 0 ? DataCRUD.GetNewFlowNo_GoodsIn(DateTime.Now) : DataCRUD.GetNewFlowNo_GoodsOut(DateTime.Now);
             bool bl;
             DataMgr.Instance.BeginTrans();
             if (dbQty > 0)

@@ -68,6 +68,10 @@ namespace zalbeVo.Data
                     System.Diagnostics.Debug.Assert(false, "PosDetail", i.ToString());
                     return false;
                 }
+                if (!UpdateGoodsStock(Convert.ToInt64(row["ID"])))
+                {
+                    return false;
+                }
             }
 
             #region 如果未保存到客户，则保存至客户应收
@@ -155,17 +159,17 @@ namespace zalbeVo.Data
             info.编号 = dr["编号"].ToString();
             info.流水号 = dr["流水号"].ToString();
             info.收银员 = dr["收银员"].ToString();
-            info.数量 = DataCRUD.GetDB(dr["数量"],0);
-            info.销售额 = DataCRUD.GetDB(dr["销售额"],0);
-            info.零售价 = DataCRUD.GetDB(dr["零售价"],0);
+            info.数量 = DataCRUD.GetDB(dr["数量"],0d);
+            info.销售额 = DataCRUD.GetDB(dr["销售额"],0d);
+            info.零售价 = DataCRUD.GetDB(dr["零售价"],0d);
             info.日期 = Convert.ToDateTime(dr["日期"]);
-            info.收款额 =DataCRUD.GetDB( dr["收款额"],0);
-            info.应收额 = DataCRUD.GetDB(dr["应收额"],0);
-            info.优惠额 = DataCRUD.GetDB(dr["优惠额"],0);
-            info.成本价 = DataCRUD.GetDB(dr["成本价"],0);
+            info.收款额 =DataCRUD.GetDB( dr["收款额"],0d);
+            info.应收额 = DataCRUD.GetDB(dr["应收额"],0d);
+            info.优惠额 = DataCRUD.GetDB(dr["优惠额"],0d);
+            info.成本价 = DataCRUD.GetDB(dr["成本价"],0d);
             info.CustomerID = DataCRUD.GetDB(dr["CustomerID"],0);
-            info.优惠价 = DataCRUD.GetDB(dr["优惠价"],0);
-            info.尚欠额 = DataCRUD.GetDB(dr["尚欠额"],0);
+            info.优惠价 = DataCRUD.GetDB(dr["优惠价"],0d);
+            info.尚欠额 = DataCRUD.GetDB(dr["尚欠额"],0d);
             info.单据类型ID = DataCRUD.GetDB(dr["单据类型ID"], 0);
             info.备注 = dr["备注"].ToString();
             string strSql;
@@ -177,7 +181,7 @@ namespace zalbeVo.Data
             if (info.单据类型 == PosType.单品销售)
             {
                 info.GoodsID = DataCRUD.GetDB(dt.Rows[0]["GoodsID"], 0);
-                info.利润 = DataCRUD.GetDB(dt.Rows[0]["利润"], 0);
+                info.利润 = DataCRUD.GetDB(dt.Rows[0]["利润"], 0d);
                 // The sale row keeps no goods code or sale price; the edit window reads them here.
                 info.编号 = dt.Rows[0]["编号"].ToString();
                 info.优惠价 = DataCRUD.GetDB(dt.Rows[0]["优惠价"], 0d);

@@ -215,11 +215,6 @@ namespace zalbeVo.POS
                 case Keys.F4:
                     this.XqXQsWXBJe.PerformClick();
                     break;
-                case Keys.F5:
-                    // The discount dialog works on the sale total and gives the amount due.
-                    if (dlgDisaccount.Show(qwIMLq8L97, 100, false))
-                        this.t63QEmYUoo.Text = dlgDisaccount.m_dcRealMoney.ToString("0.00");
-                    break;
                 case Keys.F6:
                     this.mdLQuwGGxq.Focus();
                     break;

@@ -114,6 +114,7 @@ namespace zalbeVo.Report
             // at the end, rather than per cleared control.
             this.yvJu55pBxf = false;
             this.UiBpuHfk3W.Text = "";
+            this.VHBuTq5rSF.Text = "";
             this.B0PpYxkF6N.Text="";
             this.LHHp9bBUbF.Text = "";
             this.Terp56hggA.Text = "";
