@@ -212,11 +212,12 @@ namespace zalbeVo.Tests
 
             InReport<zalbeVo.Report.dlgRecPayStat>(() => Main.Instance.往来对账(), f =>
             {
-                TestEnv.Drive(() =>
+                // The row filter's invalid expression is logged, not shown: no box.
+                Assert.Empty(TestEnv.Drive(() =>
                 {
                     TestEnv.Get<GridLookUpEdit>(f, "keXrwGHFC9").EditValue = nCustomerID;
                     TestEnv.Call(f, "btnRefresh_Click", null, EventArgs.Empty);
-                });
+                }));
                 var dt = (System.Data.DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(f, "Ichr7c2DfM").DataSource;
                 // The opening row, then the receivable: 100 less the 30 paid.
                 Assert.Equal(2, dt.Rows.Count);

@@ -454,7 +454,7 @@ namespace zalbeVo.Report
             }
             catch (Exception ex)
             {
-                ZalneNex.Dev.PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod(), new string[] { filter });
+                Logger.Instance.Error(filter, ex);
             }
         }
         #endregion
