@@ -298,7 +298,7 @@ namespace DevExpress.XtraCharts
             doc.PrintPage += (s, e) => { Draw(e.Graphics, e.MarginBounds); e.HasMorePages = false; };
             return doc;
         }
-        public void ShowPrintPreview() { using (var dlg = new PrintPreviewDialog { Document = Document(), Width = 800, Height = 600 }) dlg.ShowDialog(FindForm()); }
+        public void ShowPrintPreview() { DevExpress.XtraPrinting.PrintPreviewForm.Show(Document(), 800, 600, FindForm()); }
     }
 }
 
@@ -409,7 +409,7 @@ namespace DevExpress.XtraReports.UI
         }
 
         public void Print() { CreatePrintDocument().Print(); }
-        public void ShowPreview() { using (var dlg = new PrintPreviewDialog { Document = CreatePrintDocument(), Width = 700, Height = 800 }) dlg.ShowDialog(); }
+        public void ShowPreview() { DevExpress.XtraPrinting.PrintPreviewForm.Show(CreatePrintDocument(), 700, 800, null); }
         public void ShowDesigner() { using (var f = new DevExpress.XtraReports.UserDesigner.XRDesignFormEx()) { f.OpenReport(this); f.ShowDialog(); } }
     }
 }
@@ -451,6 +451,29 @@ namespace DevExpress.XtraReports.UserDesigner
             foreach (DevExpress.XtraReports.Parameters.Parameter p in report.Parameters) parameters.Rows.Add(p.Name, Convert.ToString(p.Value, CultureInfo.CurrentCulture));
         }
         public void SetWindowVisibility(DesignDockPanelType panels, bool visible) { }
+    }
+}
+
+namespace DevExpress.XtraPrinting
+{
+    /// <summary>The preview: the document's pages and a Print button that prints the document (Mono's
+    /// PrintPreviewDialog prints nothing from its own print button).</summary>
+    public class PrintPreviewForm : Form
+    {
+        private readonly Button printButton;
+        private PrintPreviewForm(PrintDocument document, int width, int height)
+        {
+            Text = document.DocumentName; Size = new Size(width, height); StartPosition = FormStartPosition.CenterParent;
+            printButton = new Button { Text = "Print", Dock = DockStyle.Top };
+            // The preview leaves its own controller on the document: printing needs the standard one.
+            printButton.Click += (s, e) => { document.PrintController = new StandardPrintController(); document.Print(); };
+            Controls.Add(new PrintPreviewControl { Document = document, Dock = DockStyle.Fill });
+            Controls.Add(printButton);
+        }
+        internal static void Show(PrintDocument document, int width, int height, IWin32Window owner)
+        {
+            using (var f = new PrintPreviewForm(document, width, height)) f.ShowDialog(owner);
+        }
     }
 }
 

@@ -349,7 +349,7 @@ namespace DevExpress.XtraGrid
 
         internal static void Preview(GridControl grid, string title)
         {
-            using (var dlg = new PrintPreviewDialog { Document = Document(grid, title), Width = 800, Height = 600 }) dlg.ShowDialog(grid.FindForm());
+            DevExpress.XtraPrinting.PrintPreviewForm.Show(Document(grid, title), 800, 600, grid.FindForm());
         }
 
         internal static void Print(GridControl grid, string title) { Document(grid, title).Print(); }

@@ -174,8 +174,15 @@ namespace zalbeVo.Tests
             TestEnv.Drive(() => m_main.商品浏览());
             Assert.IsType<zalbeVo.Report.dlgGoodsView>(m_main.ActiveMdiChild);
 
-            List<string> answered = TestEnv.Drive(() => Click(m_main, "bar打印"), DialogResult.Cancel);
-            Assert.Equal(new[] { "PrintPreviewDialog" }, answered.ToArray());
+            string strTitle = m_main.ActiveMdiChild.Text;
+            Assert.NotEmpty(strTitle);
+
+            // The preview's print button prints the list to the PDF printer.
+            var before = Printer.Use();
+            List<string> answered = TestEnv.Drive(() => Click(m_main, "bar打印"), DialogResult.Cancel,
+                TestEnv.On<DevExpress.XtraPrinting.PrintPreviewForm>(f => { TestEnv.Get<Button>(f, "printButton").PerformClick(); f.Close(); }));
+            Assert.Empty(answered);
+            Assert.Contains(strTitle, Printer.WaitForText(before, strTitle));
         }
 
         [Fact]

@@ -361,6 +361,36 @@ namespace zalbeVo.Tests
         }
 
         [Fact]
+        public void TestTicketIsPrintedFromItsPreview()
+        {
+            var before = Printer.Use();
+            try
+            {
+                var answered = TestEnv.Drive(() => s_main.配置(), DialogResult.OK,
+                    Later<dlgConfig>(d =>
+                    {
+                        TestEnv.Get<MemoEdit>(d, "txtHeader").Text = "Test shop";
+                        TestEnv.Call(d, "btnTestPrinter_Click", null, EventArgs.Empty);
+                        d.Close();
+                    }),
+                    TestEnv.On<PrintPreviewDialog>(p =>
+                    {
+                        // Mono's preview: its print button is the first of its tool bar.
+                        foreach (Control c in p.Controls)
+                            if (c is ToolBar)
+                                TestEnv.Call(c, "OnButtonClick", new ToolBarButtonClickEventArgs(((ToolBar)c).Buttons[0]));
+                        p.Close();
+                    }));
+                Assert.Empty(answered);
+            }
+            finally
+            {
+                SysCfg.m_bUsePrinter = false;
+            }
+            Assert.Contains("Test shop", Printer.WaitForText(before, "Test shop"));
+        }
+
+        [Fact]
         public void DisplayTestWithoutPortIsRefused()
         {
             bool bOpened = false;

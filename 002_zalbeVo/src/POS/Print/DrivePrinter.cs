@@ -47,6 +47,10 @@ namespace zalbeVo.POS.Print
 			m_previewDialog.Document = m_printDocument;
 			// A zoom of 1 shows the preview at 100%.
 			m_previewDialog.PrintPreviewControl.Zoom = 1;
+			// Mono's preview prints nothing from its print button (its ToolBar button tagged 0) and leaves its preview
+			// controller on the document: the document is printed here with the standard one.
+			foreach (Control c in m_previewDialog.Controls)
+				if (c is ToolBar) ((ToolBar)c).ButtonClick += (s, e) => { if (0.Equals(e.Button.Tag)) { m_printDocument.PrintController = new System.Drawing.Printing.StandardPrintController(); m_printDocument.Print(); } };
 			m_rect = new RectangleF(0, 0, 280, 20); 
 			m_stringFormat = new StringFormat();
 			m_brush = Brushes.Blue;
