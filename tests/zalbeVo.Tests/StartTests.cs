@@ -190,8 +190,12 @@ namespace zalbeVo.Tests
         {
             TestEnv.NewDatabase();
             Assert.True(DataCRUD.SaveGoodsInfo(new GoodsInfo { 编号 = "G001", 品名 = "测试商品", 单位 = "个", 进价 = 2, 零售价 = 5 }));
+            Assert.True(DataCRUD.SaveGoodsInfo(new GoodsInfo { 编号 = "G002", 品名 = "其他", 单位 = "个", 进价 = 2, 零售价 = 5 }));
             OpenMain();
             TestEnv.Drive(() => m_main.商品浏览());
+            // Filtered by name: only the rows the grid shows are written.
+            TestEnv.Get<DevExpress.XtraEditors.TextEdit>(m_main.ActiveMdiChild, "VHBuTq5rSF").Text = "测试";
+            TestEnv.Call(m_main.ActiveMdiChild, "OnFilterClick", null, EventArgs.Empty);
             string strFile = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N") + ".xls");
 
             List<string> answered = TestEnv.Drive(() => Click(m_main, "bar导出"), DialogResult.OK, Handler(typeof(CommonDialog).GetNestedType("DialogForm", System.Reflection.BindingFlags.NonPublic), f =>

@@ -204,12 +204,12 @@ namespace ZalneNex.Dev
                 {
                     head.CreateCell(c).SetCellValue(captions[c]);
                 }
-                for (int r = 0; r < dt.Rows.Count; r++)
+                for (int r = 0; r < dt.DefaultView.Count; r++)
                 {
                     IRow row = sheet.CreateRow(r + 1);
                     for (int c = 0; c < fields.Count; c++)
                     {
-                        object v = dt.Rows[r][fields[c]];
+                        object v = dt.DefaultView[r][fields[c]];
                         ICell cell = row.CreateCell(c);
                         if (v is double || v is float || v is decimal || v is long || v is int || v is short)
                         {
