@@ -551,7 +551,8 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(); }
         protected override Control CreateInner()
         {
-            var n = new NumericUpDown { Minimum = -1000000000m, Maximum = 1000000000m, TextAlign = HorizontalAlignment.Right };
+            // Left-aligned: Mono's NumericUpDown draws right-aligned text shifted out of its box (short numbers show nothing).
+            var n = new NumericUpDown { Minimum = -1000000000m, Maximum = 1000000000m };
             n.ValueChanged += (s, e) => { if (!updatingDisplay) SetValueFromUser(n.Value); };
             return n;
         }

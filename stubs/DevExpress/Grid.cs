@@ -326,19 +326,20 @@ namespace DevExpress.XtraGrid
             doc.PrintPage += (s, e) =>
             {
                 var g = e.Graphics;
+                Rectangle m = DevExpress.XtraPrinting.PageInPoints.Bounds(g, e.MarginBounds);
                 using (var font = new Font(FontFamily.GenericSansSerif, 9f))
                 using (var bold = new Font(font, FontStyle.Bold))
                 {
-                    float y = e.MarginBounds.Top;
+                    float y = m.Top;
                     float lh = font.GetHeight(g) + 4;
-                    float colW = headers.Length == 0 ? e.MarginBounds.Width : (float)e.MarginBounds.Width / headers.Length;
-                    if (next == 0 && !string.IsNullOrEmpty(title)) { g.DrawString(title, bold, Brushes.Black, e.MarginBounds.Left, y); y += lh * 1.5f; }
-                    for (int i = 0; i < headers.Length; i++) g.DrawString(headers[i], bold, Brushes.Black, new RectangleF(e.MarginBounds.Left + i * colW, y, colW, lh));
+                    float colW = headers.Length == 0 ? m.Width : (float)m.Width / headers.Length;
+                    if (next == 0 && !string.IsNullOrEmpty(title)) { g.DrawString(title, bold, Brushes.Black, m.Left, y); y += lh * 1.5f; }
+                    for (int i = 0; i < headers.Length; i++) g.DrawString(headers[i], bold, Brushes.Black, new RectangleF(m.Left + i * colW, y, colW, lh));
                     y += lh;
-                    g.DrawLine(Pens.Black, e.MarginBounds.Left, y - 2, e.MarginBounds.Right, y - 2);
-                    while (next < rows.Count && y + lh <= e.MarginBounds.Bottom)
+                    g.DrawLine(Pens.Black, m.Left, y - 2, m.Right, y - 2);
+                    while (next < rows.Count && y + lh <= m.Bottom)
                     {
-                        for (int i = 0; i < headers.Length; i++) g.DrawString(rows[next][i], font, Brushes.Black, new RectangleF(e.MarginBounds.Left + i * colW, y, colW, lh));
+                        for (int i = 0; i < headers.Length; i++) g.DrawString(rows[next][i], font, Brushes.Black, new RectangleF(m.Left + i * colW, y, colW, lh));
                         y += lh; next++;
                     }
                     e.HasMorePages = next < rows.Count;

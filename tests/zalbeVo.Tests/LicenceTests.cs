@@ -314,7 +314,8 @@ namespace zalbeVo.Tests
             File.Delete(s_strOpened);
             TestEnv.Drive(() => s_main.导入供应商(), DialogResult.OK, TestEnv.On<frmImportSelect_Supplier>(d =>
             {
-                TestEnv.Call(d, "OnHelpRequested", new HelpEventArgs(System.Drawing.Point.Empty));
+                d.Activate();
+                SendKeys.SendWait("{F1}");
                 TestEnv.Call(TestEnv.Get<LabelControl>(d, "labHelp"), "OnClick", EventArgs.Empty);
                 d.Close();
             }));

@@ -170,6 +170,7 @@ namespace zalbeVo.Tests
         public void Print_ActiveWindowPreviewed()
         {
             TestEnv.NewDatabase();
+            Assert.True(DataCRUD.SaveGoodsInfo(new GoodsInfo { 编号 = "G001", 品名 = "测试商品", 单位 = "个", 进价 = 2, 零售价 = 5 }));
             OpenMain();
             TestEnv.Drive(() => m_main.商品浏览());
             Assert.IsType<zalbeVo.Report.dlgGoodsView>(m_main.ActiveMdiChild);
@@ -177,12 +178,12 @@ namespace zalbeVo.Tests
             string strTitle = m_main.ActiveMdiChild.Text;
             Assert.NotEmpty(strTitle);
 
-            // The preview's print button prints the list to the PDF printer.
+            // The preview's print button prints the list to the PDF printer: title and rows.
             var before = Printer.Use();
             List<string> answered = TestEnv.Drive(() => Click(m_main, "bar打印"), DialogResult.Cancel,
                 TestEnv.On<DevExpress.XtraPrinting.PrintPreviewForm>(f => { TestEnv.Get<Button>(f, "printButton").PerformClick(); f.Close(); }));
             Assert.Empty(answered);
-            Assert.Contains(strTitle, Printer.WaitForText(before, strTitle));
+            Assert.Contains("G001", Printer.WaitForText(before, strTitle));
         }
 
         [Fact]
