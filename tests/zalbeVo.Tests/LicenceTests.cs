@@ -310,18 +310,21 @@ namespace zalbeVo.Tests
             Assert.Contains("hpfile.chm::/", Opened());
             page.Close();
 
-            // a dialog's F1 and its help label (import window)
+            // a dialog's F1 key and its help label (import window)
+            string strF1 = null;
             File.Delete(s_strOpened);
             TestEnv.Drive(() => s_main.导入供应商(), DialogResult.OK, TestEnv.On<frmImportSelect_Supplier>(d =>
             {
-                d.Activate();
-                SendKeys.SendWait("{F1}");
+                // F1 pressed in a control of the window: its key message, as the message loop hands it on
+                Control c = d.GetNextControl(null, true);
+                TestEnv.Call(c, "WndProc", Message.Create(c.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.F1, IntPtr.Zero));
+                strF1 = Opened();
+                File.Delete(s_strOpened);
                 TestEnv.Call(TestEnv.Get<LabelControl>(d, "labHelp"), "OnClick", EventArgs.Empty);
                 d.Close();
             }));
-            string[] opened = Opened().Trim().Split('\n');
-            Assert.Equal(2, opened.Length);
-            Assert.All(opened, s => Assert.Contains("hpfile.chm::/", s));
+            Assert.Contains("hpfile.chm::/", strF1);
+            Assert.Contains("hpfile.chm::/", Opened());
         }
 
         [Fact]

@@ -158,6 +158,10 @@ namespace ZalneNex.Utility
             //再添加帮助按键按下的处理事件
             (obj as Control).HelpRequested +=
                 new HelpEventHandler(ControlHelpRequested);
+            // Mono raises no HelpRequested for F1: the key itself opens the topic (a form sees its controls' keys first).
+            if (obj is Form)
+                (obj as Form).KeyPreview = true;
+            (obj as Control).KeyDown += (s, e) => { if (e.KeyCode == Keys.F1) { e.Handled = true; ControlHelpRequested(s, null); } };
         }
         #endregion
 
