@@ -295,7 +295,7 @@ namespace DevExpress.XtraCharts
         {
             var doc = new PrintDocument { DocumentName = Name };
             doc.DefaultPageSettings.Landscape = true;
-            doc.PrintPage += (s, e) => { Draw(e.Graphics, DevExpress.XtraPrinting.PageInPoints.Bounds(e.Graphics, e.MarginBounds)); e.HasMorePages = false; };
+            doc.PrintPage += (s, e) => { Draw(e.Graphics, DevExpress.XtraPrinting.PageInPoints.Bounds(s, e.Graphics, e.MarginBounds)); e.HasMorePages = false; };
             return doc;
         }
         public void ShowPrintPreview() { DevExpress.XtraPrinting.PrintPreviewForm.Show(Document(), 800, 600, FindForm()); }
@@ -364,7 +364,7 @@ namespace DevExpress.XtraReports.UI
             doc.PrintPage += (s, e) =>
             {
                 var g = e.Graphics;
-                Rectangle m = DevExpress.XtraPrinting.PageInPoints.Bounds(g, e.MarginBounds.Width < 120 ? Rectangle.Inflate(e.PageBounds, -5, -5) : e.MarginBounds);
+                Rectangle m = DevExpress.XtraPrinting.PageInPoints.Bounds(s, g, e.MarginBounds.Width < 120 ? Rectangle.Inflate(e.PageBounds, -5, -5) : e.MarginBounds);
                 using (var font = new Font(FontFamily.GenericSansSerif, 8.5f))
                 using (var bold = new Font(font, FontStyle.Bold))
                 {
@@ -476,13 +476,14 @@ namespace DevExpress.XtraPrinting
         }
     }
 
-    /// <summary>The documents draw their pages in points: Mono's printer graphics place text in points whatever
-    /// the page unit, so text and lines only meet (and text is not clipped away) when the page unit is the point.</summary>
+    /// <summary>Printed pages are drawn in points: Mono's printer graphics place text in points whatever the page
+    /// unit, so text and lines only meet (and text is not clipped away) when the page unit is the point.</summary>
     internal static class PageInPoints
     {
-        /// <summary>Sets the page unit to points and gives the bounds (in 1/100 inch) in points.</summary>
-        internal static Rectangle Bounds(Graphics g, Rectangle bounds)
+        /// <summary>When printing (not previewing), sets the page unit to points and gives the bounds (in 1/100 inch) in points.</summary>
+        internal static Rectangle Bounds(object document, Graphics g, Rectangle bounds)
         {
+            if (((PrintDocument)document).PrintController.IsPreview) return bounds;
             g.PageUnit = GraphicsUnit.Point;
             return Rectangle.Round(new RectangleF(bounds.X * 0.72f, bounds.Y * 0.72f, bounds.Width * 0.72f, bounds.Height * 0.72f));
         }

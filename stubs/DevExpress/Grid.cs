@@ -326,7 +326,7 @@ namespace DevExpress.XtraGrid
             doc.PrintPage += (s, e) =>
             {
                 var g = e.Graphics;
-                Rectangle m = DevExpress.XtraPrinting.PageInPoints.Bounds(g, e.MarginBounds);
+                Rectangle m = DevExpress.XtraPrinting.PageInPoints.Bounds(s, g, e.MarginBounds);
                 using (var font = new Font(FontFamily.GenericSansSerif, 9f))
                 using (var bold = new Font(font, FontStyle.Bold))
                 {
