@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Windows.Forms;
 using Xunit;
 using DevExpress.XtraEditors;

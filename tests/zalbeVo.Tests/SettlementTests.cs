@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -163,53 +160,6 @@ namespace zalbeVo.Tests
             {
                 list.Close();
             }
-        }
-    }
-
-    /// <summary>
-    /// The CUPS PDF printer "PDF" (Debian cups + printer-driver-cups-pdf); its files land in ~/PDF.
-    /// </summary>
-    internal static class Printer
-    {
-        private static readonly string s_strDir = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
-
-        /// <summary>Turns printing on to "PDF"; returns the files already there.</summary>
-        public static HashSet<string> Use()
-        {
-            SysCfg.m_bUsePrinter = true;
-            SysCfg.m_strPrinterName = "PDF";
-            SysCfg.m_nBillType = 0;
-            return new HashSet<string>(Directory.Exists(s_strDir) ? Directory.GetFiles(s_strDir, "*.pdf") : new string[0]);
-        }
-
-        /// <summary>The text of the new PDF that contains strMark (waits up to 60 s for CUPS).</summary>
-        public static string WaitForText(HashSet<string> before, string strMark)
-        {
-            for (int i = 0; i < 600; i++)
-            {
-                Thread.Sleep(100);
-                if (!Directory.Exists(s_strDir))
-                    continue;
-                foreach (string f in Directory.GetFiles(s_strDir, "*.pdf"))
-                {
-                    if (before.Contains(f) || new FileInfo(f).Length == 0)
-                        continue;
-                    Thread.Sleep(500);
-                    Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-                    string text = p.StandardOutput.ReadToEnd();
-                    p.WaitForExit();
-                    if (!text.Contains(strMark))
-                    {
-                        // Another ticket (or one still being written: looked at again).
-                        if (text.Trim() != "")
-                            before.Add(f);
-                        continue;
-                    }
-                    File.Delete(f);
-                    return text;
-                }
-            }
-            return "";
         }
     }
 }

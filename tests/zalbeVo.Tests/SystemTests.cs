@@ -21,7 +21,7 @@ namespace zalbeVo.Tests
 {
     /// <summary>
     /// System management (issue 9): settings, users and rights, password, initialise, data check,
-    /// backup and restore, timed backup, customer display test — each job started as the main
+    /// backup and restore, timed backup, customer display test, test ticket — each job started as the main
     /// window starts it, on a fresh data file.
     /// </summary>
     public class SystemTests : IDisposable
