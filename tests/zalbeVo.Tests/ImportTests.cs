@@ -102,6 +102,8 @@ namespace zalbeVo.Tests
             string strEnd = RunImport<frmImportSelect_Goods>(() => s_main.导入商品信息(), xls, out boxes);
 
             Assert.Equal("导入完成，合计2条", strEnd);
+            // only the question before the import: no error box on the way
+            Assert.Single(boxes);
             Assert.Equal(2, Count("select count(*) from Goods where 编号 in ('G001','G002')"));
             Assert.Equal("苹果", DataMgr.Instance.ExecuteScalar("select 品名 from Goods where 编号='G001'"));
             Assert.Equal(4.0, Convert.ToDouble(DataMgr.Instance.ExecuteScalar("select 零售价 from Goods where 编号='G001'")));

@@ -203,7 +203,7 @@ namespace zalbeVo.Data
             public DataTable GetDataTable(string sql) { return DB.ExecuteForTable(sql); }
             public object ExecuteScalar(string sql) { return DB.ExecuteScale(sql); }
             public int ExecuteNonQuery(string sql) { return DB.ExecuteNonQuery(sql); }
-            public int ExecuteSqlTran(string sql) { return DB.ExecuteNonQuery(sql); }
+            public int ExecuteSqlTran(string sql) { return string.IsNullOrWhiteSpace(sql) ? 0 : DB.ExecuteNonQuery(sql); }
         }
 
         internal static DataTable QueryTableInfo(string strTable, string strField, string strWhere, string strOrder)
