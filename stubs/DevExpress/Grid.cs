@@ -68,7 +68,7 @@ namespace DevExpress.XtraGrid
             Grid.CellFormatting += (s, e) => View?.FormatCell(e);
             Grid.CellPainting += (s, e) => View?.PaintCell(e);
             Grid.CurrentCellChanged += (s, e) => { if (GridBound && !Syncing) View?.OnGridFocusChanged(Grid.CurrentCell?.RowIndex ?? -1); };
-            Grid.DataBindingComplete += (s, e) => { GridBound = true; View?.OnGridBound(); footer.Invalidate(); };
+            Grid.DataBindingComplete += (s, e) => { GridBound = true; Listen(); View?.OnGridBound(); footer.Invalidate(); };
             Grid.CellBeginEdit += (s, e) => { var v = View; if (v != null && !v.RaiseShowingEditor()) e.Cancel = true; else UserEditing = true; };
             Grid.CellEndEdit += (s, e) => { UserEditing = false; if (e.RowIndex >= 0) View?.PostRow(e.RowIndex); };
             Grid.CellValueChanged += (s, e) => { if (UserEditing && e.RowIndex >= 0 && e.ColumnIndex >= 0) View?.RaiseCellValueChanged(e.RowIndex, Grid.Columns[e.ColumnIndex].Tag as GridColumn, Grid[e.ColumnIndex, e.RowIndex].Value); footer.Invalidate(); };
@@ -147,7 +147,6 @@ namespace DevExpress.XtraGrid
             if (boundList != null) boundList.ListChanged -= OnListChanged;
             List = ResolveList(dataSource, dataMember);
             boundList = List as IBindingList;
-            if (boundList != null) boundList.ListChanged += OnListChanged;
             GridBound = false;
             Syncing = true;
             try
@@ -156,9 +155,18 @@ namespace DevExpress.XtraGrid
                 else { Grid.DataMember = dataSource is DataSet ? dataMember : ""; Grid.DataSource = dataSource; }
             }
             finally { Syncing = false; }
+            Listen();
             if (Grid.DataSource == null) GridBound = true;
             View?.OnDataSourceChanged();
             RequestLayout();
+        }
+
+        /// <summary>Takes the list's changes after the inner grid (bound now or once it has a binding context), so the view's focus meets the grid's new rows.</summary>
+        private void Listen()
+        {
+            if (boundList == null) return;
+            boundList.ListChanged -= OnListChanged;
+            boundList.ListChanged += OnListChanged;
         }
 
         private void OnListChanged(object sender, ListChangedEventArgs e)

@@ -112,17 +112,22 @@ namespace zalbeVo.Tests
             AddGoods("G002", "香蕉", 0, 0, DateTime.Today.AddYears(1));
 
             dlgGoodsView view = OpenGoodsView();
-            DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "M4Upj0pbXf").DataSource;
+            DevExpress.XtraGrid.GridControl grid = TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "M4Upj0pbXf");
+            DataTable dt = (DataTable)grid.DataSource;
             Assert.Equal(2, dt.Rows.Count);
 
+            // the lower row focused (as after editing it), then filtered to one row: the grid shows that row alone
+            GridView gv = TestEnv.Get<GridView>(view, "TM9pQTT1Dy");
+            gv.FocusedRowHandle = 1;
             TestEnv.Get<TextEdit>(view, "VHBuTq5rSF").Text = "香蕉";
             TestEnv.Call(view, "OnFilterClick", null, EventArgs.Empty);
             Assert.Equal(1, dt.DefaultView.Count);
-            Assert.Equal("G002", dt.DefaultView[0]["编号"]);
+            DataGridView shown = TestEnv.Get<DataGridView>(grid, "Grid");
+            Assert.Single(shown.Rows);
+            Assert.Equal(dt.DefaultView[0]["编号"], ((DataRowView)shown.Rows[0].DataBoundItem)["编号"]);
 
             TestEnv.Call(view, "OnResetClick", null, EventArgs.Empty);
             Assert.Equal(2, ((DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "M4Upj0pbXf").DataSource).DefaultView.Count);
-            GridView gv = TestEnv.Get<GridView>(view, "TM9pQTT1Dy");
             Focus(gv, "编号", "G001");
             var e = new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs(gv.FocusedRowHandle, null, null, "", null,
                 Rectangle.Empty, new DevExpress.Utils.AppearanceObject());
