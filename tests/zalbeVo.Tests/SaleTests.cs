@@ -239,7 +239,7 @@ namespace zalbeVo.Tests
         }
 
         /// <summary>A single sale of G001 with the discount dialog (F5) at 90 %; returns the discount it showed.</summary>
-        private static decimal SellWithDiscount(decimal count, string strCash)
+        private static decimal SellWithDiscount(decimal count, string strCash, DateTime dtSale = default(DateTime))
         {
             decimal dcDiscountMoney = 0;
             Run(() => dlgSale.Show(0), TestEnv.On<dlgSale>(d =>
@@ -249,6 +249,9 @@ namespace zalbeVo.Tests
                 TestEnv.Get<CalcEdit>(d, "h75VxYyfML").Value = count;
                 Later(d, () =>
                 {
+                    // the sale's date, picked as a double-click on the flow number does
+                    if (dtSale != default(DateTime))
+                        TestEnv.Call(d, "uyHVqBDEpM", null, EventArgs.Empty);
                     TestEnv.Call(d, "dlgSale_KeyDown", d, new KeyEventArgs(Keys.F5));
                     TestEnv.Get<TextEdit>(d, "Dkjnnbu4cN").Text = strCash;
                     TestEnv.Call(d, "OnButtonClick", null, EventArgs.Empty);
@@ -261,6 +264,10 @@ namespace zalbeVo.Tests
                 // BtnOk: its Click handler, then its DialogResult (OK).
                 TestEnv.Call(d, "OnOkClick", null, EventArgs.Empty);
                 d.DialogResult = TestEnv.Get<SimpleButton>(d, "BtnOk").DialogResult;
+            }), TestEnv.On<dlgSaleDate>(d =>
+            {
+                TestEnv.Get<DateEdit>(d, "dtDate").DateTime = dtSale;
+                d.DialogResult = DialogResult.OK;
             }));
             return dcDiscountMoney;
         }
@@ -329,14 +336,17 @@ namespace zalbeVo.Tests
             var before = Printer.Use();
             try
             {
-                SellWithDiscount(3, "14");
+                SellWithDiscount(3, "14", DateTime.Today.AddHours(15).AddMinutes(4).AddSeconds(5));
             }
             finally
             {
                 SysCfg.m_bUsePrinter = false;
             }
             // The amounts are read back from the stored sale: 13.50 due, not rounded to 14.
-            Assert.Contains("应收： 13.50", Printer.WaitForText(before, "收银员"));
+            string strText = Printer.WaitForText(before, "收银员");
+            Assert.Contains("应收： 13.50", strText);
+            // an afternoon sale prints its 24-hour time
+            Assert.Contains(DateTime.Today.ToString("yyyy-MM-dd") + " 15:04:05", strText);
         }
 
         /// <summary>

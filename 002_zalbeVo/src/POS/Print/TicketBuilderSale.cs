@@ -96,9 +96,8 @@ namespace zalbeVo.POS.Print
             string strRight = string.Format("{0}{1}", "编号：", m_info.流水号);
 
             // The label is embedded in the format string; its characters are not format
-            // specifiers, so they print literally. "hh" gives a 12-hour clock with no AM/PM
-            // marker.
-            string strTime = m_info.日期.ToString("付款时间：" + "yyyy-MM-dd hh:mm:ss", DateTimeFormatInfo.InvariantInfo);
+            // specifiers, so they print literally. "HH" gives the 24-hour clock.
+            string strTime = m_info.日期.ToString("付款时间：" + "yyyy-MM-dd HH:mm:ss", DateTimeFormatInfo.InvariantInfo);
 
             // Widths are counted in bytes of the system default encoding, so each Chinese
             // character counts as two columns on a typical Chinese Windows codepage, matching how
