@@ -327,7 +327,6 @@ namespace zalbeVo.Tests
             Assert.Equal(0d, Convert.ToDouble(Scalar("select 尚欠金额 from Customer where ID=" + nCustomer)));
         }
 
-        /// <summary>The PDF files the CUPS PDF printer has written ($HOME/PDF, cups-pdf's "Out").</summary>
         [Fact]
         public void SaleReceiptIsPrintedToThePdfPrinter()
         {

@@ -50,7 +50,7 @@ namespace zalbeVo.Tests
         {
             DataMgr.Instance.CloseDb();
             System.Data.SQLite.SQLiteConnection.ClearAllPools();
-            System.IO.File.Delete(strFile);
+            File.Delete(strFile);
         }
 
         /// <summary>
