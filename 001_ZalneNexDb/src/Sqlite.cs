@@ -774,9 +774,15 @@ namespace ZalneNex.Db
             cmdText = string.Format("\r\nselect Max({1}) from \r\n(\r\n\t{0}\r\n) as A\r\n",
                 cmdText, strField);
 
-            // ExecuteScale returns null both for no matching row and for a failed query, so either
-            // case restarts numbering at 1; a non-string result is treated the same way.
-            string strResult = m_instance.ExecuteScale(cmdText) as string;
+            // Max over the union yields DBNull when nothing matches, which restarts numbering at 1,
+            // as does any other non-string result; null means the query failed, so no number is
+            // returned.
+            object objResult = m_instance.ExecuteScale(cmdText);
+            if (objResult == null)
+            {
+                return null;
+            }
+            string strResult = objResult as string;
             int nMax = 0;
             if (strResult != null)
             {
