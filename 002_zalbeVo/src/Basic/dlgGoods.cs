@@ -285,13 +285,13 @@ namespace zalbeVo.Basic
             info.备注 = SqlString.WithQuote(txtRemark.Text);
             info.供应商 = SqlString.WithQuote(cmbSupplier.Text);
             info.使用保质期 = chkUseLife.Checked ? 1 : 0;
-            // This cast needs the production date editor to hold a DateTime value. The expiry date
-            // on the next lines needs the same.
-            info.生产日期 = (DateTime)cmbProdDate.EditValue;
+            // An empty production date editor yields DateTime.MinValue. The expiry date on the next
+            // lines does the same.
+            info.生产日期 = cmbProdDate.DateTime;
             // Shelf life is saved as a whole number, and Convert.ToInt32 rounds halves to even, so
             // 2.5 becomes 2.
             info.保质期 = Convert.ToInt32(originTxtLife.Value);
-            info.到期日期 = (DateTime)cmbExpiredDate.EditValue;
+            info.到期日期 = cmbExpiredDate.DateTime;
             info.生产批号 = SqlString.WithQuote(txtProdNo.Text);
             info.使用库存报警 = chkUseStockAlarm.Checked ? 1 : 0;
             info.库存报警 = (double)txtStockAlarm.Value;
