@@ -38,6 +38,7 @@ namespace zalbeVo.Basic
                 lueSupplier.EditValue = goods.SupplierID;
                 memoRemark.Text = goods.备注;
                 calcPriceIn.Value = Convert.ToDecimal((double)goods.进价);
+                calcAmount.Value = Convert.ToDecimal(calcQuantity.Value * calcPriceIn.Value);
                 calcPriceRetail.Value = Convert.ToDecimal((double)goods.零售价);
                 calcPriceWholesale.Value = Convert.ToDecimal((double)goods.批发价);
                 chkUseShelfLife.Checked = goods.使用保质期 > 0L;
@@ -123,6 +124,7 @@ namespace zalbeVo.Basic
                 return;
             }
             calcPaid.Value = calcPayable.Value;
+            calcOwed.Value = calcPayable.Value - calcPaid.Value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
