@@ -29,14 +29,14 @@ namespace zalbeVo.Basic
 			// Clearing the flag stops the edit made below from re-entering this handler and
 			// bouncing between the two fields.
 			toC7CsgJFB = false;
-			if (ZdsgdUCCqK == N3fyJJwhCg)
+			if (ZdsgdUCCqK == N3fyJJwhCg && N3fyJJwhCg.EditValue is DateTime)
 			{
 				// Casting the start date from EditValue assumes it holds a DateTime; an empty
-				// editor would throw here. Example: start 3 May plus 10 days gives an end of 13
+				// editor is skipped above. Example: start 3 May plus 10 days gives an end of 13
 				// May.
 				EOwyqydqZc.EditValue = ((DateTime)(N3fyJJwhCg.EditValue)).Date.AddDays((double)W7NyT3f9lN.Value);
 			}
-			else if (ZdsgdUCCqK == EOwyqydqZc)
+			else if (ZdsgdUCCqK == EOwyqydqZc && EOwyqydqZc.EditValue is DateTime && N3fyJJwhCg.EditValue is DateTime)
 			{
 				// The day count is the whole-day gap between end and start dates, so an end before
 				// the start gives a negative number.
