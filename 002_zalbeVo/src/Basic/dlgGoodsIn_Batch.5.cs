@@ -82,13 +82,13 @@ namespace zalbeVo.Basic
         {
             string sSql = "select * from Web_INSTOCK_Detail where 1=0";
             // "add" is matched case-insensitively. A new bill loads the shared template query with
-            // GID 0, and any other state loads the detail rows that match the HID condition.
+            // GID 0, and any other state loads the detail rows that match the given condition.
             if (0 == string.Compare(objState.instate4MainView_Friendly, "add", true))
             {
                 sSql = dlgGoodsIn_Mult.InStockSqlString.Replace("@GID", "0");
             }
             else
-                sSql = "select * from Web_INSTOCK_Detail where HID=" + inWhere;
+                sSql = "select * from Web_INSTOCK_Detail where " + inWhere;
             dsBill = myDataFactory.yys_OpenTable(sSql, objCompare);
         }
 
@@ -146,7 +146,8 @@ namespace zalbeVo.Basic
             // so that the lookup below fills the row the user was editing. A negative handle means
             // no data row is focused, and nothing is filled.
             int iTemp = this.gv1.FocusedRowHandle;
-            this.gv1.AddNewRow();
+            if (iTemp == this.gv1.RowCount - 1)
+                this.gv1.AddNewRow();
             this.gv1.FocusedRowHandle = iTemp;
             if (this.gv1.FocusedRowHandle < 0)
                 return;
@@ -292,7 +293,7 @@ namespace zalbeVo.Basic
                     string s1 = sName, s2 = "_";
                     dlgUserDefUnitEdit Dlg = new dlgUserDefUnitEdit(this, this.objCompare, dsBill.Tables[0].Columns[0],
                         this.gv1.GetFocusedDataRow(), ref s1, ref s2, this.myDataFactory);
-                    if (0 == Dlg.ShowDialog())
+                    if (DialogResult.OK == Dlg.ShowDialog())
                         Text.Text = Dlg.Do_Get(0, "SPBM");
                 }
             }
