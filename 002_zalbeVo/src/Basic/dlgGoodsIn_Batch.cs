@@ -61,7 +61,7 @@ namespace zalbeVo.Basic
                 return false;
             }
 
-            if (this.txtSQ.Value == 0)
+            if (this.txtFK.Value == 0)
             {
                 // This loop never runs twice; it returns false at once when the user declines, and
                 // falls through to true when they confirm.
@@ -341,7 +341,7 @@ namespace zalbeVo.Basic
                 return;
             }
 
-            // Owed is payable minus paid. For example, 85 - 60 = 25. A value of 0 triggers the
+            // Owed is payable minus paid. For example, 85 - 60 = 25. A payment of 0 triggers the
             // confirmation in CheckInput.
             this.txtSQ.Value = this.txtYFJE.Value - this.txtFK.Value;
         }
