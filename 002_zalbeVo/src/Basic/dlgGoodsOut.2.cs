@@ -191,12 +191,18 @@ namespace zalbeVo.Basic
 
         private void OnAmountChanged(object sender, EventArgs e)
         {
+            // Once a payment has been entered, the debt follows every change of the amount.
+            if (cAMO6ZAvpB.Value != 0 || mklO08Xtoq.Value != 0)
+            {
+                mklO08Xtoq.Value = UteOYZEV3R.Value - cAMO6ZAvpB.Value;
+            }
             if (!UteOYZEV3R.Focused)
             {
                 return;
             }
             // A user-entered amount is assumed to be fully paid.
             cAMO6ZAvpB.Value = UteOYZEV3R.Value;
+            mklO08Xtoq.Value = UteOYZEV3R.Value - cAMO6ZAvpB.Value;
         }
 
         private void OnPaidChanged(object sender, EventArgs e)
