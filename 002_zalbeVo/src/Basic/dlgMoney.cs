@@ -447,9 +447,9 @@ namespace zalbeVo.Basic
 		protected MoneyInfo GetInfo()
 		{
 			MoneyInfo item = new MoneyInfo();
-			// A new flow number is drawn on every save, including edits, and the value depends on
-			// whether this is income or expense.
-			item.单据编号 = (string)DataCRUD.GetNewFlowNo_Money(m_bIn);
+			// A new flow number is drawn when adding, while edits keep the original number; the
+			// value depends on whether this is income or expense.
+			item.单据编号 = this.m_bIsEdit ? this.m_item.单据编号 : (string)DataCRUD.GetNewFlowNo_Money(m_bIn);
 			// This cast throws if the date editor is empty.
 			item.日期 = (DateTime)this.txtDate.EditValue;
 			item.收银员 = DataUser.CurrentUser.姓名;

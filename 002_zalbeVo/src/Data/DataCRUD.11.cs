@@ -154,6 +154,7 @@ namespace zalbeVo.Data {
             if (dt.Rows.Count > 0) {
                 MoneyInfo mi = new MoneyInfo();
                 mi.备注 = dt.Rows[0]["备注"].ToString();
+                mi.单据编号 = dt.Rows[0]["单据编号"].ToString();
                 mi.ID = nID;
                 mi.收银员 = dt.Rows[0]["收银员"].ToString();
                 mi.金额 = Common.ConvertToDouble(dt.Rows[0]["金额"], 0);
