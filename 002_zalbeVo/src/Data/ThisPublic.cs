@@ -488,9 +488,9 @@ namespace zalbeVo.Data
                     }
                     else
                     {
-                        // Rounding up to whole units only looks at the tenths digit, so 12.34
-                        // becomes 13.
-                        if (dc2 > 0)
+                        // Rounding up to whole units looks at the tenths and hundredths digits, so
+                        // 12.34 and 12.05 both become 13.
+                        if (dc2 > 0 || dc3 > 0)
                             dc1++;
                         dcValue = dc1;
                     }
