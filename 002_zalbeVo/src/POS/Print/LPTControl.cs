@@ -59,11 +59,11 @@ namespace zalbeVo.POS.Print
 
         private struct LPT_COMMTIMEOUTS 
         {
-            public Int64 ReadIntervalTimeout; 
-            public Int64 ReadTotalTimeoutMultiplier; 
-            public Int64 ReadTotalTimeoutConstant; 
-            public Int64 WriteTotalTimeoutMultiplier; 
-            public Int64 WriteTotalTimeoutConstant;
+            public Int32 ReadIntervalTimeout; 
+            public Int32 ReadTotalTimeoutMultiplier; 
+            public Int32 ReadTotalTimeoutConstant; 
+            public Int32 WriteTotalTimeoutMultiplier; 
+            public Int32 WriteTotalTimeoutConstant;
         }
 
         int hFile = -1;
@@ -177,14 +177,12 @@ namespace zalbeVo.POS.Print
                 LPT_OVERLAPPED stOverlapped = new LPT_OVERLAPPED();
                 int i = 0;
                 // 调用 WriteFile 函数。
-                WriteFile(hFile, mybyte, mybyte.Length, ref i, ref stOverlapped);
+                return WriteFile(hFile, mybyte, mybyte.Length, ref i, ref stOverlapped);
             }
             else
             {
                 return false;
             }
-
-            return true;
         }
 
         /// <summary>
