@@ -263,7 +263,9 @@ namespace zalbeVo.POS
             if (string.IsNullOrEmpty(备注))
                 return;
 
-            // This cast assumes a barcode is selected; a null edit value would throw here.
+            // The message is only shown when a barcode is selected.
+            if (WVSQ341hRc.EditValue == null)
+                return;
             long 条码 = (long)WVSQ341hRc.EditValue;
             ShowLibNegMsg(条码, 备注, (double)N0bQM33ski.Value);
         }
