@@ -253,10 +253,9 @@ namespace zalbeVo.POS
             string backGoodNo = null;
             if (gInfo.是替换过来的)
             {
-                // The format string "C{0}F}" has an unmatched closing brace, so string.Format
-                // throws FormatException whenever a replaced item reaches this line; no replaced
-                // item gets past it.
-                if (string.Format("C{0}F}", gInfo.替换后的价格) != gInfo.替换后的货号)
+                // The replaced code is kept only when it differs from the code built from the
+                // replaced price.
+                if (string.Format("C{0}F", gInfo.替换后的价格) != gInfo.替换后的货号)
                     backGoodNo = gInfo.替换后的货号;
 
             }
