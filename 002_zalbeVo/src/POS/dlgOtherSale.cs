@@ -282,9 +282,13 @@ namespace zalbeVo.POS
                 return false;
             }
             zFVwgSbL8D = dRecv;
-            // Writing the text back fires TextChanged, which calls this method again. The second
-            // pass then finds the same value, so the repeat stops.
-            todiXnewPR.Text = zFVwgSbL8D.ToString("0.00");
+            // While the box is not being typed into, the text is written back. This fires
+            // TextChanged, which calls this method again. The second pass then finds the same
+            // value, so the repeat stops.
+            if (!todiXnewPR.Focused)
+            {
+                todiXnewPR.Text = zFVwgSbL8D.ToString("0.00");
+            }
             // A received amount equal to the total shows a change of 0.00, not an amount owed.
             if (zFVwgSbL8D >= WTUwDRe9gj)
             {
