@@ -70,11 +70,11 @@ namespace zalbeVo.Report
                     break;
                 case "本周":
                     DateTime now5 = DateTime.Now;
-                    // This case takes the first day of the previous month as start and that
-                    // month's last second as end.
-                    string s1 = now5.AddMonths(-1).ToString("yyyy-MM-01");
-                    this.U4luQy9XYg.DateTime = Convert.ToDateTime(s1);
-                    this.duquj9Q0Tx.DateTime = this.U4luQy9XYg.DateTime.AddMonths(1).AddSeconds(-1);
+                    // This case takes Monday of the current week as start and the last second of
+                    // that week's Sunday as end.
+                    DateTime s1 = now5.Date.AddDays(-(((int)now5.DayOfWeek + 6) % 7));
+                    this.U4luQy9XYg.DateTime = s1;
+                    this.duquj9Q0Tx.DateTime = this.U4luQy9XYg.DateTime.AddDays(7).AddSeconds(-1);
                     break;
                 case "本季":
                     // Integer division maps the month to its quarter's first month: months 1-3
