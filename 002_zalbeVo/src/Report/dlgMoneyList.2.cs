@@ -37,13 +37,13 @@ namespace zalbeVo.Report
                     x9UmOQwPj7.DateTime = DateTime.Now;
                     break;
                 case "当月":
-                    uYxmYEBbrw.DateTime = DateTime.Parse(DateTime.Now.ToString("date"));
+                    uYxmYEBbrw.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01"));
                     // The month ends one month after its start, less one day; from February 1 that
                     // is February 28 or 29.
                     x9UmOQwPj7.DateTime = uYxmYEBbrw.DateTime.AddMonths(1).AddDays(-1.0);
                     break;
                 case "上月":
-                    uYxmYEBbrw.DateTime = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("date"));
+                    uYxmYEBbrw.DateTime = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
                     x9UmOQwPj7.DateTime = uYxmYEBbrw.DateTime.AddMonths(1).AddDays(-1.0);
                     break;
                 case "当季":
@@ -51,7 +51,7 @@ namespace zalbeVo.Report
                         // This gives the first month of the current quarter; for May, (5 - 1) / 3
                         // * 3 + 1 = 4, i.e. April.
                         var num3 = (DateTime.Now.Month - 1) / 3 * 3 + 1;
-                        var text = DateTime.Now.ToString("date").Replace("date", num3.ToString());
+                        var text = DateTime.Now.ToString("yyyy-") + num3.ToString() + "-01";
                         uYxmYEBbrw.DateTime = DateTime.Parse(text);
                         // The quarter ends three months after its start, less one day; from April
                         // 1 that is June 30.
