@@ -195,6 +195,7 @@ namespace zalbeVo.Report
                 bool selected = (bool)pD28TNb3jtljsEicAI4j(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(43530));
                 if (!selected)
                     continue;
+                gsAjdEb3Ji1jFx3lNc0v(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(43530), false);
                 aI3t2db3f8FbbKUG5vmq(target, row);
                 P20srUb3K7D5tixm6I80(SgmRu5b3177YcpVRdK44(source), row);
                 moved = true;
