@@ -85,6 +85,10 @@ namespace zalbeVo.Report
 
             if (chkByMonth.Checked)
             {//按月分组
+                if (!(dtMonthBegin.EditValue is DateTime) || !(dtMonthEnd.EditValue is DateTime))
+                {
+                    return;
+                }
                 DateTime dtBegin = (DateTime)dtMonthBegin.EditValue;
                 DateTime dtEnd = (DateTime)dtMonthEnd.EditValue;
                 // Both ends are moved to the first of their month, and the end is moved one month
@@ -107,6 +111,10 @@ namespace zalbeVo.Report
             }
             else
             {//按天分组
+                if (!(dtDayBegin.EditValue is DateTime) || !(dtDayEnd.EditValue is DateTime))
+                {
+                    return;
+                }
                 DateTime dtBegin = (DateTime)dtDayBegin.EditValue;
                 DateTime dtEnd = (DateTime)dtDayEnd.EditValue;
                 string sGroup;
