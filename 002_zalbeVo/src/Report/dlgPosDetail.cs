@@ -108,35 +108,36 @@ namespace zalbeVo.Report
 
             string filter = "";
             if (this.LSkXE8V7WD.Text.Trim() != "")
-                filter += " and a.iTgFS=" + this.LSkXE8V7WD.Text.Trim() + " ";
+                filter += " and iTgFS=" + this.LSkXE8V7WD.Text.Trim() + " ";
 
             if (this.TZWWjj3RxS.Text.Trim() != "")
-                filter += " and a.iPosType=" + this.TZWWjj3RxS.Text.Trim() + " ";
+                filter += " and iPosType=" + this.TZWWjj3RxS.Text.Trim() + " ";
 
             if (this.jJMXNnQx3t.Text.Trim() != "")
-                filter += " and a.sFlowNo='" + this.jJMXNnQx3t.Text.Trim() + "' ";
+                filter += " and sFlowNo='" + this.jJMXNnQx3t.Text.Trim() + "' ";
 
             if (this.hS9WIKTHef.Text.Trim() != "")
-                filter += " and a.iGdGID=" + this.hS9WIKTHef.Text.Trim() + " ";
+                filter += " and iGdGID=" + this.hS9WIKTHef.Text.Trim() + " ";
 
             if (this.Fs4WA4dab8.Text.Trim() != "")
-                filter += " and a.sTallyMan='" + this.Fs4WA4dab8.Text.Trim() + "' ";
+                filter += " and sTallyMan='" + this.Fs4WA4dab8.Text.Trim() + "' ";
 
             if (this.WFwWHu4dRw.EditValue != null && this.WFwWHu4dRw.Text.Trim() != "")
-                filter += " and (a.iBillTgFS&262144)=" + this.WFwWHu4dRw.Text.Trim() + " ";
+                filter += " and ((iBillTgFS%524288)-(iBillTgFS%262144))=" + this.WFwWHu4dRw.Text.Trim() + " ";
 
-            // The mask 262144*3 covers two adjacent bits; the chosen value is shifted by the same
-            // factor, e.g. a value of 2 compares against 524288.
+            // A row filter has no '&': the two remainders keep the adjacent bits of the mask
+            // 262144*3. The chosen value is shifted by the same factor, e.g. a value of 2 compares
+            // against 524288.
             if (this.FhuWMAi2dN.Text.Trim() != "")
-                filter += " and ((a.iBillTgFS&(262144*3))=(262144*" + this.FhuWMAi2dN.Text.Trim() + ")) ";
+                filter += " and (((iBillTgFS%(262144*4))-(iBillTgFS%262144))=(262144*" + this.FhuWMAi2dN.Text.Trim() + ")) ";
 
             // The checked list starts with every PosType checked, so by default all movement kinds
             // pass this condition.
             if (( this.MnoWyBIStF.EditValue as string) != "")
-                filter += " and a.iPosType in (" + this.MnoWyBIStF.EditValue + ") ";
+                filter += " and iPosType in (" + this.MnoWyBIStF.EditValue + ") ";
 
             if(this.UEPWreE6xS.Text.Trim() != "")
-                filter += " and a.iClass=" + this.UEPWreE6xS.Text.Trim() + " ";
+                filter += " and iClass=" + this.UEPWreE6xS.Text.Trim() + " ";
 
             // Every condition is written with a leading " and ", so only the first one is
             // stripped, leaving an expression that RowFilter accepts.
