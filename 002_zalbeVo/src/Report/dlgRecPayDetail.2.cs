@@ -50,8 +50,8 @@ namespace zalbeVo.Report {
                     Ggm3OfrhSv.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                     break;
                 case "昨天":
-                    Gw93Yw6LMx.EditValue = DateTime.Now.Date;
-                    Ggm3OfrhSv.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    Gw93Yw6LMx.EditValue = DateTime.Now.Date.AddDays(-1);
+                    Ggm3OfrhSv.EditValue = DateTime.Now.Date.AddSeconds(-1);
                     break;
                 case "上月":
                     Gw93Yw6LMx.EditValue = DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01").ToDate();
