@@ -69,8 +69,9 @@ namespace zalbeVo.Report
                 sql += ",sum(case when rp_type = '往来初始化勾选' then rp_yfmoney else 0 end) as firstMoney1\r\n";
                 Caption = new string[13] { "客户名称", "客户公司","备注", "客户期初余额(元)(往来初始化)", "销货收款金额(元)", "销货收款笔数", 
                 "客户付款金额(元)", "客户付款笔数", "合计金额(元)", "合计笔数", "客户期末余额(元)", "客户期末数量", "期初应收" };
-                FldName = new string[13] { "客户名称", "客户公司","备注", "客户期初余额(往来初始化)", "销货收款金额(元)", "销货收款笔数", 
-                "客户付款金额(元)", "客户付款笔数", "合计金额(元)", "合计笔数", "客户期末余额(元)", "客户期末数量", "期初应收" };
+                FldName = new string[13] { "customer_name", "customer_company","customer_remark", 
+                "firstMoney", "picMoney_Sum", "picMoney_Num", "payMoney_Sum", "payMoney_Num", 
+                "sumMoney_Sum", "sumMoney_Num", "arrearage_Sum", "arrearage_Num", "firstMoney1" };
             }
             sql += "from (select customer_name,customer_company,customer_remark,rp_code from [Acc_RecPay]\r\n" +
       " where rp_saleout_date <= '" + QuoteSqlText(m_Frmp.m_EndDay) + "'";
