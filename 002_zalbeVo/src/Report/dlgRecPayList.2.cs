@@ -107,7 +107,7 @@ namespace zalbeVo.Report
                 if (TUFJgJKwLp.Checked)
                     wFilter += "(本期收款>0 or 本期欠款>0) or ";
                 else
-                    wFilter += "(本期收款>0 or 本期欠款>0) or ";
+                    wFilter += "not (本期收款>0 or 本期欠款>0) or ";
             }
             // Each clause ends in " or ". The last "or" is cut off so the expression does not end
             // with a dangling operator. An empty string clears the filter.
