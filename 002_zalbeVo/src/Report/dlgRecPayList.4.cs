@@ -58,7 +58,7 @@ namespace zalbeVo.Report {
                 // the query.
                 bool chkHC = !chkNoHC.Checked;
                 sql = string.Format(this.getRecPaySql(chkHC)
-                    , this.dtBeg.EditValue, dtEnd, chkOnlySale.Checked ? 1 : 0, chkOnlySale.Checked ? 1 : 0
+                    , DateTime.Parse(this.dtBeg.EditValue.ToString()).ToString("yyyy-MM-dd"), dtEnd, chkOnlySale.Checked ? 1 : 0, chkOnlySale.Checked ? 1 : 0
                     );
             } else {//仓库进出帐
                 rRecPay.Columns["meName"].Visible = true;
@@ -130,10 +130,10 @@ namespace zalbeVo.Report {
                     str_ac = "\t\t UNION ALL\r\n" + str_ac;
                 }
 
-                // Both parts are formatted in a single call, so a placeholder number refers to the
-                // same argument wherever it appears in either part.
-                sql = string.Format(str_he + str_ac,
-                     this.dtBeg.EditValue, dtEnd, chkOnlySale.Checked ? 1 : 0, chkOnlySale.Checked ? 1 : 0, dtEnd,
+                // Each part is formatted in its own call, so each keeps its own placeholder
+                // numbering.
+                sql = string.Format(str_he,
+                     DateTime.Parse(this.dtBeg.EditValue.ToString()).ToString("yyyy-MM-dd"), dtEnd, chkOnlySale.Checked ? 1 : 0, chkOnlySale.Checked ? 1 : 0) + string.Format(str_ac, dtEnd,
                     chkOnlySale.Checked ? 1 : 0, chkOnlySale.Checked ? 1 : 0);
 
                 // Wrapping the union in a subquery lets the ORDER BY sort all combined rows by
@@ -274,7 +274,7 @@ namespace zalbeVo.Report {
 
           "0 AS inAmt, \r\n" +
           "0 AS receive2,h.inputID\r\n" +
-          this.getInfoSql_en() + "\r\n" +
+          "FROM (\r\n" + this.getInfoSql_en() + "\r\n) h\r\n" +
           "WHERE h.saleDate >= '{0}' AND h.saleDate <= '{1}' " +            
            "AND ( '{2}'='0' OR ( '{3}'='1' AND h.recAmt <> h.buyAmt) )\r\n";
 
