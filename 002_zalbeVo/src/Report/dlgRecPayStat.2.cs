@@ -170,7 +170,7 @@ namespace zalbeVo.Report
                 if (this.kWBrhXwqKe.Text != "全部")
                 {
                     string sqlSum = string.Format(@"select sum(ifnull(exp0,收款金额)) from StatInput where 客户ID={0}
-                        and  制单日期<='{1}'",
+                        and  制单日期<'{1}'",
                         id,
                         ((DateTime)this.QbprKugrsw.EditValue).ToString("yyyy-MM-dd"));
 
@@ -291,7 +291,7 @@ namespace zalbeVo.Report
                 if (this.kWBrhXwqKe.Text != "全部")
                 {
                     string sqlSum = string.Format(@"select sum(ifnull(exp0,收款金额)) from StatInput where 供应商ID={0}
-                    and  制单日期<='{1}'",
+                    and  制单日期<'{1}'",
                         id,
                         ((DateTime)this.QbprKugrsw.EditValue).ToString("yyyy-MM-dd"));
 
