@@ -287,7 +287,7 @@ namespace zalbeVo.Report
             if (Constant.OK_INT == nResult)
             {
                 //收款单
-                DataTable tb = gridControl1.DataSource as DataTable;
+                DataTable tb = (gridControl1.DataSource as DataSet).Tables[0];
                 Global.Instance.A_AfterIncomeSum = Math.Round(tb.Compute("Sum(A_AfterIncome)", "").TToDecimal(), 4);         //总收款金额
                 Global.Instance.H_NotOnRecHostSum = Math.Round(tb.Compute("Sum(H_NotOnRecHost)", "").TToDecimal(), 4);      //收款还没到指定账户 
                 Global.Instance.G_OnRecHostSum = Math.Round(tb.Compute("Sum(G_OnRecHost)", "").TToDecimal(), 4);            //收款已到账户
@@ -305,8 +305,8 @@ namespace zalbeVo.Report
                 {
                     Columns34 = 34;
                 }
-                DataTable tb2 = this.gridControl1.DataSource as DataTable;
-                Global.Instance.NAm_BeforePaymentSum = Math.Round(tb2.Compute("Sum(Columns34)", "").TToDecimal(), 2);       //总后付款金额
+                DataTable tb2 = (this.gridControl1.DataSource as DataSet).Tables[0];
+                Global.Instance.NAm_BeforePaymentSum = Math.Round(tb2.Compute("Sum(" + tb2.Columns[Columns34].ColumnName + ")", "").TToDecimal(), 2);       //总后付款金额
                 Global.Instance.T24_PaymentCurrencyInfo = tb2.Rows[0]["U35_PaymentBalanceInfo"].ToString().Trim().Trim(new char[] { '(', ')' }); //粒子
                 Global.Instance.U35_PaymentBalanceInfo = tb2.Rows[0]["V36_PayBalanceInfo"].ToString().Trim().Trim(new char[] { '(', ')' }); //账户
                 Global.Instance.M_AfterPaymentBalsSum = Math.Round(tb2.Compute("Sum(M_AfterPaymentBals)", "").TToDecimal(), 2); //付款后余额
@@ -325,13 +325,15 @@ namespace zalbeVo.Report
 			// The F5 lock is held while the rows are read and the marks are written, and it is
 			// released at UnLockF5 below.
 			Global.Instance.LockF5();
+			try
+			{
             var res = new RESULT();
             ThisPublic.WaitProgress("资金统计中，请稍后....", (id, m, n) =>
             {
-                // _Refresh is posted to the UI thread with BeginInvoke, so it is only queued, not
-                // run inside the wait callback, and the form must have a handle by then.
+                // _Refresh is run on the UI thread with Invoke, so it completes inside the wait
+                // callback, and the form must have a handle by then.
                 MethodInvoker myInvoker = new MethodInvoker(this._Refresh);
-                this.BeginInvoke(myInvoker);
+                this.Invoke(myInvoker);
                 res = Constant.OK;
             });
             // res stays null when the wait callback did not run, and then nothing is marked.
@@ -366,7 +368,11 @@ namespace zalbeVo.Report
             //强制设置未收款
             this.companyFlag1.tall_data_company_forceSetFlagNotRec(0);
 
-			Global.Instance.UnLockF5();
+			}
+			finally
+			{
+				Global.Instance.UnLockF5();
+			}
 
             //一个提示
             if (Global.bForceCalcRecPay)
@@ -431,6 +437,7 @@ namespace zalbeVo.Report
 			string strFilter = ZalneNex.Export.CommonSetting.Instance.GetExportConditionSetting();
 			// The menu item is unchecked and 0 is written first, so a rejected filter leaves the
 			// setting off.
+			bool bWasChecked = this.menuItemExportConditionSetting.Checked;
 			this.menuItemExportConditionSetting.Checked = false;
 			ZalneNex.Export.CommonSetting.Instance.WriteRegSetting(ZalneNex.Export.CommonSetting.Instance.reg_ExportConditionSetting, 0);
 			// " + " is put in only when both parts are non-empty, so a single part has no dangling
@@ -448,7 +455,7 @@ namespace zalbeVo.Report
 				return;
 			}
 
-			if(this.menuItemExportConditionSetting.Checked == false)
+			if(bWasChecked == false)
 				this.menuItemExportConditionSetting.Checked = true;
 			else
 				this.menuItemExportConditionSetting.Checked = false;
