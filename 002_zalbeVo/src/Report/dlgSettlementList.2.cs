@@ -178,6 +178,11 @@ namespace zalbeVo.Report
 			// and rolls back every deletion made so far.
 			bool flag = true;
 			int[] array = this.uaQGske4k1.GetSelectedRows();
+			if (array == null || array.Length == 0)
+			{
+				ZalneNex.Dev.PublicFunc.MsgError("There is no record to delete.");
+				return;
+			}
 			// The first selected row is remembered so that focus moves to the row above it after
 			// the deletion.
 			int firstRow = array[0];
