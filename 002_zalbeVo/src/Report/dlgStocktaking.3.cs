@@ -141,9 +141,10 @@ namespace zalbeVo.Report
                 return;
             }
 
-            // The grid is rebound to a copy of only the visible rows, yet the loop below resets
-            // quantities in the original table, not the bound copy.
-            q3iPURw9Ih.DataSource = table.DefaultView.ToTable();
+            // The grid is rebound to a copy of only the visible rows, and the loop below resets
+            // quantities in that bound copy.
+            table = table.DefaultView.ToTable();
+            q3iPURw9Ih.DataSource = table;
 
             foreach (DataRow item in table.Rows)
             {
