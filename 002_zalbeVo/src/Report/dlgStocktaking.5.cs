@@ -635,10 +635,8 @@ namespace zalbeVo.Report
             {
                 gvGoods.DeleteSelectedRows();
 
-                // After deleting, the grid is rebound to the TableGoods of a new StocktakingQuery
-                // in place of the edited table.
-                StocktakingQuery info = new StocktakingQuery();
-                gcGoods.DataSource = info.TableGoods;
+                // After deleting, the grid view is refreshed over the edited table it is bound to.
+                gvGoods.RefreshData();
             }
             catch { PublicFunc.MsgError("删除失败"); }
         }
