@@ -24,6 +24,7 @@ namespace SplashWindow
         public static void Show(IWaitingBase form)
         {
             GetInstance(form).ShowDialog();
+            instance = null;
         }
 
         /// <summary>
@@ -33,8 +34,8 @@ namespace SplashWindow
         /// <returns></returns>
         public static SplashDlg GetInstance(IWaitingBase form)
         {
-            // The instance is created once and reused. A later call with a different form still
-            // returns the first instance, which is bound to the first form.
+            // The instance is created once and reused until Show returns. A call with a different
+            // form before then still returns that instance, which is bound to its own form.
             if (instance == null)
             {
                 instance = new SplashDlg(form);
