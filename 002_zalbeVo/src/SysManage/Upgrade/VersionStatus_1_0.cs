@@ -42,7 +42,7 @@ namespace zalbeVo.SysManage.Upgrade
 
                 dtColumn = DataMgr.Instance.ExecuteForTable(strCmd);
 
-                if (!dtColumn.Columns.Contains("DDBillDate"))
+                if (dtColumn.Select("name = 'DDBillDate'").Length == 0)
                 {
                     string strExec = "Alter Table xyt2009dd Add column DDBillDate datetime";
                     DataMgr.Instance.ExecuteNonQueryEx(strExec);
