@@ -65,6 +65,7 @@ namespace zalbeVo.SysManage.Upgrade
                 // Counts are rewritten for every stocktaking, not only the started ones handled
                 // above.
                 UpdateStockTaking();
+                m_update.SetStatus(this.UpperVersion());
             }
             catch (Exception e)
             {
