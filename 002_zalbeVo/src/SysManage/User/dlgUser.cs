@@ -14,6 +14,7 @@ namespace zalbeVo.SysManage.User
     public partial class dlgUser : Temp.dlgBaseAddEdit
     {
         public static UserInfo m_editInfo;
+        private bool m_bPwdTyped;
 
         private void dlgUser_Load(object sender, EventArgs e)
         {
@@ -56,6 +57,7 @@ namespace zalbeVo.SysManage.User
         
         private void textBoxPwd_EditValueChanged(object sender, EventArgs e)
         {
+            m_bPwdTyped = true;
             string strPwd = textBoxPwd.Text.Trim();
             string strConfirm = textBoxConfirm.Text.Trim();
             labelControlMsg.Text = (strPwd == strConfirm) ? "*" : "密码不一致!";
@@ -109,7 +111,7 @@ namespace zalbeVo.SysManage.User
         {
             UserInfo Info = new UserInfo();
             Info.姓名 = textBoxName.Text.Trim().ToLower();
-            Info.密码 = MD5Hashing.HashString(textBoxPwd.Text.Trim());
+            Info.密码 = (m_bIsEdit && !m_bPwdTyped) ? m_editInfo.密码 : MD5Hashing.HashString(textBoxPwd.Text.Trim());
             Info.备注 = textBoxRemark.Text.Trim();
             if (m_bIsEdit)
             {
