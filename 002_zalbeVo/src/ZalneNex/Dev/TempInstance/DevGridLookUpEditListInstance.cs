@@ -55,7 +55,7 @@ namespace ZalneNex.Dev.TempInstance
 
         public static DevGridLookUpEditList GoodsQuery(GridLookUpEdit edit, bool bInputNew)
         {
-            return GoodsQuery(edit, true, false);
+            return GoodsQuery(edit, bInputNew, false);
         }
 
         /// <summary>
