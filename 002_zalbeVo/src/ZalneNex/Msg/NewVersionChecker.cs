@@ -153,7 +153,9 @@ namespace ZalneNex.Msg
                         {
                             if (Process(strUpGradeIni))
                             {
-                                if (m_strCurVersion.CompareTo(m_strNewVersion) < 0)
+                                Version vCur, vNew;
+                                bool bNewer = (Version.TryParse(m_strCurVersion, out vCur) && Version.TryParse(m_strNewVersion, out vNew)) ? vCur < vNew : m_strCurVersion.CompareTo(m_strNewVersion) < 0;
+                                if (bNewer)
                                 {
                                     HttpWebRequest webRequest =	(HttpWebRequest)WebRequest.Create(m_strDownloadLink);                            
 
