@@ -88,6 +88,11 @@ namespace ZalneNex.Utility.Import
         {
             m_bStop = false;
             DataTable dt = GetData(m_strFile);
+            if (m_worker.CancellationPending)
+            {
+                m.Cancel = true;
+                return;
+            }
             if (dt == null)
             {
                 return;
