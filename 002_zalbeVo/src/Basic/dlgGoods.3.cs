@@ -256,8 +256,8 @@ namespace zalbeVo.Basic
             xinfo.NProviderID = (long) textProvider.EditValue;
             xinfo.StrBarCode = textBarCode.Text.Trim();
             xinfo.IsControlVisable = checkControlVisable.Checked;
-            // This unboxing cast requires the date editor to hold a DateTime value when saving.
-            xinfo.DateProductEdit = (DateTime) dtProductDate.EditValue;
+            // An empty date editor gives DateTime.MinValue.
+            xinfo.DateProductEdit = dtProductDate.DateTime;
             // Both limits are rounded half away from zero to three places, the same precision used
             // when loading. For example, 12.3455 is stored as 12.346.
             xinfo.nNumberHigh = (double)Math.Round(textNumberHigh.Value, 3, MidpointRounding.AwayFromZero);

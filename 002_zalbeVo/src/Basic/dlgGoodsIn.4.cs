@@ -56,10 +56,10 @@ namespace zalbeVo.Basic
             dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30738)] = (double)KJs1lEWBVRmOEdfgsmB(x4Po2rwLmT.Value);
             // Check boxes are stored as 1 or 0 in long columns, not as bool.
             dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30746)] = f0ZHH94UtR.Checked ? 1 : 0;
-            // Both date editors must hold a DateTime; an empty editor makes the cast fail.
-            dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30760)] = (DateTime)BHEHevSVuL.EditValue;
+            // An empty date editor gives DateTime.MinValue.
+            dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30760)] = BHEHevSVuL.DateTime;
             dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30772)] = e3GwEMWz93n39U3Fyoo(Sf0HIHwc9x.Value);
-            dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30782)] = (DateTime)WJEHbobhwr.EditValue;
+            dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30782)] = WJEHbobhwr.DateTime;
             dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30794)] = iZ7HaarDRr.Text.Trim();
             dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30806)] = I2ZHCUTFoL.Checked ? 1 : 0;
             dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30822)] = (double)DQpHUgGm8I.Value;

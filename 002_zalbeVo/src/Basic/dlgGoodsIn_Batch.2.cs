@@ -105,9 +105,9 @@ namespace zalbeVo.Basic
             // gives 38, and 2.5 × 1 = 2.5 gives 2.
             dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30738)] = Convert.ToDouble(Math.Round(zkk7MWw31J.Value * BCQ7jBckD6.Value));
             dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30746)] = qqmyBpKDec.Checked ? 1 : 0;
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30760)] = (DateTime)N3fyJJwhCg.EditValue;
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30760)] = N3fyJJwhCg.DateTime;
             dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30772)] = Convert.ToInt32(W7NyT3f9lN.Value);
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30782)] = (DateTime)EOwyqydqZc.EditValue;
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30782)] = EOwyqydqZc.DateTime;
             dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30794)] = csky3oZQoj.Text.Trim();
             dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30806)] = dyVyQ9ugOl.Checked ? 1 : 0;
             dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30822)] = Convert.ToInt32(CQpyM7VdRH.Value);
