@@ -257,9 +257,13 @@ namespace zalbeVo.POS
                 return false;
             }
 
-            wV9F5Zn2wNxUbm5SukI(
-                this.YWKQOE0kER,
-                this.k7vM1Xa2Mm.ToString("0.00"));
+            // While the box is being typed into, its text is left as typed.
+            if (!this.YWKQOE0kER.Focused)
+            {
+                wV9F5Zn2wNxUbm5SukI(
+                    this.YWKQOE0kER,
+                    this.k7vM1Xa2Mm.ToString("0.00"));
+            }
 
             if (this.k7vM1Xa2Mm >= this.xnCMM7eWB8)
             {

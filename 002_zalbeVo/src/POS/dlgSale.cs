@@ -175,11 +175,14 @@ namespace zalbeVo.POS
                 return false;
             }
 
-            // Cash received is also rounded to a whole unit and written back, so 10.6 typed shows
-            // as 11.00. Text that does not parse leaves the stored cash and the result box
-            // unchanged and returns false.
+            // Cash received is also rounded to a whole unit and, while the box is not being typed
+            // into, written back, so 10.6 shows as 11.00. Text that does not parse leaves the
+            // stored cash and the result box unchanged and returns false.
             hYvnAGiiwU = Math.Round(dRealTotal);
-            Dkjnnbu4cN.Text = hYvnAGiiwU.ToString("0.00");
+            if (!Dkjnnbu4cN.Focused)
+            {
+                Dkjnnbu4cN.Text = hYvnAGiiwU.ToString("0.00");
+            }
 
             // Cash equal to or above the amount due shows change; below it shows debt. The result
             // box always holds a non-negative difference, and the label tells which case it is.
