@@ -68,6 +68,7 @@ namespace zalbeVo.Basic
             lueSupplier.EditValue = 0L;
             memoRemark.Text = "";
             calcPriceIn.Value = new decimal(0);
+            calcAmount.Value = Convert.ToDecimal(calcQuantity.Value * calcPriceIn.Value);
             calcPriceRetail.Value = new decimal(0);
             calcPriceWholesale.Value = new decimal(0);
             chkUseShelfLife.Checked = false;
@@ -169,11 +170,11 @@ namespace zalbeVo.Basic
                 return;
             }
             canSyncDates = false;
-            if (sender == (object)dateProduce)
+            if (sender == (object)dateProduce && dateProduce.EditValue is DateTime)
             {
                 dateExpire.EditValue = ((DateTime)dateProduce.EditValue).Date.AddDays(Convert.ToInt32(calcShelfLife.Value));
             }
-            else if (sender == (object)dateExpire)
+            else if (sender == (object)dateExpire && dateExpire.EditValue is DateTime && dateProduce.EditValue is DateTime)
             {
                 DateTime expireDate = ((DateTime)dateExpire.EditValue).Date;
                 calcShelfLife.Value = Convert.ToDecimal((long)expireDate.Subtract(((DateTime)dateProduce.EditValue).Date).TotalDays);

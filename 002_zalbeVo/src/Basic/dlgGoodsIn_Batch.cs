@@ -309,11 +309,12 @@ namespace zalbeVo.Basic
         private void txtYFJE_ValueChanged(object sender, EventArgs e)
         {
             // For new receipts the payment follows the payable total. When editing, the stored
-            // payment is kept.
+            // payment is kept. Either way owed is payable minus paid.
             if (!this.m_bIsEdit)
             {
                 this.txtFK.Value = this.txtYFJE.Value;
             }
+            this.txtSQ.Value = this.txtYFJE.Value - this.txtFK.Value;
         }
 
         private void txtDIJE_ValueChanged(object sender, EventArgs e)
