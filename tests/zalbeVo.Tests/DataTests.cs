@@ -76,6 +76,15 @@ namespace zalbeVo.Tests
         }
 
         [Fact]
+        public void AmountDueRoundedUpToWholeUnitsTakesAnyFraction()
+        {
+            SysCfg.m_PosDecimalType = DecimalHandleType.进位;
+            SysCfg.m_PosDecimalCount = DecimalCountType.零位;
+            Assert.Equal(13d, ThisPublic.GetPosShoudPay(12.05));
+            Assert.Equal(12d, ThisPublic.GetPosShoudPay(12));
+        }
+
+        [Fact]
         public void NewFlowNumberContinuesTheDaysHighest()
         {
             DateTime dtDay = new DateTime(2026, 3, 2);

@@ -202,6 +202,27 @@ namespace zalbeVo.Tests
         }
 
         [Fact]
+        public void GoodsOutPaidInFullAfterAPartPaymentNeedsNoSupplier()
+        {
+            GoodsInfo goods = NewGoods("G1");
+            Assert.True(DataCRUD.SaveGoodsIn(NewReceipt(0, 0, 20d, goods.GoodsID, 10d, 2d)));
+
+            TestEnv.Drive(() => s_main.商品出库(0L), DialogResult.OK, Later<dlgGoodsOut>(d =>
+            {
+                TestEnv.Get<TextEdit>(d, "txtCode").Text = "G1";
+                TestEnv.Get<CalcEdit>(d, "calcCount").Value = 4m;
+                CalcEdit pay = TestEnv.Get<CalcEdit>(d, "calcPay"), amount = TestEnv.Get<CalcEdit>(d, "calcCostTotal");
+                pay.Focus();
+                pay.Value = 3m;
+                amount.Focus();
+                amount.Value = 12m;
+                TestEnv.Get<SimpleButton>(d, "btnAdd").PerformClick();
+                d.Close();
+            }));
+            Assert.Equal(12d, Convert.ToDouble(Scalar("select 付款 from GoodsOut where GoodsID=?", goods.GoodsID)));
+        }
+
+        [Fact]
         public void GoodsOutWithoutGoodsIsRefused()
         {
             var answered = TestEnv.Drive(() => s_main.商品出库(0L), DialogResult.OK, TestEnv.On<dlgGoodsOut>(d =>

@@ -212,6 +212,20 @@ namespace zalbeVo.Tests
         }
 
         [Fact]
+        public void QuantityLeftBeforeTheCodeIsLookedUpShowsNoError()
+        {
+            NewGoods();
+            Exception error = null;
+            Run(() => dlgMultiSale.Show(0), TestEnv.On<dlgMultiSale>(d =>
+            {
+                TestEnv.Get<ButtonEdit>(d, "a4VQJHHwPL").Text = "G001";
+                error = Record.Exception(() => TestEnv.Call(d, "numEdit_Validated", TestEnv.Get<CalcEdit>(d, "N0bQM33ski"), EventArgs.Empty));
+                d.Close();
+            }));
+            Assert.Null(error);
+        }
+
+        [Fact]
         public void PartialCodeOpensGoodsLookup()
         {
             NewGoods("G001");

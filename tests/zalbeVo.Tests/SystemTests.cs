@@ -162,6 +162,18 @@ namespace zalbeVo.Tests
                 UserInfo edited = DataCRUD.GetUserInfo(clerk.ID, "");
                 Assert.Equal("till 2", edited.备注);
                 Assert.Equal(MD5Hashing.HashString("pw2"), edited.密码);
+
+                // an edit that leaves the password boxes alone keeps the password
+                TestEnv.Get<GridView>(list, "viewUser").FocusedRowHandle = 1;
+                TestEnv.Drive(() => TestEnv.Call(list, "btnEdit_Click", null, EventArgs.Empty), DialogResult.OK,
+                    Later<dlgUser>(d =>
+                    {
+                        TestEnv.Get<TextEdit>(d, "textBoxRemark").Text = "till 3";
+                        TestEnv.Call(d, "buttonSave_Click", null, EventArgs.Empty);
+                    }));
+                edited = DataCRUD.GetUserInfo(clerk.ID, "");
+                Assert.Equal("till 3", edited.备注);
+                Assert.Equal(MD5Hashing.HashString("pw2"), edited.密码);
             }
             finally
             {
