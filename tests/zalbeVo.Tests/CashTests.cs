@@ -11,7 +11,7 @@ using zalbeVo.SysManage;
 namespace zalbeVo.Tests
 {
     /// <summary>
-    /// Cash, receivables and payables, members (issue 8): each job started as the main window starts
+    /// Cash, receivables and payables, members: each job started as the main window starts
     /// it, on a fresh data file. Steps stopped by a hidden string (voucher number prefixes, the cash
     /// balance, the income/expense and receivable/payable lists, the rec/pay entry's columns, the
     /// points setup) have no test.

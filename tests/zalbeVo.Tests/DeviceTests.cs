@@ -14,7 +14,7 @@ using zalbeVo.POS;
 namespace zalbeVo.Tests
 {
     /// <summary>
-    /// Customer display and cash drawer (issue 7, job 7): the bytes the sale screens send reach the
+    /// Customer display and cash drawer: the bytes the sale screens send reach the
     /// serial port named in the settings. The port is one end of a socat pseudo-terminal pair; the
     /// test reads the other end.
     /// </summary>

@@ -14,7 +14,7 @@ using zalbeVo.Report;
 namespace zalbeVo.Tests
 {
     /// <summary>
-    /// Issue #5: goods, stock, expiry alert, customers and suppliers, each job opened as the main
+    /// Goods, stock, expiry alert, customers and suppliers, each job opened as the main
     /// window opens it and checked in the data file and in the form's grid.
     /// </summary>
     public class GoodsTests : IDisposable

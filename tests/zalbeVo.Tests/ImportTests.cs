@@ -11,7 +11,7 @@ using zalbeVo.Data;
 namespace zalbeVo.Tests
 {
     /// <summary>
-    /// Import from Excel (issue 10): goods, suppliers and customers from an .xls sheet written
+    /// Import from Excel: goods, suppliers and customers from an .xls sheet written
     /// here with NPOI, each started as the main window starts it, on a fresh data file; a sheet
     /// with a row failing the checks is refused with that row named and nothing imported.
     /// </summary>

@@ -18,7 +18,7 @@ using zalbeVo.SysManage;
 namespace zalbeVo.Tests
 {
     /// <summary>
-    /// Licence, registration, update check, help and the remaining windows (issue 11), each
+    /// Licence, registration, update check, help and the remaining windows, each
     /// started as the main window starts it. The browser and help commands are fake scripts on
     /// PATH / MONO_HELP_VIEWER that record what they are asked to open; the update server is an
     /// HttpListener on 127.0.0.1 started here.

@@ -15,7 +15,7 @@ using zalbeVo.Report;
 namespace zalbeVo.Tests
 {
     /// <summary>
-    /// Purchasing, goods out and stocktaking (issue 6): each job started as the main window starts
+    /// Purchasing, goods out and stocktaking: each job started as the main window starts
     /// it, on a fresh data file. Steps stopped by a hidden string (the receipt lines, the list's row
     /// keys, the detail and goods-out statistics queries, the stocktaking window) have no test.
     /// </summary>

@@ -10,7 +10,7 @@ using zalbeVo.POS;
 namespace zalbeVo.Tests
 {
     /// <summary>
-    /// Sales at the till (issue 7): single-item sale, multi-item bill, other sale, discount and goods
+    /// Sales at the till: single-item sale, multi-item bill, other sale, discount and goods
     /// lookup, edit/delete, receipts, sales reports — each through the form the ribbon opens.
     /// </summary>
     public class SaleTests : IDisposable

@@ -14,7 +14,7 @@ using zalbeVo.Report;
 namespace zalbeVo.Tests
 {
     /// <summary>
-    /// Shift settlement (issue 7, job 9): totals since the last settlement, save, print its ticket,
+    /// Shift settlement: totals since the last settlement, save, print its ticket,
     /// the settlement list opens a saved one; a wrong password is refused.
     /// </summary>
     public class SettlementTests : IDisposable

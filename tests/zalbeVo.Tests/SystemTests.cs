@@ -20,7 +20,7 @@ using zalbeVo.SysManage.User;
 namespace zalbeVo.Tests
 {
     /// <summary>
-    /// System management (issue 9): settings, users and rights, password, initialise, data check,
+    /// System management: settings, users and rights, password, initialise, data check,
     /// backup and restore, timed backup, customer display test, test ticket — each job started as the main
     /// window starts it, on a fresh data file.
     /// </summary>
