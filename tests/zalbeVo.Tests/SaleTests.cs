@@ -108,10 +108,10 @@ namespace zalbeVo.Tests
         /// <summary>Fills the single-sale window: code + Enter, quantity, cash, then save.</summary>
         private static void FillSale(dlgSale d, string strNo, decimal count, string strCash)
         {
-            TestEnv.Get<ButtonEdit>(d, "gh1VcNFPFA").Text = strNo;
-            PressEnter(TestEnv.Get<ButtonEdit>(d, "gh1VcNFPFA"), "OnGoodsNoKeyDown", d);
-            TestEnv.Get<CalcEdit>(d, "h75VxYyfML").Value = count;
-            TestEnv.Get<TextEdit>(d, "Dkjnnbu4cN").Text = strCash;
+            TestEnv.Get<ButtonEdit>(d, "txtGoodsNo").Text = strNo;
+            PressEnter(TestEnv.Get<ButtonEdit>(d, "txtGoodsNo"), "OnGoodsNoKeyDown", d);
+            TestEnv.Get<CalcEdit>(d, "calcCount").Value = count;
+            TestEnv.Get<TextEdit>(d, "txtCash").Text = strCash;
             TestEnv.Call(d, "OnButtonClick", null, EventArgs.Empty);
         }
 
@@ -123,8 +123,8 @@ namespace zalbeVo.Tests
             Run(() => dlgSale.Show(0), TestEnv.On<dlgSale>(d =>
             {
                 FillSale(d, "G001", 3, "20");
-                strChange = TestEnv.Get<TextEdit>(d, "DbQnCPAlAa").Text;
-                Later(d, () => { TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty); d.Close(); });
+                strChange = TestEnv.Get<TextEdit>(d, "txtChange").Text;
+                Later(d, () => { TestEnv.Call(d, "OnSaveClick", null, EventArgs.Empty); d.Close(); });
             }));
             Assert.Equal("5.00", strChange);
             Assert.Equal(7d, Stock(goods.GoodsID));
@@ -142,8 +142,8 @@ namespace zalbeVo.Tests
             Run(() => dlgSale.Show(0), TestEnv.On<dlgSale>(d =>
             {
                 FillSale(d, "G001", 2, "6");
-                TestEnv.Get<GridLookUpEdit>(d, "PgenIRmcur").EditValue = nCustomer;
-                Later(d, () => { TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty); d.Close(); });
+                TestEnv.Get<GridLookUpEdit>(d, "lueCustomer").EditValue = nCustomer;
+                Later(d, () => { TestEnv.Call(d, "OnSaveClick", null, EventArgs.Empty); d.Close(); });
             }));
             DataRow dr = DataCRUD.GetDataTable("select * from SaleInfo").Rows[0];
             Assert.Equal(10d, Convert.ToDouble(dr["应收额"]));
@@ -160,7 +160,7 @@ namespace zalbeVo.Tests
             Run(() => dlgSale.Show(0), TestEnv.On<dlgSale>(d =>
             {
                 FillSale(d, "G001", 2, "6");
-                Later(d, () => { TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty); d.Close(); });
+                Later(d, () => { TestEnv.Call(d, "OnSaveClick", null, EventArgs.Empty); d.Close(); });
             }));
             Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from SaleInfo")));
         }
@@ -173,12 +173,12 @@ namespace zalbeVo.Tests
             string strCode = null, strError = null;
             Run(() => dlgSale.Show(0), TestEnv.On<dlgSale>(d =>
             {
-                ButtonEdit code = TestEnv.Get<ButtonEdit>(d, "gh1VcNFPFA");
+                ButtonEdit code = TestEnv.Get<ButtonEdit>(d, "txtGoodsNo");
                 code.Text = "NOSUCH";
                 PressEnter(code, "OnGoodsNoKeyDown", d);
                 strCode = code.Text;
                 strError = code.ErrorText;
-                Later(d, () => { TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty); d.Close(); });
+                Later(d, () => { TestEnv.Call(d, "OnSaveClick", null, EventArgs.Empty); d.Close(); });
             }));
             SysCfg.m_bPosQueryGoods = true;
             Assert.Equal("", strCode);
@@ -234,7 +234,7 @@ namespace zalbeVo.Tests
             Run(() => dlgSale.Show(0),
                 TestEnv.On<dlgSale>(d =>
                 {
-                    ButtonEdit code = TestEnv.Get<ButtonEdit>(d, "gh1VcNFPFA");
+                    ButtonEdit code = TestEnv.Get<ButtonEdit>(d, "txtGoodsNo");
                     code.Text = "G0";
                     Later(d, () =>
                     {
@@ -258,18 +258,18 @@ namespace zalbeVo.Tests
             decimal dcDiscountMoney = 0;
             Run(() => dlgSale.Show(0), TestEnv.On<dlgSale>(d =>
             {
-                TestEnv.Get<ButtonEdit>(d, "gh1VcNFPFA").Text = "G001";
-                PressEnter(TestEnv.Get<ButtonEdit>(d, "gh1VcNFPFA"), "OnGoodsNoKeyDown", d);
-                TestEnv.Get<CalcEdit>(d, "h75VxYyfML").Value = count;
+                TestEnv.Get<ButtonEdit>(d, "txtGoodsNo").Text = "G001";
+                PressEnter(TestEnv.Get<ButtonEdit>(d, "txtGoodsNo"), "OnGoodsNoKeyDown", d);
+                TestEnv.Get<CalcEdit>(d, "calcCount").Value = count;
                 Later(d, () =>
                 {
                     // the sale's date, picked as a double-click on the flow number does
                     if (dtSale != default(DateTime))
-                        TestEnv.Call(d, "uyHVqBDEpM", null, EventArgs.Empty);
+                        TestEnv.Call(d, "OnSelectDateClick", null, EventArgs.Empty);
                     TestEnv.Call(d, "dlgSale_KeyDown", d, new KeyEventArgs(Keys.F5));
-                    TestEnv.Get<TextEdit>(d, "Dkjnnbu4cN").Text = strCash;
+                    TestEnv.Get<TextEdit>(d, "txtCash").Text = strCash;
                     TestEnv.Call(d, "OnButtonClick", null, EventArgs.Empty);
-                    Later(d, () => { TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty); d.Close(); });
+                    Later(d, () => { TestEnv.Call(d, "OnSaveClick", null, EventArgs.Empty); d.Close(); });
                 });
             }), TestEnv.On<dlgDisaccount>(d =>
             {
@@ -303,8 +303,8 @@ namespace zalbeVo.Tests
             {
                 FillSale(d, "G001", count, strCash);
                 if (nCustomer > 0)
-                    TestEnv.Get<GridLookUpEdit>(d, "PgenIRmcur").EditValue = nCustomer;
-                Later(d, () => { TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty); d.Close(); });
+                    TestEnv.Get<GridLookUpEdit>(d, "lueCustomer").EditValue = nCustomer;
+                Later(d, () => { TestEnv.Call(d, "OnSaveClick", null, EventArgs.Empty); d.Close(); });
             }));
             return Convert.ToInt64(Scalar("select max(ID) from SaleInfo"));
         }
@@ -316,11 +316,11 @@ namespace zalbeVo.Tests
             long nID = SellOne(3, "15");
             Run(() => Main.Instance.单品销售_修改(nID), TestEnv.On<dlgSale>(d =>
             {
-                Assert.Equal(3m, TestEnv.Get<CalcEdit>(d, "h75VxYyfML").Value);
-                TestEnv.Get<CalcEdit>(d, "h75VxYyfML").Value = 1;
-                TestEnv.Get<TextEdit>(d, "Dkjnnbu4cN").Text = "5";
+                Assert.Equal(3m, TestEnv.Get<CalcEdit>(d, "calcCount").Value);
+                TestEnv.Get<CalcEdit>(d, "calcCount").Value = 1;
+                TestEnv.Get<TextEdit>(d, "txtCash").Text = "5";
                 TestEnv.Call(d, "OnButtonClick", null, EventArgs.Empty);
-                Later(d, () => { TestEnv.Call(d, "dOhV38JuYW", null, EventArgs.Empty); if (!d.IsDisposed) d.Close(); });
+                Later(d, () => { TestEnv.Call(d, "OnSaveClick", null, EventArgs.Empty); if (!d.IsDisposed) d.Close(); });
             }));
             DataRow dr = DataCRUD.GetDataTable("select * from SaleInfo").Rows[0];
             Assert.Equal(1d, Convert.ToDouble(dr["数量"]));

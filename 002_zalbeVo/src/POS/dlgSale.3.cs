@@ -15,7 +15,7 @@ namespace zalbeVo.POS
         /// Saves the sale form. Edits close the dialog on success; new entries reset the form and
         /// return focus so the next sale can be typed at once.
         /// </summary>
-        void dOhV38JuYW(object sender, EventArgs e)
+        void OnSaveClick(object sender, EventArgs e)
         {
             if (!GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.E4xhXxT7C1(168))
             {
@@ -34,8 +34,8 @@ namespace zalbeVo.POS
             long cusid = 0;
             if (m_bIsEdit)
             {
-                goodid = wpjn1CTt0t.GoodsID;
-                cusid = wpjn1CTt0t.CustomerID;
+                goodid = m_editSale.GoodsID;
+                cusid = m_editSale.CustomerID;
             }
             // The save runs inside a transaction: a failed save rolls it back and returns early, a
             // successful one commits before anything is printed.
@@ -44,20 +44,20 @@ namespace zalbeVo.POS
             // picker instead.
             if (vZRqAxwB0a3Yx3KwU7u(info.客户, "") && info.CustomerID < 0)
             {
-                SaveLookUpNewData(GetControlTag(PgenIRmcur) as DevGridLookUpEditList);
-                info.CustomerID = (long)uPQP7Qw0Erc4STI1o1g(PgenIRmcur);
+                SaveLookUpNewData(GetControlTag(lueCustomer) as DevGridLookUpEditList);
+                info.CustomerID = (long)uPQP7Qw0Erc4STI1o1g(lueCustomer);
             }
             if (!SaveSale(info, goodid, cusid))
             {
                 RollbackDbTrans(GetDataMgr());
                 ShowErrorMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19426));
-                aFdCEOwrZljp5nPLRHk(gh1VcNFPFA);
+                aFdCEOwrZljp5nPLRHk(txtGoodsNo);
                 return;
             }
             CommitDbTrans(GetDataMgr());
             // The new sale's id is kept only after the commit, so printing and later steps refer
             // to a stored record.
-            dpbnLloWcS = info.ID;
+            m_nSavedID = info.ID;
 
             if (!zalbeVo.Data.SysCfg.m_bManualPrint)
             {
@@ -70,63 +70,63 @@ namespace zalbeVo.POS
                 return;
             }
             ShowSuccessMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19396));
-            QJoVsm86c3();
+            ClearInput();
             RefreshMainForms(txyN2WwT3vT8ItbN5Z9());
-            aFdCEOwrZljp5nPLRHk(gh1VcNFPFA);
+            aFdCEOwrZljp5nPLRHk(txtGoodsNo);
         }
 
-        void uyHVqBDEpM(object sender, EventArgs e)
+        void OnSelectDateClick(object sender, EventArgs e)
         {
-            DateTime now = ShowSaleDateDialog(PNwnZG0D1M);
+            DateTime now = ShowSaleDateDialog(m_dtSale);
             // DateTime.MaxValue is treated as no usable date, and the stored date is left
             // unchanged.
             if (Atne4Pqew2ULolC3Gaq(now, DateTime.MaxValue))
             {
                 return;
             }
-            PNwnZG0D1M = now;
+            m_dtSale = now;
             ShowSerialNo();
         }
 
-        void QJoVsm86c3()
+        void ClearInput()
         {
             if (!GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.E4xhXxT7C1(172))
             {
                 return;
             }
             ShowSerialNo();
-            gh1VcNFPFA.Text = "";
-            HAd6GFpa2BBnfPBVvsI(scjVzRcPnM, null);
+            txtGoodsNo.Text = "";
+            HAd6GFpa2BBnfPBVvsI(lueGoods, null);
             // The reset sets the first value back to 1 and the second to 0.
-            cST2u6wulVWEEQxLSAS(h75VxYyfML, 1m);
-            cST2u6wulVWEEQxLSAS(qXAVir1NGJ, 0m);
-            HAd6GFpa2BBnfPBVvsI(PgenIRmcur, null);
-            akoV95AYi3.Text = "";
-            zbynMrAj9i = 0;
-            qCBnld1duO = 0;
-            hYvnAGiiwU = 0;
-            Dkjnnbu4cN.Text = GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(18534);
-            DbQnCPAlAa.Text = GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(18534);
-            aFdCEOwrZljp5nPLRHk(gh1VcNFPFA);
+            cST2u6wulVWEEQxLSAS(calcCount, 1m);
+            cST2u6wulVWEEQxLSAS(calcPrice, 0m);
+            HAd6GFpa2BBnfPBVvsI(lueCustomer, null);
+            txtMemo.Text = "";
+            m_dcCost = 0;
+            m_dcDue = 0;
+            m_dcCash = 0;
+            txtCash.Text = GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(18534);
+            txtChange.Text = GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(18534);
+            aFdCEOwrZljp5nPLRHk(txtGoodsNo);
         }
 
-        void Ss3V76AMMO(object sender, EventArgs e)
+        void OnDueLeave(object sender, EventArgs e)
         {
-            double qz;
+            double dcDue;
             // Text that does not parse as a number is rejected with a message, and the stored
             // amount stays as it was.
-            if (!double.TryParse((string)PVN95Owd12JBBxZRbb4(poSgcRwgqiPF7omFFhV(nY8nDA0fdQ)), out qz))
+            if (!double.TryParse((string)PVN95Owd12JBBxZRbb4(poSgcRwgqiPF7omFFhV(txtDue)), out dcDue))
             {
-                ECt4aLwnecXBe5DRTm3(nY8nDA0fdQ, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19144));
+                ECt4aLwnecXBe5DRTm3(txtDue, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19144));
                 return;
             }
-            qCBnld1duO = OUZiL0wacVYDuvwCQdU(qz);
-            nY8nDA0fdQ.Text = qCBnld1duO.ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(18534));
+            m_dcDue = OUZiL0wacVYDuvwCQdU(dcDue);
+            txtDue.Text = m_dcDue.ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(18534));
             // The flag is off while the totals are recomputed and turned back on after, so the
             // recompute is bracketed by it.
-            xjOnQAnM07 = false;
+            m_bRecalcOnPrice = false;
             CalcPrice();
-            xjOnQAnM07 = true;
+            m_bRecalcOnPrice = true;
             CalcCharge();
             ShowAmount();
         }

@@ -73,98 +73,98 @@ namespace zalbeVo.POS
         // State the code uses: the sale being edited, the current goods, amount due, cash received,
         // unit cost, the sale date (MinValue for a new sale), the saved sale's id, and the flags
         // that guard the change handlers.
-        private SaleInfo wpjn1CTt0t;
-        private GoodsInfo h5unSHcuQ2;
-        private double qCBnld1duO;
-        private double hYvnAGiiwU;
-        private double zbynMrAj9i;
-        private DateTime PNwnZG0D1M = DateTime.MinValue;
-        private long dpbnLloWcS;
-        private bool WMcnjwFMxX = true;
-        private bool xjOnQAnM07 = true;
-        private bool AeZnTkSQXs;
+        private SaleInfo m_editSale;
+        private GoodsInfo m_curGoods;
+        private double m_dcDue;
+        private double m_dcCash;
+        private double m_dcCost;
+        private DateTime m_dtSale = DateTime.MinValue;
+        private long m_nSavedID;
+        private bool m_bCanLookup = true;
+        private bool m_bRecalcOnPrice = true;
+        private bool m_bLoaded;
 
         // Controls the code uses (names as the code writes them) and their plain layout.
-        private DevExpress.XtraEditors.LabelControl dprVm1y7Ge;
-        private DevExpress.XtraEditors.LabelControl yWHV5cwljl;
+        private DevExpress.XtraEditors.LabelControl lblSerialNo;
+        private DevExpress.XtraEditors.LabelControl lblHelp;
         private DevExpress.XtraEditors.LabelControl label1;
-        private DevExpress.XtraEditors.ButtonEdit gh1VcNFPFA;
+        private DevExpress.XtraEditors.ButtonEdit txtGoodsNo;
         private DevExpress.XtraEditors.LabelControl label2;
-        private DevExpress.XtraEditors.GridLookUpEdit scjVzRcPnM;
-        private DevExpress.XtraEditors.LabelControl RmKVWmYjBa;
-        private DevExpress.XtraEditors.LabelControl N7sVhRX4ro;
-        private DevExpress.XtraEditors.LabelControl o0bVpEWhKF;
+        private DevExpress.XtraEditors.GridLookUpEdit lueGoods;
+        private DevExpress.XtraEditors.LabelControl lblSpec;
+        private DevExpress.XtraEditors.LabelControl lblArticleNo;
+        private DevExpress.XtraEditors.LabelControl lblStock;
         private DevExpress.XtraEditors.LabelControl label3;
-        private DevExpress.XtraEditors.CalcEdit h75VxYyfML;
+        private DevExpress.XtraEditors.CalcEdit calcCount;
         private DevExpress.XtraEditors.LabelControl label4;
-        private DevExpress.XtraEditors.CalcEdit qXAVir1NGJ;
+        private DevExpress.XtraEditors.CalcEdit calcPrice;
         private DevExpress.XtraEditors.LabelControl label5;
-        private DevExpress.XtraEditors.TextEdit nY8nDA0fdQ;
+        private DevExpress.XtraEditors.TextEdit txtDue;
         private DevExpress.XtraEditors.LabelControl label6;
-        private DevExpress.XtraEditors.GridLookUpEdit PgenIRmcur;
+        private DevExpress.XtraEditors.GridLookUpEdit lueCustomer;
         private DevExpress.XtraEditors.LabelControl label7;
-        private DevExpress.XtraEditors.TextEdit Dkjnnbu4cN;
-        private DevExpress.XtraEditors.LabelControl QENngHaXMg;
-        private DevExpress.XtraEditors.TextEdit DbQnCPAlAa;
-        private DevExpress.XtraEditors.SimpleButton jJTnJXgRua;
+        private DevExpress.XtraEditors.TextEdit txtCash;
+        private DevExpress.XtraEditors.LabelControl lblChange;
+        private DevExpress.XtraEditors.TextEdit txtChange;
+        private DevExpress.XtraEditors.SimpleButton btnDebt;
         private DevExpress.XtraEditors.LabelControl label8;
-        private DevExpress.XtraEditors.TextEdit akoV95AYi3;
-        private DevExpress.XtraEditors.LabelControl jRKnvcUvM5;
-        private DevExpress.XtraEditors.LabelControl yZfnGPJljl;
+        private DevExpress.XtraEditors.TextEdit txtMemo;
+        private DevExpress.XtraEditors.LabelControl lblTotal;
+        private DevExpress.XtraEditors.LabelControl lblCount;
         private DevExpress.XtraEditors.LabelControl lableLastDebt;
-        private DevExpress.XtraEditors.SimpleButton B48nRHHa5c;
+        private DevExpress.XtraEditors.SimpleButton btnSaveSale;
         private DevExpress.XtraEditors.GridLookUpEdit glkCompany;
-        private DevExpress.XtraGrid.Views.Grid.GridView TA1nBEVuWc;
+        private DevExpress.XtraGrid.Views.Grid.GridView lueGoodsView;
         private DevExpress.XtraEditors.GridLookUpEdit glkGoods;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DevExpress.XtraTab.XtraTabControl tabControl1;
 
         private void InitializeComponent()
         {
-            this.dprVm1y7Ge = new DevExpress.XtraEditors.LabelControl();
-            this.yWHV5cwljl = new DevExpress.XtraEditors.LabelControl();
+            this.lblSerialNo = new DevExpress.XtraEditors.LabelControl();
+            this.lblHelp = new DevExpress.XtraEditors.LabelControl();
             this.label1 = new DevExpress.XtraEditors.LabelControl();
-            this.gh1VcNFPFA = new DevExpress.XtraEditors.ButtonEdit();
+            this.txtGoodsNo = new DevExpress.XtraEditors.ButtonEdit();
             this.label2 = new DevExpress.XtraEditors.LabelControl();
-            this.scjVzRcPnM = new DevExpress.XtraEditors.GridLookUpEdit();
-            this.RmKVWmYjBa = new DevExpress.XtraEditors.LabelControl();
-            this.N7sVhRX4ro = new DevExpress.XtraEditors.LabelControl();
-            this.o0bVpEWhKF = new DevExpress.XtraEditors.LabelControl();
+            this.lueGoods = new DevExpress.XtraEditors.GridLookUpEdit();
+            this.lblSpec = new DevExpress.XtraEditors.LabelControl();
+            this.lblArticleNo = new DevExpress.XtraEditors.LabelControl();
+            this.lblStock = new DevExpress.XtraEditors.LabelControl();
             this.label3 = new DevExpress.XtraEditors.LabelControl();
-            this.h75VxYyfML = new DevExpress.XtraEditors.CalcEdit();
+            this.calcCount = new DevExpress.XtraEditors.CalcEdit();
             this.label4 = new DevExpress.XtraEditors.LabelControl();
-            this.qXAVir1NGJ = new DevExpress.XtraEditors.CalcEdit();
+            this.calcPrice = new DevExpress.XtraEditors.CalcEdit();
             this.label5 = new DevExpress.XtraEditors.LabelControl();
-            this.nY8nDA0fdQ = new DevExpress.XtraEditors.TextEdit();
+            this.txtDue = new DevExpress.XtraEditors.TextEdit();
             this.label6 = new DevExpress.XtraEditors.LabelControl();
-            this.PgenIRmcur = new DevExpress.XtraEditors.GridLookUpEdit();
+            this.lueCustomer = new DevExpress.XtraEditors.GridLookUpEdit();
             this.label7 = new DevExpress.XtraEditors.LabelControl();
-            this.Dkjnnbu4cN = new DevExpress.XtraEditors.TextEdit();
-            this.QENngHaXMg = new DevExpress.XtraEditors.LabelControl();
-            this.DbQnCPAlAa = new DevExpress.XtraEditors.TextEdit();
-            this.jJTnJXgRua = new DevExpress.XtraEditors.SimpleButton();
+            this.txtCash = new DevExpress.XtraEditors.TextEdit();
+            this.lblChange = new DevExpress.XtraEditors.LabelControl();
+            this.txtChange = new DevExpress.XtraEditors.TextEdit();
+            this.btnDebt = new DevExpress.XtraEditors.SimpleButton();
             this.label8 = new DevExpress.XtraEditors.LabelControl();
-            this.akoV95AYi3 = new DevExpress.XtraEditors.TextEdit();
-            this.jRKnvcUvM5 = new DevExpress.XtraEditors.LabelControl();
-            this.yZfnGPJljl = new DevExpress.XtraEditors.LabelControl();
+            this.txtMemo = new DevExpress.XtraEditors.TextEdit();
+            this.lblTotal = new DevExpress.XtraEditors.LabelControl();
+            this.lblCount = new DevExpress.XtraEditors.LabelControl();
             this.lableLastDebt = new DevExpress.XtraEditors.LabelControl();
-            this.B48nRHHa5c = new DevExpress.XtraEditors.SimpleButton();
+            this.btnSaveSale = new DevExpress.XtraEditors.SimpleButton();
             this.glkCompany = new DevExpress.XtraEditors.GridLookUpEdit();
             this.SuspendLayout();
             // 
-            // dprVm1y7Ge
+            // lblSerialNo
             // 
-            this.dprVm1y7Ge.Location = new System.Drawing.Point(10, 13);
-            this.dprVm1y7Ge.Name = "dprVm1y7Ge";
-            this.dprVm1y7Ge.Text = "";
-            this.tpBase.Controls.Add(this.dprVm1y7Ge);
+            this.lblSerialNo.Location = new System.Drawing.Point(10, 13);
+            this.lblSerialNo.Name = "lblSerialNo";
+            this.lblSerialNo.Text = "";
+            this.tpBase.Controls.Add(this.lblSerialNo);
             // 
-            // yWHV5cwljl
+            // lblHelp
             // 
-            this.yWHV5cwljl.Location = new System.Drawing.Point(10, 41);
-            this.yWHV5cwljl.Name = "yWHV5cwljl";
-            this.yWHV5cwljl.Text = "F1 帮助";
-            this.tpBase.Controls.Add(this.yWHV5cwljl);
+            this.lblHelp.Location = new System.Drawing.Point(10, 41);
+            this.lblHelp.Name = "lblHelp";
+            this.lblHelp.Text = "F1 帮助";
+            this.tpBase.Controls.Add(this.lblHelp);
             // 
             // label1
             // 
@@ -173,15 +173,15 @@ namespace zalbeVo.POS
             this.label1.Text = "商品编号";
             this.tpBase.Controls.Add(this.label1);
             // 
-            // gh1VcNFPFA
+            // txtGoodsNo
             // 
-            this.gh1VcNFPFA.Location = new System.Drawing.Point(80, 66);
-            this.gh1VcNFPFA.Size = new System.Drawing.Size(160, 22);
-            this.gh1VcNFPFA.Name = "gh1VcNFPFA";
-            this.gh1VcNFPFA.Text = "";
-            this.gh1VcNFPFA.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
-            this.gh1VcNFPFA.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGoodsNoKeyDown);
-            this.tpBase.Controls.Add(this.gh1VcNFPFA);
+            this.txtGoodsNo.Location = new System.Drawing.Point(80, 66);
+            this.txtGoodsNo.Size = new System.Drawing.Size(160, 22);
+            this.txtGoodsNo.Name = "txtGoodsNo";
+            this.txtGoodsNo.Text = "";
+            this.txtGoodsNo.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
+            this.txtGoodsNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGoodsNoKeyDown);
+            this.tpBase.Controls.Add(this.txtGoodsNo);
             // 
             // label2
             // 
@@ -190,34 +190,34 @@ namespace zalbeVo.POS
             this.label2.Text = "商品";
             this.tpBase.Controls.Add(this.label2);
             // 
-            // scjVzRcPnM
+            // lueGoods
             // 
-            this.scjVzRcPnM.Location = new System.Drawing.Point(80, 94);
-            this.scjVzRcPnM.Size = new System.Drawing.Size(160, 22);
-            this.scjVzRcPnM.Name = "scjVzRcPnM";
-            this.scjVzRcPnM.Text = "";
-            this.tpBase.Controls.Add(this.scjVzRcPnM);
+            this.lueGoods.Location = new System.Drawing.Point(80, 94);
+            this.lueGoods.Size = new System.Drawing.Size(160, 22);
+            this.lueGoods.Name = "lueGoods";
+            this.lueGoods.Text = "";
+            this.tpBase.Controls.Add(this.lueGoods);
             // 
-            // RmKVWmYjBa
+            // lblSpec
             // 
-            this.RmKVWmYjBa.Location = new System.Drawing.Point(10, 125);
-            this.RmKVWmYjBa.Name = "RmKVWmYjBa";
-            this.RmKVWmYjBa.Text = "";
-            this.tpBase.Controls.Add(this.RmKVWmYjBa);
+            this.lblSpec.Location = new System.Drawing.Point(10, 125);
+            this.lblSpec.Name = "lblSpec";
+            this.lblSpec.Text = "";
+            this.tpBase.Controls.Add(this.lblSpec);
             // 
-            // N7sVhRX4ro
+            // lblArticleNo
             // 
-            this.N7sVhRX4ro.Location = new System.Drawing.Point(10, 153);
-            this.N7sVhRX4ro.Name = "N7sVhRX4ro";
-            this.N7sVhRX4ro.Text = "";
-            this.tpBase.Controls.Add(this.N7sVhRX4ro);
+            this.lblArticleNo.Location = new System.Drawing.Point(10, 153);
+            this.lblArticleNo.Name = "lblArticleNo";
+            this.lblArticleNo.Text = "";
+            this.tpBase.Controls.Add(this.lblArticleNo);
             // 
-            // o0bVpEWhKF
+            // lblStock
             // 
-            this.o0bVpEWhKF.Location = new System.Drawing.Point(10, 181);
-            this.o0bVpEWhKF.Name = "o0bVpEWhKF";
-            this.o0bVpEWhKF.Text = "";
-            this.tpBase.Controls.Add(this.o0bVpEWhKF);
+            this.lblStock.Location = new System.Drawing.Point(10, 181);
+            this.lblStock.Name = "lblStock";
+            this.lblStock.Text = "";
+            this.tpBase.Controls.Add(this.lblStock);
             // 
             // label3
             // 
@@ -226,14 +226,14 @@ namespace zalbeVo.POS
             this.label3.Text = "数量";
             this.tpBase.Controls.Add(this.label3);
             // 
-            // h75VxYyfML
+            // calcCount
             // 
-            this.h75VxYyfML.Location = new System.Drawing.Point(80, 206);
-            this.h75VxYyfML.Size = new System.Drawing.Size(160, 22);
-            this.h75VxYyfML.Name = "h75VxYyfML";
-            this.h75VxYyfML.Value = 1m;
-            this.h75VxYyfML.EditValueChanged += new System.EventHandler(this.OnCountEdited);
-            this.tpBase.Controls.Add(this.h75VxYyfML);
+            this.calcCount.Location = new System.Drawing.Point(80, 206);
+            this.calcCount.Size = new System.Drawing.Size(160, 22);
+            this.calcCount.Name = "calcCount";
+            this.calcCount.Value = 1m;
+            this.calcCount.EditValueChanged += new System.EventHandler(this.OnCountEdited);
+            this.tpBase.Controls.Add(this.calcCount);
             // 
             // label4
             // 
@@ -242,13 +242,13 @@ namespace zalbeVo.POS
             this.label4.Text = "单价";
             this.tpBase.Controls.Add(this.label4);
             // 
-            // qXAVir1NGJ
+            // calcPrice
             // 
-            this.qXAVir1NGJ.Location = new System.Drawing.Point(80, 234);
-            this.qXAVir1NGJ.Size = new System.Drawing.Size(160, 22);
-            this.qXAVir1NGJ.Name = "qXAVir1NGJ";
-            this.qXAVir1NGJ.EditValueChanged += new System.EventHandler(this.OnPriceEdited);
-            this.tpBase.Controls.Add(this.qXAVir1NGJ);
+            this.calcPrice.Location = new System.Drawing.Point(80, 234);
+            this.calcPrice.Size = new System.Drawing.Size(160, 22);
+            this.calcPrice.Name = "calcPrice";
+            this.calcPrice.EditValueChanged += new System.EventHandler(this.OnPriceEdited);
+            this.tpBase.Controls.Add(this.calcPrice);
             // 
             // label5
             // 
@@ -257,14 +257,14 @@ namespace zalbeVo.POS
             this.label5.Text = "应收";
             this.tpBase.Controls.Add(this.label5);
             // 
-            // nY8nDA0fdQ
+            // txtDue
             // 
-            this.nY8nDA0fdQ.Location = new System.Drawing.Point(80, 262);
-            this.nY8nDA0fdQ.Size = new System.Drawing.Size(160, 22);
-            this.nY8nDA0fdQ.Name = "nY8nDA0fdQ";
-            this.nY8nDA0fdQ.Text = "0.00";
-            this.nY8nDA0fdQ.Leave += new System.EventHandler(this.Ss3V76AMMO);
-            this.tpBase.Controls.Add(this.nY8nDA0fdQ);
+            this.txtDue.Location = new System.Drawing.Point(80, 262);
+            this.txtDue.Size = new System.Drawing.Size(160, 22);
+            this.txtDue.Name = "txtDue";
+            this.txtDue.Text = "0.00";
+            this.txtDue.Leave += new System.EventHandler(this.OnDueLeave);
+            this.tpBase.Controls.Add(this.txtDue);
             // 
             // label6
             // 
@@ -273,13 +273,13 @@ namespace zalbeVo.POS
             this.label6.Text = "客户";
             this.tpBase.Controls.Add(this.label6);
             // 
-            // PgenIRmcur
+            // lueCustomer
             // 
-            this.PgenIRmcur.Location = new System.Drawing.Point(80, 290);
-            this.PgenIRmcur.Size = new System.Drawing.Size(160, 22);
-            this.PgenIRmcur.Name = "PgenIRmcur";
-            this.PgenIRmcur.Text = "";
-            this.tpBase.Controls.Add(this.PgenIRmcur);
+            this.lueCustomer.Location = new System.Drawing.Point(80, 290);
+            this.lueCustomer.Size = new System.Drawing.Size(160, 22);
+            this.lueCustomer.Name = "lueCustomer";
+            this.lueCustomer.Text = "";
+            this.tpBase.Controls.Add(this.lueCustomer);
             // 
             // label7
             // 
@@ -288,37 +288,37 @@ namespace zalbeVo.POS
             this.label7.Text = "收款";
             this.tpBase.Controls.Add(this.label7);
             // 
-            // Dkjnnbu4cN
+            // txtCash
             // 
-            this.Dkjnnbu4cN.Location = new System.Drawing.Point(80, 318);
-            this.Dkjnnbu4cN.Size = new System.Drawing.Size(160, 22);
-            this.Dkjnnbu4cN.Name = "Dkjnnbu4cN";
-            this.Dkjnnbu4cN.Text = "0.00";
-            this.Dkjnnbu4cN.Leave += new System.EventHandler(this.OnButtonClick);
-            this.tpBase.Controls.Add(this.Dkjnnbu4cN);
+            this.txtCash.Location = new System.Drawing.Point(80, 318);
+            this.txtCash.Size = new System.Drawing.Size(160, 22);
+            this.txtCash.Name = "txtCash";
+            this.txtCash.Text = "0.00";
+            this.txtCash.Leave += new System.EventHandler(this.OnButtonClick);
+            this.tpBase.Controls.Add(this.txtCash);
             // 
-            // QENngHaXMg
+            // lblChange
             // 
-            this.QENngHaXMg.Location = new System.Drawing.Point(10, 349);
-            this.QENngHaXMg.Name = "QENngHaXMg";
-            this.QENngHaXMg.Text = "找零";
-            this.tpBase.Controls.Add(this.QENngHaXMg);
+            this.lblChange.Location = new System.Drawing.Point(10, 349);
+            this.lblChange.Name = "lblChange";
+            this.lblChange.Text = "找零";
+            this.tpBase.Controls.Add(this.lblChange);
             // 
-            // DbQnCPAlAa
+            // txtChange
             // 
-            this.DbQnCPAlAa.Location = new System.Drawing.Point(80, 346);
-            this.DbQnCPAlAa.Size = new System.Drawing.Size(160, 22);
-            this.DbQnCPAlAa.Name = "DbQnCPAlAa";
-            this.DbQnCPAlAa.Text = "0.00";
-            this.tpBase.Controls.Add(this.DbQnCPAlAa);
+            this.txtChange.Location = new System.Drawing.Point(80, 346);
+            this.txtChange.Size = new System.Drawing.Size(160, 22);
+            this.txtChange.Name = "txtChange";
+            this.txtChange.Text = "0.00";
+            this.tpBase.Controls.Add(this.txtChange);
             // 
-            // jJTnJXgRua
+            // btnDebt
             // 
-            this.jJTnJXgRua.Location = new System.Drawing.Point(80, 374);
-            this.jJTnJXgRua.Size = new System.Drawing.Size(160, 22);
-            this.jJTnJXgRua.Name = "jJTnJXgRua";
-            this.jJTnJXgRua.Text = "挂账";
-            this.tpBase.Controls.Add(this.jJTnJXgRua);
+            this.btnDebt.Location = new System.Drawing.Point(80, 374);
+            this.btnDebt.Size = new System.Drawing.Size(160, 22);
+            this.btnDebt.Name = "btnDebt";
+            this.btnDebt.Text = "挂账";
+            this.tpBase.Controls.Add(this.btnDebt);
             // 
             // label8
             // 
@@ -327,27 +327,27 @@ namespace zalbeVo.POS
             this.label8.Text = "备注";
             this.tpBase.Controls.Add(this.label8);
             // 
-            // akoV95AYi3
+            // txtMemo
             // 
-            this.akoV95AYi3.Location = new System.Drawing.Point(80, 402);
-            this.akoV95AYi3.Size = new System.Drawing.Size(160, 22);
-            this.akoV95AYi3.Name = "akoV95AYi3";
-            this.akoV95AYi3.Text = "";
-            this.tpBase.Controls.Add(this.akoV95AYi3);
+            this.txtMemo.Location = new System.Drawing.Point(80, 402);
+            this.txtMemo.Size = new System.Drawing.Size(160, 22);
+            this.txtMemo.Name = "txtMemo";
+            this.txtMemo.Text = "";
+            this.tpBase.Controls.Add(this.txtMemo);
             // 
-            // jRKnvcUvM5
+            // lblTotal
             // 
-            this.jRKnvcUvM5.Location = new System.Drawing.Point(10, 433);
-            this.jRKnvcUvM5.Name = "jRKnvcUvM5";
-            this.jRKnvcUvM5.Text = "";
-            this.tpBase.Controls.Add(this.jRKnvcUvM5);
+            this.lblTotal.Location = new System.Drawing.Point(10, 433);
+            this.lblTotal.Name = "lblTotal";
+            this.lblTotal.Text = "";
+            this.tpBase.Controls.Add(this.lblTotal);
             // 
-            // yZfnGPJljl
+            // lblCount
             // 
-            this.yZfnGPJljl.Location = new System.Drawing.Point(10, 461);
-            this.yZfnGPJljl.Name = "yZfnGPJljl";
-            this.yZfnGPJljl.Text = "";
-            this.tpBase.Controls.Add(this.yZfnGPJljl);
+            this.lblCount.Location = new System.Drawing.Point(10, 461);
+            this.lblCount.Name = "lblCount";
+            this.lblCount.Text = "";
+            this.tpBase.Controls.Add(this.lblCount);
             // 
             // lableLastDebt
             // 
@@ -356,14 +356,14 @@ namespace zalbeVo.POS
             this.lableLastDebt.Text = "";
             this.tpBase.Controls.Add(this.lableLastDebt);
             // 
-            // B48nRHHa5c
+            // btnSaveSale
             // 
-            this.B48nRHHa5c.Location = new System.Drawing.Point(80, 514);
-            this.B48nRHHa5c.Size = new System.Drawing.Size(160, 22);
-            this.B48nRHHa5c.Name = "B48nRHHa5c";
-            this.B48nRHHa5c.Text = "保存(F4)";
-            this.B48nRHHa5c.Click += new System.EventHandler(this.dOhV38JuYW);
-            this.tpBase.Controls.Add(this.B48nRHHa5c);
+            this.btnSaveSale.Location = new System.Drawing.Point(80, 514);
+            this.btnSaveSale.Size = new System.Drawing.Size(160, 22);
+            this.btnSaveSale.Name = "btnSaveSale";
+            this.btnSaveSale.Text = "保存(F4)";
+            this.btnSaveSale.Click += new System.EventHandler(this.OnSaveClick);
+            this.tpBase.Controls.Add(this.btnSaveSale);
             // 
             // glkCompany
             // 
@@ -376,9 +376,9 @@ namespace zalbeVo.POS
             // 
             // the goods code lookup doubles as the goods editor and grid view the other pieces name
             // 
-            this.glkGoods = this.scjVzRcPnM;
-            this.TA1nBEVuWc = this.scjVzRcPnM.Properties.View;
-            this.gridView1 = this.TA1nBEVuWc;
+            this.glkGoods = this.lueGoods;
+            this.lueGoodsView = this.lueGoods.Properties.View;
+            this.gridView1 = this.lueGoodsView;
             this.tabControl1 = this.tbData;
             this.btnSave.Visible = false;
             this.btnCancel.Location = new System.Drawing.Point(120, 576);

@@ -27,71 +27,71 @@ namespace zalbeVo.POS
 
         void dlgSale_Load(object sender, EventArgs e)
         {
-            DevGridLookUpEditListInstance.GoodsQuery(this.scjVzRcPnM);
-            this.scjVzRcPnM.EditValueChanged += OnGoodsChanged;
-            DevGridLookUpEditListInstance.CompanyQuery(this.PgenIRmcur, true, true, true, false);
-            this.PgenIRmcur.EditValueChanged += Customer_EditValueChanged;
+            DevGridLookUpEditListInstance.GoodsQuery(this.lueGoods);
+            this.lueGoods.EditValueChanged += OnGoodsChanged;
+            DevGridLookUpEditListInstance.CompanyQuery(this.lueCustomer, true, true, true, false);
+            this.lueCustomer.EditValueChanged += Customer_EditValueChanged;
             // 加入快捷键
             InitHelpKey();
             //加入全局事件
             this.KeyDown += dlgSale_KeyDown;
-            this.Dkjnnbu4cN.EditValueChanged += RealTotal_Changed;
-            this.gh1VcNFPFA.ButtonClick += BuildNo_ButtonClick;
-            this.DbQnCPAlAa.KeyDown += Left_KeyDown;
-            this.jJTnJXgRua.Click += btnDebt_Click;
-            this.dprVm1y7Ge.DoubleClick += uyHVqBDEpM;
+            this.txtCash.EditValueChanged += RealTotal_Changed;
+            this.txtGoodsNo.ButtonClick += BuildNo_ButtonClick;
+            this.txtChange.KeyDown += Left_KeyDown;
+            this.btnDebt.Click += btnDebt_Click;
+            this.lblSerialNo.DoubleClick += OnSelectDateClick;
             ShowSerialNo();
 
             if (m_bIsEdit)
             {
                 // 编辑
-                wpjn1CTt0t = (SaleInfo)DataCRUD.GetSaleInfo(m_nEditID);
+                m_editSale = (SaleInfo)DataCRUD.GetSaleInfo(m_nEditID);
 
-                this.dprVm1y7Ge.Text = wpjn1CTt0t.流水号;
-                this.gh1VcNFPFA.Text = wpjn1CTt0t.编号;
-                this.h75VxYyfML.Value = (decimal)wpjn1CTt0t.数量;
-                this.PgenIRmcur.EditValue = wpjn1CTt0t.CustomerID;
-                this.akoV95AYi3.Text = wpjn1CTt0t.备注;
+                this.lblSerialNo.Text = m_editSale.流水号;
+                this.txtGoodsNo.Text = m_editSale.编号;
+                this.calcCount.Value = (decimal)m_editSale.数量;
+                this.lueCustomer.EditValue = m_editSale.CustomerID;
+                this.txtMemo.Text = m_editSale.备注;
 
                 // The flag is cleared while the saved item is loaded and set again afterwards, so
                 // the load can be told apart from a user change.
-                WMcnjwFMxX = false;
-                ShowGoodsInfo(0, this.gh1VcNFPFA.Text.Trim(), true);
-                WMcnjwFMxX = true;
+                m_bCanLookup = false;
+                ShowGoodsInfo(0, this.txtGoodsNo.Text.Trim(), true);
+                m_bCanLookup = true;
 
                 // Price, cash and the result box are set after ShowGoodsInfo, because that call
                 // resets the price to the retail price and the saved figures must win.
-                this.qXAVir1NGJ.Value = (decimal)wpjn1CTt0t.优惠价;
-                this.Dkjnnbu4cN.Text = wpjn1CTt0t.收款额.ToString("0.00");
-                this.DbQnCPAlAa.Text = wpjn1CTt0t.尚欠额.ToString("0.00");
+                this.calcPrice.Value = (decimal)m_editSale.优惠价;
+                this.txtCash.Text = m_editSale.收款额.ToString("0.00");
+                this.txtChange.Text = m_editSale.尚欠额.ToString("0.00");
 
                 // 编辑相关
-                qCBnld1duO = wpjn1CTt0t.应收额;
-                hYvnAGiiwU = wpjn1CTt0t.收款额;
+                m_dcDue = m_editSale.应收额;
+                m_dcCash = m_editSale.收款额;
 
                 // 加入库存量
-                ShowLibCount(wpjn1CTt0t.GoodsID);
+                ShowLibCount(m_editSale.GoodsID);
 
-                this.B48nRHHa5c.Text = Language.GetValue("POS销售单_修改");
+                this.btnSaveSale.Text = Language.GetValue("POS销售单_修改");
             }
 
             CalcRealNeed();
             CalcCharge();
-            AeZnTkSQXs = true;
+            m_bLoaded = true;
         }
 
         void Customer_EditValueChanged(object sender, EventArgs e)
         {
-            if (h5unSHcuQ2 == null)
+            if (m_curGoods == null)
             {
                 return;
             }
 
-            double dPrice = h5unSHcuQ2.零售价;
+            double dPrice = m_curGoods.零售价;
 
-            if (PgenIRmcur.EditValue is long)
+            if (lueCustomer.EditValue is long)
             {
-                long nCustomer = (long)PgenIRmcur.EditValue;
+                long nCustomer = (long)lueCustomer.EditValue;
                 if (nCustomer > 0)
                 {
                     CustomerInfo ai = (CustomerInfo)DataCRUD.GetCustomerInfo(nCustomer, "");
@@ -99,20 +99,20 @@ namespace zalbeVo.POS
                     // customer, or an id of zero or less, keeps the retail price.
                     if (ai.使用批发价 > 0)
                     {
-                        dPrice = h5unSHcuQ2.批发价;
+                        dPrice = m_curGoods.批发价;
                     }
                 }
             }
 
-            qXAVir1NGJ.EditValue = dPrice;
+            calcPrice.EditValue = dPrice;
         }
 
         void InitHelpKey()
         {
             HelpManager.Instance.Add(this, HelpType.单品销售);
-            HelpManager.Instance.AddClick(this.yWHV5cwljl, HelpType.单品销售);
-            this.yWHV5cwljl.BringToFront();
-            this.gh1VcNFPFA.BringToFront();
+            HelpManager.Instance.AddClick(this.lblHelp, HelpType.单品销售);
+            this.lblHelp.BringToFront();
+            this.txtGoodsNo.BringToFront();
         }
 
         void BuildNo_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -130,7 +130,7 @@ namespace zalbeVo.POS
             // The numeric keypad minus key triggers the debt button.
             if (e.KeyCode == Keys.Subtract)
             {
-                this.jJTnJXgRua.PerformClick();
+                this.btnDebt.PerformClick();
             }
         }
 
@@ -139,38 +139,38 @@ namespace zalbeVo.POS
             // Only acts when the amount due is negative, and only when a customer is chosen. A
             // non-zero value is cleared to 0.00; a zero value becomes cash minus amount due, e.g.
             // 0 − (−20) = 20.00.
-            if (qCBnld1duO >= 0)
+            if (m_dcDue >= 0)
             {
                 return;
             }
 
-            if (PgenIRmcur.EditValue == null)
+            if (lueCustomer.EditValue == null)
             {
                 return;
             }
 
             double dDebt = 0;
-            double.TryParse(DbQnCPAlAa.Text.Trim(), out dDebt);
+            double.TryParse(txtChange.Text.Trim(), out dDebt);
 
             if (dDebt != 0)
             {
-                DbQnCPAlAa.Text = 0.ToString("0.00");
+                txtChange.Text = 0.ToString("0.00");
             }
             else
             {
                 double dRealTotal = 0;
-                double.TryParse(Dkjnnbu4cN.Text.Trim(), out dRealTotal);
-                DbQnCPAlAa.Text = (dRealTotal - qCBnld1duO).ToString("0.00");
+                double.TryParse(txtCash.Text.Trim(), out dRealTotal);
+                txtChange.Text = (dRealTotal - m_dcDue).ToString("0.00");
             }
 
-            QENngHaXMg.Text = Language.GetValue("POS销售单_挂账");
+            lblChange.Text = Language.GetValue("POS销售单_挂账");
         }
 
         // 自动结算
         bool CalcCharge()
         {
             double dRealTotal = 0;
-            if (double.TryParse(Dkjnnbu4cN.Text.Trim(), out dRealTotal) == false)
+            if (double.TryParse(txtCash.Text.Trim(), out dRealTotal) == false)
             {
                 return false;
             }
@@ -178,29 +178,29 @@ namespace zalbeVo.POS
             // Cash received is also rounded to a whole unit and, while the box is not being typed
             // into, written back, so 10.6 shows as 11.00. Text that does not parse leaves the
             // stored cash and the result box unchanged and returns false.
-            hYvnAGiiwU = Math.Round(dRealTotal);
-            if (!Dkjnnbu4cN.Focused)
+            m_dcCash = Math.Round(dRealTotal);
+            if (!txtCash.Focused)
             {
-                Dkjnnbu4cN.Text = hYvnAGiiwU.ToString("0.00");
+                txtCash.Text = m_dcCash.ToString("0.00");
             }
 
             // Cash equal to or above the amount due shows change; below it shows debt. The result
             // box always holds a non-negative difference, and the label tells which case it is.
-            if (hYvnAGiiwU >= qCBnld1duO)
+            if (m_dcCash >= m_dcDue)
             {
-                if (QENngHaXMg.Text != Language.GetValue("POS销售单_找零"))
+                if (lblChange.Text != Language.GetValue("POS销售单_找零"))
                 {
-                    QENngHaXMg.Text = Language.GetValue("POS销售单_找零");
+                    lblChange.Text = Language.GetValue("POS销售单_找零");
                 }
-                DbQnCPAlAa.Text = (hYvnAGiiwU - qCBnld1duO).ToString("0.00");
+                txtChange.Text = (m_dcCash - m_dcDue).ToString("0.00");
             }
             else
             {
-                if (QENngHaXMg.Text != Language.GetValue("POS销售单_欠款"))
+                if (lblChange.Text != Language.GetValue("POS销售单_欠款"))
                 {
-                    QENngHaXMg.Text = Language.GetValue("POS销售单_欠款");
+                    lblChange.Text = Language.GetValue("POS销售单_欠款");
                 }
-                DbQnCPAlAa.Text = (qCBnld1duO - hYvnAGiiwU).ToString("0.00");
+                txtChange.Text = (m_dcDue - m_dcCash).ToString("0.00");
             }
 
             return true;
@@ -226,22 +226,22 @@ namespace zalbeVo.POS
             switch (key)
             {
                 case Keys.F2:
-                    this.gh1VcNFPFA.Focus();
+                    this.txtGoodsNo.Focus();
                     break;
                 case Keys.F3:
                     // F3 fills in exact payment, equal to the amount due.
-                    this.Dkjnnbu4cN.Text = qCBnld1duO.ToString("0.00");
-                    this.Dkjnnbu4cN.Focus();
+                    this.txtCash.Text = m_dcDue.ToString("0.00");
+                    this.txtCash.Focus();
                     break;
                 case Keys.F4:
-                    this.B48nRHHa5c.PerformClick();
+                    this.btnSaveSale.PerformClick();
                     break;
                 case Keys.F5:
                     // The discount dialog works on quantity × price and gives the amount due.
-                    if (dlgDisaccount.Show((double)(this.h75VxYyfML.Value * this.qXAVir1NGJ.Value), 100, true))
+                    if (dlgDisaccount.Show((double)(this.calcCount.Value * this.calcPrice.Value), 100, true))
                     {
-                        this.nY8nDA0fdQ.Text = dlgDisaccount.m_dcRealMoney.ToString("0.00");
-                        Ss3V76AMMO(this.nY8nDA0fdQ, EventArgs.Empty);
+                        this.txtDue.Text = dlgDisaccount.m_dcRealMoney.ToString("0.00");
+                        OnDueLeave(this.txtDue, EventArgs.Empty);
                     }
                     break;
                 case Keys.F8:
@@ -257,7 +257,7 @@ namespace zalbeVo.POS
         {
             // The current item is cleared first, so on failure no stale item stays in place for
             // the price lookup in Customer_EditValueChanged.
-            h5unSHcuQ2 = null;
+            m_curGoods = null;
             GoodsInfo GoodsInfo = (GoodsInfo)DataCRUD.GetGoodsInfo(strInput, nID);
 
             if (GoodsInfo == null)
@@ -283,32 +283,32 @@ namespace zalbeVo.POS
                 // focus for re-entry.
                 if (GoodsInfo == null)
                 {
-                    this.gh1VcNFPFA.ErrorText = Language.GetValue("POS销售单_商品不存在") + strInput;
-                    this.gh1VcNFPFA.Text = "";
-                    this.gh1VcNFPFA.Focus();
+                    this.txtGoodsNo.ErrorText = Language.GetValue("POS销售单_商品不存在") + strInput;
+                    this.txtGoodsNo.Text = "";
+                    this.txtGoodsNo.Focus();
                     return false;
                 }
 
-                this.gh1VcNFPFA.Text = GoodsInfo.编号;
+                this.txtGoodsNo.Text = GoodsInfo.编号;
             }
 
-            this.RmKVWmYjBa.Text = GoodsInfo.规格;
-            this.N7sVhRX4ro.Text = GoodsInfo.货号;
+            this.lblSpec.Text = GoodsInfo.规格;
+            this.lblArticleNo.Text = GoodsInfo.货号;
 
             if (bByNo)
             {
-                this.scjVzRcPnM.EditValue = GoodsInfo.GoodsID;
+                this.lueGoods.EditValue = GoodsInfo.GoodsID;
             }
             else
             {
-                this.gh1VcNFPFA.Text = GoodsInfo.编号;
+                this.txtGoodsNo.Text = GoodsInfo.编号;
             }
 
-            this.qXAVir1NGJ.Value = (decimal)GoodsInfo.零售价;
+            this.calcPrice.Value = (decimal)GoodsInfo.零售价;
             // Cost falls back to the purchase price when the stock average price is zero.
-            zbynMrAj9i = GoodsInfo.库存均价 != 0 ? GoodsInfo.库存均价 : GoodsInfo.进价;
-            ShowLibNegMsg(GoodsInfo.GoodsID, GoodsInfo.编号, (double)this.h75VxYyfML.Value);
-            h5unSHcuQ2 = GoodsInfo;
+            m_dcCost = GoodsInfo.库存均价 != 0 ? GoodsInfo.库存均价 : GoodsInfo.进价;
+            ShowLibNegMsg(GoodsInfo.GoodsID, GoodsInfo.编号, (double)this.calcCount.Value);
+            m_curGoods = GoodsInfo;
             return true;
         }
 
@@ -317,8 +317,8 @@ namespace zalbeVo.POS
             // Amount due is quantity times unit price, rounded to a whole unit by decimal
             // Math.Round (banker's rounding): 3 × 2.50 = 7.50 becomes 8, while 2.5 becomes 2.
             // CalcCharge is then rerun so change or debt follows the new total.
-            qCBnld1duO = (double)Math.Round(this.h75VxYyfML.Value * this.qXAVir1NGJ.Value);
-            this.nY8nDA0fdQ.Text = qCBnld1duO.ToString("0.00");
+            m_dcDue = (double)Math.Round(this.calcCount.Value * this.calcPrice.Value);
+            this.txtDue.Text = m_dcDue.ToString("0.00");
             CalcCharge();
             ShowAmount();
         }
