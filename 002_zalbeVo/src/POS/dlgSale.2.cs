@@ -14,15 +14,15 @@ namespace zalbeVo.POS
 
         private void ShowAmount()
         {
-            Re0AUOp2Kdssh1FG2KB(lblTotal, XpsHkOwYjjYMn89hZgm(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19058), this.m_dcDue));
-            Re0AUOp2Kdssh1FG2KB(lblCount, XpsHkOwYjjYMn89hZgm(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(16822), yLvYAJq6clvoVk9Pi59(calcCount)));
+            SetText(lblTotal, ConcatText(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19058), this.m_dcDue));
+            SetText(lblCount, ConcatText(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(16822), GetCalcValue(calcCount)));
             SendToDisplay();
         }
 
         private void SendToDisplay()
         {
             int[] rowHandleser = lueGoodsView.GetSelectedRows();
-            double amount = (double)vnoHysqbnhLxobSv0TX(yLvYAJq6clvoVk9Pi59(this.calcPrice));
+            double amount = (double)ToDouble(GetCalcValue(this.calcPrice));
             // The customer display is only updated while a grid row is selected.
             if (rowHandleser.Length <= 0)
             {
@@ -43,7 +43,7 @@ namespace zalbeVo.POS
             {
                 return;
             }
-            cST2u6wulVWEEQxLSAS(calcPrice, pfjDVcqPGU2WOsdNySY(fipBL8qs6jeibRsIlFf(fTyErGwUmY9gGc4R524(this.m_dcDue), yLvYAJq6clvoVk9Pi59(calcCount))));
+            SetCalcValue(calcPrice, RoundDecimal(DivideDecimal(ToDecimal(this.m_dcDue), GetCalcValue(calcCount))));
         }
 
         private bool CheckInput()
@@ -51,38 +51,38 @@ namespace zalbeVo.POS
             double tempValue = 0d;
             // A goods selection that is not a long means nothing valid was chosen, so focus moves
             // to the number box for entry.
-            if (!(uPQP7Qw0Erc4STI1o1g(lueGoods) is long))
+            if (!(GetEditValue(lueGoods) is long))
             {
-                ECt4aLwnecXBe5DRTm3(lueGoods, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19076));
-                aFdCEOwrZljp5nPLRHk(txtGoodsNo);
+                SetErrorText(lueGoods, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19076));
+                FocusControl(txtGoodsNo);
                 return false;
             }
-            string strNo = (string)PVN95Owd12JBBxZRbb4(poSgcRwgqiPF7omFFhV(txtGoodsNo));
-            if (jI8M06q4MpaJOVWG2Gn(txtGoodsNo, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19102)))
+            string strNo = (string)TrimText(GetText(txtGoodsNo));
+            if (ErrorIfEmpty(txtGoodsNo, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19102)))
             {
                 return false;
             }
-            zalbeVo.Data.Model.GoodsInfo goods = (zalbeVo.Data.Model.GoodsInfo)trGllQwSLd6foqQpNUG(strNo, 0L);
+            zalbeVo.Data.Model.GoodsInfo goods = (zalbeVo.Data.Model.GoodsInfo)FindGoods(strNo, 0L);
             if (goods == null)
             {
-                ECt4aLwnecXBe5DRTm3(txtGoodsNo, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19122));
+                SetErrorText(txtGoodsNo, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19122));
                 return false;
             }
-            if (!double.TryParse((string)PVN95Owd12JBBxZRbb4(poSgcRwgqiPF7omFFhV(txtDue)), out tempValue))
+            if (!double.TryParse((string)TrimText(GetText(txtDue)), out tempValue))
             {
-                ECt4aLwnecXBe5DRTm3(txtDue, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19144));
+                SetErrorText(txtDue, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19144));
                 return false;
             }
             // A parse failure here is reported on the same editor as the check above.
-            if (!double.TryParse((string)PVN95Owd12JBBxZRbb4(poSgcRwgqiPF7omFFhV(txtCash)), out tempValue))
+            if (!double.TryParse((string)TrimText(GetText(txtCash)), out tempValue))
             {
-                ECt4aLwnecXBe5DRTm3(txtDue, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19170));
+                SetErrorText(txtDue, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19170));
                 return false;
             }
             // A payment below the amount due leaves a debt, which needs a customer to hold it.
-            if (this.m_dcCash < this.m_dcDue && uPQP7Qw0Erc4STI1o1g(lueCustomer) == null)
+            if (this.m_dcCash < this.m_dcDue && GetEditValue(lueCustomer) == null)
             {
-                ECt4aLwnecXBe5DRTm3(lueCustomer, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19196));
+                SetErrorText(lueCustomer, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19196));
                 return false;
             }
             return true;
@@ -91,28 +91,28 @@ namespace zalbeVo.POS
         private SaleInfo GetSaleInfo()
         {
             double received = 0d;
-            double.TryParse((string)poSgcRwgqiPF7omFFhV(txtChange), out received);
+            double.TryParse((string)GetText(txtChange), out received);
             SaleInfo myRecord = new SaleInfo();
-            myRecord.GoodsID = (long)uPQP7Qw0Erc4STI1o1g(this.lueGoods);
+            myRecord.GoodsID = (long)GetEditValue(this.lueGoods);
             myRecord.成本价 = m_dcCost;
-            myRecord.优惠价 = (double)vnoHysqbnhLxobSv0TX(yLvYAJq6clvoVk9Pi59(calcPrice));
-            myRecord.数量 = (double)vnoHysqbnhLxobSv0TX(yLvYAJq6clvoVk9Pi59(calcCount));
+            myRecord.优惠价 = (double)ToDouble(GetCalcValue(calcPrice));
+            myRecord.数量 = (double)ToDouble(GetCalcValue(calcCount));
             myRecord.单据类型 = PosType.单品销售;
             myRecord.零售价 = m_curGoods.零售价;
             // An unset sale date (DateTime.MinValue) means a new sale, so the current time is
             // used; otherwise the stored date is kept.
-            myRecord.日期 = this.m_dtSale == DateTime.MinValue ? pmwaYHqkIjxRLG22jr0() : this.m_dtSale;
-            myRecord.流水号 = (string)poSgcRwgqiPF7omFFhV(lblSerialNo);
+            myRecord.日期 = this.m_dtSale == DateTime.MinValue ? GetNow() : this.m_dtSale;
+            myRecord.流水号 = (string)GetText(lblSerialNo);
             myRecord.收银员 = zalbeVo.Data.DataUser.CurrentUser.姓名;
-            myRecord.销售额 = OUZiL0wacVYDuvwCQdU(myRecord.零售价 * myRecord.数量);
+            myRecord.销售额 = RoundMoney(myRecord.零售价 * myRecord.数量);
             myRecord.应收额 = this.m_dcDue;
-            myRecord.CustomerID = (long)NMpH7wqx9rSsx64Vir6(uPQP7Qw0Erc4STI1o1g(lueCustomer), 0L);
+            myRecord.CustomerID = (long)ValueOrDefault(GetEditValue(lueCustomer), 0L);
             myRecord.ID = this.m_nEditID;
-            myRecord.客户 = (string)PVN95Owd12JBBxZRbb4(poSgcRwgqiPF7omFFhV(lueCustomer));
-            myRecord.备注 = (string)PVN95Owd12JBBxZRbb4(poSgcRwgqiPF7omFFhV(txtMemo));
+            myRecord.客户 = (string)TrimText(GetText(lueCustomer));
+            myRecord.备注 = (string)TrimText(GetText(txtMemo));
             // A negative amount due with nothing received and no customer records the full paid
             // amount as collected, so no debt is booked against an empty customer.
-            if (myRecord.应收额 < 0d && received == 0d && vZRqAxwB0a3Yx3KwU7u(PVN95Owd12JBBxZRbb4(poSgcRwgqiPF7omFFhV(lueCustomer)), ""))
+            if (myRecord.应收额 < 0d && received == 0d && TextEquals(TrimText(GetText(lueCustomer)), ""))
             {
                 myRecord.收款额 = this.m_dcCash;
             }
@@ -128,7 +128,7 @@ namespace zalbeVo.POS
             myRecord.尚欠额 = myRecord.应收额 - myRecord.收款额;
             // Profit is measured against the amount due, not the list total, so any discount
             // lowers it.
-            myRecord.利润 = myRecord.应收额 - OUZiL0wacVYDuvwCQdU(this.m_dcCost * myRecord.数量);
+            myRecord.利润 = myRecord.应收额 - RoundMoney(this.m_dcCost * myRecord.数量);
             // Discount is the list total minus the amount due; a list total of 45 with 42 due
             // gives 3.
             myRecord.优惠额 = myRecord.销售额 - this.m_dcDue;
@@ -139,7 +139,7 @@ namespace zalbeVo.POS
         {
             if (e.KeyData == Keys.Escape)
             {
-                Re0AUOp2Kdssh1FG2KB(this.txtGoodsNo, "");
+                SetText(this.txtGoodsNo, "");
                 return;
             }
             // The flag is cleared while a lookup runs so that the change events it raises do not
@@ -148,11 +148,11 @@ namespace zalbeVo.POS
             {
                 return;
             }
-            string strNo = (string)PVN95Owd12JBBxZRbb4(poSgcRwgqiPF7omFFhV(this.txtGoodsNo));
+            string strNo = (string)TrimText(GetText(this.txtGoodsNo));
             // An empty number moves focus to the goods selector instead of searching.
-            if (QYBsLJqDw5lXbNSHtTj(strNo, ""))
+            if (StringEquals(strNo, ""))
             {
-                aFdCEOwrZljp5nPLRHk(this.lueGoods);
+                FocusControl(this.lueGoods);
                 return;
             }
             this.m_bCanLookup = false;
@@ -160,8 +160,8 @@ namespace zalbeVo.POS
             this.m_bCanLookup = true;
             // After a successful lookup, focus goes to the price with its text selected so it can
             // be typed over.
-            Ksm0IvqNiO348nC96Ux(this.calcPrice);
-            GZtdnEqjW43eB8FFQcZ(this.calcPrice);
+            FocusEdit(this.calcPrice);
+            SelectAllText(this.calcPrice);
         }
 
         private void OnGoodsChanged(object sender, EventArgs e)
@@ -171,25 +171,25 @@ namespace zalbeVo.POS
             {
                 return;
             }
-            if (uPQP7Qw0Erc4STI1o1g(lueGoods) is long)
+            if (GetEditValue(lueGoods) is long)
             {
                 this.m_bCanLookup = false;
-                this.ShowGoodsInfo((long)uPQP7Qw0Erc4STI1o1g(lueGoods), "", false);
+                this.ShowGoodsInfo((long)GetEditValue(lueGoods), "", false);
                 this.m_bCanLookup = true;
             }
             else
             {
                 // With no goods chosen, the detail fields are cleared so stale values are not
                 // shown.
-                Re0AUOp2Kdssh1FG2KB(lblSpec, "");
-                Re0AUOp2Kdssh1FG2KB(lblArticleNo, "");
+                SetText(lblSpec, "");
+                SetText(lblArticleNo, "");
             }
         }
 
         public double ShowLibCount(long nID)
         {
-            double dCount = a0nwKcqJ2d7Q4dwRfaT(nID);
-            vPlJUrpsSqERnjCF25v(lblStock, XpsHkOwYjjYMn89hZgm(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19224), dCount.ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19244))));
+            double dCount = GetStockCount(nID);
+            SetLabelText(lblStock, ConcatText(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19224), dCount.ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19244))));
             return dCount;
         }
 
@@ -210,8 +210,8 @@ namespace zalbeVo.POS
             // would go negative.
             if (dcSurplus < dcCount)
             {
-                string strMsg = (string)GFZyXgqfTfcguEAhPZ7(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19258), strNo, dcSurplus, dcCount);
-                alReFVqKkCv3VUus3fF(strMsg);
+                string strMsg = (string)FormatText(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19258), strNo, dcSurplus, dcCount);
+                ShowWarningMessage(strMsg);
             }
         }
 
@@ -228,7 +228,7 @@ namespace zalbeVo.POS
             {
                 strSerialNo = (string)GetNewFlowNoByDate(this.m_dtSale);
             }
-            Re0AUOp2Kdssh1FG2KB(lblSerialNo, strSerialNo);
+            SetText(lblSerialNo, strSerialNo);
         }
 
         protected void Print()
@@ -254,14 +254,14 @@ namespace zalbeVo.POS
                 return;
             }
             this.CalcRealNeed();
-            string text = (string)PVN95Owd12JBBxZRbb4(poSgcRwgqiPF7omFFhV(txtGoodsNo));
+            string text = (string)TrimText(GetText(txtGoodsNo));
             // Without a goods number there is no item to check stock for.
             if (IsTextNullOrEmpty(text))
             {
                 return;
             }
-            long num = (long)uPQP7Qw0Erc4STI1o1g(lueGoods);
-            this.ShowLibNegMsg(num, text, (double)vnoHysqbnhLxobSv0TX(yLvYAJq6clvoVk9Pi59(calcCount)));
+            long num = (long)GetEditValue(lueGoods);
+            this.ShowLibNegMsg(num, text, (double)ToDouble(GetCalcValue(calcCount)));
         }
 
         private void OnPriceEdited(object sender, EventArgs e)

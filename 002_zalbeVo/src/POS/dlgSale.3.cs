@@ -25,8 +25,8 @@ namespace zalbeVo.POS
             {
                 return;
             }
-            FreezeMainForm(txyN2WwT3vT8ItbN5Z9());
-            LXe5fBwEA6T9sZbmTJI();
+            FreezeMainForm(GetMainForm());
+            DoEvents();
             SaleInfo info = GetSaleInfo();
             // Stay 0 for a new entry; on an edit they carry the stored goods and customer ids so
             // the save can compare against the old record.
@@ -42,16 +42,16 @@ namespace zalbeVo.POS
             BeginDbTrans(GetDataMgr());
             // With no customer name and a negative CustomerID, the customer is taken from the
             // picker instead.
-            if (vZRqAxwB0a3Yx3KwU7u(info.客户, "") && info.CustomerID < 0)
+            if (TextEquals(info.客户, "") && info.CustomerID < 0)
             {
                 SaveLookUpNewData(GetControlTag(lueCustomer) as DevGridLookUpEditList);
-                info.CustomerID = (long)uPQP7Qw0Erc4STI1o1g(lueCustomer);
+                info.CustomerID = (long)GetEditValue(lueCustomer);
             }
             if (!SaveSale(info, goodid, cusid))
             {
                 RollbackDbTrans(GetDataMgr());
                 ShowErrorMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19426));
-                aFdCEOwrZljp5nPLRHk(txtGoodsNo);
+                FocusControl(txtGoodsNo);
                 return;
             }
             CommitDbTrans(GetDataMgr());
@@ -71,8 +71,8 @@ namespace zalbeVo.POS
             }
             ShowSuccessMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19396));
             ClearInput();
-            RefreshMainForms(txyN2WwT3vT8ItbN5Z9());
-            aFdCEOwrZljp5nPLRHk(txtGoodsNo);
+            RefreshMainForms(GetMainForm());
+            FocusControl(txtGoodsNo);
         }
 
         void OnSelectDateClick(object sender, EventArgs e)
@@ -80,7 +80,7 @@ namespace zalbeVo.POS
             DateTime now = ShowSaleDateDialog(m_dtSale);
             // DateTime.MaxValue is treated as no usable date, and the stored date is left
             // unchanged.
-            if (Atne4Pqew2ULolC3Gaq(now, DateTime.MaxValue))
+            if (DateEquals(now, DateTime.MaxValue))
             {
                 return;
             }
@@ -96,18 +96,18 @@ namespace zalbeVo.POS
             }
             ShowSerialNo();
             txtGoodsNo.Text = "";
-            HAd6GFpa2BBnfPBVvsI(lueGoods, null);
+            SetEditValue(lueGoods, null);
             // The reset sets the first value back to 1 and the second to 0.
-            cST2u6wulVWEEQxLSAS(calcCount, 1m);
-            cST2u6wulVWEEQxLSAS(calcPrice, 0m);
-            HAd6GFpa2BBnfPBVvsI(lueCustomer, null);
+            SetCalcValue(calcCount, 1m);
+            SetCalcValue(calcPrice, 0m);
+            SetEditValue(lueCustomer, null);
             txtMemo.Text = "";
             m_dcCost = 0;
             m_dcDue = 0;
             m_dcCash = 0;
             txtCash.Text = GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(18534);
             txtChange.Text = GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(18534);
-            aFdCEOwrZljp5nPLRHk(txtGoodsNo);
+            FocusControl(txtGoodsNo);
         }
 
         void OnDueLeave(object sender, EventArgs e)
@@ -115,12 +115,12 @@ namespace zalbeVo.POS
             double dcDue;
             // Text that does not parse as a number is rejected with a message, and the stored
             // amount stays as it was.
-            if (!double.TryParse((string)PVN95Owd12JBBxZRbb4(poSgcRwgqiPF7omFFhV(txtDue)), out dcDue))
+            if (!double.TryParse((string)TrimText(GetText(txtDue)), out dcDue))
             {
-                ECt4aLwnecXBe5DRTm3(txtDue, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19144));
+                SetErrorText(txtDue, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19144));
                 return;
             }
-            m_dcDue = OUZiL0wacVYDuvwCQdU(dcDue);
+            m_dcDue = RoundMoney(dcDue);
             txtDue.Text = m_dcDue.ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(18534));
             // The flag is off while the totals are recomputed and turned back on after, so the
             // recompute is bracketed by it.

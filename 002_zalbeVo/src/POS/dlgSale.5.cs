@@ -144,35 +144,35 @@ namespace zalbeVo.POS
 			return dlgSaleDate.Show(dtInput);
 		}
 
-		internal static object txyN2WwT3vT8ItbN5Z9() { return Main.Instance; }
-		internal static void LXe5fBwEA6T9sZbmTJI() { Application.DoEvents(); }
-		internal static bool Atne4Pqew2ULolC3Gaq(DateTime a, DateTime b) { return a == b; }
-		internal static void ECt4aLwnecXBe5DRTm3(object edit, object strError) { ((BaseEdit)edit).ErrorText = (string)strError; }
-		internal static object GFZyXgqfTfcguEAhPZ7(object format, object a, object b, object c) { return string.Format((string)format, a, b, c); }
-		internal static void Ksm0IvqNiO348nC96Ux(object edit) { ((Control)edit).Focus(); }
-		internal static void GZtdnEqjW43eB8FFQcZ(object edit) { ((TextEdit)edit).SelectAll(); }
-		internal static void HAd6GFpa2BBnfPBVvsI(object edit, object value) { ((BaseEdit)edit).EditValue = value; }
-		internal static object NMpH7wqx9rSsx64Vir6(object value, object defValue) { return value ?? defValue; }
-		internal static double OUZiL0wacVYDuvwCQdU(double value) { return ThisPublic.Round(value); }
-		internal static object PVN95Owd12JBBxZRbb4(object text) { return ((string)text).Trim(); }
-		internal static bool QYBsLJqDw5lXbNSHtTj(object a, object b) { return (string)a == (string)b; }
-		internal static void Re0AUOp2Kdssh1FG2KB(object control, object text) { ((Control)control).Text = (string)text; }
-		internal static object XpsHkOwYjjYMn89hZgm(object a, object b) { return string.Concat(a, b); }
-		internal static double a0nwKcqJ2d7Q4dwRfaT(long nID) { return DataCRUD.GetGoodsInfo("", nID).库存数量; }
-		internal static void aFdCEOwrZljp5nPLRHk(object control) { ((Control)control).Focus(); }
-		internal static void alReFVqKkCv3VUus3fF(object strMessage) { ZalneNex.Dev.PublicFunc.MsgWarning((string)strMessage); }
-		internal static void cST2u6wulVWEEQxLSAS(object edit, object value) { ((CalcEdit)edit).Value = (decimal)value; }
-		internal static object fTyErGwUmY9gGc4R524(double value) { return (decimal)value; }
-		internal static object fipBL8qs6jeibRsIlFf(object a, object b) { return (decimal)a / (decimal)b; }
-		internal static bool jI8M06q4MpaJOVWG2Gn(object edit, object strError) { if (((Control)edit).Text.Trim() != "") return false; ECt4aLwnecXBe5DRTm3(edit, strError); return true; }
-		internal static object pfjDVcqPGU2WOsdNySY(object value) { return Math.Round((decimal)value); }
-		internal static DateTime pmwaYHqkIjxRLG22jr0() { return DateTime.Now; }
-		internal static object poSgcRwgqiPF7omFFhV(object control) { return ((Control)control).Text; }
-		internal static object trGllQwSLd6foqQpNUG(string strNo, long nID) { return DataCRUD.GetGoodsInfo(strNo, nID); }
-		internal static object uPQP7Qw0Erc4STI1o1g(object edit) { return ((BaseEdit)edit).EditValue; }
-		internal static void vPlJUrpsSqERnjCF25v(object control, object text) { ((Control)control).Text = (string)text; }
-		internal static bool vZRqAxwB0a3Yx3KwU7u(object a, object b) { return (string)a == (string)b; }
-		internal static object vnoHysqbnhLxobSv0TX(object value) { return Convert.ToDouble(value); }
-		internal static object yLvYAJq6clvoVk9Pi59(object edit) { return ((CalcEdit)edit).Value; }
+		internal static object GetMainForm() { return Main.Instance; }
+		internal static void DoEvents() { Application.DoEvents(); }
+		internal static bool DateEquals(DateTime a, DateTime b) { return a == b; }
+		internal static void SetErrorText(object edit, object strError) { ((BaseEdit)edit).ErrorText = (string)strError; }
+		internal static object FormatText(object format, object a, object b, object c) { return string.Format((string)format, a, b, c); }
+		internal static void FocusEdit(object edit) { ((Control)edit).Focus(); }
+		internal static void SelectAllText(object edit) { ((TextEdit)edit).SelectAll(); }
+		internal static void SetEditValue(object edit, object value) { ((BaseEdit)edit).EditValue = value; }
+		internal static object ValueOrDefault(object value, object defValue) { return value ?? defValue; }
+		internal static double RoundMoney(double value) { return ThisPublic.Round(value); }
+		internal static object TrimText(object text) { return ((string)text).Trim(); }
+		internal static bool StringEquals(object a, object b) { return (string)a == (string)b; }
+		internal static void SetText(object control, object text) { ((Control)control).Text = (string)text; }
+		internal static object ConcatText(object a, object b) { return string.Concat(a, b); }
+		internal static double GetStockCount(long nID) { return DataCRUD.GetGoodsInfo("", nID).库存数量; }
+		internal static void FocusControl(object control) { ((Control)control).Focus(); }
+		internal static void ShowWarningMessage(object strMessage) { ZalneNex.Dev.PublicFunc.MsgWarning((string)strMessage); }
+		internal static void SetCalcValue(object edit, object value) { ((CalcEdit)edit).Value = (decimal)value; }
+		internal static object ToDecimal(double value) { return (decimal)value; }
+		internal static object DivideDecimal(object a, object b) { return (decimal)a / (decimal)b; }
+		internal static bool ErrorIfEmpty(object edit, object strError) { if (((Control)edit).Text.Trim() != "") return false; SetErrorText(edit, strError); return true; }
+		internal static object RoundDecimal(object value) { return Math.Round((decimal)value); }
+		internal static DateTime GetNow() { return DateTime.Now; }
+		internal static object GetText(object control) { return ((Control)control).Text; }
+		internal static object FindGoods(string strNo, long nID) { return DataCRUD.GetGoodsInfo(strNo, nID); }
+		internal static object GetEditValue(object edit) { return ((BaseEdit)edit).EditValue; }
+		internal static void SetLabelText(object control, object text) { ((Control)control).Text = (string)text; }
+		internal static bool TextEquals(object a, object b) { return (string)a == (string)b; }
+		internal static object ToDouble(object value) { return Convert.ToDouble(value); }
+		internal static object GetCalcValue(object edit) { return ((CalcEdit)edit).Value; }
 	}
 }
