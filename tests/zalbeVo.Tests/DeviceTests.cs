@@ -71,11 +71,11 @@ namespace zalbeVo.Tests
         /// <summary>The multi-item sale window with goods G001 (retail 5) entered twice over.</summary>
         private static void SellTwo(dlgMultiSale d)
         {
-            ButtonEdit code = TestEnv.Get<ButtonEdit>(d, "a4VQJHHwPL");
+            ButtonEdit code = TestEnv.Get<ButtonEdit>(d, "txtQuery");
             code.Text = "G001";
             TestEnv.Call(d, "txtQuery_KeyDown", code, new KeyEventArgs(Keys.Return));
-            TestEnv.Get<CalcEdit>(d, "N0bQM33ski").Value = 2;
-            TestEnv.Call(d, "y1GjPSvE3P", TestEnv.Get<CalcEdit>(d, "QJXQ1XHPG1"), new KeyEventArgs(Keys.Return));
+            TestEnv.Get<CalcEdit>(d, "numEdit").Value = 2;
+            TestEnv.Call(d, "OnEnterAddGoodsRow", TestEnv.Get<CalcEdit>(d, "priceEdit"), new KeyEventArgs(Keys.Return));
         }
 
         [Fact]

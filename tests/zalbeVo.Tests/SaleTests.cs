@@ -194,12 +194,12 @@ namespace zalbeVo.Tests
             {
                 foreach (string strNo in new[] { "G001", "G002" })
                 {
-                    TestEnv.Get<ButtonEdit>(d, "a4VQJHHwPL").Text = strNo;
-                    PressEnter(TestEnv.Get<ButtonEdit>(d, "a4VQJHHwPL"), "txtQuery_KeyDown", d);
-                    TestEnv.Get<CalcEdit>(d, "N0bQM33ski").Value = 2;
-                    PressEnter(TestEnv.Get<CalcEdit>(d, "QJXQ1XHPG1"), "y1GjPSvE3P", d);
+                    TestEnv.Get<ButtonEdit>(d, "txtQuery").Text = strNo;
+                    PressEnter(TestEnv.Get<ButtonEdit>(d, "txtQuery"), "txtQuery_KeyDown", d);
+                    TestEnv.Get<CalcEdit>(d, "numEdit").Value = 2;
+                    PressEnter(TestEnv.Get<CalcEdit>(d, "priceEdit"), "OnEnterAddGoodsRow", d);
                 }
-                TestEnv.Get<TextEdit>(d, "YWKQOE0kER").Text = "20";
+                TestEnv.Get<TextEdit>(d, "payEdit").Text = "20";
                 Later(d, () => { TestEnv.Call(d, "OnSaveClick", null, EventArgs.Empty); d.Close(); });
             }));
             DataRow dr = DataCRUD.GetDataTable("select * from SaleInfo").Rows[0];
@@ -218,8 +218,8 @@ namespace zalbeVo.Tests
             Exception error = null;
             Run(() => dlgMultiSale.Show(0), TestEnv.On<dlgMultiSale>(d =>
             {
-                TestEnv.Get<ButtonEdit>(d, "a4VQJHHwPL").Text = "G001";
-                error = Record.Exception(() => TestEnv.Call(d, "numEdit_Validated", TestEnv.Get<CalcEdit>(d, "N0bQM33ski"), EventArgs.Empty));
+                TestEnv.Get<ButtonEdit>(d, "txtQuery").Text = "G001";
+                error = Record.Exception(() => TestEnv.Call(d, "numEdit_Validated", TestEnv.Get<CalcEdit>(d, "numEdit"), EventArgs.Empty));
                 d.Close();
             }));
             Assert.Null(error);

@@ -29,32 +29,32 @@ namespace zalbeVo.POS
         }
         private void dlgMultiSale_Load(object sender, EventArgs e)
         {
-            QueryGoods(this.WVSQ341hRc);
-            this.WVSQ341hRc.EditValueChanged += new EventHandler(goodsLookUp_EditValueChanged);
-            this.WVSQ341hRc.KeyDown += new KeyEventHandler(goodsLookUp_KeyDown);
-            QueryCompany(this.rhoMVtNpPJ, true, true, true, false);
-            this.rhoMVtNpPJ.EditValueChanged += new EventHandler(pglj6CZtYa);
+            QueryGoods(this.goodsLookUp);
+            this.goodsLookUp.EditValueChanged += new EventHandler(goodsLookUp_EditValueChanged);
+            this.goodsLookUp.KeyDown += new KeyEventHandler(goodsLookUp_KeyDown);
+            QueryCompany(this.lueCustomer, true, true, true, false);
+            this.lueCustomer.EditValueChanged += new EventHandler(lueCustomer_EditValueChanged);
 
-            zalbeVo.Data.ThisPublic.InitGoodsCountPattern(new DevExpress.XtraGrid.Columns.GridColumn[] { this.BxjQ2UiFKi });
+            zalbeVo.Data.ThisPublic.InitGoodsCountPattern(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colCount });
             this.InitHelp();
 
             this.KeyDown += new KeyEventHandler(dlgMultiSale_KeyDown);
 
-            InitGridView(this.pZ7Q4nYh8B);
-            this.pZ7Q4nYh8B.OptionsView.ShowFooter = true;
-            this.pZ7Q4nYh8B.OptionsNavigation.EnterMoveNextColumn = true;
+            InitGridView(this.gridView);
+            this.gridView.OptionsView.ShowFooter = true;
+            this.gridView.OptionsNavigation.EnterMoveNextColumn = true;
 
             //绑定事件-不管修改还是增加
-            this.pZ7Q4nYh8B.CellValueChanged += new CellValueChangedEventHandler(gridView_CellValueChanged);
-            this.pZ7Q4nYh8B.KeyDown += new KeyEventHandler(gridView_KeyDown);
-            this.t63QEmYUoo.EditValueChanged += new EventHandler(txtDiscount_EditValueChanged);
-            this.YWKQOE0kER.EditValueChanged += new EventHandler(wAEjc8ZPdn);
-            this.N0bQM33ski.KeyDown += new KeyEventHandler(y1GjPSvE3P);
-            this.KwrMDc4ffy.KeyDown += new KeyEventHandler(CheckEdit_KeyDown);
-            this.o7xQYtPUE3.KeyDown += new KeyEventHandler(edit_KeyDown);
-            this.j0SMgtmhV2.Click += new EventHandler(payMethod_EditValueChanged);
-            this.a4VQJHHwPL.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(txtQuery_ButtonClick);
-            this.KZYQlUHPyS.DoubleClick += new EventHandler(OnSelectDateClick);
+            this.gridView.CellValueChanged += new CellValueChangedEventHandler(gridView_CellValueChanged);
+            this.gridView.KeyDown += new KeyEventHandler(gridView_KeyDown);
+            this.txtDue.EditValueChanged += new EventHandler(txtDiscount_EditValueChanged);
+            this.payEdit.EditValueChanged += new EventHandler(payEdit_EditValueChanged);
+            this.numEdit.KeyDown += new KeyEventHandler(OnEnterAddGoodsRow);
+            this.chkWholesale.KeyDown += new KeyEventHandler(CheckEdit_KeyDown);
+            this.txtChange.KeyDown += new KeyEventHandler(edit_KeyDown);
+            this.btnDebt.Click += new EventHandler(payMethod_EditValueChanged);
+            this.txtQuery.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(txtQuery_ButtonClick);
+            this.lblSerialNo.DoubleClick += new EventHandler(OnSelectDateClick);
 
             DataTable t = new DataTable();
             t.Columns.Add("ID", System.Type.GetType("System.Int64"));
@@ -71,7 +71,7 @@ namespace zalbeVo.POS
             t.Columns.Add("备注", System.Type.GetType("System.String"));
             // The sale starts on an empty detail table; in edit mode it is replaced further down
             // by the stored rows.
-            this.mdLQuwGGxq.DataSource = t;
+            this.gridControl.DataSource = t;
 
             this.InitPopMenu();
             this.ShowBirthday();
@@ -80,34 +80,34 @@ namespace zalbeVo.POS
 
             if (m_bIsEdit)
             {
-                this.XqXQsWXBJe.Text = "";
-                this.xtiMT012Vr = (zalbeVo.Data.Model.SaleInfo)GetSaleInfo(this.m_nEditID);
-                this.KZYQlUHPyS.Text = this.xtiMT012Vr.流水号;
-                this.YWKQOE0kER.Text = this.xtiMT012Vr.收款额.ToString("0.00");
-                this.o7xQYtPUE3.Text = this.xtiMT012Vr.尚欠额.ToString("0.00");
-                this.rhoMVtNpPJ.EditValue = this.xtiMT012Vr.CustomerID;
-                this.dPMQm2WBwm.Text = this.xtiMT012Vr.备注;
-                this.mdLQuwGGxq.DataSource = this.xtiMT012Vr.DataPosDetail;
+                this.btnSaveSale.Text = "";
+                this._editSale = (zalbeVo.Data.Model.SaleInfo)GetSaleInfo(this.m_nEditID);
+                this.lblSerialNo.Text = this._editSale.流水号;
+                this.payEdit.Text = this._editSale.收款额.ToString("0.00");
+                this.txtChange.Text = this._editSale.尚欠额.ToString("0.00");
+                this.lueCustomer.EditValue = this._editSale.CustomerID;
+                this.txtMemo.Text = this._editSale.备注;
+                this.gridControl.DataSource = this._editSale.DataPosDetail;
                 // Runs again because the data source was just replaced by the saved detail rows,
                 // so the footer totals must be rebuilt from them.
                 this.CalcTotal();
 
-                xnCMM7eWB8 = xtiMT012Vr.应收额;
+                _due = _editSale.应收额;
                 // In edit mode the stored due amount replaces the value the detail grid computed;
-                // the difference from qwIMLq8L97 is kept in Tf7MjRKBGL.
-                Tf7MjRKBGL = qwIMLq8L97 - xnCMM7eWB8;
-                this.t63QEmYUoo.Text = xnCMM7eWB8.ToString("0.00");
-                k7vM1Xa2Mm = xtiMT012Vr.收款额;
-                this.YWKQOE0kER.Text = k7vM1Xa2Mm.ToString("0.00");
+                // the difference from _lineTotal is kept in _discountTotal.
+                _discountTotal = _lineTotal - _due;
+                this.txtDue.Text = _due.ToString("0.00");
+                _paid = _editSale.收款额;
+                this.payEdit.Text = _paid.ToString("0.00");
                 this.CalcChange();
                 this.ShowTotals();
             }
 
             // Attached after the data source is final, so the saved layout applies to the columns
             // actually shown.
-            InitGridColumnConfig((ZalneNex.Dev.DevColumnConfig)GetColumnConfig(), this.pZ7Q4nYh8B, this.twZQ870gPP, this.Name);
-            // Set last, so handlers that check WMqMHZpkL4 can tell the loading is over.
-            this.WMqMHZpkL4 = true;
+            InitGridColumnConfig((ZalneNex.Dev.DevColumnConfig)GetColumnConfig(), this.gridView, this.popMenu, this.Name);
+            // Set last, so handlers that check _loaded can tell the loading is over.
+            this._loaded = true;
         }
         private void CheckEdit_KeyDown(object sender, KeyEventArgs e)
         {
@@ -122,32 +122,32 @@ namespace zalbeVo.POS
         private void InitHelp()
         {
             HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.批量销售);
-            HelpManager.Instance.AddClick(this.JTpQAmoSes, ZalneNex.Utility.HelpType.批量销售);
-            HelpManager.Instance.AddClick(this.mxCMGCkWLO, ZalneNex.Utility.HelpType.批量销售);
-            ZalneNex.Dev.Help.TipManager.SetTipInfo(this.JTpQAmoSes);
-            ZalneNex.Dev.Help.TipManager.SetTipInfo(this.a4VQJHHwPL);
+            HelpManager.Instance.AddClick(this.lblHelp, ZalneNex.Utility.HelpType.批量销售);
+            HelpManager.Instance.AddClick(this.lblHelpTip, ZalneNex.Utility.HelpType.批量销售);
+            ZalneNex.Dev.Help.TipManager.SetTipInfo(this.lblHelp);
+            ZalneNex.Dev.Help.TipManager.SetTipInfo(this.txtQuery);
         }
         public void ClearInput()
         {
-            this.a4VQJHHwPL.Text = "";
-            this.WVSQ341hRc.EditValue = null;
+            this.txtQuery.Text = "";
+            this.goodsLookUp.EditValue = null;
             this.SelectInput();
         }
         public void SelectInput()
         {
-            this.a4VQJHHwPL.Focus();
+            this.txtQuery.Focus();
         }
         private void DeleteFocusedRow()
         {
             // With no focused row there is nothing to delete, and the user is not asked.
-            DataRow dr = this.pZ7Q4nYh8B.GetFocusedDataRow();
+            DataRow dr = this.gridView.GetFocusedDataRow();
             if (null == dr)
             {
                 return;
             }
             if (ZalneNex.Dev.PublicFunc.MsgQuestion(""))
             {
-                (this.mdLQuwGGxq.DataSource as DataTable).Rows.Remove(dr);
+                (this.gridControl.DataSource as DataTable).Rows.Remove(dr);
                 // Totals are rebuilt only when the user confirms and the row is actually removed.
                 this.CalcTotal();
             }
@@ -200,23 +200,23 @@ namespace zalbeVo.POS
                 case Keys.B:
                     if (e.Control)
                     {
-                        this.KwrMDc4ffy.Checked = !this.KwrMDc4ffy.Checked;
+                        this.chkWholesale.Checked = !this.chkWholesale.Checked;
                     }
                     break;
                 case Keys.F2:
-                    this.a4VQJHHwPL.Focus();
+                    this.txtQuery.Focus();
                     break;
                 case Keys.F3:
                     // F3 fills in the amount due as the amount received and then moves focus
                     // there, so the received amount can be confirmed or changed.
-                    this.YWKQOE0kER.Text = xnCMM7eWB8.ToString("0.00");
-                    this.YWKQOE0kER.Focus();
+                    this.payEdit.Text = _due.ToString("0.00");
+                    this.payEdit.Focus();
                     break;
                 case Keys.F4:
-                    this.XqXQsWXBJe.PerformClick();
+                    this.btnSaveSale.PerformClick();
                     break;
                 case Keys.F6:
-                    this.mdLQuwGGxq.Focus();
+                    this.gridControl.Focus();
                     break;
                 case Keys.F8:
                     zalbeVo.POS.Print.BoxHandler.OpenBox();

@@ -20,42 +20,42 @@ namespace zalbeVo.POS
         {
             string birthday = DataCRUD.GetNewFlowNo();
             // DateTime.MinValue means no sale date was picked, and the number is drawn for today.
-            if (aJjMS4GVmU != DateTime.MinValue)
-                birthday = DataCRUD.GetNewFlowNo(aJjMS4GVmU);
-            KZYQlUHPyS.Text = birthday;
+            if (_saleDate != DateTime.MinValue)
+                birthday = DataCRUD.GetNewFlowNo(_saleDate);
+            lblSerialNo.Text = birthday;
         }
 
         private void Clear()
         {
             ShowBirthday();
-            a4VQJHHwPL.Text = "";
-            WVSQ341hRc.EditValue = null;
-            N0bQM33ski.Value = 1;
-            QJXQ1XHPG1.Value = 0;
-            rhoMVtNpPJ.EditValue = null;
+            txtQuery.Text = "";
+            goodsLookUp.EditValue = null;
+            numEdit.Value = 1;
+            priceEdit.Value = 0;
+            lueCustomer.EditValue = null;
 
             // The running totals are zeroed along with the input fields before the goods list is
             // emptied and redrawn.
-            B72MJuwxFT = 0;
-            xnCMM7eWB8 = 0;
-            k7vM1Xa2Mm = 0;
+            _costPrice = 0;
+            _due = 0;
+            _paid = 0;
 
-            YWKQOE0kER.Text = "";
-            o7xQYtPUE3.Text = "";
+            payEdit.Text = "";
+            txtChange.Text = "";
 
             //商品清单
-            (mdLQuwGGxq.DataSource as DataTable).Rows.Clear();
+            (gridControl.DataSource as DataTable).Rows.Clear();
             CalcTotal();
 
-            a4VQJHHwPL.Focus();
+            txtQuery.Focus();
         }
 
         protected void Print()
         {
             // A zero id means there is no settled sale to print.
-            if (w1OMefYure != 0)
+            if (_savedID != 0)
             {
-                zalbeVo.POS.Print.PrinterHandler.DoPrintPOS(w1OMefYure, PosType.批量销售);
+                zalbeVo.POS.Print.PrinterHandler.DoPrintPOS(_savedID, PosType.批量销售);
             }
             else
             {
@@ -67,17 +67,17 @@ namespace zalbeVo.POS
         #region 事件
         private void gridView_KeyDown(object sender, KeyEventArgs e)
         {
-            DataRow dr = pZ7Q4nYh8B.GetFocusedDataRow();
+            DataRow dr = gridView.GetFocusedDataRow();
 
             switch (e.KeyCode)
             {
                 case Keys.Enter:
-                    rhoMVtNpPJ.Focus();
+                    lueCustomer.Focus();
                     break;
                 case Keys.Up:
                     // Up on the first row, or with no focused row, returns focus to the query box.
-                    if (pZ7Q4nYh8B.FocusedRowHandle <= 0)
-                        a4VQJHHwPL.Focus();
+                    if (gridView.FocusedRowHandle <= 0)
+                        txtQuery.Focus();
                     break;
                 case Keys.Delete:
                 // The keypad decimal key deletes a line, as Delete does, so it can be reached from
@@ -105,7 +105,7 @@ namespace zalbeVo.POS
         {
             if (e.Column.FieldName == "销售数量" || e.Column.FieldName == "进价")
             {
-                CalcRowAmount(pZ7Q4nYh8B.GetDataRow(e.RowHandle), true);
+                CalcRowAmount(gridView.GetDataRow(e.RowHandle), true);
             }
         }
 
@@ -113,19 +113,19 @@ namespace zalbeVo.POS
         {
             // With no goods chosen, Enter moves to the next field and is marked handled so the
             // lookup does not act on it.
-            if (WVSQ341hRc.EditValue == null && e.KeyCode == Keys.Enter)
+            if (goodsLookUp.EditValue == null && e.KeyCode == Keys.Enter)
             {
                 e.Handled = true;
-                rhoMVtNpPJ.Focus();
+                lueCustomer.Focus();
             }
 
             switch (e.KeyCode)
             {
                 case Keys.Up:
-                    a4VQJHHwPL.Focus();
+                    txtQuery.Focus();
                     break;
                 case Keys.Down:
-                    mdLQuwGGxq.Focus();
+                    gridControl.Focus();
                     break;
             }
         }
@@ -144,37 +144,37 @@ namespace zalbeVo.POS
         {
             if (e.KeyCode == Keys.Escape)
             {
-                a4VQJHHwPL.Text = "";
+                txtQuery.Text = "";
                 return;
             }
 
-            if (!q0HMIZR2A2)
+            if (!_canLookup)
                 return;
 
             if (e.KeyCode == Keys.Enter)
             {
-                string query = a4VQJHHwPL.Text.Trim();
+                string query = txtQuery.Text.Trim();
                 if (query == "")
                 {
-                    WVSQ341hRc.Focus();
+                    goodsLookUp.Focus();
                     return;
                 }
 
                 // Clearing the flag stops the EditValueChanged handlers from running their own
                 // lookup while this one fills the fields; it is set back afterwards.
-                q0HMIZR2A2 = false;
+                _canLookup = false;
                 bool found = ShowGoodsInfo(0, query, true);
-                q0HMIZR2A2 = true;
+                _canLookup = true;
 
                 if (found)
                 {
-                    QJXQ1XHPG1.Select();
-                    QJXQ1XHPG1.SelectAll();
+                    priceEdit.Select();
+                    priceEdit.SelectAll();
                 }
             }
             else if (e.KeyCode == Keys.Down)
             {
-                WVSQ341hRc.Focus();
+                goodsLookUp.Focus();
             }
         }
 
@@ -182,21 +182,21 @@ namespace zalbeVo.POS
         {
             // This skips the lookup while another handler is loading goods, so one barcode does
             // not trigger a second, nested lookup.
-            if (!q0HMIZR2A2)
+            if (!_canLookup)
                 return;
 
             // Only a long edit value is treated as a barcode; any other value just clears the
             // text.
-            if (WVSQ341hRc.EditValue is long)
+            if (goodsLookUp.EditValue is long)
             {
-                q0HMIZR2A2 = false;
-                long 条码 = (long)WVSQ341hRc.EditValue;
+                _canLookup = false;
+                long 条码 = (long)goodsLookUp.EditValue;
                 ShowGoodsInfo(条码, "", false);
-                q0HMIZR2A2 = true;
+                _canLookup = true;
             }
             else
             {
-                vRBQXaC1qh.Text = "";
+                lblSpec.Text = "";
             }
         }
 
@@ -224,50 +224,50 @@ namespace zalbeVo.POS
             // Only the keypad minus key triggers the button click; every other key passes through.
             if (e.KeyCode != Keys.Subtract)
                 return;
-            j0SMgtmhV2.PerformClick();
+            btnDebt.PerformClick();
         }
 
         private void payMethod_EditValueChanged(object sender, EventArgs e)
         {
             // This returns whenever the field is zero or more. The change is only recalculated
             // when it is negative and a payment method is chosen.
-            if (xnCMM7eWB8 >= 0)
+            if (_due >= 0)
                 return;
-            if (rhoMVtNpPJ.EditValue == null)
+            if (lueCustomer.EditValue == null)
                 return;
 
             double change = 0;
-            double.TryParse(o7xQYtPUE3.Text.Trim(), out change);
+            double.TryParse(txtChange.Text.Trim(), out change);
             // A non-zero change is reset to zero. When it is already zero, it is set from the
             // amount received minus the field.
             if (change != 0)
             {
-                o7xQYtPUE3.Text = 0.ToString("0.00");
+                txtChange.Text = 0.ToString("0.00");
             }
             else
             {
                 double received = 0;
-                double.TryParse(YWKQOE0kER.Text.Trim(), out received);
-                o7xQYtPUE3.Text = (received - xnCMM7eWB8).ToString("0.00");
+                double.TryParse(payEdit.Text.Trim(), out received);
+                txtChange.Text = (received - _due).ToString("0.00");
             }
-            zXkQPNBBgT.Text = "";
+            lblChange.Text = "";
         }
 
         private void numEdit_Validated(object sender, EventArgs e)
         {
             // No message is shown if the quantity fails validation.
-            if (!N0bQM33ski.DoValidate(PopupCloseMode.ButtonClick))
+            if (!numEdit.DoValidate(PopupCloseMode.ButtonClick))
                 return;
 
-            string 备注 = a4VQJHHwPL.Text.Trim();
+            string 备注 = txtQuery.Text.Trim();
             if (string.IsNullOrEmpty(备注))
                 return;
 
             // The message is only shown when a barcode is selected.
-            if (WVSQ341hRc.EditValue == null)
+            if (goodsLookUp.EditValue == null)
                 return;
-            long 条码 = (long)WVSQ341hRc.EditValue;
-            ShowLibNegMsg(条码, 备注, (double)N0bQM33ski.Value);
+            long 条码 = (long)goodsLookUp.EditValue;
+            ShowLibNegMsg(条码, 备注, (double)numEdit.Value);
         }
 
         private void priceEdit_Leave(object sender, EventArgs e)
@@ -279,28 +279,28 @@ namespace zalbeVo.POS
             // The flag stops re-entry, because writing the rounded value back to the text box
             // raises this event again. A failed parse also restores the flag, so the next
             // keystroke is handled.
-            if (!f1EMBdyy8L)
+            if (!_discountEnabled)
                 return;
 
-            f1EMBdyy8L = false;
+            _discountEnabled = false;
             double discount = 0;
-            if (!double.TryParse(t63QEmYUoo.Text.Trim(), out discount))
+            if (!double.TryParse(txtDue.Text.Trim(), out discount))
             {
-                f1EMBdyy8L = true;
+                _discountEnabled = true;
                 return;
             }
 
             // A negative entry counts as a discount of the same size, and fractions are rounded,
             // so "-12.6" gives a discount of 13.
             discount = Math.Abs(discount);
-            xnCMM7eWB8 = Math.Round(discount);
-            Tf7MjRKBGL = qwIMLq8L97 - xnCMM7eWB8;
+            _due = Math.Round(discount);
+            _discountTotal = _lineTotal - _due;
 
             CalcTotal();
             CalcChange();
 
-            t63QEmYUoo.Text = xnCMM7eWB8.ToString("0.00");
-            f1EMBdyy8L = true;
+            txtDue.Text = _due.ToString("0.00");
+            _discountEnabled = true;
         }
 
         private void btnSettle_Click(object sender, EventArgs e)

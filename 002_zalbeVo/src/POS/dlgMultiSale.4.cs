@@ -34,7 +34,7 @@ namespace zalbeVo.POS
             long @as = 0;
             if (this.m_bIsEdit)
             {
-                @as = this.xtiMT012Vr.CustomerID;
+                @as = this._editSale.CustomerID;
             }
 
             rnOr72bb1XSu8bAgdLaS(vE2QWObbxuZGZWRo7AgP());
@@ -45,8 +45,8 @@ namespace zalbeVo.POS
             if (o.客户 != "" && o.CustomerID < 0)
             {
                 XWsp03bbjyW50yZLpjio(
-                    yOaK0tbbNM79DGFmjSwQ(this.rhoMVtNpPJ) as DevGridLookUpEditList);
-                o.CustomerID = (long)this.rhoMVtNpPJ.EditValue;
+                    yOaK0tbbNM79DGFmjSwQ(this.lueCustomer) as DevGridLookUpEditList);
+                o.CustomerID = (long)this.lueCustomer.EditValue;
             }
 
             // The sale is saved inside the transaction begun above; on failure it is rolled back
@@ -56,12 +56,12 @@ namespace zalbeVo.POS
             {
                 NcYOLUbbwJYcqVD9RO30(vE2QWObbxuZGZWRo7AgP());
                 RGwPBrb6cdwTapJ8aKRd("买方式，还想散客660");
-                epxG5Nb6v085Cw7GTd5b(this.a4VQJHHwPL);
+                epxG5Nb6v085Cw7GTd5b(this.txtQuery);
                 return;
             }
 
             UwEe9XbbfEfbLdobAef2(vE2QWObbxuZGZWRo7AgP());
-            w1OMefYure = o.ID;
+            _savedID = o.ID;
 
             // With manual printing off, the receipt prints right after the commit, so a failed
             // save never prints.
@@ -82,12 +82,12 @@ namespace zalbeVo.POS
             MuWKa0bbCMPfdI2bJNt0(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19396));
             this.Clear();
             LS9BjxbbphGiPavS9Smt(IB11OTbbeI7ZEihfnqwG());
-            epxG5Nb6v085Cw7GTd5b(this.a4VQJHHwPL);
+            epxG5Nb6v085Cw7GTd5b(this.txtQuery);
         }
 
         private void OnSelectDateClick(object sender, EventArgs args)
         {
-            DateTime o = TXx7K7bbqvraGwJqIxsa(this.aJjMS4GVmU);
+            DateTime o = TXx7K7bbqvraGwJqIxsa(this._saleDate);
             // DateTime.MaxValue is returned when the picker is cancelled, so the current date is
             // kept.
             if (HiIrrFb6otv6oCR3p1WM(o, DateTime.MaxValue))
@@ -95,7 +95,7 @@ namespace zalbeVo.POS
                 return;
             }
 
-            this.aJjMS4GVmU = o;
+            this._saleDate = o;
             this.ShowBirthday();
         }
 
@@ -135,36 +135,36 @@ namespace zalbeVo.POS
 
                 if (null == info)
                 {
-                    Y6ux4wbbW5Me1rNUvKS5(this.a4VQJHHwPL, "商品信息" + strInput);
-                    wV9F5Zn2wNxUbm5SukI(this.a4VQJHHwPL, "");
-                    epxG5Nb6v085Cw7GTd5b(this.a4VQJHHwPL);
+                    Y6ux4wbbW5Me1rNUvKS5(this.txtQuery, "商品信息" + strInput);
+                    wV9F5Zn2wNxUbm5SukI(this.txtQuery, "");
+                    epxG5Nb6v085Cw7GTd5b(this.txtQuery);
                     return false;
                 }
 
-                wV9F5Zn2wNxUbm5SukI(this.a4VQJHHwPL, info.编号);
+                wV9F5Zn2wNxUbm5SukI(this.txtQuery, info.编号);
             }
 
-            wV9F5Zn2wNxUbm5SukI(this.vRBQXaC1qh, info.规格);
+            wV9F5Zn2wNxUbm5SukI(this.lblSpec, info.规格);
 
             if (bByNo == true)
             {
                 kCrslpnaR1Dj48cVhXZ(
-                     this.WVSQ341hRc, info.GoodsID);
+                     this.goodsLookUp, info.GoodsID);
             }
             else
             {
-                wV9F5Zn2wNxUbm5SukI(this.a4VQJHHwPL, info.编号);
+                wV9F5Zn2wNxUbm5SukI(this.txtQuery, info.编号);
             }
 
-            nYsCEVb63V8yA8fC83rG(this.QJXQ1XHPG1, pV5uwEbby9NbEbjJ62gr((double)info.零售价));
+            nYsCEVb63V8yA8fC83rG(this.priceEdit, pV5uwEbby9NbEbjJ62gr((double)info.零售价));
             // The cost kept for this line is derived from both the purchase price and the average
             // stock price.
-            this.B72MJuwxFT = ThisPublic.GetCostPrice(info.进价, info.库存均价);
+            this._costPrice = ThisPublic.GetCostPrice(info.进价, info.库存均价);
 
             this.ShowLibNegMsg(
                 info.GoodsID,
                 info.编号,
-                (double)WQjNUGbbZyTLlI2eXe91(this.N0bQM33ski.Value)
+                (double)WQjNUGbbZyTLlI2eXe91(this.numEdit.Value)
                 );
 
             return true;
@@ -173,11 +173,11 @@ namespace zalbeVo.POS
         private void ShowTotals()
         {
             wV9F5Zn2wNxUbm5SukI(
-                    this.pp0QrqgZyy,
-                    "总数量：" + USlMlNR1Hh);
+                    this.lblTotalCount,
+                    "总数量：" + _totalCount);
             wV9F5Zn2wNxUbm5SukI(
-                    this.Q6sQ0eMZTZ,
-                    "总金额：" + xnCMM7eWB8);
+                    this.lblTotalMoney,
+                    "总金额：" + _due);
             this.SendToDisplay();
         }
 
@@ -190,9 +190,9 @@ namespace zalbeVo.POS
         {
             bool bPadWholesale = false;
 
-            if (this.rhoMVtNpPJ.EditValue is long)
+            if (this.lueCustomer.EditValue is long)
             {
-                long o1 = (long)this.rhoMVtNpPJ.EditValue;
+                long o1 = (long)this.lueCustomer.EditValue;
 
                 if (o1 > 0)
                 {
@@ -215,7 +215,7 @@ namespace zalbeVo.POS
             }
             else
             {
-                DataTable dt = this.mdLQuwGGxq.DataSource as DataTable;
+                DataTable dt = this.gridControl.DataSource as DataTable;
 
                 // An empty grid returns before the totals are recalculated.
                 if (dt.Rows.Count == 0)
@@ -248,9 +248,9 @@ namespace zalbeVo.POS
             double amt;
             if (double.TryParse(
                 (string)l2hahsb6nHY5LsbZU7Bi(
-                RRjLOab6Y9QfRO50mpLQ(this.YWKQOE0kER)), out amt))
+                RRjLOab6Y9QfRO50mpLQ(this.payEdit)), out amt))
             {
-                this.k7vM1Xa2Mm = ThisPublic.Round(amt);
+                this._paid = ThisPublic.Round(amt);
             }
             else
             {
@@ -258,32 +258,32 @@ namespace zalbeVo.POS
             }
 
             // While the box is being typed into, its text is left as typed.
-            if (!this.YWKQOE0kER.Focused)
+            if (!this.payEdit.Focused)
             {
                 wV9F5Zn2wNxUbm5SukI(
-                    this.YWKQOE0kER,
-                    this.k7vM1Xa2Mm.ToString("0.00"));
+                    this.payEdit,
+                    this._paid.ToString("0.00"));
             }
 
-            if (this.k7vM1Xa2Mm >= this.xnCMM7eWB8)
+            if (this._paid >= this._due)
             {
                 // The caption is rewritten only when it differs, avoiding needless repaints while
                 // typing.
-                if ((string)RRjLOab6Y9QfRO50mpLQ(this.zXkQPNBBgT) != "找钱")
+                if ((string)RRjLOab6Y9QfRO50mpLQ(this.lblChange) != "找钱")
                 {
-                    wV9F5Zn2wNxUbm5SukI(this.zXkQPNBBgT, "找钱");
+                    wV9F5Zn2wNxUbm5SukI(this.lblChange, "找钱");
                 }
-                wV9F5Zn2wNxUbm5SukI(this.o7xQYtPUE3,
-                        (this.k7vM1Xa2Mm - this.xnCMM7eWB8).ToString("0.00"));
+                wV9F5Zn2wNxUbm5SukI(this.txtChange,
+                        (this._paid - this._due).ToString("0.00"));
             }
             else
             {
-                if ((string)RRjLOab6Y9QfRO50mpLQ(this.zXkQPNBBgT) != "余额减少")
+                if ((string)RRjLOab6Y9QfRO50mpLQ(this.lblChange) != "余额减少")
                 {
-                    wV9F5Zn2wNxUbm5SukI(this.zXkQPNBBgT, "余额减少");
+                    wV9F5Zn2wNxUbm5SukI(this.lblChange, "余额减少");
                 }
-                wV9F5Zn2wNxUbm5SukI(this.o7xQYtPUE3,
-                        (this.xnCMM7eWB8 - this.k7vM1Xa2Mm).ToString("0.00"));
+                wV9F5Zn2wNxUbm5SukI(this.txtChange,
+                        (this._due - this._paid).ToString("0.00"));
             }
 
             return true;
@@ -291,7 +291,7 @@ namespace zalbeVo.POS
 
         private void SendToDisplay()
         {
-            int[] ch = (int[])ASSGXtbb2Fc4nqfEHBRG(this.pZ7Q4nYh8B);
+            int[] ch = (int[])ASSGXtbb2Fc4nqfEHBRG(this.gridView);
             // With no selected row the customer display is not updated at all.
             if (ch.Length == 0)
             {
@@ -299,7 +299,7 @@ namespace zalbeVo.POS
             }
 
             DataRow row = (DataRow)
-                mtMn88b6RvNdw1rSnoag(this.pZ7Q4nYh8B, ch[0]);
+                mtMn88b6RvNdw1rSnoag(this.gridView, ch[0]);
             // A null row still sends the total, with the unit price shown as 0.
             double charge = 0.0;
 
@@ -314,7 +314,7 @@ namespace zalbeVo.POS
             DisplayHandler.SendData(
                 DisplayHandler.DisplayCommand.总计,
                 charge,
-                this.xnCMM7eWB8);
+                this._due);
         }
 
         /// <summary>
@@ -323,36 +323,36 @@ namespace zalbeVo.POS
         /// </summary>
         private bool CheckInput()
         {
-            DataTable dt = this.mdLQuwGGxq.DataSource as DataTable;
+            DataTable dt = this.gridControl.DataSource as DataTable;
             if (dt.Rows.Count == 0)
             {
-                Y6ux4wbbW5Me1rNUvKS5(this.WVSQ341hRc, "商品还没添加");
-                epxG5Nb6v085Cw7GTd5b(this.a4VQJHHwPL);
+                Y6ux4wbbW5Me1rNUvKS5(this.goodsLookUp, "商品还没添加");
+                epxG5Nb6v085Cw7GTd5b(this.txtQuery);
                 return false;
             }
 
             double amt = 0.0;
             if (!double.TryParse(
                 (string)l2hahsb6nHY5LsbZU7Bi(
-                RRjLOab6Y9QfRO50mpLQ(this.t63QEmYUoo)), out amt))
+                RRjLOab6Y9QfRO50mpLQ(this.txtDue)), out amt))
             {
-                Y6ux4wbbW5Me1rNUvKS5(this.t63QEmYUoo, "收取金额不对");
+                Y6ux4wbbW5Me1rNUvKS5(this.txtDue, "收取金额不对");
                 return false;
             }
 
             // Both messages here point at the same input box, whichever amount failed to parse.
             if (!double.TryParse(
                 (string)l2hahsb6nHY5LsbZU7Bi(
-                RRjLOab6Y9QfRO50mpLQ(this.YWKQOE0kER)), out amt))
+                RRjLOab6Y9QfRO50mpLQ(this.payEdit)), out amt))
             {
-                Y6ux4wbbW5Me1rNUvKS5(this.t63QEmYUoo, "收取金额不足");
+                Y6ux4wbbW5Me1rNUvKS5(this.txtDue, "收取金额不足");
                 return false;
             }
 
-            if (this.k7vM1Xa2Mm < this.xnCMM7eWB8 &&
-                this.rhoMVtNpPJ.EditValue == null)
+            if (this._paid < this._due &&
+                this.lueCustomer.EditValue == null)
             {
-                Y6ux4wbbW5Me1rNUvKS5(this.rhoMVtNpPJ, "户没选择卖货的");
+                Y6ux4wbbW5Me1rNUvKS5(this.lueCustomer, "户没选择卖货的");
                 return false;
             }
 

@@ -21,13 +21,13 @@ namespace zalbeVo.POS
 
             // 收集信息。
 
-            oSaleInfo.日期 = aJjMS4GVmU == DateTime.MinValue ? kPCVEHbbXZNjPpq33Fic() : aJjMS4GVmU;
-            oSaleInfo.流水号 = KZYQlUHPyS.Text; // 预设流水号
+            oSaleInfo.日期 = _saleDate == DateTime.MinValue ? kPCVEHbbXZNjPpq33Fic() : _saleDate;
+            oSaleInfo.流水号 = lblSerialNo.Text; // 预设流水号
 
-            oSaleInfo.数量 = USlMlNR1Hh; // 数量
-            oSaleInfo.销售额 = FIAMAnS8f5; // 销售额
-            oSaleInfo.客户 = l2hahsb6nHY5LsbZU7Bi(rhoMVtNpPJ.Text);
-            oSaleInfo.CustomerID = (long)khIXcgbbijLX7buCVooY(rhoMVtNpPJ.EditValue, 0L);
+            oSaleInfo.数量 = _totalCount; // 数量
+            oSaleInfo.销售额 = _totalRetail; // 销售额
+            oSaleInfo.客户 = l2hahsb6nHY5LsbZU7Bi(lueCustomer.Text);
+            oSaleInfo.CustomerID = (long)khIXcgbbijLX7buCVooY(lueCustomer.EditValue, 0L);
             // An ID of 0 marks a new sale; otherwise the record being edited is updated.
             if (m_nEditID == 0)
                 oSaleInfo.ID = 0;
@@ -35,29 +35,29 @@ namespace zalbeVo.POS
                 oSaleInfo.ID = m_nEditID;
             oSaleInfo.收银员 = DataUser.CurrentUser.姓名;
             double factCash;
-            double.TryParse(o7xQYtPUE3.Text, out factCash);
-            oSaleInfo.应收额 = xnCMM7eWB8;
+            double.TryParse(txtChange.Text, out factCash);
+            oSaleInfo.应收额 = _due;
             // The discount is the list total at retail price minus the rounded receivable; e.g.
             // 100.00 at retail sold for 95.00 gives a discount of 5.00.
-            oSaleInfo.优惠额 = FIAMAnS8f5 - xnCMM7eWB8;
+            oSaleInfo.优惠额 = _totalRetail - _due;
             // A negative receivable with no cash entered and no customer keeps the full collected
             // amount, so an anonymous return is not capped to the receivable and leaves no debt.
-            if (oSaleInfo.应收额 < 0 && factCash == 0 && l2hahsb6nHY5LsbZU7Bi(rhoMVtNpPJ.Text) == "")
+            if (oSaleInfo.应收额 < 0 && factCash == 0 && l2hahsb6nHY5LsbZU7Bi(lueCustomer.Text) == "")
             {
-                oSaleInfo.收款额 = k7vM1Xa2Mm;
+                oSaleInfo.收款额 = _paid;
             }
             else
             {
                 // Otherwise the collected amount is capped at the receivable, so overpayment never
                 // shows as a negative debt; e.g. receivable 95, collected 100 gives 95 and a debt
                 // of 0.
-                oSaleInfo.收款额 = k7vM1Xa2Mm < xnCMM7eWB8 ? k7vM1Xa2Mm : xnCMM7eWB8;
+                oSaleInfo.收款额 = _paid < _due ? _paid : _due;
             }
             oSaleInfo.尚欠额 = oSaleInfo.应收额 - oSaleInfo.收款额;
-            oSaleInfo.利润 = Hr7MQm5PMH;
+            oSaleInfo.利润 = _profit;
             dHtRtEbbUeoxd3ArdwKn(oSaleInfo, PosType.批量销售);
-            oSaleInfo.备注 = l2hahsb6nHY5LsbZU7Bi(dPMQm2WBwm.Text);
-            oSaleInfo.DataPosDetail = mdLQuwGGxq.DataSource as DataTable;
+            oSaleInfo.备注 = l2hahsb6nHY5LsbZU7Bi(txtMemo.Text);
+            oSaleInfo.DataPosDetail = gridControl.DataSource as DataTable;
             return oSaleInfo;
         }
 
@@ -74,7 +74,7 @@ namespace zalbeVo.POS
         public double ShowLibCount(long nID)
         {
             double dcCount = vt27D1bbuXyMAKW8D5Pb(nID);
-            orMKYxnsaNOSsWcT4M9(cYtQLKOn3W, rrYpuKbbtaSJ9P00qYZ0("剩余库存：", dcCount.ToString("0.00")));
+            orMKYxnsaNOSsWcT4M9(lblStock, rrYpuKbbtaSJ9P00qYZ0("剩余库存：", dcCount.ToString("0.00")));
             return dcCount;
         }
         #endregion
@@ -90,7 +90,7 @@ namespace zalbeVo.POS
         {
             // Both flags must be set for the warning, but the remaining stock is shown whenever
             // the first is set.
-            if (!WMqMHZpkL4)
+            if (!_loaded)
                 return; // 不检查负库存，退出
 
             double dcSurplus = ShowLibCount(nID); // 得到剩余库存量
@@ -120,13 +120,13 @@ namespace zalbeVo.POS
             long nID = 0;
             // Without a selected good, the method returns null and adds nothing, and focus goes
             // back to input.
-            if (!(WVSQ341hRc.EditValue is long))
+            if (!(goodsLookUp.EditValue is long))
             {
                 RGwPBrb6cdwTapJ8aKRd("请先选择货品！");
                 SelectInput();
                 return null;
             }
-            nID = (long)WVSQ341hRc.EditValue;
+            nID = (long)goodsLookUp.EditValue;
 
 
             GoodsInfo oGoodsInfo = (GoodsInfo)Wkang1bbTC7ePvkf6vZH("", nID); // 找到该条记录。
@@ -137,11 +137,11 @@ namespace zalbeVo.POS
                 return null;
             }
 
-            double dcCount = (double)N0bQM33ski.Value;
-            double dcPrice = (double)QJXQ1XHPG1.Value;
+            double dcCount = (double)numEdit.Value;
+            double dcPrice = (double)priceEdit.Value;
 
             // 将此货品添加至销售明细表中
-            var dt = l4kXZVb6gEKfW0SVSPca(mdLQuwGGxq) as DataTable;
+            var dt = l4kXZVb6gEKfW0SVSPca(gridControl) as DataTable;
 
             // 找“原有记录”
             foreach (DataRow var in dt.Rows)
@@ -220,25 +220,25 @@ namespace zalbeVo.POS
         {
             // All totals are reset and rebuilt from every row, so editing or merging one row never
             // double counts.
-            USlMlNR1Hh = 0; // 数量
-            FIAMAnS8f5 = 0; // 销售额
-            Hr7MQm5PMH = 0; // 利润
-            qwIMLq8L97 = 0; // 销售合计
+            _totalCount = 0; // 数量
+            _totalRetail = 0; // 销售额
+            _profit = 0; // 利润
+            _lineTotal = 0; // 销售合计
 
-            var dt = l4kXZVb6gEKfW0SVSPca(mdLQuwGGxq) as DataTable;
+            var dt = l4kXZVb6gEKfW0SVSPca(gridControl) as DataTable;
 
             foreach (DataRow var in dt.Rows)
             {
-                USlMlNR1Hh += (double)var["销售数量"];
+                _totalCount += (double)var["销售数量"];
                 // The sale total uses quantity times retail price, while the collected total uses
                 // each row's entered-price amount, so their difference is the discount.
-                FIAMAnS8f5 += ThisPublic.Round((double)var["销售数量"] * (double)var["零售价"]);
-                qwIMLq8L97 += (double)var["销售额"];
-                Hr7MQm5PMH += (double)var["优惠额"];
+                _totalRetail += ThisPublic.Round((double)var["销售数量"] * (double)var["零售价"]);
+                _lineTotal += (double)var["销售额"];
+                _profit += (double)var["优惠额"];
             }
-            xnCMM7eWB8 = ThisPublic.GetPosShoudPay(qwIMLq8L97); // 应收额
-            Tf7MjRKBGL = qwIMLq8L97 - xnCMM7eWB8; // 优惠额
-            t63QEmYUoo.Text = xnCMM7eWB8.ToString("0.00");
+            _due = ThisPublic.GetPosShoudPay(_lineTotal); // 应收额
+            _discountTotal = _lineTotal - _due; // 优惠额
+            txtDue.Text = _due.ToString("0.00");
             CalcChange();
             ShowTotals();
         }
@@ -248,24 +248,24 @@ namespace zalbeVo.POS
         #region 选中货品所在行
         private DataRow SelectGoodsRow(long nID)
         {
-            var dt = l4kXZVb6gEKfW0SVSPca(mdLQuwGGxq) as DataTable;
+            var dt = l4kXZVb6gEKfW0SVSPca(gridControl) as DataTable;
             int nCount = 0;
             foreach (DataRow var in dt.Rows)
             {
                 if ((long)var["ID"] == nID)
                 {
-                    int[] gridRows = ASSGXtbb2Fc4nqfEHBRG(pZ7Q4nYh8B) ;
+                    int[] gridRows = ASSGXtbb2Fc4nqfEHBRG(gridView) ;
                     // Earlier selections are cleared first so only the good just added stays
                     // selected.
                     for (int i = 0; i < gridRows.Length; i++)
                     {
-                        kMGQkVbbIlNIdYJdJ0F3(pZ7Q4nYh8B, gridRows[i]);
+                        kMGQkVbbIlNIdYJdJ0F3(gridView, gridRows[i]);
                     }
                     // nCount is the row's index in the table, turned into a grid handle; this
                     // holds only while the grid shows rows in table order.
-                    int nHandle = KOfs8WbboxhXKMLSco8s(pZ7Q4nYh8B, nCount);
-                    YGFQTbbbh0ZQibnNqqn9(pZ7Q4nYh8B, nHandle);
-                    OdmuimbbOgnW8pGlotkA(pZ7Q4nYh8B, nHandle);
+                    int nHandle = KOfs8WbboxhXKMLSco8s(gridView, nCount);
+                    YGFQTbbbh0ZQibnNqqn9(gridView, nHandle);
+                    OdmuimbbOgnW8pGlotkA(gridView, nHandle);
                     return var;
                 }
                 nCount++;

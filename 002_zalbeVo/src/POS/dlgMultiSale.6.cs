@@ -18,12 +18,12 @@ namespace zalbeVo.POS
         /// </summary>
         public void InitPopMenu()
         {
-            this.VnYMaNkX9E.Click += new System.EventHandler(this.ResHz_Click);
-            this.cD8MUHW8eY.Click += new System.EventHandler(this.ResBz_Click);
-            this.K8oQKMQSVR.Click += new System.EventHandler(this.MenuHzCalc_Click);
-            this.DZuMFY2dBA.Click += new System.EventHandler(this.MenuSelectInput_Click);
-            this.u1CQzl7iHl.Click += new System.EventHandler(this.MenuDelRow_Click);
-            this.w6TMbegVop.Click += new System.EventHandler(this.CancelSelItem_Click);
+            this.menuGoodsSummary.Click += new System.EventHandler(this.ResHz_Click);
+            this.menuClear.Click += new System.EventHandler(this.ResBz_Click);
+            this.menuCountAdd.Click += new System.EventHandler(this.MenuHzCalc_Click);
+            this.menuSelectInput.Click += new System.EventHandler(this.MenuSelectInput_Click);
+            this.menuCountSub.Click += new System.EventHandler(this.MenuDelRow_Click);
+            this.menuSummaryMode.Click += new System.EventHandler(this.CancelSelItem_Click);
         }
 
 
@@ -33,7 +33,7 @@ namespace zalbeVo.POS
         private void MenuHzCalc_Click(object e, EventArgs m)
         {
             DataRow drow;
-            drow = (DataRow)(this.pZ7Q4nYh8B.GetFocusedDataRow());
+            drow = (DataRow)(this.gridView.GetFocusedDataRow());
             // With no focused data row, such as an empty grid or a focused group row, the menu
             // action does nothing.
             if (drow == null)
@@ -48,7 +48,7 @@ namespace zalbeVo.POS
         private void MenuDelRow_Click(object e, EventArgs m)
         {
             DataRow drow;
-            drow = (DataRow)(this.pZ7Q4nYh8B.GetFocusedDataRow());
+            drow = (DataRow)(this.gridView.GetFocusedDataRow());
             if (drow == null)
             {
                 return;
@@ -117,13 +117,13 @@ namespace zalbeVo.POS
         {
             // Clear the old selection before reloading so a value from the previous price type
             // does not stay selected.
-            this.rhoMVtNpPJ.EditValue = null;
-            fSRVE5bbrAICf4PcTdDm(this.rhoMVtNpPJ);
+            this.lueCustomer.EditValue = null;
+            fSRVE5bbrAICf4PcTdDm(this.lueCustomer);
             // The last argument follows the current check box state.
-            swu8yfb6mND1NGDqrVLM(this.rhoMVtNpPJ, true // IncludeSlbSp
+            swu8yfb6mND1NGDqrVLM(this.lueCustomer, true // IncludeSlbSp
             , true // CtrlImport
             , true // IncSlb
-            , this.KwrMDc4ffy.Checked);
+            , this.chkWholesale.Checked);
         }
     }
 } // namespace zalbeVo.POS

@@ -747,8 +747,8 @@ namespace zalbeVo.POS
 
         // Handlers the load wires: a customer change reprices the lines, a change of the amount
         // received recalculates the change, and Enter in quantity or price adds the goods line.
-        private void pglj6CZtYa(object sender, EventArgs e) { ApplyCustomerPrice(null); }
-        private void wAEjc8ZPdn(object sender, EventArgs e) { CalcChange(); }
-        private void y1GjPSvE3P(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Enter) AddGoodsRow(); }
+        private void lueCustomer_EditValueChanged(object sender, EventArgs e) { ApplyCustomerPrice(null); }
+        private void payEdit_EditValueChanged(object sender, EventArgs e) { CalcChange(); }
+        private void OnEnterAddGoodsRow(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Enter) AddGoodsRow(); }
     }
 }

@@ -98,113 +98,113 @@ namespace zalbeVo.POS
         // State the code uses: the sale being edited, running totals (quantity, retail amount,
         // profit, line total, discount, amount due, received), the current line's cost, the sale
         // date (MinValue for today), the saved sale's id, and the flags guarding the handlers.
-        private SaleInfo xtiMT012Vr;
-        private double USlMlNR1Hh;
-        private double FIAMAnS8f5;
-        private double Hr7MQm5PMH;
-        private double qwIMLq8L97;
-        private double Tf7MjRKBGL;
-        private double xnCMM7eWB8;
-        private double k7vM1Xa2Mm;
-        private double B72MJuwxFT;
-        private System.DateTime aJjMS4GVmU = System.DateTime.MinValue;
-        private long w1OMefYure;
-        private bool WMqMHZpkL4;
-        private bool q0HMIZR2A2 = true;
-        private bool f1EMBdyy8L = true;
+        private SaleInfo _editSale;
+        private double _totalCount;
+        private double _totalRetail;
+        private double _profit;
+        private double _lineTotal;
+        private double _discountTotal;
+        private double _due;
+        private double _paid;
+        private double _costPrice;
+        private System.DateTime _saleDate = System.DateTime.MinValue;
+        private long _savedID;
+        private bool _loaded;
+        private bool _canLookup = true;
+        private bool _discountEnabled = true;
 
         // Controls the code uses (names as the code writes them) and their plain layout.
-        private DevExpress.XtraEditors.LabelControl KZYQlUHPyS;
-        private DevExpress.XtraEditors.LabelControl JTpQAmoSes;
+        private DevExpress.XtraEditors.LabelControl lblSerialNo;
+        private DevExpress.XtraEditors.LabelControl lblHelp;
         private DevExpress.XtraEditors.LabelControl labelQuery;
-        private DevExpress.XtraEditors.ButtonEdit a4VQJHHwPL;
+        private DevExpress.XtraEditors.ButtonEdit txtQuery;
         private DevExpress.XtraEditors.LabelControl labelGoods;
-        private DevExpress.XtraEditors.GridLookUpEdit WVSQ341hRc;
-        private DevExpress.XtraEditors.LabelControl vRBQXaC1qh;
-        private DevExpress.XtraEditors.LabelControl cYtQLKOn3W;
+        private DevExpress.XtraEditors.GridLookUpEdit goodsLookUp;
+        private DevExpress.XtraEditors.LabelControl lblSpec;
+        private DevExpress.XtraEditors.LabelControl lblStock;
         private DevExpress.XtraEditors.LabelControl labelCount;
-        private DevExpress.XtraEditors.CalcEdit N0bQM33ski;
+        private DevExpress.XtraEditors.CalcEdit numEdit;
         private DevExpress.XtraEditors.LabelControl labelPrice;
-        private DevExpress.XtraEditors.CalcEdit QJXQ1XHPG1;
-        private DevExpress.XtraGrid.GridControl mdLQuwGGxq;
-        private DevExpress.XtraEditors.LabelControl pp0QrqgZyy;
-        private DevExpress.XtraEditors.LabelControl Q6sQ0eMZTZ;
+        private DevExpress.XtraEditors.CalcEdit priceEdit;
+        private DevExpress.XtraGrid.GridControl gridControl;
+        private DevExpress.XtraEditors.LabelControl lblTotalCount;
+        private DevExpress.XtraEditors.LabelControl lblTotalMoney;
         private DevExpress.XtraEditors.LabelControl labelCustomer;
-        private DevExpress.XtraEditors.GridLookUpEdit rhoMVtNpPJ;
-        private DevExpress.XtraEditors.CheckEdit KwrMDc4ffy;
+        private DevExpress.XtraEditors.GridLookUpEdit lueCustomer;
+        private DevExpress.XtraEditors.CheckEdit chkWholesale;
         private DevExpress.XtraEditors.LabelControl labelDue;
-        private DevExpress.XtraEditors.TextEdit t63QEmYUoo;
+        private DevExpress.XtraEditors.TextEdit txtDue;
         private DevExpress.XtraEditors.LabelControl labelReceived;
-        private DevExpress.XtraEditors.TextEdit YWKQOE0kER;
-        private DevExpress.XtraEditors.LabelControl zXkQPNBBgT;
-        private DevExpress.XtraEditors.TextEdit o7xQYtPUE3;
-        private DevExpress.XtraEditors.SimpleButton j0SMgtmhV2;
+        private DevExpress.XtraEditors.TextEdit payEdit;
+        private DevExpress.XtraEditors.LabelControl lblChange;
+        private DevExpress.XtraEditors.TextEdit txtChange;
+        private DevExpress.XtraEditors.SimpleButton btnDebt;
         private DevExpress.XtraEditors.LabelControl labelMemo;
-        private DevExpress.XtraEditors.TextEdit dPMQm2WBwm;
-        private DevExpress.XtraEditors.LabelControl mxCMGCkWLO;
-        private DevExpress.XtraEditors.SimpleButton XqXQsWXBJe;
-        private DevExpress.XtraGrid.Views.Grid.GridView pZ7Q4nYh8B;
-        private DevExpress.XtraGrid.Columns.GridColumn BxjQ2UiFKi;
-        private System.Windows.Forms.ContextMenuStrip twZQ870gPP;
-        private System.Windows.Forms.ToolStripMenuItem VnYMaNkX9E;
-        private System.Windows.Forms.ToolStripMenuItem cD8MUHW8eY;
-        private System.Windows.Forms.ToolStripMenuItem K8oQKMQSVR;
-        private System.Windows.Forms.ToolStripMenuItem DZuMFY2dBA;
-        private System.Windows.Forms.ToolStripMenuItem u1CQzl7iHl;
-        private System.Windows.Forms.ToolStripMenuItem w6TMbegVop;
+        private DevExpress.XtraEditors.TextEdit txtMemo;
+        private DevExpress.XtraEditors.LabelControl lblHelpTip;
+        private DevExpress.XtraEditors.SimpleButton btnSaveSale;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView;
+        private DevExpress.XtraGrid.Columns.GridColumn colCount;
+        private System.Windows.Forms.ContextMenuStrip popMenu;
+        private System.Windows.Forms.ToolStripMenuItem menuGoodsSummary;
+        private System.Windows.Forms.ToolStripMenuItem menuClear;
+        private System.Windows.Forms.ToolStripMenuItem menuCountAdd;
+        private System.Windows.Forms.ToolStripMenuItem menuSelectInput;
+        private System.Windows.Forms.ToolStripMenuItem menuCountSub;
+        private System.Windows.Forms.ToolStripMenuItem menuSummaryMode;
 
         private void InitializeComponent()
         {
-            this.KZYQlUHPyS = new DevExpress.XtraEditors.LabelControl();
-            this.JTpQAmoSes = new DevExpress.XtraEditors.LabelControl();
+            this.lblSerialNo = new DevExpress.XtraEditors.LabelControl();
+            this.lblHelp = new DevExpress.XtraEditors.LabelControl();
             this.labelQuery = new DevExpress.XtraEditors.LabelControl();
-            this.a4VQJHHwPL = new DevExpress.XtraEditors.ButtonEdit();
+            this.txtQuery = new DevExpress.XtraEditors.ButtonEdit();
             this.labelGoods = new DevExpress.XtraEditors.LabelControl();
-            this.WVSQ341hRc = new DevExpress.XtraEditors.GridLookUpEdit();
-            this.vRBQXaC1qh = new DevExpress.XtraEditors.LabelControl();
-            this.cYtQLKOn3W = new DevExpress.XtraEditors.LabelControl();
+            this.goodsLookUp = new DevExpress.XtraEditors.GridLookUpEdit();
+            this.lblSpec = new DevExpress.XtraEditors.LabelControl();
+            this.lblStock = new DevExpress.XtraEditors.LabelControl();
             this.labelCount = new DevExpress.XtraEditors.LabelControl();
-            this.N0bQM33ski = new DevExpress.XtraEditors.CalcEdit();
+            this.numEdit = new DevExpress.XtraEditors.CalcEdit();
             this.labelPrice = new DevExpress.XtraEditors.LabelControl();
-            this.QJXQ1XHPG1 = new DevExpress.XtraEditors.CalcEdit();
-            this.mdLQuwGGxq = new DevExpress.XtraGrid.GridControl();
-            this.pp0QrqgZyy = new DevExpress.XtraEditors.LabelControl();
-            this.Q6sQ0eMZTZ = new DevExpress.XtraEditors.LabelControl();
+            this.priceEdit = new DevExpress.XtraEditors.CalcEdit();
+            this.gridControl = new DevExpress.XtraGrid.GridControl();
+            this.lblTotalCount = new DevExpress.XtraEditors.LabelControl();
+            this.lblTotalMoney = new DevExpress.XtraEditors.LabelControl();
             this.labelCustomer = new DevExpress.XtraEditors.LabelControl();
-            this.rhoMVtNpPJ = new DevExpress.XtraEditors.GridLookUpEdit();
-            this.KwrMDc4ffy = new DevExpress.XtraEditors.CheckEdit();
+            this.lueCustomer = new DevExpress.XtraEditors.GridLookUpEdit();
+            this.chkWholesale = new DevExpress.XtraEditors.CheckEdit();
             this.labelDue = new DevExpress.XtraEditors.LabelControl();
-            this.t63QEmYUoo = new DevExpress.XtraEditors.TextEdit();
+            this.txtDue = new DevExpress.XtraEditors.TextEdit();
             this.labelReceived = new DevExpress.XtraEditors.LabelControl();
-            this.YWKQOE0kER = new DevExpress.XtraEditors.TextEdit();
-            this.zXkQPNBBgT = new DevExpress.XtraEditors.LabelControl();
-            this.o7xQYtPUE3 = new DevExpress.XtraEditors.TextEdit();
-            this.j0SMgtmhV2 = new DevExpress.XtraEditors.SimpleButton();
+            this.payEdit = new DevExpress.XtraEditors.TextEdit();
+            this.lblChange = new DevExpress.XtraEditors.LabelControl();
+            this.txtChange = new DevExpress.XtraEditors.TextEdit();
+            this.btnDebt = new DevExpress.XtraEditors.SimpleButton();
             this.labelMemo = new DevExpress.XtraEditors.LabelControl();
-            this.dPMQm2WBwm = new DevExpress.XtraEditors.TextEdit();
-            this.mxCMGCkWLO = new DevExpress.XtraEditors.LabelControl();
-            this.XqXQsWXBJe = new DevExpress.XtraEditors.SimpleButton();
-            this.pZ7Q4nYh8B = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.BxjQ2UiFKi = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.txtMemo = new DevExpress.XtraEditors.TextEdit();
+            this.lblHelpTip = new DevExpress.XtraEditors.LabelControl();
+            this.btnSaveSale = new DevExpress.XtraEditors.SimpleButton();
+            this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colCount = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn3 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn4 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn5 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.twZQ870gPP = new System.Windows.Forms.ContextMenuStrip();
-            this.VnYMaNkX9E = new System.Windows.Forms.ToolStripMenuItem("商品信息汇总");
-            this.cD8MUHW8eY = new System.Windows.Forms.ToolStripMenuItem("清空");
-            this.K8oQKMQSVR = new System.Windows.Forms.ToolStripMenuItem("数量加一");
-            this.DZuMFY2dBA = new System.Windows.Forms.ToolStripMenuItem("查询输入");
-            this.u1CQzl7iHl = new System.Windows.Forms.ToolStripMenuItem("数量减一");
-            this.w6TMbegVop = new System.Windows.Forms.ToolStripMenuItem("汇总模式");
-            this.twZQ870gPP.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.VnYMaNkX9E, this.cD8MUHW8eY, this.K8oQKMQSVR, this.DZuMFY2dBA, this.u1CQzl7iHl, this.w6TMbegVop });
+            this.popMenu = new System.Windows.Forms.ContextMenuStrip();
+            this.menuGoodsSummary = new System.Windows.Forms.ToolStripMenuItem("商品信息汇总");
+            this.menuClear = new System.Windows.Forms.ToolStripMenuItem("清空");
+            this.menuCountAdd = new System.Windows.Forms.ToolStripMenuItem("数量加一");
+            this.menuSelectInput = new System.Windows.Forms.ToolStripMenuItem("查询输入");
+            this.menuCountSub = new System.Windows.Forms.ToolStripMenuItem("数量减一");
+            this.menuSummaryMode = new System.Windows.Forms.ToolStripMenuItem("汇总模式");
+            this.popMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menuGoodsSummary, this.menuClear, this.menuCountAdd, this.menuSelectInput, this.menuCountSub, this.menuSummaryMode });
             // 
-            // pZ7Q4nYh8B: the sale lines; only quantity and price are edited in place
+            // gridView: the sale lines; only quantity and price are edited in place
             // 
-            this.pZ7Q4nYh8B.GridControl = this.mdLQuwGGxq;
-            this.pZ7Q4nYh8B.Name = "pZ7Q4nYh8B";
-            this.pZ7Q4nYh8B.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn1, this.gridColumn2, this.gridColumn3, this.BxjQ2UiFKi, this.gridColumn4, this.gridColumn5 });
+            this.gridView.GridControl = this.gridControl;
+            this.gridView.Name = "gridView";
+            this.gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn1, this.gridColumn2, this.gridColumn3, this.colCount, this.gridColumn4, this.gridColumn5 });
             this.gridColumn1.Caption = "编号";
             this.gridColumn1.FieldName = "编号";
             this.gridColumn1.Name = "gridColumn1";
@@ -223,12 +223,12 @@ namespace zalbeVo.POS
             this.gridColumn3.Visible = true;
             this.gridColumn3.VisibleIndex = 2;
             this.gridColumn3.OptionsColumn.AllowEdit = false;
-            this.BxjQ2UiFKi.Caption = "数量";
-            this.BxjQ2UiFKi.FieldName = "销售数量";
-            this.BxjQ2UiFKi.Name = "BxjQ2UiFKi";
-            this.BxjQ2UiFKi.Visible = true;
-            this.BxjQ2UiFKi.VisibleIndex = 3;
-            this.BxjQ2UiFKi.OptionsColumn.AllowEdit = true;
+            this.colCount.Caption = "数量";
+            this.colCount.FieldName = "销售数量";
+            this.colCount.Name = "colCount";
+            this.colCount.Visible = true;
+            this.colCount.VisibleIndex = 3;
+            this.colCount.OptionsColumn.AllowEdit = true;
             this.gridColumn4.Caption = "单价";
             this.gridColumn4.FieldName = "进价";
             this.gridColumn4.Name = "gridColumn4";
@@ -243,19 +243,19 @@ namespace zalbeVo.POS
             this.gridColumn5.OptionsColumn.AllowEdit = false;
             this.SuspendLayout();
             // 
-            // KZYQlUHPyS
+            // lblSerialNo
             // 
-            this.KZYQlUHPyS.Location = new System.Drawing.Point(10, 13);
-            this.KZYQlUHPyS.Name = "KZYQlUHPyS";
-            this.KZYQlUHPyS.Text = "";
-            this.tpBase.Controls.Add(this.KZYQlUHPyS);
+            this.lblSerialNo.Location = new System.Drawing.Point(10, 13);
+            this.lblSerialNo.Name = "lblSerialNo";
+            this.lblSerialNo.Text = "";
+            this.tpBase.Controls.Add(this.lblSerialNo);
             // 
-            // JTpQAmoSes
+            // lblHelp
             // 
-            this.JTpQAmoSes.Location = new System.Drawing.Point(10, 41);
-            this.JTpQAmoSes.Name = "JTpQAmoSes";
-            this.JTpQAmoSes.Text = "F1 帮助";
-            this.tpBase.Controls.Add(this.JTpQAmoSes);
+            this.lblHelp.Location = new System.Drawing.Point(10, 41);
+            this.lblHelp.Name = "lblHelp";
+            this.lblHelp.Text = "F1 帮助";
+            this.tpBase.Controls.Add(this.lblHelp);
             // 
             // labelQuery
             // 
@@ -264,15 +264,15 @@ namespace zalbeVo.POS
             this.labelQuery.Text = "商品编号";
             this.tpBase.Controls.Add(this.labelQuery);
             // 
-            // a4VQJHHwPL
+            // txtQuery
             // 
-            this.a4VQJHHwPL.Location = new System.Drawing.Point(110, 66);
-            this.a4VQJHHwPL.Size = new System.Drawing.Size(420, 22);
-            this.a4VQJHHwPL.Name = "a4VQJHHwPL";
-            this.a4VQJHHwPL.Text = "";
-            this.a4VQJHHwPL.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
-            this.a4VQJHHwPL.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtQuery_KeyDown);
-            this.tpBase.Controls.Add(this.a4VQJHHwPL);
+            this.txtQuery.Location = new System.Drawing.Point(110, 66);
+            this.txtQuery.Size = new System.Drawing.Size(420, 22);
+            this.txtQuery.Name = "txtQuery";
+            this.txtQuery.Text = "";
+            this.txtQuery.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
+            this.txtQuery.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtQuery_KeyDown);
+            this.tpBase.Controls.Add(this.txtQuery);
             // 
             // labelGoods
             // 
@@ -281,27 +281,27 @@ namespace zalbeVo.POS
             this.labelGoods.Text = "商品";
             this.tpBase.Controls.Add(this.labelGoods);
             // 
-            // WVSQ341hRc
+            // goodsLookUp
             // 
-            this.WVSQ341hRc.Location = new System.Drawing.Point(110, 94);
-            this.WVSQ341hRc.Size = new System.Drawing.Size(420, 22);
-            this.WVSQ341hRc.Name = "WVSQ341hRc";
-            this.WVSQ341hRc.Text = "";
-            this.tpBase.Controls.Add(this.WVSQ341hRc);
+            this.goodsLookUp.Location = new System.Drawing.Point(110, 94);
+            this.goodsLookUp.Size = new System.Drawing.Size(420, 22);
+            this.goodsLookUp.Name = "goodsLookUp";
+            this.goodsLookUp.Text = "";
+            this.tpBase.Controls.Add(this.goodsLookUp);
             // 
-            // vRBQXaC1qh
+            // lblSpec
             // 
-            this.vRBQXaC1qh.Location = new System.Drawing.Point(10, 125);
-            this.vRBQXaC1qh.Name = "vRBQXaC1qh";
-            this.vRBQXaC1qh.Text = "";
-            this.tpBase.Controls.Add(this.vRBQXaC1qh);
+            this.lblSpec.Location = new System.Drawing.Point(10, 125);
+            this.lblSpec.Name = "lblSpec";
+            this.lblSpec.Text = "";
+            this.tpBase.Controls.Add(this.lblSpec);
             // 
-            // cYtQLKOn3W
+            // lblStock
             // 
-            this.cYtQLKOn3W.Location = new System.Drawing.Point(10, 153);
-            this.cYtQLKOn3W.Name = "cYtQLKOn3W";
-            this.cYtQLKOn3W.Text = "";
-            this.tpBase.Controls.Add(this.cYtQLKOn3W);
+            this.lblStock.Location = new System.Drawing.Point(10, 153);
+            this.lblStock.Name = "lblStock";
+            this.lblStock.Text = "";
+            this.tpBase.Controls.Add(this.lblStock);
             // 
             // labelCount
             // 
@@ -310,15 +310,15 @@ namespace zalbeVo.POS
             this.labelCount.Text = "数量";
             this.tpBase.Controls.Add(this.labelCount);
             // 
-            // N0bQM33ski
+            // numEdit
             // 
-            this.N0bQM33ski.Location = new System.Drawing.Point(110, 178);
-            this.N0bQM33ski.Size = new System.Drawing.Size(420, 22);
-            this.N0bQM33ski.Name = "N0bQM33ski";
-            this.N0bQM33ski.Value = 1m;
-            this.N0bQM33ski.EditValueChanged += new System.EventHandler(this.numEdit_EditValueChanged);
-            this.N0bQM33ski.Validated += new System.EventHandler(this.numEdit_Validated);
-            this.tpBase.Controls.Add(this.N0bQM33ski);
+            this.numEdit.Location = new System.Drawing.Point(110, 178);
+            this.numEdit.Size = new System.Drawing.Size(420, 22);
+            this.numEdit.Name = "numEdit";
+            this.numEdit.Value = 1m;
+            this.numEdit.EditValueChanged += new System.EventHandler(this.numEdit_EditValueChanged);
+            this.numEdit.Validated += new System.EventHandler(this.numEdit_Validated);
+            this.tpBase.Controls.Add(this.numEdit);
             // 
             // labelPrice
             // 
@@ -327,38 +327,38 @@ namespace zalbeVo.POS
             this.labelPrice.Text = "单价";
             this.tpBase.Controls.Add(this.labelPrice);
             // 
-            // QJXQ1XHPG1
+            // priceEdit
             // 
-            this.QJXQ1XHPG1.Location = new System.Drawing.Point(110, 206);
-            this.QJXQ1XHPG1.Size = new System.Drawing.Size(420, 22);
-            this.QJXQ1XHPG1.Name = "QJXQ1XHPG1";
-            this.QJXQ1XHPG1.EditValueChanged += new System.EventHandler(this.priceEdit_EditValueChanged);
-            this.QJXQ1XHPG1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.y1GjPSvE3P);
-            this.QJXQ1XHPG1.Leave += new System.EventHandler(this.priceEdit_Leave);
-            this.tpBase.Controls.Add(this.QJXQ1XHPG1);
+            this.priceEdit.Location = new System.Drawing.Point(110, 206);
+            this.priceEdit.Size = new System.Drawing.Size(420, 22);
+            this.priceEdit.Name = "priceEdit";
+            this.priceEdit.EditValueChanged += new System.EventHandler(this.priceEdit_EditValueChanged);
+            this.priceEdit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterAddGoodsRow);
+            this.priceEdit.Leave += new System.EventHandler(this.priceEdit_Leave);
+            this.tpBase.Controls.Add(this.priceEdit);
             // 
-            // mdLQuwGGxq
+            // gridControl
             // 
-            this.mdLQuwGGxq.Location = new System.Drawing.Point(10, 234);
-            this.mdLQuwGGxq.Size = new System.Drawing.Size(520, 200);
-            this.mdLQuwGGxq.Name = "mdLQuwGGxq";
-            this.mdLQuwGGxq.MainView = this.pZ7Q4nYh8B;
-            this.mdLQuwGGxq.ContextMenuStrip = this.twZQ870gPP;
-            this.tpBase.Controls.Add(this.mdLQuwGGxq);
+            this.gridControl.Location = new System.Drawing.Point(10, 234);
+            this.gridControl.Size = new System.Drawing.Size(520, 200);
+            this.gridControl.Name = "gridControl";
+            this.gridControl.MainView = this.gridView;
+            this.gridControl.ContextMenuStrip = this.popMenu;
+            this.tpBase.Controls.Add(this.gridControl);
             // 
-            // pp0QrqgZyy
+            // lblTotalCount
             // 
-            this.pp0QrqgZyy.Location = new System.Drawing.Point(10, 443);
-            this.pp0QrqgZyy.Name = "pp0QrqgZyy";
-            this.pp0QrqgZyy.Text = "";
-            this.tpBase.Controls.Add(this.pp0QrqgZyy);
+            this.lblTotalCount.Location = new System.Drawing.Point(10, 443);
+            this.lblTotalCount.Name = "lblTotalCount";
+            this.lblTotalCount.Text = "";
+            this.tpBase.Controls.Add(this.lblTotalCount);
             // 
-            // Q6sQ0eMZTZ
+            // lblTotalMoney
             // 
-            this.Q6sQ0eMZTZ.Location = new System.Drawing.Point(10, 471);
-            this.Q6sQ0eMZTZ.Name = "Q6sQ0eMZTZ";
-            this.Q6sQ0eMZTZ.Text = "";
-            this.tpBase.Controls.Add(this.Q6sQ0eMZTZ);
+            this.lblTotalMoney.Location = new System.Drawing.Point(10, 471);
+            this.lblTotalMoney.Name = "lblTotalMoney";
+            this.lblTotalMoney.Text = "";
+            this.tpBase.Controls.Add(this.lblTotalMoney);
             // 
             // labelCustomer
             // 
@@ -367,22 +367,22 @@ namespace zalbeVo.POS
             this.labelCustomer.Text = "客户";
             this.tpBase.Controls.Add(this.labelCustomer);
             // 
-            // rhoMVtNpPJ
+            // lueCustomer
             // 
-            this.rhoMVtNpPJ.Location = new System.Drawing.Point(110, 496);
-            this.rhoMVtNpPJ.Size = new System.Drawing.Size(420, 22);
-            this.rhoMVtNpPJ.Name = "rhoMVtNpPJ";
-            this.rhoMVtNpPJ.Text = "";
-            this.tpBase.Controls.Add(this.rhoMVtNpPJ);
+            this.lueCustomer.Location = new System.Drawing.Point(110, 496);
+            this.lueCustomer.Size = new System.Drawing.Size(420, 22);
+            this.lueCustomer.Name = "lueCustomer";
+            this.lueCustomer.Text = "";
+            this.tpBase.Controls.Add(this.lueCustomer);
             // 
-            // KwrMDc4ffy
+            // chkWholesale
             // 
-            this.KwrMDc4ffy.Location = new System.Drawing.Point(110, 524);
-            this.KwrMDc4ffy.Size = new System.Drawing.Size(420, 22);
-            this.KwrMDc4ffy.Name = "KwrMDc4ffy";
-            this.KwrMDc4ffy.Text = "批发客户";
-            this.KwrMDc4ffy.CheckedChanged += new System.EventHandler(this.SellPriceType_Changed);
-            this.tpBase.Controls.Add(this.KwrMDc4ffy);
+            this.chkWholesale.Location = new System.Drawing.Point(110, 524);
+            this.chkWholesale.Size = new System.Drawing.Size(420, 22);
+            this.chkWholesale.Name = "chkWholesale";
+            this.chkWholesale.Text = "批发客户";
+            this.chkWholesale.CheckedChanged += new System.EventHandler(this.SellPriceType_Changed);
+            this.tpBase.Controls.Add(this.chkWholesale);
             // 
             // labelDue
             // 
@@ -391,13 +391,13 @@ namespace zalbeVo.POS
             this.labelDue.Text = "应收";
             this.tpBase.Controls.Add(this.labelDue);
             // 
-            // t63QEmYUoo
+            // txtDue
             // 
-            this.t63QEmYUoo.Location = new System.Drawing.Point(110, 552);
-            this.t63QEmYUoo.Size = new System.Drawing.Size(420, 22);
-            this.t63QEmYUoo.Name = "t63QEmYUoo";
-            this.t63QEmYUoo.Text = "0.00";
-            this.tpBase.Controls.Add(this.t63QEmYUoo);
+            this.txtDue.Location = new System.Drawing.Point(110, 552);
+            this.txtDue.Size = new System.Drawing.Size(420, 22);
+            this.txtDue.Name = "txtDue";
+            this.txtDue.Text = "0.00";
+            this.tpBase.Controls.Add(this.txtDue);
             // 
             // labelReceived
             // 
@@ -406,37 +406,37 @@ namespace zalbeVo.POS
             this.labelReceived.Text = "收款";
             this.tpBase.Controls.Add(this.labelReceived);
             // 
-            // YWKQOE0kER
+            // payEdit
             // 
-            this.YWKQOE0kER.Location = new System.Drawing.Point(110, 580);
-            this.YWKQOE0kER.Size = new System.Drawing.Size(420, 22);
-            this.YWKQOE0kER.Name = "YWKQOE0kER";
-            this.YWKQOE0kER.Text = "0.00";
-            this.YWKQOE0kER.KeyDown += new System.Windows.Forms.KeyEventHandler(this.payEdit_KeyDown);
-            this.tpBase.Controls.Add(this.YWKQOE0kER);
+            this.payEdit.Location = new System.Drawing.Point(110, 580);
+            this.payEdit.Size = new System.Drawing.Size(420, 22);
+            this.payEdit.Name = "payEdit";
+            this.payEdit.Text = "0.00";
+            this.payEdit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.payEdit_KeyDown);
+            this.tpBase.Controls.Add(this.payEdit);
             // 
-            // zXkQPNBBgT
+            // lblChange
             // 
-            this.zXkQPNBBgT.Location = new System.Drawing.Point(10, 611);
-            this.zXkQPNBBgT.Name = "zXkQPNBBgT";
-            this.zXkQPNBBgT.Text = "找钱";
-            this.tpBase.Controls.Add(this.zXkQPNBBgT);
+            this.lblChange.Location = new System.Drawing.Point(10, 611);
+            this.lblChange.Name = "lblChange";
+            this.lblChange.Text = "找钱";
+            this.tpBase.Controls.Add(this.lblChange);
             // 
-            // o7xQYtPUE3
+            // txtChange
             // 
-            this.o7xQYtPUE3.Location = new System.Drawing.Point(110, 608);
-            this.o7xQYtPUE3.Size = new System.Drawing.Size(420, 22);
-            this.o7xQYtPUE3.Name = "o7xQYtPUE3";
-            this.o7xQYtPUE3.Text = "0.00";
-            this.tpBase.Controls.Add(this.o7xQYtPUE3);
+            this.txtChange.Location = new System.Drawing.Point(110, 608);
+            this.txtChange.Size = new System.Drawing.Size(420, 22);
+            this.txtChange.Name = "txtChange";
+            this.txtChange.Text = "0.00";
+            this.tpBase.Controls.Add(this.txtChange);
             // 
-            // j0SMgtmhV2
+            // btnDebt
             // 
-            this.j0SMgtmhV2.Location = new System.Drawing.Point(110, 636);
-            this.j0SMgtmhV2.Size = new System.Drawing.Size(420, 22);
-            this.j0SMgtmhV2.Name = "j0SMgtmhV2";
-            this.j0SMgtmhV2.Text = "挂账";
-            this.tpBase.Controls.Add(this.j0SMgtmhV2);
+            this.btnDebt.Location = new System.Drawing.Point(110, 636);
+            this.btnDebt.Size = new System.Drawing.Size(420, 22);
+            this.btnDebt.Name = "btnDebt";
+            this.btnDebt.Text = "挂账";
+            this.tpBase.Controls.Add(this.btnDebt);
             // 
             // labelMemo
             // 
@@ -445,29 +445,29 @@ namespace zalbeVo.POS
             this.labelMemo.Text = "备注";
             this.tpBase.Controls.Add(this.labelMemo);
             // 
-            // dPMQm2WBwm
+            // txtMemo
             // 
-            this.dPMQm2WBwm.Location = new System.Drawing.Point(110, 664);
-            this.dPMQm2WBwm.Size = new System.Drawing.Size(420, 22);
-            this.dPMQm2WBwm.Name = "dPMQm2WBwm";
-            this.dPMQm2WBwm.Text = "";
-            this.tpBase.Controls.Add(this.dPMQm2WBwm);
+            this.txtMemo.Location = new System.Drawing.Point(110, 664);
+            this.txtMemo.Size = new System.Drawing.Size(420, 22);
+            this.txtMemo.Name = "txtMemo";
+            this.txtMemo.Text = "";
+            this.tpBase.Controls.Add(this.txtMemo);
             // 
-            // mxCMGCkWLO
+            // lblHelpTip
             // 
-            this.mxCMGCkWLO.Location = new System.Drawing.Point(10, 695);
-            this.mxCMGCkWLO.Name = "mxCMGCkWLO";
-            this.mxCMGCkWLO.Text = "";
-            this.tpBase.Controls.Add(this.mxCMGCkWLO);
+            this.lblHelpTip.Location = new System.Drawing.Point(10, 695);
+            this.lblHelpTip.Name = "lblHelpTip";
+            this.lblHelpTip.Text = "";
+            this.tpBase.Controls.Add(this.lblHelpTip);
             // 
-            // XqXQsWXBJe
+            // btnSaveSale
             // 
-            this.XqXQsWXBJe.Location = new System.Drawing.Point(110, 720);
-            this.XqXQsWXBJe.Size = new System.Drawing.Size(420, 22);
-            this.XqXQsWXBJe.Name = "XqXQsWXBJe";
-            this.XqXQsWXBJe.Text = "保存(F4)";
-            this.XqXQsWXBJe.Click += new System.EventHandler(this.OnSaveClick);
-            this.tpBase.Controls.Add(this.XqXQsWXBJe);
+            this.btnSaveSale.Location = new System.Drawing.Point(110, 720);
+            this.btnSaveSale.Size = new System.Drawing.Size(420, 22);
+            this.btnSaveSale.Name = "btnSaveSale";
+            this.btnSaveSale.Text = "保存(F4)";
+            this.btnSaveSale.Click += new System.EventHandler(this.OnSaveClick);
+            this.tpBase.Controls.Add(this.btnSaveSale);
             this.btnSave.Visible = false;
             this.btnCancel.Location = new System.Drawing.Point(420, 754);
             // 
