@@ -25,8 +25,8 @@ namespace zalbeVo.POS
                 return;
             }
 
-            G4OSsrbbkBdUKk8wV7ek(IB11OTbbeI7ZEihfnqwG());
-            this.eUvWNXb6WRSZnGbqSfXi();
+            FreezeMainForm(GetMainForm());
+            this.DoEvents();
 
             SaleInfo o = this.getCurInfo();
             // Zero unless editing; when editing it carries the customer the sale was first saved
@@ -37,30 +37,30 @@ namespace zalbeVo.POS
                 @as = this._editSale.CustomerID;
             }
 
-            rnOr72bb1XSu8bAgdLaS(vE2QWObbxuZGZWRo7AgP());
+            BeginDbTrans(GetDataMgr());
 
             // A typed customer name with a negative CustomerID has no stored customer yet, so the
             // lookup editor's list is handed on and the ID is read back from the editor before
             // saving.
             if (o.客户 != "" && o.CustomerID < 0)
             {
-                XWsp03bbjyW50yZLpjio(
-                    yOaK0tbbNM79DGFmjSwQ(this.lueCustomer) as DevGridLookUpEditList);
+                SaveLookUpNewData(
+                    GetControlTag(this.lueCustomer) as DevGridLookUpEditList);
                 o.CustomerID = (long)this.lueCustomer.EditValue;
             }
 
             // The sale is saved inside the transaction begun above; on failure it is rolled back
             // and focus returns to the goods-code box so the cashier can retry without losing the
             // entered lines.
-            if (!jga6sKbbJrRZmclJMqPg(o, @as))
+            if (!SaveSale(o, @as))
             {
-                NcYOLUbbwJYcqVD9RO30(vE2QWObbxuZGZWRo7AgP());
-                RGwPBrb6cdwTapJ8aKRd("买方式，还想散客660");
-                epxG5Nb6v085Cw7GTd5b(this.txtQuery);
+                RollbackDbTrans(GetDataMgr());
+                ShowWarningMessage("买方式，还想散客660");
+                FocusControl(this.txtQuery);
                 return;
             }
 
-            UwEe9XbbfEfbLdobAef2(vE2QWObbxuZGZWRo7AgP());
+            CommitDbTrans(GetDataMgr());
             _savedID = o.ID;
 
             // With manual printing off, the receipt prints right after the commit, so a failed
@@ -75,22 +75,22 @@ namespace zalbeVo.POS
             if (this.m_bIsEdit)
             {
                 this.DialogResult = DialogResult.OK;
-                MuWKa0bbCMPfdI2bJNt0(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19382));
+                ShowSuccessMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19382));
                 return;
             }
 
-            MuWKa0bbCMPfdI2bJNt0(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19396));
+            ShowSuccessMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19396));
             this.Clear();
-            LS9BjxbbphGiPavS9Smt(IB11OTbbeI7ZEihfnqwG());
-            epxG5Nb6v085Cw7GTd5b(this.txtQuery);
+            RefreshMainForms(GetMainForm());
+            FocusControl(this.txtQuery);
         }
 
         private void OnSelectDateClick(object sender, EventArgs args)
         {
-            DateTime o = TXx7K7bbqvraGwJqIxsa(this._saleDate);
+            DateTime o = ShowSaleDateDialog(this._saleDate);
             // DateTime.MaxValue is returned when the picker is cancelled, so the current date is
             // kept.
-            if (HiIrrFb6otv6oCR3p1WM(o, DateTime.MaxValue))
+            if (DateEquals(o, DateTime.MaxValue))
             {
                 return;
             }
@@ -107,7 +107,7 @@ namespace zalbeVo.POS
         {
             zalbeVo.Data.Model.GoodsInfo info = 
                 (zalbeVo.Data.Model.GoodsInfo)
-                    Wkang1bbTC7ePvkf6vZH(
+                    FindGoods(
                         strInput,
                         nID
                         );
@@ -123,40 +123,40 @@ namespace zalbeVo.POS
                 // input, only when the goods-query option is on and the input passes the check; an
                 // empty derived code skips the retry.
                 if (SysCfg.m_bPosQueryGoods == true &&
-                    Y7oQAEbbFonnbSrf9Yk8(strInput))
+                    IsNotEmpty(strInput))
                 {
-                    string strNo = (string)BGqgI9bbvPTkkVLbZWKE(strInput);
+                    string strNo = (string)ShowGoodsQuery(strInput);
                     if (strNo != "")
                     {
                         info = (zalbeVo.Data.Model.GoodsInfo)
-                            Wkang1bbTC7ePvkf6vZH(strNo, 0L);
+                            FindGoods(strNo, 0L);
                     }
                 }
 
                 if (null == info)
                 {
-                    Y6ux4wbbW5Me1rNUvKS5(this.txtQuery, "商品信息" + strInput);
-                    wV9F5Zn2wNxUbm5SukI(this.txtQuery, "");
-                    epxG5Nb6v085Cw7GTd5b(this.txtQuery);
+                    SetErrorText(this.txtQuery, "商品信息" + strInput);
+                    SetText(this.txtQuery, "");
+                    FocusControl(this.txtQuery);
                     return false;
                 }
 
-                wV9F5Zn2wNxUbm5SukI(this.txtQuery, info.编号);
+                SetText(this.txtQuery, info.编号);
             }
 
-            wV9F5Zn2wNxUbm5SukI(this.lblSpec, info.规格);
+            SetText(this.lblSpec, info.规格);
 
             if (bByNo == true)
             {
-                kCrslpnaR1Dj48cVhXZ(
+                SetLongEditValue(
                      this.goodsLookUp, info.GoodsID);
             }
             else
             {
-                wV9F5Zn2wNxUbm5SukI(this.txtQuery, info.编号);
+                SetText(this.txtQuery, info.编号);
             }
 
-            nYsCEVb63V8yA8fC83rG(this.priceEdit, pV5uwEbby9NbEbjJ62gr((double)info.零售价));
+            SetCalcValue(this.priceEdit, ToDecimal((double)info.零售价));
             // The cost kept for this line is derived from both the purchase price and the average
             // stock price.
             this._costPrice = ThisPublic.GetCostPrice(info.进价, info.库存均价);
@@ -164,7 +164,7 @@ namespace zalbeVo.POS
             this.ShowLibNegMsg(
                 info.GoodsID,
                 info.编号,
-                (double)WQjNUGbbZyTLlI2eXe91(this.numEdit.Value)
+                (double)ToDouble(this.numEdit.Value)
                 );
 
             return true;
@@ -172,10 +172,10 @@ namespace zalbeVo.POS
 
         private void ShowTotals()
         {
-            wV9F5Zn2wNxUbm5SukI(
+            SetText(
                     this.lblTotalCount,
                     "总数量：" + _totalCount);
-            wV9F5Zn2wNxUbm5SukI(
+            SetText(
                     this.lblTotalMoney,
                     "总金额：" + _due);
             this.SendToDisplay();
@@ -197,7 +197,7 @@ namespace zalbeVo.POS
                 if (o1 > 0)
                 {
                     CustomerInfo o2 =
-                        (CustomerInfo)FwcjJFbb5mESOCf9FD0V(o1, "");
+                        (CustomerInfo)GetCustomerInfo(o1, "");
 
                     bPadWholesale = o2.使用批发价 > 0;
                 }
@@ -205,12 +205,12 @@ namespace zalbeVo.POS
 
             if (e != null)
             {
-                yOnXvUb6IZ7UFtvnnxsW(
+                SetRowValue(
                     e,
                     "进价",
                     bPadWholesale == true ?
-                        WF4P7Hb6lK1GMNxLEaaD(e, "批发价") :
-                        WF4P7Hb6lK1GMNxLEaaD(e, "零售价"));
+                        GetRowValue(e, "批发价") :
+                        GetRowValue(e, "零售价"));
                 this.CalcRowAmount(e, false);
             }
             else
@@ -225,12 +225,12 @@ namespace zalbeVo.POS
 
                 foreach (DataRow row in dt.Rows)
                 {
-                    yOnXvUb6IZ7UFtvnnxsW(
+                    SetRowValue(
                         row, 
                         "进价",
                         bPadWholesale == true ?
-                            WF4P7Hb6lK1GMNxLEaaD(row, "批发价") :
-                            WF4P7Hb6lK1GMNxLEaaD(row, "零售价"));
+                            GetRowValue(row, "批发价") :
+                            GetRowValue(row, "零售价"));
                     this.CalcRowAmount(row, false);
                 }
             }
@@ -247,8 +247,8 @@ namespace zalbeVo.POS
         {
             double amt;
             if (double.TryParse(
-                (string)l2hahsb6nHY5LsbZU7Bi(
-                RRjLOab6Y9QfRO50mpLQ(this.payEdit)), out amt))
+                (string)TrimText(
+                GetText(this.payEdit)), out amt))
             {
                 this._paid = ThisPublic.Round(amt);
             }
@@ -260,7 +260,7 @@ namespace zalbeVo.POS
             // While the box is being typed into, its text is left as typed.
             if (!this.payEdit.Focused)
             {
-                wV9F5Zn2wNxUbm5SukI(
+                SetText(
                     this.payEdit,
                     this._paid.ToString("0.00"));
             }
@@ -269,20 +269,20 @@ namespace zalbeVo.POS
             {
                 // The caption is rewritten only when it differs, avoiding needless repaints while
                 // typing.
-                if ((string)RRjLOab6Y9QfRO50mpLQ(this.lblChange) != "找钱")
+                if ((string)GetText(this.lblChange) != "找钱")
                 {
-                    wV9F5Zn2wNxUbm5SukI(this.lblChange, "找钱");
+                    SetText(this.lblChange, "找钱");
                 }
-                wV9F5Zn2wNxUbm5SukI(this.txtChange,
+                SetText(this.txtChange,
                         (this._paid - this._due).ToString("0.00"));
             }
             else
             {
-                if ((string)RRjLOab6Y9QfRO50mpLQ(this.lblChange) != "余额减少")
+                if ((string)GetText(this.lblChange) != "余额减少")
                 {
-                    wV9F5Zn2wNxUbm5SukI(this.lblChange, "余额减少");
+                    SetText(this.lblChange, "余额减少");
                 }
-                wV9F5Zn2wNxUbm5SukI(this.txtChange,
+                SetText(this.txtChange,
                         (this._due - this._paid).ToString("0.00"));
             }
 
@@ -291,7 +291,7 @@ namespace zalbeVo.POS
 
         private void SendToDisplay()
         {
-            int[] ch = (int[])ASSGXtbb2Fc4nqfEHBRG(this.gridView);
+            int[] ch = (int[])GetSelectedRows(this.gridView);
             // With no selected row the customer display is not updated at all.
             if (ch.Length == 0)
             {
@@ -299,14 +299,14 @@ namespace zalbeVo.POS
             }
 
             DataRow row = (DataRow)
-                mtMn88b6RvNdw1rSnoag(this.gridView, ch[0]);
+                GetViewDataRow(this.gridView, ch[0]);
             // A null row still sends the total, with the unit price shown as 0.
             double charge = 0.0;
 
             if (row != null)
             {
                 charge = (double)
-                    WF4P7Hb6lK1GMNxLEaaD(row, 
+                    GetRowValue(row, 
                     "进价"
                     );
             }
@@ -326,33 +326,33 @@ namespace zalbeVo.POS
             DataTable dt = this.gridControl.DataSource as DataTable;
             if (dt.Rows.Count == 0)
             {
-                Y6ux4wbbW5Me1rNUvKS5(this.goodsLookUp, "商品还没添加");
-                epxG5Nb6v085Cw7GTd5b(this.txtQuery);
+                SetErrorText(this.goodsLookUp, "商品还没添加");
+                FocusControl(this.txtQuery);
                 return false;
             }
 
             double amt = 0.0;
             if (!double.TryParse(
-                (string)l2hahsb6nHY5LsbZU7Bi(
-                RRjLOab6Y9QfRO50mpLQ(this.txtDue)), out amt))
+                (string)TrimText(
+                GetText(this.txtDue)), out amt))
             {
-                Y6ux4wbbW5Me1rNUvKS5(this.txtDue, "收取金额不对");
+                SetErrorText(this.txtDue, "收取金额不对");
                 return false;
             }
 
             // Both messages here point at the same input box, whichever amount failed to parse.
             if (!double.TryParse(
-                (string)l2hahsb6nHY5LsbZU7Bi(
-                RRjLOab6Y9QfRO50mpLQ(this.payEdit)), out amt))
+                (string)TrimText(
+                GetText(this.payEdit)), out amt))
             {
-                Y6ux4wbbW5Me1rNUvKS5(this.txtDue, "收取金额不足");
+                SetErrorText(this.txtDue, "收取金额不足");
                 return false;
             }
 
             if (this._paid < this._due &&
                 this.lueCustomer.EditValue == null)
             {
-                Y6ux4wbbW5Me1rNUvKS5(this.lueCustomer, "户没选择卖货的");
+                SetErrorText(this.lueCustomer, "户没选择卖货的");
                 return false;
             }
 

@@ -21,13 +21,13 @@ namespace zalbeVo.POS
 
             // 收集信息。
 
-            oSaleInfo.日期 = _saleDate == DateTime.MinValue ? kPCVEHbbXZNjPpq33Fic() : _saleDate;
+            oSaleInfo.日期 = _saleDate == DateTime.MinValue ? GetNow() : _saleDate;
             oSaleInfo.流水号 = lblSerialNo.Text; // 预设流水号
 
             oSaleInfo.数量 = _totalCount; // 数量
             oSaleInfo.销售额 = _totalRetail; // 销售额
-            oSaleInfo.客户 = l2hahsb6nHY5LsbZU7Bi(lueCustomer.Text);
-            oSaleInfo.CustomerID = (long)khIXcgbbijLX7buCVooY(lueCustomer.EditValue, 0L);
+            oSaleInfo.客户 = TrimText(lueCustomer.Text);
+            oSaleInfo.CustomerID = (long)ValueOrDefault(lueCustomer.EditValue, 0L);
             // An ID of 0 marks a new sale; otherwise the record being edited is updated.
             if (m_nEditID == 0)
                 oSaleInfo.ID = 0;
@@ -42,7 +42,7 @@ namespace zalbeVo.POS
             oSaleInfo.优惠额 = _totalRetail - _due;
             // A negative receivable with no cash entered and no customer keeps the full collected
             // amount, so an anonymous return is not capped to the receivable and leaves no debt.
-            if (oSaleInfo.应收额 < 0 && factCash == 0 && l2hahsb6nHY5LsbZU7Bi(lueCustomer.Text) == "")
+            if (oSaleInfo.应收额 < 0 && factCash == 0 && TrimText(lueCustomer.Text) == "")
             {
                 oSaleInfo.收款额 = _paid;
             }
@@ -55,8 +55,8 @@ namespace zalbeVo.POS
             }
             oSaleInfo.尚欠额 = oSaleInfo.应收额 - oSaleInfo.收款额;
             oSaleInfo.利润 = _profit;
-            dHtRtEbbUeoxd3ArdwKn(oSaleInfo, PosType.批量销售);
-            oSaleInfo.备注 = l2hahsb6nHY5LsbZU7Bi(txtMemo.Text);
+            SetPosType(oSaleInfo, PosType.批量销售);
+            oSaleInfo.备注 = TrimText(txtMemo.Text);
             oSaleInfo.DataPosDetail = gridControl.DataSource as DataTable;
             return oSaleInfo;
         }
@@ -73,8 +73,8 @@ namespace zalbeVo.POS
         /// <returns></returns>
         public double ShowLibCount(long nID)
         {
-            double dcCount = vt27D1bbuXyMAKW8D5Pb(nID);
-            orMKYxnsaNOSsWcT4M9(lblStock, rrYpuKbbtaSJ9P00qYZ0("剩余库存：", dcCount.ToString("0.00")));
+            double dcCount = GetStockCount(nID);
+            SetLabelText(lblStock, ConcatText("剩余库存：", dcCount.ToString("0.00")));
             return dcCount;
         }
         #endregion
@@ -101,7 +101,7 @@ namespace zalbeVo.POS
             // A shortfall only warns; the row is kept either way.
             if (dcSurplus < dcCount)
             {
-                c68P5TbbdiUIgYx4wgXX(string.Format("「{0}」库存不足[{1}<{2}]", strNo, dcSurplus, dcCount));
+                ShowStockWarning(string.Format("「{0}」库存不足[{1}<{2}]", strNo, dcSurplus, dcCount));
             }
         }
         #endregion
@@ -122,17 +122,17 @@ namespace zalbeVo.POS
             // back to input.
             if (!(goodsLookUp.EditValue is long))
             {
-                RGwPBrb6cdwTapJ8aKRd("请先选择货品！");
+                ShowWarningMessage("请先选择货品！");
                 SelectInput();
                 return null;
             }
             nID = (long)goodsLookUp.EditValue;
 
 
-            GoodsInfo oGoodsInfo = (GoodsInfo)Wkang1bbTC7ePvkf6vZH("", nID); // 找到该条记录。
+            GoodsInfo oGoodsInfo = (GoodsInfo)FindGoods("", nID); // 找到该条记录。
             if (oGoodsInfo == null)
             {
-                RGwPBrb6cdwTapJ8aKRd("未找到该货品！");
+                ShowWarningMessage("未找到该货品！");
                 SelectInput();
                 return null;
             }
@@ -141,7 +141,7 @@ namespace zalbeVo.POS
             double dcPrice = (double)priceEdit.Value;
 
             // 将此货品添加至销售明细表中
-            var dt = l4kXZVb6gEKfW0SVSPca(gridControl) as DataTable;
+            var dt = GetDataSource(gridControl) as DataTable;
 
             // 找“原有记录”
             foreach (DataRow var in dt.Rows)
@@ -225,7 +225,7 @@ namespace zalbeVo.POS
             _profit = 0; // 利润
             _lineTotal = 0; // 销售合计
 
-            var dt = l4kXZVb6gEKfW0SVSPca(gridControl) as DataTable;
+            var dt = GetDataSource(gridControl) as DataTable;
 
             foreach (DataRow var in dt.Rows)
             {
@@ -248,24 +248,24 @@ namespace zalbeVo.POS
         #region 选中货品所在行
         private DataRow SelectGoodsRow(long nID)
         {
-            var dt = l4kXZVb6gEKfW0SVSPca(gridControl) as DataTable;
+            var dt = GetDataSource(gridControl) as DataTable;
             int nCount = 0;
             foreach (DataRow var in dt.Rows)
             {
                 if ((long)var["ID"] == nID)
                 {
-                    int[] gridRows = ASSGXtbb2Fc4nqfEHBRG(gridView) ;
+                    int[] gridRows = GetSelectedRows(gridView) ;
                     // Earlier selections are cleared first so only the good just added stays
                     // selected.
                     for (int i = 0; i < gridRows.Length; i++)
                     {
-                        kMGQkVbbIlNIdYJdJ0F3(gridView, gridRows[i]);
+                        UnselectRow(gridView, gridRows[i]);
                     }
                     // nCount is the row's index in the table, turned into a grid handle; this
                     // holds only while the grid shows rows in table order.
-                    int nHandle = KOfs8WbboxhXKMLSco8s(gridView, nCount);
-                    YGFQTbbbh0ZQibnNqqn9(gridView, nHandle);
-                    OdmuimbbOgnW8pGlotkA(gridView, nHandle);
+                    int nHandle = GetRowHandle(gridView, nCount);
+                    SetFocusedRowHandle(gridView, nHandle);
+                    SelectRow(gridView, nHandle);
                     return var;
                 }
                 nCount++;

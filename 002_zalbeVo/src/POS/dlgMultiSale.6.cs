@@ -77,7 +77,7 @@ namespace zalbeVo.POS
         /// </summary>
         private void ResHz_Click(object e, EventArgs m)
         {
-            WqfcnGb65hInXJMnI34I(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(54780));
+            ShowInfoMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(54780));
         }
 
 
@@ -86,7 +86,7 @@ namespace zalbeVo.POS
         /// </summary>
         private void CancelSelItem_Click(object e, EventArgs m)
         {
-            WqfcnGb65hInXJMnI34I(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(54792));
+            ShowInfoMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(54792));
         } // private void CancelSelItem_Click(...
 
 
@@ -118,9 +118,9 @@ namespace zalbeVo.POS
             // Clear the old selection before reloading so a value from the previous price type
             // does not stay selected.
             this.lueCustomer.EditValue = null;
-            fSRVE5bbrAICf4PcTdDm(this.lueCustomer);
+            ResetLookUpList(this.lueCustomer);
             // The last argument follows the current check box state.
-            swu8yfb6mND1NGDqrVLM(this.lueCustomer, true // IncludeSlbSp
+            RequeryCompany(this.lueCustomer, true // IncludeSlbSp
             , true // CtrlImport
             , true // IncSlb
             , this.chkWholesale.Checked);

@@ -697,53 +697,53 @@ namespace zalbeVo.POS
         }
 
         // Call proxies the other pieces use.
-        internal static void G4OSsrbbkBdUKk8wV7ek(object mainForm) { ((Main)mainForm).DoFreeze(); }
-        internal static object IB11OTbbeI7ZEihfnqwG() { return Main.Instance; }
-        internal void eUvWNXb6WRSZnGbqSfXi() { Application.DoEvents(); }
-        internal static void rnOr72bb1XSu8bAgdLaS(object db) { ((ZalneNex.Db.Sqlite)db).BeginTrans(); }
-        internal static object vE2QWObbxuZGZWRo7AgP() { return DataMgr.Instance; }
-        internal static void XWsp03bbjyW50yZLpjio(ZalneNex.Dev.Temp.DevGridLookUpEditList list) { list.SaveNewData(); }
-        internal static object yOaK0tbbNM79DGFmjSwQ(object control) { return ((Control)control).Tag; }
-        internal static bool jga6sKbbJrRZmclJMqPg(zalbeVo.Data.Model.SaleInfo info, long nOldCustomerID) { return DataCRUD.SaveSaleInfo(info, nOldCustomerID); }
-        internal static void NcYOLUbbwJYcqVD9RO30(object db) { ((ZalneNex.Db.Sqlite)db).Rollback(); }
-        internal static void RGwPBrb6cdwTapJ8aKRd(string strMessage) { ZalneNex.Dev.PublicFunc.MsgWarning(strMessage); }
-        internal static void epxG5Nb6v085Cw7GTd5b(object control) { ((Control)control).Focus(); }
-        internal static void UwEe9XbbfEfbLdobAef2(object db) { ((ZalneNex.Db.Sqlite)db).Commit(); }
-        internal static void MuWKa0bbCMPfdI2bJNt0(object strMessage) { ZalneNex.Dev.PublicFunc.MsgSuccess((string)strMessage); }
-        internal static void LS9BjxbbphGiPavS9Smt(object mainForm) { ((Main)mainForm).RefreshAllForm(); }
-        internal static DateTime TXx7K7bbqvraGwJqIxsa(DateTime dtInput) { return dlgSaleDate.Show(dtInput); }
-        internal static bool HiIrrFb6otv6oCR3p1WM(DateTime a, DateTime b) { return a == b; }
-        internal static object Wkang1bbTC7ePvkf6vZH(string strNo, long nID) { return DataCRUD.GetGoodsInfo(strNo, nID); }
-        internal static bool Y7oQAEbbFonnbSrf9Yk8(string strInput) { return strInput != ""; }
-        internal static object BGqgI9bbvPTkkVLbZWKE(string strInput) { return dlgGoodsQuery.Show(strInput); }
-        internal static void Y6ux4wbbW5Me1rNUvKS5(object edit, string strError) { ((BaseEdit)edit).ErrorText = strError; }
-        internal static void wV9F5Zn2wNxUbm5SukI(object control, object text) { ((Control)control).Text = (string)text; }
-        internal static void kCrslpnaR1Dj48cVhXZ(object edit, long value) { ((BaseEdit)edit).EditValue = value; }
-        internal static void nYsCEVb63V8yA8fC83rG(object edit, object value) { ((CalcEdit)edit).Value = (decimal)value; }
-        internal static object pV5uwEbby9NbEbjJ62gr(double value) { return (decimal)value; }
-        internal static object WQjNUGbbZyTLlI2eXe91(decimal value) { return Convert.ToDouble(value); }
-        internal static object FwcjJFbb5mESOCf9FD0V(long nID, string strName) { return DataCRUD.GetCustomerInfo(nID, strName); }
-        internal static void yOnXvUb6IZ7UFtvnnxsW(DataRow row, string strColumn, object value) { row[strColumn] = value; }
-        internal static object WF4P7Hb6lK1GMNxLEaaD(DataRow row, string strColumn) { return row[strColumn]; }
-        internal static string l2hahsb6nHY5LsbZU7Bi(object text) { return ((string)text).Trim(); }
-        internal static object RRjLOab6Y9QfRO50mpLQ(object control) { return ((Control)control).Text; }
-        internal static int[] ASSGXtbb2Fc4nqfEHBRG(GridView view) { return view.GetSelectedRows(); }
-        internal static object mtMn88b6RvNdw1rSnoag(GridView view, int nHandle) { return view.GetDataRow(nHandle); }
-        internal static DateTime kPCVEHbbXZNjPpq33Fic() { return DateTime.Now; }
-        internal static object khIXcgbbijLX7buCVooY(object value, object defValue) { return value ?? defValue; }
-        internal static void dHtRtEbbUeoxd3ArdwKn(zalbeVo.Data.Model.SaleInfo info, PosType ptType) { info.单据类型 = ptType; }
-        internal static double vt27D1bbuXyMAKW8D5Pb(long nID) { return DataCRUD.GetGoodsInfo("", nID).库存数量; }
-        internal static void orMKYxnsaNOSsWcT4M9(object control, object text) { ((Control)control).Text = (string)text; }
-        internal static object rrYpuKbbtaSJ9P00qYZ0(string a, string b) { return a + b; }
-        internal static void c68P5TbbdiUIgYx4wgXX(string strMessage) { ZalneNex.Dev.PublicFunc.MsgWarning(strMessage); }
-        internal static object l4kXZVb6gEKfW0SVSPca(GridControl grid) { return grid.DataSource; }
-        internal static void kMGQkVbbIlNIdYJdJ0F3(GridView view, int nHandle) { view.UnselectRow(nHandle); }
-        internal static int KOfs8WbboxhXKMLSco8s(GridView view, int nIndex) { return view.GetRowHandle(nIndex); }
-        internal static void YGFQTbbbh0ZQibnNqqn9(GridView view, int nHandle) { view.FocusedRowHandle = nHandle; }
-        internal static void OdmuimbbOgnW8pGlotkA(GridView view, int nHandle) { view.SelectRow(nHandle); }
-        internal static void WqfcnGb65hInXJMnI34I(string strMessage) { ZalneNex.Dev.PublicFunc.MsgInformation(strMessage); }
-        internal static void fSRVE5bbrAICf4PcTdDm(GridLookUpEdit edit) { (edit.Tag as ZalneNex.Dev.Temp.DevGridLookUpEditList).Reset(); }
-        internal static void swu8yfb6mND1NGDqrVLM(GridLookUpEdit edit, bool bAllowInputNew, bool bAllowSaveNew, bool bRec, bool bOnlyBatch) { QueryCompany(edit, bAllowInputNew, bAllowSaveNew, bRec, bOnlyBatch); }
+        internal static void FreezeMainForm(object mainForm) { ((Main)mainForm).DoFreeze(); }
+        internal static object GetMainForm() { return Main.Instance; }
+        internal void DoEvents() { Application.DoEvents(); }
+        internal static void BeginDbTrans(object db) { ((ZalneNex.Db.Sqlite)db).BeginTrans(); }
+        internal static object GetDataMgr() { return DataMgr.Instance; }
+        internal static void SaveLookUpNewData(ZalneNex.Dev.Temp.DevGridLookUpEditList list) { list.SaveNewData(); }
+        internal static object GetControlTag(object control) { return ((Control)control).Tag; }
+        internal static bool SaveSale(zalbeVo.Data.Model.SaleInfo info, long nOldCustomerID) { return DataCRUD.SaveSaleInfo(info, nOldCustomerID); }
+        internal static void RollbackDbTrans(object db) { ((ZalneNex.Db.Sqlite)db).Rollback(); }
+        internal static void ShowWarningMessage(string strMessage) { ZalneNex.Dev.PublicFunc.MsgWarning(strMessage); }
+        internal static void FocusControl(object control) { ((Control)control).Focus(); }
+        internal static void CommitDbTrans(object db) { ((ZalneNex.Db.Sqlite)db).Commit(); }
+        internal static void ShowSuccessMessage(object strMessage) { ZalneNex.Dev.PublicFunc.MsgSuccess((string)strMessage); }
+        internal static void RefreshMainForms(object mainForm) { ((Main)mainForm).RefreshAllForm(); }
+        internal static DateTime ShowSaleDateDialog(DateTime dtInput) { return dlgSaleDate.Show(dtInput); }
+        internal static bool DateEquals(DateTime a, DateTime b) { return a == b; }
+        internal static object FindGoods(string strNo, long nID) { return DataCRUD.GetGoodsInfo(strNo, nID); }
+        internal static bool IsNotEmpty(string strInput) { return strInput != ""; }
+        internal static object ShowGoodsQuery(string strInput) { return dlgGoodsQuery.Show(strInput); }
+        internal static void SetErrorText(object edit, string strError) { ((BaseEdit)edit).ErrorText = strError; }
+        internal static void SetText(object control, object text) { ((Control)control).Text = (string)text; }
+        internal static void SetLongEditValue(object edit, long value) { ((BaseEdit)edit).EditValue = value; }
+        internal static void SetCalcValue(object edit, object value) { ((CalcEdit)edit).Value = (decimal)value; }
+        internal static object ToDecimal(double value) { return (decimal)value; }
+        internal static object ToDouble(decimal value) { return Convert.ToDouble(value); }
+        internal static object GetCustomerInfo(long nID, string strName) { return DataCRUD.GetCustomerInfo(nID, strName); }
+        internal static void SetRowValue(DataRow row, string strColumn, object value) { row[strColumn] = value; }
+        internal static object GetRowValue(DataRow row, string strColumn) { return row[strColumn]; }
+        internal static string TrimText(object text) { return ((string)text).Trim(); }
+        internal static object GetText(object control) { return ((Control)control).Text; }
+        internal static int[] GetSelectedRows(GridView view) { return view.GetSelectedRows(); }
+        internal static object GetViewDataRow(GridView view, int nHandle) { return view.GetDataRow(nHandle); }
+        internal static DateTime GetNow() { return DateTime.Now; }
+        internal static object ValueOrDefault(object value, object defValue) { return value ?? defValue; }
+        internal static void SetPosType(zalbeVo.Data.Model.SaleInfo info, PosType ptType) { info.单据类型 = ptType; }
+        internal static double GetStockCount(long nID) { return DataCRUD.GetGoodsInfo("", nID).库存数量; }
+        internal static void SetLabelText(object control, object text) { ((Control)control).Text = (string)text; }
+        internal static object ConcatText(string a, string b) { return a + b; }
+        internal static void ShowStockWarning(string strMessage) { ZalneNex.Dev.PublicFunc.MsgWarning(strMessage); }
+        internal static object GetDataSource(GridControl grid) { return grid.DataSource; }
+        internal static void UnselectRow(GridView view, int nHandle) { view.UnselectRow(nHandle); }
+        internal static int GetRowHandle(GridView view, int nIndex) { return view.GetRowHandle(nIndex); }
+        internal static void SetFocusedRowHandle(GridView view, int nHandle) { view.FocusedRowHandle = nHandle; }
+        internal static void SelectRow(GridView view, int nHandle) { view.SelectRow(nHandle); }
+        internal static void ShowInfoMessage(string strMessage) { ZalneNex.Dev.PublicFunc.MsgInformation(strMessage); }
+        internal static void ResetLookUpList(GridLookUpEdit edit) { (edit.Tag as ZalneNex.Dev.Temp.DevGridLookUpEditList).Reset(); }
+        internal static void RequeryCompany(GridLookUpEdit edit, bool bAllowInputNew, bool bAllowSaveNew, bool bRec, bool bOnlyBatch) { QueryCompany(edit, bAllowInputNew, bAllowSaveNew, bRec, bOnlyBatch); }
 
         // Handlers the load wires: a customer change reprices the lines, a change of the amount
         // received recalculates the change, and Enter in quantity or price adds the goods line.
