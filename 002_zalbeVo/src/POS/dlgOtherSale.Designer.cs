@@ -12,88 +12,88 @@ namespace zalbeVo.POS
 
         // State the code uses: the sale being edited, the total and the amount received, the sale
         // date (MinValue for today), the saved sale's id, and the flag guarding the price handler.
-        private SaleInfo vQPwe3sEVT;
-        private double WTUwDRe9gj;
-        private double zFVwgSbL8D;
-        private DateTime AX6wIW8MgJ = DateTime.MinValue;
-        private long XL6wofIIci;
-        private bool d0jwHaWEql = true;
+        private SaleInfo m_editSale;
+        private double m_dcTotal;
+        private double m_dcReceived;
+        private DateTime m_dtSale = DateTime.MinValue;
+        private long m_nSavedID;
+        private bool m_bRecalcOnPrice = true;
 
         // Controls the code uses (names as the code writes them) and their plain layout.
-        private DevExpress.XtraEditors.LabelControl ySJi0HPb1h;
-        private DevExpress.XtraEditors.LabelControl hO9irBgdmJ;
+        private DevExpress.XtraEditors.LabelControl lblSerialNo;
+        private DevExpress.XtraEditors.LabelControl lblHelp;
         private DevExpress.XtraEditors.LabelControl labelGoods;
-        private DevExpress.XtraEditors.GridLookUpEdit INiipfnrAQ;
+        private DevExpress.XtraEditors.GridLookUpEdit lueGoods;
         private DevExpress.XtraEditors.LabelControl labelType;
-        private DevExpress.XtraEditors.ComboBoxEdit Esmwa7YCfn;
+        private DevExpress.XtraEditors.ComboBoxEdit cboType;
         private DevExpress.XtraEditors.LabelControl labelBrand;
-        private DevExpress.XtraEditors.ComboBoxEdit U6rwnJkjV2;
+        private DevExpress.XtraEditors.ComboBoxEdit cboBrand;
         private DevExpress.XtraEditors.LabelControl labelCost;
-        private DevExpress.XtraEditors.CalcEdit AbdwRxMAA2;
+        private DevExpress.XtraEditors.CalcEdit calcCost;
         private DevExpress.XtraEditors.LabelControl labelCount;
-        private DevExpress.XtraEditors.CalcEdit eN4iPmoN6h;
+        private DevExpress.XtraEditors.CalcEdit calcCount;
         private DevExpress.XtraEditors.LabelControl labelPrice;
-        private DevExpress.XtraEditors.CalcEdit U1eiN04hK1;
+        private DevExpress.XtraEditors.CalcEdit calcPrice;
         private DevExpress.XtraEditors.LabelControl labelTotal;
-        private DevExpress.XtraEditors.TextEdit cS9ihLOASt;
-        private DevExpress.XtraEditors.LabelControl ComiwUiIcS;
-        private DevExpress.XtraEditors.LabelControl V8pi2Yk9Ds;
+        private DevExpress.XtraEditors.TextEdit txtTotal;
+        private DevExpress.XtraEditors.LabelControl lblTotal;
+        private DevExpress.XtraEditors.LabelControl lblCount;
         private DevExpress.XtraEditors.LabelControl labelCustomer;
-        private DevExpress.XtraEditors.GridLookUpEdit AP4wvEGZQ6;
+        private DevExpress.XtraEditors.GridLookUpEdit lueCustomer;
         private DevExpress.XtraEditors.LabelControl labelReceived;
-        private DevExpress.XtraEditors.TextEdit todiXnewPR;
-        private DevExpress.XtraEditors.LabelControl eLfi8Tptxu;
-        private DevExpress.XtraEditors.TextEdit CjsiWBnCUe;
-        private DevExpress.XtraEditors.SimpleButton gkMwVg47UU;
+        private DevExpress.XtraEditors.TextEdit txtReceiveMoney;
+        private DevExpress.XtraEditors.LabelControl lblChange;
+        private DevExpress.XtraEditors.TextEdit txtReturnMoney;
+        private DevExpress.XtraEditors.SimpleButton btnPayBack;
         private DevExpress.XtraEditors.LabelControl labelMemo;
-        private DevExpress.XtraEditors.TextEdit uXXiEkDa5f;
-        private DevExpress.XtraEditors.SimpleButton RbZi48Y0Ir;
+        private DevExpress.XtraEditors.TextEdit txtMemo;
+        private DevExpress.XtraEditors.SimpleButton btnOk;
 
         private void InitializeComponent()
         {
-            this.ySJi0HPb1h = new DevExpress.XtraEditors.LabelControl();
-            this.hO9irBgdmJ = new DevExpress.XtraEditors.LabelControl();
+            this.lblSerialNo = new DevExpress.XtraEditors.LabelControl();
+            this.lblHelp = new DevExpress.XtraEditors.LabelControl();
             this.labelGoods = new DevExpress.XtraEditors.LabelControl();
-            this.INiipfnrAQ = new DevExpress.XtraEditors.GridLookUpEdit();
+            this.lueGoods = new DevExpress.XtraEditors.GridLookUpEdit();
             this.labelType = new DevExpress.XtraEditors.LabelControl();
-            this.Esmwa7YCfn = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cboType = new DevExpress.XtraEditors.ComboBoxEdit();
             this.labelBrand = new DevExpress.XtraEditors.LabelControl();
-            this.U6rwnJkjV2 = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cboBrand = new DevExpress.XtraEditors.ComboBoxEdit();
             this.labelCost = new DevExpress.XtraEditors.LabelControl();
-            this.AbdwRxMAA2 = new DevExpress.XtraEditors.CalcEdit();
+            this.calcCost = new DevExpress.XtraEditors.CalcEdit();
             this.labelCount = new DevExpress.XtraEditors.LabelControl();
-            this.eN4iPmoN6h = new DevExpress.XtraEditors.CalcEdit();
+            this.calcCount = new DevExpress.XtraEditors.CalcEdit();
             this.labelPrice = new DevExpress.XtraEditors.LabelControl();
-            this.U1eiN04hK1 = new DevExpress.XtraEditors.CalcEdit();
+            this.calcPrice = new DevExpress.XtraEditors.CalcEdit();
             this.labelTotal = new DevExpress.XtraEditors.LabelControl();
-            this.cS9ihLOASt = new DevExpress.XtraEditors.TextEdit();
-            this.ComiwUiIcS = new DevExpress.XtraEditors.LabelControl();
-            this.V8pi2Yk9Ds = new DevExpress.XtraEditors.LabelControl();
+            this.txtTotal = new DevExpress.XtraEditors.TextEdit();
+            this.lblTotal = new DevExpress.XtraEditors.LabelControl();
+            this.lblCount = new DevExpress.XtraEditors.LabelControl();
             this.labelCustomer = new DevExpress.XtraEditors.LabelControl();
-            this.AP4wvEGZQ6 = new DevExpress.XtraEditors.GridLookUpEdit();
+            this.lueCustomer = new DevExpress.XtraEditors.GridLookUpEdit();
             this.labelReceived = new DevExpress.XtraEditors.LabelControl();
-            this.todiXnewPR = new DevExpress.XtraEditors.TextEdit();
-            this.eLfi8Tptxu = new DevExpress.XtraEditors.LabelControl();
-            this.CjsiWBnCUe = new DevExpress.XtraEditors.TextEdit();
-            this.gkMwVg47UU = new DevExpress.XtraEditors.SimpleButton();
+            this.txtReceiveMoney = new DevExpress.XtraEditors.TextEdit();
+            this.lblChange = new DevExpress.XtraEditors.LabelControl();
+            this.txtReturnMoney = new DevExpress.XtraEditors.TextEdit();
+            this.btnPayBack = new DevExpress.XtraEditors.SimpleButton();
             this.labelMemo = new DevExpress.XtraEditors.LabelControl();
-            this.uXXiEkDa5f = new DevExpress.XtraEditors.TextEdit();
-            this.RbZi48Y0Ir = new DevExpress.XtraEditors.SimpleButton();
+            this.txtMemo = new DevExpress.XtraEditors.TextEdit();
+            this.btnOk = new DevExpress.XtraEditors.SimpleButton();
             this.SuspendLayout();
             // 
-            // ySJi0HPb1h
+            // lblSerialNo
             // 
-            this.ySJi0HPb1h.Location = new System.Drawing.Point(10, 13);
-            this.ySJi0HPb1h.Name = "ySJi0HPb1h";
-            this.ySJi0HPb1h.Text = "";
-            this.tpBase.Controls.Add(this.ySJi0HPb1h);
+            this.lblSerialNo.Location = new System.Drawing.Point(10, 13);
+            this.lblSerialNo.Name = "lblSerialNo";
+            this.lblSerialNo.Text = "";
+            this.tpBase.Controls.Add(this.lblSerialNo);
             // 
-            // hO9irBgdmJ
+            // lblHelp
             // 
-            this.hO9irBgdmJ.Location = new System.Drawing.Point(10, 41);
-            this.hO9irBgdmJ.Name = "hO9irBgdmJ";
-            this.hO9irBgdmJ.Text = "F1 帮助";
-            this.tpBase.Controls.Add(this.hO9irBgdmJ);
+            this.lblHelp.Location = new System.Drawing.Point(10, 41);
+            this.lblHelp.Name = "lblHelp";
+            this.lblHelp.Text = "F1 帮助";
+            this.tpBase.Controls.Add(this.lblHelp);
             // 
             // labelGoods
             // 
@@ -102,13 +102,13 @@ namespace zalbeVo.POS
             this.labelGoods.Text = "品名";
             this.tpBase.Controls.Add(this.labelGoods);
             // 
-            // INiipfnrAQ
+            // lueGoods
             // 
-            this.INiipfnrAQ.Location = new System.Drawing.Point(110, 66);
-            this.INiipfnrAQ.Size = new System.Drawing.Size(300, 22);
-            this.INiipfnrAQ.Name = "INiipfnrAQ";
-            this.INiipfnrAQ.Text = "";
-            this.tpBase.Controls.Add(this.INiipfnrAQ);
+            this.lueGoods.Location = new System.Drawing.Point(110, 66);
+            this.lueGoods.Size = new System.Drawing.Size(300, 22);
+            this.lueGoods.Name = "lueGoods";
+            this.lueGoods.Text = "";
+            this.tpBase.Controls.Add(this.lueGoods);
             // 
             // labelType
             // 
@@ -117,13 +117,13 @@ namespace zalbeVo.POS
             this.labelType.Text = "销售类别";
             this.tpBase.Controls.Add(this.labelType);
             // 
-            // Esmwa7YCfn
+            // cboType
             // 
-            this.Esmwa7YCfn.Location = new System.Drawing.Point(110, 94);
-            this.Esmwa7YCfn.Size = new System.Drawing.Size(300, 22);
-            this.Esmwa7YCfn.Name = "Esmwa7YCfn";
-            this.Esmwa7YCfn.Text = "";
-            this.tpBase.Controls.Add(this.Esmwa7YCfn);
+            this.cboType.Location = new System.Drawing.Point(110, 94);
+            this.cboType.Size = new System.Drawing.Size(300, 22);
+            this.cboType.Name = "cboType";
+            this.cboType.Text = "";
+            this.tpBase.Controls.Add(this.cboType);
             // 
             // labelBrand
             // 
@@ -132,13 +132,13 @@ namespace zalbeVo.POS
             this.labelBrand.Text = "品牌";
             this.tpBase.Controls.Add(this.labelBrand);
             // 
-            // U6rwnJkjV2
+            // cboBrand
             // 
-            this.U6rwnJkjV2.Location = new System.Drawing.Point(110, 122);
-            this.U6rwnJkjV2.Size = new System.Drawing.Size(300, 22);
-            this.U6rwnJkjV2.Name = "U6rwnJkjV2";
-            this.U6rwnJkjV2.Text = "";
-            this.tpBase.Controls.Add(this.U6rwnJkjV2);
+            this.cboBrand.Location = new System.Drawing.Point(110, 122);
+            this.cboBrand.Size = new System.Drawing.Size(300, 22);
+            this.cboBrand.Name = "cboBrand";
+            this.cboBrand.Text = "";
+            this.tpBase.Controls.Add(this.cboBrand);
             // 
             // labelCost
             // 
@@ -147,12 +147,12 @@ namespace zalbeVo.POS
             this.labelCost.Text = "成本价";
             this.tpBase.Controls.Add(this.labelCost);
             // 
-            // AbdwRxMAA2
+            // calcCost
             // 
-            this.AbdwRxMAA2.Location = new System.Drawing.Point(110, 150);
-            this.AbdwRxMAA2.Size = new System.Drawing.Size(300, 22);
-            this.AbdwRxMAA2.Name = "AbdwRxMAA2";
-            this.tpBase.Controls.Add(this.AbdwRxMAA2);
+            this.calcCost.Location = new System.Drawing.Point(110, 150);
+            this.calcCost.Size = new System.Drawing.Size(300, 22);
+            this.calcCost.Name = "calcCost";
+            this.tpBase.Controls.Add(this.calcCost);
             // 
             // labelCount
             // 
@@ -161,14 +161,14 @@ namespace zalbeVo.POS
             this.labelCount.Text = "数量";
             this.tpBase.Controls.Add(this.labelCount);
             // 
-            // eN4iPmoN6h
+            // calcCount
             // 
-            this.eN4iPmoN6h.Location = new System.Drawing.Point(110, 178);
-            this.eN4iPmoN6h.Size = new System.Drawing.Size(300, 22);
-            this.eN4iPmoN6h.Name = "eN4iPmoN6h";
-            this.eN4iPmoN6h.Value = 1m;
-            this.eN4iPmoN6h.EditValueChanged += new System.EventHandler(this.QtyChanged);
-            this.tpBase.Controls.Add(this.eN4iPmoN6h);
+            this.calcCount.Location = new System.Drawing.Point(110, 178);
+            this.calcCount.Size = new System.Drawing.Size(300, 22);
+            this.calcCount.Name = "calcCount";
+            this.calcCount.Value = 1m;
+            this.calcCount.EditValueChanged += new System.EventHandler(this.QtyChanged);
+            this.tpBase.Controls.Add(this.calcCount);
             // 
             // labelPrice
             // 
@@ -177,13 +177,13 @@ namespace zalbeVo.POS
             this.labelPrice.Text = "零售价";
             this.tpBase.Controls.Add(this.labelPrice);
             // 
-            // U1eiN04hK1
+            // calcPrice
             // 
-            this.U1eiN04hK1.Location = new System.Drawing.Point(110, 206);
-            this.U1eiN04hK1.Size = new System.Drawing.Size(300, 22);
-            this.U1eiN04hK1.Name = "U1eiN04hK1";
-            this.U1eiN04hK1.EditValueChanged += new System.EventHandler(this.SalePriceChanged);
-            this.tpBase.Controls.Add(this.U1eiN04hK1);
+            this.calcPrice.Location = new System.Drawing.Point(110, 206);
+            this.calcPrice.Size = new System.Drawing.Size(300, 22);
+            this.calcPrice.Name = "calcPrice";
+            this.calcPrice.EditValueChanged += new System.EventHandler(this.SalePriceChanged);
+            this.tpBase.Controls.Add(this.calcPrice);
             // 
             // labelTotal
             // 
@@ -192,28 +192,28 @@ namespace zalbeVo.POS
             this.labelTotal.Text = "销售额";
             this.tpBase.Controls.Add(this.labelTotal);
             // 
-            // cS9ihLOASt
+            // txtTotal
             // 
-            this.cS9ihLOASt.Location = new System.Drawing.Point(110, 234);
-            this.cS9ihLOASt.Size = new System.Drawing.Size(300, 22);
-            this.cS9ihLOASt.Name = "cS9ihLOASt";
-            this.cS9ihLOASt.Text = "0.00";
-            this.cS9ihLOASt.Leave += new System.EventHandler(this.TotalChanged);
-            this.tpBase.Controls.Add(this.cS9ihLOASt);
+            this.txtTotal.Location = new System.Drawing.Point(110, 234);
+            this.txtTotal.Size = new System.Drawing.Size(300, 22);
+            this.txtTotal.Name = "txtTotal";
+            this.txtTotal.Text = "0.00";
+            this.txtTotal.Leave += new System.EventHandler(this.TotalChanged);
+            this.tpBase.Controls.Add(this.txtTotal);
             // 
-            // ComiwUiIcS
+            // lblTotal
             // 
-            this.ComiwUiIcS.Location = new System.Drawing.Point(10, 265);
-            this.ComiwUiIcS.Name = "ComiwUiIcS";
-            this.ComiwUiIcS.Text = "";
-            this.tpBase.Controls.Add(this.ComiwUiIcS);
+            this.lblTotal.Location = new System.Drawing.Point(10, 265);
+            this.lblTotal.Name = "lblTotal";
+            this.lblTotal.Text = "";
+            this.tpBase.Controls.Add(this.lblTotal);
             // 
-            // V8pi2Yk9Ds
+            // lblCount
             // 
-            this.V8pi2Yk9Ds.Location = new System.Drawing.Point(10, 293);
-            this.V8pi2Yk9Ds.Name = "V8pi2Yk9Ds";
-            this.V8pi2Yk9Ds.Text = "";
-            this.tpBase.Controls.Add(this.V8pi2Yk9Ds);
+            this.lblCount.Location = new System.Drawing.Point(10, 293);
+            this.lblCount.Name = "lblCount";
+            this.lblCount.Text = "";
+            this.tpBase.Controls.Add(this.lblCount);
             // 
             // labelCustomer
             // 
@@ -222,13 +222,13 @@ namespace zalbeVo.POS
             this.labelCustomer.Text = "客户";
             this.tpBase.Controls.Add(this.labelCustomer);
             // 
-            // AP4wvEGZQ6
+            // lueCustomer
             // 
-            this.AP4wvEGZQ6.Location = new System.Drawing.Point(110, 318);
-            this.AP4wvEGZQ6.Size = new System.Drawing.Size(300, 22);
-            this.AP4wvEGZQ6.Name = "AP4wvEGZQ6";
-            this.AP4wvEGZQ6.Text = "";
-            this.tpBase.Controls.Add(this.AP4wvEGZQ6);
+            this.lueCustomer.Location = new System.Drawing.Point(110, 318);
+            this.lueCustomer.Size = new System.Drawing.Size(300, 22);
+            this.lueCustomer.Name = "lueCustomer";
+            this.lueCustomer.Text = "";
+            this.tpBase.Controls.Add(this.lueCustomer);
             // 
             // labelReceived
             // 
@@ -237,36 +237,36 @@ namespace zalbeVo.POS
             this.labelReceived.Text = "收款";
             this.tpBase.Controls.Add(this.labelReceived);
             // 
-            // todiXnewPR
+            // txtReceiveMoney
             // 
-            this.todiXnewPR.Location = new System.Drawing.Point(110, 346);
-            this.todiXnewPR.Size = new System.Drawing.Size(300, 22);
-            this.todiXnewPR.Name = "todiXnewPR";
-            this.todiXnewPR.Text = "0.00";
-            this.tpBase.Controls.Add(this.todiXnewPR);
+            this.txtReceiveMoney.Location = new System.Drawing.Point(110, 346);
+            this.txtReceiveMoney.Size = new System.Drawing.Size(300, 22);
+            this.txtReceiveMoney.Name = "txtReceiveMoney";
+            this.txtReceiveMoney.Text = "0.00";
+            this.tpBase.Controls.Add(this.txtReceiveMoney);
             // 
-            // eLfi8Tptxu
+            // lblChange
             // 
-            this.eLfi8Tptxu.Location = new System.Drawing.Point(10, 377);
-            this.eLfi8Tptxu.Name = "eLfi8Tptxu";
-            this.eLfi8Tptxu.Text = "找零";
-            this.tpBase.Controls.Add(this.eLfi8Tptxu);
+            this.lblChange.Location = new System.Drawing.Point(10, 377);
+            this.lblChange.Name = "lblChange";
+            this.lblChange.Text = "找零";
+            this.tpBase.Controls.Add(this.lblChange);
             // 
-            // CjsiWBnCUe
+            // txtReturnMoney
             // 
-            this.CjsiWBnCUe.Location = new System.Drawing.Point(110, 374);
-            this.CjsiWBnCUe.Size = new System.Drawing.Size(300, 22);
-            this.CjsiWBnCUe.Name = "CjsiWBnCUe";
-            this.CjsiWBnCUe.Text = "0.00";
-            this.tpBase.Controls.Add(this.CjsiWBnCUe);
+            this.txtReturnMoney.Location = new System.Drawing.Point(110, 374);
+            this.txtReturnMoney.Size = new System.Drawing.Size(300, 22);
+            this.txtReturnMoney.Name = "txtReturnMoney";
+            this.txtReturnMoney.Text = "0.00";
+            this.tpBase.Controls.Add(this.txtReturnMoney);
             // 
-            // gkMwVg47UU
+            // btnPayBack
             // 
-            this.gkMwVg47UU.Location = new System.Drawing.Point(110, 402);
-            this.gkMwVg47UU.Size = new System.Drawing.Size(300, 22);
-            this.gkMwVg47UU.Name = "gkMwVg47UU";
-            this.gkMwVg47UU.Text = "退";
-            this.tpBase.Controls.Add(this.gkMwVg47UU);
+            this.btnPayBack.Location = new System.Drawing.Point(110, 402);
+            this.btnPayBack.Size = new System.Drawing.Size(300, 22);
+            this.btnPayBack.Name = "btnPayBack";
+            this.btnPayBack.Text = "退";
+            this.tpBase.Controls.Add(this.btnPayBack);
             // 
             // labelMemo
             // 
@@ -275,22 +275,22 @@ namespace zalbeVo.POS
             this.labelMemo.Text = "备注";
             this.tpBase.Controls.Add(this.labelMemo);
             // 
-            // uXXiEkDa5f
+            // txtMemo
             // 
-            this.uXXiEkDa5f.Location = new System.Drawing.Point(110, 430);
-            this.uXXiEkDa5f.Size = new System.Drawing.Size(300, 22);
-            this.uXXiEkDa5f.Name = "uXXiEkDa5f";
-            this.uXXiEkDa5f.Text = "";
-            this.tpBase.Controls.Add(this.uXXiEkDa5f);
+            this.txtMemo.Location = new System.Drawing.Point(110, 430);
+            this.txtMemo.Size = new System.Drawing.Size(300, 22);
+            this.txtMemo.Name = "txtMemo";
+            this.txtMemo.Text = "";
+            this.tpBase.Controls.Add(this.txtMemo);
             // 
-            // RbZi48Y0Ir
+            // btnOk
             // 
-            this.RbZi48Y0Ir.Location = new System.Drawing.Point(110, 458);
-            this.RbZi48Y0Ir.Size = new System.Drawing.Size(300, 22);
-            this.RbZi48Y0Ir.Name = "RbZi48Y0Ir";
-            this.RbZi48Y0Ir.Text = "保存(F4)";
-            this.RbZi48Y0Ir.Click += new System.EventHandler(this.Ok_Click);
-            this.tpBase.Controls.Add(this.RbZi48Y0Ir);
+            this.btnOk.Location = new System.Drawing.Point(110, 458);
+            this.btnOk.Size = new System.Drawing.Size(300, 22);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Text = "保存(F4)";
+            this.btnOk.Click += new System.EventHandler(this.Ok_Click);
+            this.tpBase.Controls.Add(this.btnOk);
             this.btnSave.Visible = false;
             this.btnCancel.Location = new System.Drawing.Point(300, 492);
             // 
