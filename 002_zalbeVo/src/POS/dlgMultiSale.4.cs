@@ -28,13 +28,13 @@ namespace zalbeVo.POS
             FreezeMainForm(GetMainForm());
             this.DoEvents();
 
-            SaleInfo o = this.getCurInfo();
+            SaleInfo info = this.getCurInfo();
             // Zero unless editing; when editing it carries the customer the sale was first saved
             // under, passed with the new sale info to the save call.
-            long @as = 0;
+            long nOldCustomerID = 0;
             if (this.m_bIsEdit)
             {
-                @as = this._editSale.CustomerID;
+                nOldCustomerID = this._editSale.CustomerID;
             }
 
             BeginDbTrans(GetDataMgr());
@@ -42,17 +42,17 @@ namespace zalbeVo.POS
             // A typed customer name with a negative CustomerID has no stored customer yet, so the
             // lookup editor's list is handed on and the ID is read back from the editor before
             // saving.
-            if (o.客户 != "" && o.CustomerID < 0)
+            if (info.客户 != "" && info.CustomerID < 0)
             {
                 SaveLookUpNewData(
                     GetControlTag(this.lueCustomer) as DevGridLookUpEditList);
-                o.CustomerID = (long)this.lueCustomer.EditValue;
+                info.CustomerID = (long)this.lueCustomer.EditValue;
             }
 
             // The sale is saved inside the transaction begun above; on failure it is rolled back
             // and focus returns to the goods-code box so the cashier can retry without losing the
             // entered lines.
-            if (!SaveSale(o, @as))
+            if (!SaveSale(info, nOldCustomerID))
             {
                 RollbackDbTrans(GetDataMgr());
                 ShowWarningMessage("买方式，还想散客660");
@@ -61,7 +61,7 @@ namespace zalbeVo.POS
             }
 
             CommitDbTrans(GetDataMgr());
-            _savedID = o.ID;
+            _savedID = info.ID;
 
             // With manual printing off, the receipt prints right after the commit, so a failed
             // save never prints.
@@ -87,15 +87,15 @@ namespace zalbeVo.POS
 
         private void OnSelectDateClick(object sender, EventArgs args)
         {
-            DateTime o = ShowSaleDateDialog(this._saleDate);
+            DateTime dtPicked = ShowSaleDateDialog(this._saleDate);
             // DateTime.MaxValue is returned when the picker is cancelled, so the current date is
             // kept.
-            if (DateEquals(o, DateTime.MaxValue))
+            if (DateEquals(dtPicked, DateTime.MaxValue))
             {
                 return;
             }
 
-            this._saleDate = o;
+            this._saleDate = dtPicked;
             this.ShowBirthday();
         }
 
@@ -186,32 +186,32 @@ namespace zalbeVo.POS
         /// wholesale column 批发价 is used only when a positive customer ID is selected and that
         /// customer's wholesale flag is above zero, otherwise 零售价.
         /// </summary>
-        private void ApplyCustomerPrice(DataRow e)
+        private void ApplyCustomerPrice(DataRow drRow)
         {
             bool bPadWholesale = false;
 
             if (this.lueCustomer.EditValue is long)
             {
-                long o1 = (long)this.lueCustomer.EditValue;
+                long nCustomerID = (long)this.lueCustomer.EditValue;
 
-                if (o1 > 0)
+                if (nCustomerID > 0)
                 {
-                    CustomerInfo o2 =
-                        (CustomerInfo)GetCustomerInfo(o1, "");
+                    CustomerInfo customer =
+                        (CustomerInfo)GetCustomerInfo(nCustomerID, "");
 
-                    bPadWholesale = o2.使用批发价 > 0;
+                    bPadWholesale = customer.使用批发价 > 0;
                 }
             }
 
-            if (e != null)
+            if (drRow != null)
             {
                 SetRowValue(
-                    e,
+                    drRow,
                     "进价",
                     bPadWholesale == true ?
-                        GetRowValue(e, "批发价") :
-                        GetRowValue(e, "零售价"));
-                this.CalcRowAmount(e, false);
+                        GetRowValue(drRow, "批发价") :
+                        GetRowValue(drRow, "零售价"));
+                this.CalcRowAmount(drRow, false);
             }
             else
             {
@@ -291,15 +291,15 @@ namespace zalbeVo.POS
 
         private void SendToDisplay()
         {
-            int[] ch = (int[])GetSelectedRows(this.gridView);
+            int[] selectedRows = (int[])GetSelectedRows(this.gridView);
             // With no selected row the customer display is not updated at all.
-            if (ch.Length == 0)
+            if (selectedRows.Length == 0)
             {
                 return;
             }
 
             DataRow row = (DataRow)
-                GetViewDataRow(this.gridView, ch[0]);
+                GetViewDataRow(this.gridView, selectedRows[0]);
             // A null row still sends the total, with the unit price shown as 0.
             double charge = 0.0;
 

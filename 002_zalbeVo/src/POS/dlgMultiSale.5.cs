@@ -144,20 +144,20 @@ namespace zalbeVo.POS
             var dt = GetDataSource(gridControl) as DataTable;
 
             // 找“原有记录”
-            foreach (DataRow var in dt.Rows)
+            foreach (DataRow dr in dt.Rows)
             {
                 // A good already in the list is merged by adding the quantity instead of adding a
                 // second row; the stock check then uses the merged quantity.
-                if ((long)var["ID"] == nID)
+                if ((long)dr["ID"] == nID)
                 {
-                    var["销售数量"] = (double)var["销售数量"] + dcCount;
-                    CalcRowAmount(var, true);
-                    ShowLibNegMsg(nID, oGoodsInfo.编号, (double)var["销售数量"]);
+                    dr["销售数量"] = (double)dr["销售数量"] + dcCount;
+                    CalcRowAmount(dr, true);
+                    ShowLibNegMsg(nID, oGoodsInfo.编号, (double)dr["销售数量"]);
                     // 清空输入框
                     ClearInput();
                     SelectGoodsRow(nID);
                     SendToDisplay();
-                    return var;
+                    return dr;
                 }
             }
 
@@ -227,14 +227,14 @@ namespace zalbeVo.POS
 
             var dt = GetDataSource(gridControl) as DataTable;
 
-            foreach (DataRow var in dt.Rows)
+            foreach (DataRow dr in dt.Rows)
             {
-                _totalCount += (double)var["销售数量"];
+                _totalCount += (double)dr["销售数量"];
                 // The sale total uses quantity times retail price, while the collected total uses
                 // each row's entered-price amount, so their difference is the discount.
-                _totalRetail += ThisPublic.Round((double)var["销售数量"] * (double)var["零售价"]);
-                _lineTotal += (double)var["销售额"];
-                _profit += (double)var["优惠额"];
+                _totalRetail += ThisPublic.Round((double)dr["销售数量"] * (double)dr["零售价"]);
+                _lineTotal += (double)dr["销售额"];
+                _profit += (double)dr["优惠额"];
             }
             _due = ThisPublic.GetPosShoudPay(_lineTotal); // 应收额
             _discountTotal = _lineTotal - _due; // 优惠额
@@ -250,9 +250,9 @@ namespace zalbeVo.POS
         {
             var dt = GetDataSource(gridControl) as DataTable;
             int nCount = 0;
-            foreach (DataRow var in dt.Rows)
+            foreach (DataRow dr in dt.Rows)
             {
-                if ((long)var["ID"] == nID)
+                if ((long)dr["ID"] == nID)
                 {
                     int[] gridRows = GetSelectedRows(gridView) ;
                     // Earlier selections are cleared first so only the good just added stays
@@ -266,7 +266,7 @@ namespace zalbeVo.POS
                     int nHandle = GetRowHandle(gridView, nCount);
                     SetFocusedRowHandle(gridView, nHandle);
                     SelectRow(gridView, nHandle);
-                    return var;
+                    return dr;
                 }
                 nCount++;
             }

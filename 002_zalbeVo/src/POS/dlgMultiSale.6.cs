@@ -30,7 +30,7 @@ namespace zalbeVo.POS
         /// <summary>
         /// 数量合计运算
         /// </summary>
-        private void MenuHzCalc_Click(object e, EventArgs m)
+        private void MenuHzCalc_Click(object sender, EventArgs e)
         {
             DataRow drow;
             drow = (DataRow)(this.gridView.GetFocusedDataRow());
@@ -45,7 +45,7 @@ namespace zalbeVo.POS
         } // private void MenuHzCalc_Click(...
 
 
-        private void MenuDelRow_Click(object e, EventArgs m)
+        private void MenuDelRow_Click(object sender, EventArgs e)
         {
             DataRow drow;
             drow = (DataRow)(this.gridView.GetFocusedDataRow());
@@ -57,7 +57,7 @@ namespace zalbeVo.POS
         } // private void MenuDelRow_Click(...
 
 
-        private void ResBz_Click(object e, EventArgs m)
+        private void ResBz_Click(object sender, EventArgs e)
         {
             this.Clear();
         } // private void ResBz_Click(...
@@ -66,7 +66,7 @@ namespace zalbeVo.POS
         /// <summary>
         /// 查询选择输入
         /// </summary>
-        private void MenuSelectInput_Click(object e, EventArgs m)
+        private void MenuSelectInput_Click(object sender, EventArgs e)
         {
             this.SelectInput();
         } // private void MenuSelectInput_Click(...
@@ -75,7 +75,7 @@ namespace zalbeVo.POS
         /// <summary>
         /// 商品信息汇总
         /// </summary>
-        private void ResHz_Click(object e, EventArgs m)
+        private void ResHz_Click(object sender, EventArgs e)
         {
             ShowInfoMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(54780));
         }
@@ -84,7 +84,7 @@ namespace zalbeVo.POS
         /// <summary>
         /// 汇总模式 
         /// </summary>
-        private void CancelSelItem_Click(object e, EventArgs m)
+        private void CancelSelItem_Click(object sender, EventArgs e)
         {
             ShowInfoMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(54792));
         } // private void CancelSelItem_Click(...
@@ -93,10 +93,10 @@ namespace zalbeVo.POS
         /// <summary>
         /// 全屏操作
         /// </summary>
-        private void SetFullScreen(bool e)
+        private void SetFullScreen(bool bFullScreen)
         {
             // 是否全屏
-            if (e)
+            if (bFullScreen)
             {
                 this.TopMost = false;
                 // The border is removed before maximizing so the maximized window fills the whole
@@ -104,16 +104,16 @@ namespace zalbeVo.POS
                 this.FormBorderStyle = FormBorderStyle.None;
                 this.WindowState = FormWindowState.Maximized;
                 this.TopMost = true;
-            } // if (e)
+            } // if (bFullScreen)
             else
             {
                 this.FormBorderStyle = FormBorderStyle.Sizable;
                 this.WindowState = FormWindowState.Normal;
-            } // else if (e)
+            } // else if (bFullScreen)
         } // private void SetFullScreen(...
 
 
-        private void SellPriceType_Changed(object e, EventArgs m)
+        private void SellPriceType_Changed(object sender, EventArgs e)
         {
             // Clear the old selection before reloading so a value from the previous price type
             // does not stay selected.

@@ -51,39 +51,39 @@ namespace zalbeVo.POS
         {
             double nReceive = 0;
             double.TryParse(txtReturnMoney.Text, out nReceive);
-            SaleInfo o = new SaleInfo();
+            SaleInfo info = new SaleInfo();
             // DateTime.MinValue means no date was picked, so the current time is used.
-            o.日期 = (m_dtSale == DateTime.MinValue) ? DateTime.Now : m_dtSale;
-            o.流水号 = lblSerialNo.Text;
-            o.收银员 = DataUser.CurrentUser.姓名;
-            o.品名 = lueGoods.Text.Trim();
-            o.简拼 = o.品名.GetJianPin();
-            o.数量 = (double)(calcCount.Value);
-            o.成本价 = (double)(calcCost.Value);
-            o.零售价 = (double)(calcPrice.Value);
-            o.销售额 = m_dcTotal;
-            o.应收额 = m_dcTotal;
+            info.日期 = (m_dtSale == DateTime.MinValue) ? DateTime.Now : m_dtSale;
+            info.流水号 = lblSerialNo.Text;
+            info.收银员 = DataUser.CurrentUser.姓名;
+            info.品名 = lueGoods.Text.Trim();
+            info.简拼 = info.品名.GetJianPin();
+            info.数量 = (double)(calcCount.Value);
+            info.成本价 = (double)(calcCost.Value);
+            info.零售价 = (double)(calcPrice.Value);
+            info.销售额 = m_dcTotal;
+            info.应收额 = m_dcTotal;
             // A negative amount owed with nothing entered in the receive field and a customer
             // given keeps the entered payment as it stands. Otherwise the payment is capped at the
             // total. Example: total 100, paid 120 gives received 100 and owed 0; paid 60 gives
             // received 60 and owed 40.
-            if (o.应收额 < 0 && nReceive == 0 && lueCustomer.Text.Trim() != "")
-                o.收款额 = m_dcReceived;
+            if (info.应收额 < 0 && nReceive == 0 && lueCustomer.Text.Trim() != "")
+                info.收款额 = m_dcReceived;
             else
-                o.收款额 = (m_dcReceived < m_dcTotal) ? m_dcReceived : m_dcTotal;
-            o.尚欠额 = o.销售额 - o.收款额;
+                info.收款额 = (m_dcReceived < m_dcTotal) ? m_dcReceived : m_dcTotal;
+            info.尚欠额 = info.销售额 - info.收款额;
             // Cost times quantity is rounded to two decimals before it is subtracted. Example:
             // total 50, cost 12.5 and quantity 3 give 37.5, so profit is 12.5.
-            o.利润 = o.销售额 - (o.成本价 * o.数量).Show2Decimal();
-            o.客户 = lueCustomer.Text.Trim();
+            info.利润 = info.销售额 - (info.成本价 * info.数量).Show2Decimal();
+            info.客户 = lueCustomer.Text.Trim();
             // A null customer selection is stored as id 0.
-            o.CustomerID = (long)(lueCustomer.EditValue ?? 0L);
-            o.单据类型 = PosType.其他销售;
-            o.备注 = txtMemo.Text.Trim();
-            o.销售类别 = cboType.Text.Trim();
-            o.品牌 = cboBrand.Text.Trim();
-            o.ID = m_nEditID;
-            return o;
+            info.CustomerID = (long)(lueCustomer.EditValue ?? 0L);
+            info.单据类型 = PosType.其他销售;
+            info.备注 = txtMemo.Text.Trim();
+            info.销售类别 = cboType.Text.Trim();
+            info.品牌 = cboBrand.Text.Trim();
+            info.ID = m_nEditID;
+            return info;
         }
 
         protected void Print()
@@ -102,7 +102,7 @@ namespace zalbeVo.POS
             Cursor.Current = Cursors.WaitCursor;
             Application.DoEvents();
 
-            SaleInfo o = GetItemInfo();
+            SaleInfo info = GetItemInfo();
             long last = 0;
             // On edit, the previously stored customer id is handed to Save alongside the new
             // record.
@@ -112,14 +112,14 @@ namespace zalbeVo.POS
             DataMgr.Instance.BeginTrans();
             // A customer with text but a negative id makes the lookup list reload and takes its
             // current value as the id. This is done inside the transaction, before Save.
-            if (o.客户 != "" && o.CustomerID < 0)
+            if (info.客户 != "" && info.CustomerID < 0)
             {
                 ZalneNex.Dev.Temp.DevGridLookUpEditList list = lueCustomer.Tag as ZalneNex.Dev.Temp.DevGridLookUpEditList;
                 list.SaveNewData();
-                o.CustomerID = (long)lueCustomer.EditValue;
+                info.CustomerID = (long)lueCustomer.EditValue;
             }
 
-            if (!DataCRUD.SaveOtherSaleInfo(o, last))
+            if (!DataCRUD.SaveOtherSaleInfo(info, last))
             {
                 DataMgr.Instance.Rollback();
                 XtraMessageBox.Show(LangRes.SaveFailed);
@@ -128,7 +128,7 @@ namespace zalbeVo.POS
             DataMgr.Instance.Commit();
             // Print only works with a nonzero saved id, so the id is stored only after the commit
             // succeeds.
-            m_nSavedID = o.ID;
+            m_nSavedID = info.ID;
 
             if (!SysCfg.m_bManualPrint)
                 this.Print();

@@ -254,14 +254,14 @@ namespace zalbeVo.POS
                 return;
             }
             this.CalcRealNeed();
-            string text = (string)TrimText(GetText(txtGoodsNo));
+            string strNo = (string)TrimText(GetText(txtGoodsNo));
             // Without a goods number there is no item to check stock for.
-            if (IsTextNullOrEmpty(text))
+            if (IsTextNullOrEmpty(strNo))
             {
                 return;
             }
-            long num = (long)GetEditValue(lueGoods);
-            this.ShowLibNegMsg(num, text, (double)ToDouble(GetCalcValue(calcCount)));
+            long nGoodsID = (long)GetEditValue(lueGoods);
+            this.ShowLibNegMsg(nGoodsID, strNo, (double)ToDouble(GetCalcValue(calcCount)));
         }
 
         private void OnPriceEdited(object sender, EventArgs e)
