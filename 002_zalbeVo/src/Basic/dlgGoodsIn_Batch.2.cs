@@ -16,29 +16,29 @@ namespace zalbeVo.Basic
         /// </summary>
         void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-            DataRow dr = i5x7XSt5VV.GetFocusedDataRow();
+            DataRow dr = gridView1.GetFocusedDataRow();
             if (dr == null) return;
-            d6v7LuBrQr.Text = dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30706)] as string;
-            tuT7Ivxa9f.Text = dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(29312)] as string;
-            mjN7c7e2PY.EditValue = (long)dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30514)];
-            qbr7TFOHJw.Text = dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4344)] as string;
-            IsAy69r8GW.Text = dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30714)] as string;
-            gng7sh6TqK.Text = dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30722)] as string;
+            txtLB.Text = dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30706)] as string;
+            txtBH.Text = dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(29312)] as string;
+            m_lueGoods.EditValue = (long)dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30514)];
+            txtHH.Text = dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4344)] as string;
+            txtDW.Text = dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30714)] as string;
+            txtGG.Text = dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30722)] as string;
             // NullToDefault turns a DBNull cell into 0 so the cast to double does not throw.
             // Columns read without it must never be null.
-            zkk7MWw31J.Value = Convert.ToDecimal((double)NullToDefault(dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30532)], 0d));
-            KNj7Qt5aM4.Value = Convert.ToDecimal((double)NullToDefault(dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30540)], 0d));
-            mmq7mMKbjZ.Value = Convert.ToDecimal((double)NullToDefault(dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30550)], 0d));
-            BCQ7jBckD6.Value = Convert.ToDecimal((double)NullToDefault(dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(8900)], 0d));
+            txtJJ.Value = Convert.ToDecimal((double)NullToDefault(dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30532)], 0d));
+            txtLSJ.Value = Convert.ToDecimal((double)NullToDefault(dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30540)], 0d));
+            txtPFJ.Value = Convert.ToDecimal((double)NullToDefault(dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30550)], 0d));
+            txtSL.Value = Convert.ToDecimal((double)NullToDefault(dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(8900)], 0d));
             // Flags are stored as 1 or 0. Any value above zero counts as checked.
-            qqmyBpKDec.Checked = (long)dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30746)] > 0L;
-            N3fyJJwhCg.EditValue = (DateTime)dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30760)];
-            W7NyT3f9lN.Value = Convert.ToDecimal((long)dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30772)]);
-            EOwyqydqZc.EditValue = (DateTime)dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30782)];
-            csky3oZQoj.Text = dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30794)] as string;
-            dyVyQ9ugOl.Checked = (long)dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30806)] > 0L;
-            CQpyM7VdRH.Value = Convert.ToDecimal((double)NullToDefault(dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30822)], 0d));
-            fhZy1jtb6O.Text = ((double)NullToDefault(dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(53244)], 0d)).ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19244));
+            chkBZQ.Checked = (long)dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30746)] > 0L;
+            deSCRQ.EditValue = (DateTime)dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30760)];
+            txtBZQ.Value = Convert.ToDecimal((long)dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30772)]);
+            deDQRQ.EditValue = (DateTime)dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30782)];
+            txtSCPH.Text = dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30794)] as string;
+            chkKCBJ.Checked = (long)dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30806)] > 0L;
+            txtKCBJ.Value = Convert.ToDecimal((double)NullToDefault(dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30822)], 0d));
+            lblKCSL.Text = ((double)NullToDefault(dr[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(53244)], 0d)).ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19244));
         }
 
         /// <summary>
@@ -48,28 +48,28 @@ namespace zalbeVo.Basic
         {
             #region 输入检查
 
-            if (string.IsNullOrEmpty(tuT7Ivxa9f.Text))
+            if (string.IsNullOrEmpty(txtBH.Text))
             {
-                XtraMessageBox.Show(tuT7Ivxa9f, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19102));
+                XtraMessageBox.Show(txtBH, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19102));
                 return;
             }
-            if (string.IsNullOrEmpty(mjN7c7e2PY.Text))
+            if (string.IsNullOrEmpty(m_lueGoods.Text))
             {
-                XtraMessageBox.Show(mjN7c7e2PY, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(109368));
+                XtraMessageBox.Show(m_lueGoods, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(109368));
                 return;
             }
             // The editor can show text while EditValue is still null, and the cast to long on save
             // would then fail.
-            if (mjN7c7e2PY.EditValue == null)
+            if (m_lueGoods.EditValue == null)
             {
-                XtraMessageBox.Show(mjN7c7e2PY, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(109368));
+                XtraMessageBox.Show(m_lueGoods, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(109368));
                 return;
             }
             #endregion
 
-            string batchCode = tuT7Ivxa9f.Text.Trim();
-            long goodsId = (long)mjN7c7e2PY.EditValue;
-            DataTable dt = P5q7dVw8ly.DataSource as DataTable;
+            string batchCode = txtBH.Text.Trim();
+            long goodsId = (long)m_lueGoods.EditValue;
+            DataTable dt = dgvList.DataSource as DataTable;
 
             // Rows are matched by goods id, not by batch code, so the list holds at most one row
             // per product. Saving a product already in the list overwrites that row, even when a
@@ -88,30 +88,30 @@ namespace zalbeVo.Basic
             else
                 dre = found;
 
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30706)] = d6v7LuBrQr.Text.Trim();
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(29312)] = tuT7Ivxa9f.Text.Trim();
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30514)] = (long)mjN7c7e2PY.EditValue;
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4336)] = mjN7c7e2PY.Text.Trim();
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4344)] = qbr7TFOHJw.Text.Trim();
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30714)] = IsAy69r8GW.Text.Trim();
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30722)] = gng7sh6TqK.Text.Trim();
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30730)] = V3Ny7vAuAR.Text.Trim();
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30532)] = Convert.ToDouble(zkk7MWw31J.Value);
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30540)] = Convert.ToDouble(KNj7Qt5aM4.Value);
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30550)] = Convert.ToDouble(mmq7mMKbjZ.Value);
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(8900)] = Convert.ToDouble(BCQ7jBckD6.Value);
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30706)] = txtLB.Text.Trim();
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(29312)] = txtBH.Text.Trim();
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30514)] = (long)m_lueGoods.EditValue;
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4336)] = m_lueGoods.Text.Trim();
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4344)] = txtHH.Text.Trim();
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30714)] = txtDW.Text.Trim();
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30722)] = txtGG.Text.Trim();
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30730)] = txtPP.Text.Trim();
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30532)] = Convert.ToDouble(txtJJ.Value);
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30540)] = Convert.ToDouble(txtLSJ.Value);
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30550)] = Convert.ToDouble(txtPFJ.Value);
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(8900)] = Convert.ToDouble(txtSL.Value);
             // The line amount is the first price field times the fourth, rounded to a whole
             // number. Math.Round on a decimal rounds halves to the even number, so 12.5 × 3 = 37.5
             // gives 38, and 2.5 × 1 = 2.5 gives 2.
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30738)] = Convert.ToDouble(Math.Round(zkk7MWw31J.Value * BCQ7jBckD6.Value));
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30746)] = qqmyBpKDec.Checked ? 1 : 0;
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30760)] = N3fyJJwhCg.DateTime;
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30772)] = Convert.ToInt32(W7NyT3f9lN.Value);
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30782)] = EOwyqydqZc.DateTime;
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30794)] = csky3oZQoj.Text.Trim();
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30806)] = dyVyQ9ugOl.Checked ? 1 : 0;
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30822)] = Convert.ToInt32(CQpyM7VdRH.Value);
-            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(53244)] = Convert.ToDouble(fhZy1jtb6O.Text.Trim());
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30738)] = Convert.ToDouble(Math.Round(txtJJ.Value * txtSL.Value));
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30746)] = chkBZQ.Checked ? 1 : 0;
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30760)] = deSCRQ.DateTime;
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30772)] = Convert.ToInt32(txtBZQ.Value);
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30782)] = deDQRQ.DateTime;
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30794)] = txtSCPH.Text.Trim();
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30806)] = chkKCBJ.Checked ? 1 : 0;
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30822)] = Convert.ToInt32(txtKCBJ.Value);
+            dre[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(53244)] = Convert.ToDouble(lblKCSL.Text.Trim());
 
             // A row from NewRow is not in the table until it is added. A matched row is already
             // there and must not be added a second time.
@@ -124,11 +124,11 @@ namespace zalbeVo.Basic
             SumAmount(dt);
             // The grid moves to the first row whose batch code equals the trimmed input. If no row
             // has that code, LocateByValue returns an invalid handle.
-            i5x7XSt5VV.FocusedRowHandle = i5x7XSt5VV.LocateByValue(0, i5x7XSt5VV.Columns[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(29312)], batchCode);
+            gridView1.FocusedRowHandle = gridView1.LocateByValue(0, gridView1.Columns[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(29312)], batchCode);
             // Lets the grid finish the focus change before the cursor returns to the batch code
             // box for the next entry.
             Application.DoEvents();
-            tuT7Ivxa9f.Focus();
+            txtBH.Focus();
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace zalbeVo.Basic
             {
                 total += (double)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30738)];
             }
-            hHn74YiP4t.Value = Convert.ToDecimal(total);
+            txtSPJE.Value = Convert.ToDecimal(total);
         }
 
         void dateExp_EditValueChanged(object sender, EventArgs e)
@@ -162,9 +162,9 @@ namespace zalbeVo.Basic
         {
             // These three editors can only be edited while the box is checked. Otherwise they are
             // read-only.
-            N3fyJJwhCg.Properties.ReadOnly = !qqmyBpKDec.Checked;
-            W7NyT3f9lN.Properties.ReadOnly = !qqmyBpKDec.Checked;
-            EOwyqydqZc.Properties.ReadOnly = !qqmyBpKDec.Checked;
+            deSCRQ.Properties.ReadOnly = !chkBZQ.Checked;
+            txtBZQ.Properties.ReadOnly = !chkBZQ.Checked;
+            deDQRQ.Properties.ReadOnly = !chkBZQ.Checked;
         }
 
         /// <summary>
@@ -174,14 +174,14 @@ namespace zalbeVo.Basic
         {
             // Negative day counts are clamped to 0. Setting Value raises this handler again, which
             // then runs with 0.
-            if (W7NyT3f9lN.Value < 0m)
+            if (txtBZQ.Value < 0m)
             {
-                W7NyT3f9lN.Value = 0m;
+                txtBZQ.Value = 0m;
             }
             // Expiry is the production date's midnight plus the shelf-life days. For example,
             // production at 10:30 on day D with 30 days gives midnight on day D+30. The production
             // editor must hold a DateTime, or the cast throws.
-            EOwyqydqZc.EditValue = ((DateTime)N3fyJJwhCg.EditValue).Date.AddDays(Convert.ToDouble(W7NyT3f9lN.Value));
+            deDQRQ.EditValue = ((DateTime)deSCRQ.EditValue).Date.AddDays(Convert.ToDouble(txtBZQ.Value));
         }
 
         static object NullToDefault(object value, object defaultValue)

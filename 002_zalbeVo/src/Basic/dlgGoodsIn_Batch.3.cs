@@ -29,18 +29,18 @@ namespace zalbeVo.Basic
 			// Clearing the flag stops the edit made below from re-entering this handler and
 			// bouncing between the two fields.
 			toC7CsgJFB = false;
-			if (ZdsgdUCCqK == N3fyJJwhCg && N3fyJJwhCg.EditValue is DateTime)
+			if (ZdsgdUCCqK == deSCRQ && deSCRQ.EditValue is DateTime)
 			{
 				// Casting the start date from EditValue assumes it holds a DateTime; an empty
 				// editor is skipped above. Example: start 3 May plus 10 days gives an end of 13
 				// May.
-				EOwyqydqZc.EditValue = ((DateTime)(N3fyJJwhCg.EditValue)).Date.AddDays((double)W7NyT3f9lN.Value);
+				deDQRQ.EditValue = ((DateTime)(deSCRQ.EditValue)).Date.AddDays((double)txtBZQ.Value);
 			}
-			else if (ZdsgdUCCqK == EOwyqydqZc && EOwyqydqZc.EditValue is DateTime && N3fyJJwhCg.EditValue is DateTime)
+			else if (ZdsgdUCCqK == deDQRQ && deDQRQ.EditValue is DateTime && deSCRQ.EditValue is DateTime)
 			{
 				// The day count is the whole-day gap between end and start dates, so an end before
 				// the start gives a negative number.
-				W7NyT3f9lN.Value = (long)((DateTime)(EOwyqydqZc.EditValue)).Date.Subtract(((DateTime)(N3fyJJwhCg.EditValue)).Date).TotalDays;
+				txtBZQ.Value = (long)((DateTime)(deDQRQ.EditValue)).Date.Subtract(((DateTime)(deSCRQ.EditValue)).Date).TotalDays;
 			}
 			toC7CsgJFB = true;
 		}
@@ -49,20 +49,20 @@ namespace zalbeVo.Basic
 		void changeEdit(object sender, System.EventArgs e)
 		{
 			// Bulk quantity stays read-only unless bulk selling is ticked.
-			CQpyM7VdRH.Properties.ReadOnly = !dyVyQ9ugOl.Checked;
+			txtKCBJ.Properties.ReadOnly = !chkKCBJ.Checked;
 		}
 
 		public void InitPopMenu()
 		{
-			YexyYRUwR9.Click += new System.EventHandler(deleteClick);
-			saqyPnI15q.Click += new System.EventHandler(popPasteClick);
-			HqMyN454rD.Click += new System.EventHandler(popPasteToLineClick);
+			tsmiDelete.Click += new System.EventHandler(deleteClick);
+			tsmiPaste.Click += new System.EventHandler(popPasteClick);
+			tsmiPasteToLine.Click += new System.EventHandler(popPasteToLineClick);
 		}
 
 
     void deleteClick(object sender, System.EventArgs e)
     {
-        int[]rows=i5x7XSt5VV.GetSelectedRows();
+        int[]rows=gridView1.GetSelectedRows();
         if (rows == null || rows.Length == 0) return;
         int lastviewrow=rows[0];
         int currowhandle=0;
@@ -71,32 +71,32 @@ namespace zalbeVo.Basic
         // Rows are deleted from the highest handle down, so deleting one does not shift the
         // handles still waiting.
         for(int i=floatarr.Length-1; i >= 0; i--) {
-            currowhandle=floatarr[i];				DataRow row = i5x7XSt5VV.GetDataRow(currowhandle);
+            currowhandle=floatarr[i];				DataRow row = gridView1.GetDataRow(currowhandle);
             if (row == null) break;
-            i5x7XSt5VV.DeleteRow(currowhandle);
+            gridView1.DeleteRow(currowhandle);
  }
-        i5x7XSt5VV.FocusedRowHandle = lastviewrow-1;
+        gridView1.FocusedRowHandle = lastviewrow-1;
     }
 
 
 		void popPasteClick(object sender, System.EventArgs e)
 		{
-			enableGridPasteFromClipboard(P5q7dVw8ly,this);
+			enableGridPasteFromClipboard(dgvList,this);
 		}
 
 
 		void popPasteToLineClick(object sender, System.EventArgs e)
 		{
-			enableGridPasteToLineFromClipboard(P5q7dVw8ly,this);
+			enableGridPasteToLineFromClipboard(dgvList,this);
 		}
 
 
 		protected override void Dispose(bool disposing)
 		{
 			if(disposing){
-				if(Nod7H0cM3l!=null)
+				if(components!=null)
 				{
-					Nod7H0cM3l.Dispose();
+					components.Dispose();
 				}
 			}
 			base.Dispose(disposing);

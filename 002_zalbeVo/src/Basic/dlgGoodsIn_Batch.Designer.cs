@@ -13,8 +13,8 @@ namespace zalbeVo.Basic
 {
     /// <summary>
     /// Designer part of dlgGoodsIn_Batch (its designer file was missing): the header controls and the
-    /// line-entry controls the code in dlgGoodsIn_Batch.cs names, the names dlgGoodsIn_Batch.2/.3 use
-    /// for the same controls, the form's construction, Load and the static Show Main calls.
+    /// line-entry controls the code in dlgGoodsIn_Batch.cs names, the form's construction, Load and
+    /// the static Show Main calls.
     /// </summary>
     public partial class dlgGoodsIn_Batch : zalbeVo.Temp.dlgBaseAddEdit
     {
@@ -91,32 +91,6 @@ namespace zalbeVo.Basic
         private bool m_bAutoFill = true;
         private bool toC7CsgJFB = true;
 
-        private GridView i5x7XSt5VV { get { return gridView1; } }
-        private GridControl P5q7dVw8ly { get { return dgvList; } }
-        private TextEdit tuT7Ivxa9f { get { return txtBH; } }
-        private GridLookUpEdit mjN7c7e2PY { get { return m_lueGoods; } }
-        private TextEdit d6v7LuBrQr { get { return txtLB; } }
-        private TextEdit qbr7TFOHJw { get { return txtHH; } }
-        private TextEdit IsAy69r8GW { get { return txtDW; } }
-        private TextEdit gng7sh6TqK { get { return txtGG; } }
-        private TextEdit V3Ny7vAuAR { get { return txtPP; } }
-        private CalcEdit zkk7MWw31J { get { return txtJJ; } }
-        private CalcEdit KNj7Qt5aM4 { get { return txtLSJ; } }
-        private CalcEdit mmq7mMKbjZ { get { return txtPFJ; } }
-        private CalcEdit BCQ7jBckD6 { get { return txtSL; } }
-        private CheckEdit qqmyBpKDec { get { return chkBZQ; } }
-        private DateEdit N3fyJJwhCg { get { return deSCRQ; } }
-        private CalcEdit W7NyT3f9lN { get { return txtBZQ; } }
-        private DateEdit EOwyqydqZc { get { return deDQRQ; } }
-        private TextEdit csky3oZQoj { get { return txtSCPH; } }
-        private CheckEdit dyVyQ9ugOl { get { return chkKCBJ; } }
-        private CalcEdit CQpyM7VdRH { get { return txtKCBJ; } }
-        private LabelControl fhZy1jtb6O { get { return lblKCSL; } }
-        private CalcEdit hHn74YiP4t { get { return txtSPJE; } }
-        private ToolStripMenuItem YexyYRUwR9 { get { return tsmiDelete; } }
-        private ToolStripMenuItem saqyPnI15q { get { return tsmiPaste; } }
-        private ToolStripMenuItem HqMyN454rD { get { return tsmiPasteToLine; } }
-        private System.ComponentModel.IContainer Nod7H0cM3l { get { return components; } }
 
         public dlgGoodsIn_Batch()
         {
