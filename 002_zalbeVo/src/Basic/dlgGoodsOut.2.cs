@@ -16,15 +16,15 @@ namespace zalbeVo.Basic
         /// </summary>
         protected bool CheckInput()
         {
-            if (IsEmpty(pdVOnrWGYt, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30576)))
+            if (IsEmpty(txtCode, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30576)))
                 return false;
 
-            if (IsNotSelected(me0OPnYmk9,"请选择一个货物！"))
+            if (IsNotSelected(lookupGoods,"请选择一个货物！"))
                 return false;
 
             // A supplier is required only when there is outstanding debt; a fully paid or overpaid
             // outbound may leave it blank.
-            if (mklO08Xtoq.Value > 0 && IsEmpty(JD7OMHrn2A, "请输入“供应商”！"))
+            if (calcProfit.Value > 0 && IsEmpty(cbSupplier, "请输入“供应商”！"))
                 return false;
 
             return true;
@@ -33,22 +33,22 @@ namespace zalbeVo.Basic
         protected GoodsOutInfo GetInfo()
         {
             GoodsOutInfo rs = new GoodsOutInfo();
-            rs.日期 = (DateTime)BYQOlGcmFH.EditValue;
+            rs.日期 = (DateTime)date.EditValue;
             rs.单据编号 = mL7ObVmFFc;
-            rs.GoodsID = (long)me0OPnYmk9.EditValue;
+            rs.GoodsID = (long)lookupGoods.EditValue;
             // Quantity keeps three decimals while prices, payment and amounts are rounded to whole
             // units, so a quantity of 2.5 at price 13 gives an amount of 32.5 rounded to 32.
-            rs.数量 = (double)Math.Round(UJrOIlIUO8.Value, 3); 
-            rs.出库类别 = GTBOq0arwF.Text.Trim();
-            rs.供应商 = JD7OMHrn2A.Text.Trim();
-            rs.出库价 = (double)Math.Round(c57OBTVBAN.Value); 
-            rs.库存价 = (double)Math.Round(s5vO7eBOam.Value); 
+            rs.数量 = (double)Math.Round(calcCount.Value, 3); 
+            rs.出库类别 = cbOutType.Text.Trim();
+            rs.供应商 = cbSupplier.Text.Trim();
+            rs.出库价 = (double)Math.Round(calcOutPrice.Value); 
+            rs.库存价 = (double)Math.Round(calcStockPrice.Value); 
             // Amounts use the already rounded price and quantity, so they can differ slightly from
             // the totals shown while editing.
             rs.库存金额 = Math.Round(rs.库存价 * rs.数量); 
             rs.金额 = Math.Round(rs.出库价 * rs.数量); 
-            rs.备注 = xqXOcfFe09.Text.Trim(); 
-            rs.付款 = (double)Math.Round(cAMO6ZAvpB.Value); 
+            rs.备注 = memoRemark.Text.Trim(); 
+            rs.付款 = (double)Math.Round(calcPay.Value); 
             // Debt is negative when the payment exceeds the amount.
             rs.尚欠 = rs.金额 - rs.付款;
             rs.操作员 = DataUser.CurrentUser.姓名;
@@ -56,9 +56,9 @@ namespace zalbeVo.Basic
 
             // SupplierID is set only when the typed supplier matches a list item; free text leaves
             // it at its default.
-            if (rs.供应商 != "" && JD7OMHrn2A.SelectedItem is ItemKeyValue<long, string>)
+            if (rs.供应商 != "" && cbSupplier.SelectedItem is ItemKeyValue<long, string>)
             {
-                ItemKeyValue<long, string> pv = (ItemKeyValue<long, string>)JD7OMHrn2A.SelectedItem;
+                ItemKeyValue<long, string> pv = (ItemKeyValue<long, string>)cbSupplier.SelectedItem;
                 rs.SupplierID = pv.Key;
             }
             return rs;
@@ -71,20 +71,20 @@ namespace zalbeVo.Basic
             // on the chosen date.
             if (m_bIsEdit)
             {
-                sb = U3xOUFa1fS.单据编号;
+                sb = version.单据编号;
             }
             else
             {
-                sb = (string)DataCRUD.GetNewFlowNo_GoodsOut((DateTime)BYQOlGcmFH.EditValue);
+                sb = (string)DataCRUD.GetNewFlowNo_GoodsOut((DateTime)date.EditValue);
             }
-            KiXOGvqFNs.Text = string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(109348), sb);
+            labelControl20.Text = string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(109348), sb);
             mL7ObVmFFc = sb;
         }
 
         private void OnCodeChanged(object sender, EventArgs e)
         {
             // Code lookups are ignored until the flag is set and while editing an existing record.
-            if (!up4OR7KgNd)
+            if (!disOkDialogClick)
             {
                 return;
             }
@@ -108,11 +108,11 @@ namespace zalbeVo.Basic
             long goodsId = 0L;
             if (byCode)
             {
-                code = pdVOnrWGYt.Text.Trim();
+                code = txtCode.Text.Trim();
             }
             else
             {
-                goodsId = (long)me0OPnYmk9.EditValue;
+                goodsId = (long)lookupGoods.EditValue;
             }
             GoodsInfo info = null;
             // An empty code or zero ID skips the lookup and is treated like an unknown item.
@@ -126,44 +126,44 @@ namespace zalbeVo.Basic
                 // overwritten.
                 if (byCode)
                 {
-                    me0OPnYmk9.EditValue = info.GoodsID;
+                    lookupGoods.EditValue = info.GoodsID;
                 }
                 else
                 {
-                    pdVOnrWGYt.Text = info.编号;
+                    txtCode.Text = info.编号;
                 }
-                DFeOgkBnMB.Text = info.货号;
-                Xr7OLPFNFb.Text = info.规格;
-                XAuOey7vrW.Text = info.类别;
-                JD7OMHrn2A.Text = info.供应商;
-                xqXOcfFe09.Text = info.备注;
+                txtHuohao.Text = info.货号;
+                cbRules.Text = info.规格;
+                cbType.Text = info.类别;
+                cbSupplier.Text = info.供应商;
+                memoRemark.Text = info.备注;
                 // The stock price takes the higher of the purchase price and the average stock
                 // price, while the outbound price starts at the average.
-                s5vO7eBOam.Value = (decimal)Math.Max((double)info.进价, (double)info.库存均价);
-                c57OBTVBAN.Value = (decimal)(double)info.库存均价;
+                calcStockPrice.Value = (decimal)Math.Max((double)info.进价, (double)info.库存均价);
+                calcOutPrice.Value = (decimal)(double)info.库存均价;
                 // The stock quantity is kept as a double in Tag so RecalcCount can subtract the
                 // outbound quantity from it.
-                qiLOkkiR03.Tag = info.库存数量;
+                lbStock.Tag = info.库存数量;
                 RecalcCount();
             }
             else
             {
                 if (byCode)
                 {
-                    me0OPnYmk9.EditValue = null;
+                    lookupGoods.EditValue = null;
                 }
                 else
                 {
-                    pdVOnrWGYt.Text = "";
+                    txtCode.Text = "";
                 }
-                DFeOgkBnMB.Text = "";
-                Xr7OLPFNFb.Text = "";
-                XAuOey7vrW.Text = "";
-                JD7OMHrn2A.Text = "";
-                xqXOcfFe09.Text = "";
-                s5vO7eBOam.Value = new decimal(0);
-                c57OBTVBAN.Value = new decimal(0);
-                qiLOkkiR03.Tag = 0d;
+                txtHuohao.Text = "";
+                cbRules.Text = "";
+                cbType.Text = "";
+                cbSupplier.Text = "";
+                memoRemark.Text = "";
+                calcStockPrice.Value = new decimal(0);
+                calcOutPrice.Value = new decimal(0);
+                lbStock.Tag = 0d;
                 RecalcCount();
             }
         }
@@ -172,19 +172,19 @@ namespace zalbeVo.Basic
         {
             // Runs only when the user edits the price, so programmatic changes do not reset the
             // amount.
-            if (!c57OBTVBAN.Focused)
+            if (!calcOutPrice.Focused)
             {
                 return;
             }
-            UteOYZEV3R.Value = Math.Round(UJrOIlIUO8.Value * c57OBTVBAN.Value);
+            calcCostTotal.Value = Math.Round(calcCount.Value * calcOutPrice.Value);
         }
 
         private void OnQuantityChanged(object sender, EventArgs e)
         {
             // The three-decimal comparison ignores changes smaller than the stored precision.
-            if (IsValueChanged(UJrOIlIUO8, 3))
+            if (IsValueChanged(calcCount, 3))
             {
-                UteOYZEV3R.Value = Math.Round(UJrOIlIUO8.Value * c57OBTVBAN.Value);
+                calcCostTotal.Value = Math.Round(calcCount.Value * calcOutPrice.Value);
                 RecalcCount();
             }
         }
@@ -192,26 +192,26 @@ namespace zalbeVo.Basic
         private void OnAmountChanged(object sender, EventArgs e)
         {
             // Once a payment has been entered, the debt follows every change of the amount.
-            if (cAMO6ZAvpB.Value != 0 || mklO08Xtoq.Value != 0)
+            if (calcPay.Value != 0 || calcProfit.Value != 0)
             {
-                mklO08Xtoq.Value = UteOYZEV3R.Value - cAMO6ZAvpB.Value;
+                calcProfit.Value = calcCostTotal.Value - calcPay.Value;
             }
-            if (!UteOYZEV3R.Focused)
+            if (!calcCostTotal.Focused)
             {
                 return;
             }
             // A user-entered amount is assumed to be fully paid.
-            cAMO6ZAvpB.Value = UteOYZEV3R.Value;
-            mklO08Xtoq.Value = UteOYZEV3R.Value - cAMO6ZAvpB.Value;
+            calcPay.Value = calcCostTotal.Value;
+            calcProfit.Value = calcCostTotal.Value - calcPay.Value;
         }
 
         private void OnPaidChanged(object sender, EventArgs e)
         {
-            if (!cAMO6ZAvpB.Focused)
+            if (!calcPay.Focused)
             {
                 return;
             }
-            mklO08Xtoq.Value = UteOYZEV3R.Value - cAMO6ZAvpB.Value;
+            calcProfit.Value = calcCostTotal.Value - calcPay.Value;
         }
 
         public void RecalcCount()
@@ -219,18 +219,18 @@ namespace zalbeVo.Basic
             double num = 0d;
             // Any Tag that is not a double counts as zero stock, so the remaining stock becomes
             // the negative quantity.
-            if (qiLOkkiR03.Tag is double)
+            if (lbStock.Tag is double)
             {
-                num = (double)qiLOkkiR03.Tag;
+                num = (double)lbStock.Tag;
             }
-            qiLOkkiR03.Text = (num - (double)UJrOIlIUO8.Value).ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(10032));
+            lbStock.Text = (num - (double)calcCount.Value).ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(10032));
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && fMwOvDEVeG != null)
+            if (disposing && components != null)
             {
-                fMwOvDEVeG.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

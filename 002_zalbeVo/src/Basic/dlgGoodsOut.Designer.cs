@@ -7,30 +7,10 @@ namespace zalbeVo.Basic
 {
     /// <summary>
     /// Designer part of dlgGoodsOut (the form's designer file was missing): creates the controls the
-    /// code declares in dlgGoodsOut.cs and gives the names dlgGoodsOut.2.cs uses for them.
+    /// code declares in dlgGoodsOut.cs.
     /// </summary>
     public partial class dlgGoodsOut : zalbeVo.Temp.dlgBaseAddEdit
     {
-        private TextEdit pdVOnrWGYt { get { return txtCode; } }
-        private GridLookUpEdit me0OPnYmk9 { get { return lookupGoods; } }
-        private DateEdit BYQOlGcmFH { get { return date; } }
-        private CalcEdit UJrOIlIUO8 { get { return calcCount; } }
-        private CalcEdit c57OBTVBAN { get { return calcOutPrice; } }
-        private CalcEdit s5vO7eBOam { get { return calcStockPrice; } }
-        private CalcEdit UteOYZEV3R { get { return calcCostTotal; } }
-        private CalcEdit cAMO6ZAvpB { get { return calcPay; } }
-        private CalcEdit mklO08Xtoq { get { return calcProfit; } }
-        private ComboBoxEdit JD7OMHrn2A { get { return cbSupplier; } }
-        private ComboBoxEdit GTBOq0arwF { get { return cbOutType; } }
-        private ComboBoxEdit Xr7OLPFNFb { get { return cbRules; } }
-        private ComboBoxEdit XAuOey7vrW { get { return cbType; } }
-        private TextEdit DFeOgkBnMB { get { return txtHuohao; } }
-        private MemoEdit xqXOcfFe09 { get { return memoRemark; } }
-        private LabelControl qiLOkkiR03 { get { return lbStock; } }
-        private LabelControl KiXOGvqFNs { get { return labelControl20; } }
-        private System.ComponentModel.IContainer fMwOvDEVeG { get { return components; } }
-        private GoodsOutInfo U3xOUFa1fS { get { return version; } }
-        private bool up4OR7KgNd { get { return disOkDialogClick; } }
         private bool JGjOaUlhWV = true;
         private string mL7ObVmFFc = "";
 
