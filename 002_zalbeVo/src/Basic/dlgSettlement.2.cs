@@ -15,39 +15,39 @@ namespace zalbeVo.Basic
         {           
             //入库  
             {
-                this.DVJvvYEatb.Text = this.D8gbhukGee.入库_商品数量.ToString("F2");
-                this.QZ6vahfqKM.Text = this.D8gbhukGee.入库_商品金额.ToString("F2");
-                this.xE9v4EYQJL.Text = this.D8gbhukGee.入库_应付金额.ToString("F2");
-                this.FcpvcmoMa5.Text = this.D8gbhukGee.入库_尚欠金额.ToString("F2");
-                this.QEwvpUIEqR.Text = this.D8gbhukGee.入库_优惠金额.ToString("F2");
-                this.BwuvmKFJQP.Text = this.D8gbhukGee.入库_实付金额.ToString("F2");
+                this.txtA1.Text = this.m_info.入库_商品数量.ToString("F2");
+                this.txtA2.Text = this.m_info.入库_商品金额.ToString("F2");
+                this.txtA4.Text = this.m_info.入库_应付金额.ToString("F2");
+                this.txtA6.Text = this.m_info.入库_尚欠金额.ToString("F2");
+                this.txtA3.Text = this.m_info.入库_优惠金额.ToString("F2");
+                this.txtA5.Text = this.m_info.入库_实付金额.ToString("F2");
             }
             //出库
             {
 
-                this.d3fveMAdMY.Text = this.D8gbhukGee.出库_商品数量.ToString("F2");
-                this.oCbvDc6tsB.Text = this.D8gbhukGee.出库_商品金额.ToString("F2");
-                this.pBCvoSHm5M.Text = this.D8gbhukGee.出库_应收金额.ToString("F2");
-                txMvPOSKwJ.Text = this.D8gbhukGee.出库_尚欠金额.ToString("F2");
-                r5hvn2Wqfw.Text = this.D8gbhukGee.出库_实收金额.ToString("F2");
+                this.txtB1.Text = this.m_info.出库_商品数量.ToString("F2");
+                this.txtB2.Text = this.m_info.出库_商品金额.ToString("F2");
+                this.txtB3.Text = this.m_info.出库_应收金额.ToString("F2");
+                txtB5.Text = this.m_info.出库_尚欠金额.ToString("F2");
+                txtB4.Text = this.m_info.出库_实收金额.ToString("F2");
             }
             //销售
             {
-                zfSvL4nN4A.Text = this.D8gbhukGee.销售_小票数量.ToString();
-                tUsvZ4AdmE.Text = this.D8gbhukGee.销售_商品数量.ToString("F2");
-                JRIv1RYyQq.Text = this.D8gbhukGee.销售_零售金额.ToString("F2");
-                rcdvQaJlua.Text = this.D8gbhukGee.销售_应收金额.ToString("F2");
-                atyvTNa4dK.Text = this.D8gbhukGee.销售_优惠金额.ToString("F2");
-                Dn0vJnx3Ql.Text = this.D8gbhukGee.销售_实收金额.ToString("F2");
-                kVavxRvIDw.Text = this.D8gbhukGee.销售_尚欠金额.ToString("F2");
+                txtC1.Text = this.m_info.销售_小票数量.ToString();
+                txtC2.Text = this.m_info.销售_商品数量.ToString("F2");
+                txtC3.Text = this.m_info.销售_零售金额.ToString("F2");
+                txtC5.Text = this.m_info.销售_应收金额.ToString("F2");
+                txtC4.Text = this.m_info.销售_优惠金额.ToString("F2");
+                txtC6.Text = this.m_info.销售_实收金额.ToString("F2");
+                txtC7.Text = this.m_info.销售_尚欠金额.ToString("F2");
             }
         }
 
         private void btnQuery_Click(object sender, EventArgs e)
         {
-            if (zalbeVo.Data.DataUser.CurrentUser.密码 != (string)HashText(this.MunbKSbBd0.Text.Trim()))
+            if (zalbeVo.Data.DataUser.CurrentUser.密码 != (string)HashText(this.txtPassword.Text.Trim()))
             {
-                this.MunbKSbBd0.ErrorText = Str.Get(Str.HuanhuoUserPasswordError);
+                this.txtPassword.ErrorText = Str.Get(Str.HuanhuoUserPasswordError);
                 return;
             }
             this.GetInfo();
@@ -56,22 +56,22 @@ namespace zalbeVo.Basic
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (this.D8gbhukGee == null)
+            if (this.m_info == null)
             {
                 MessageBox.Show("没有可保存的数据");
                 return;
             }
 
-            this.D8gbhukGee.备注 = this.stgvtPoiVa.Text;
+            this.m_info.备注 = this.txtMemo.Text;
 
             BeginTransaction(GetDataMgr());
-            if (SaveSettlement(this.D8gbhukGee))
+            if (SaveSettlement(this.m_info))
             {
-                SetLastOffDutyTime((DateTime)this.vBGv39yZaq.EditValue);
+                SetLastOffDutyTime((DateTime)this.dateEdit2.EditValue);
                 CommitTransaction(GetDataMgr());
                 Main.Instance.RefreshAllForm();
-                this.jtPvUFahAA.Enabled = false;
-                this.Cg8vrKbTS7.Enabled = false;
+                this.btnOk.Enabled = false;
+                this.simpleButton1.Enabled = false;
             }
             else
             {
@@ -82,7 +82,7 @@ namespace zalbeVo.Basic
 
         private void btnExport_Click(object sender, EventArgs e)
         {
-            if (this.D8gbhukGee == null || this.D8gbhukGee.ID <= 0)
+            if (this.m_info == null || this.m_info.ID <= 0)
             {
                 MessageBox.Show("请先保存交接班信息");
                 return;
@@ -91,9 +91,9 @@ namespace zalbeVo.Basic
             if (!CanMainUse(GetMain())) return;
 
             string name = Str.Get(Str.JiaojiebanReportFileName, 
-                this.D8gbhukGee.收银员, DateTime.Now.ToString("yyyy-MM-dd"));
+                this.m_info.收银员, DateTime.Now.ToString("yyyy-MM-dd"));
 
-            string bn = this.D8gbhukGee.ID+"";
+            string bn = this.m_info.ID+"";
 
             SaveFileDialog dlg = new SaveFileDialog();
             dlg.FileName = name;
@@ -101,26 +101,26 @@ namespace zalbeVo.Basic
 
             if (dlg.ShowDialog() != DialogResult.OK) return;
 
-            WriteRtfFile(dlg.FileName, GetSettlementText(this.D8gbhukGee.ID));
+            WriteRtfFile(dlg.FileName, GetSettlementText(this.m_info.ID));
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.pLub8Oefrv != null))
+            if (disposing && (this.components != null))
             {
-                this.pLub8Oefrv.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (this.D8gbhukGee == null || this.D8gbhukGee.ID <= 0)
+            if (this.m_info == null || this.m_info.ID <= 0)
             {
                 MessageBox.Show("没有可删除的记录");
                 return;
             }
-            zalbeVo.Data.DataCRUD.DeleteSettlementInfo(this.D8gbhukGee.ID);
+            zalbeVo.Data.DataCRUD.DeleteSettlementInfo(this.m_info.ID);
         }
 
     }

@@ -7,7 +7,7 @@ namespace zalbeVo.Basic
 
 	/// <summary>
 	/// Designer part of dlgSettlement: the fields InitializeComponent (dlgSettlement.3.cs) creates, the
-	/// constructor that calls it, and the names dlgSettlement.cs and .2.cs use for the same controls.
+	/// constructor that calls it, and the names dlgSettlement.cs uses for the same controls.
 	/// </summary>
 	public partial class dlgSettlement
 	{
@@ -75,44 +75,15 @@ namespace zalbeVo.Basic
 		private DevExpress.XtraEditors.SimpleButton simpleButton4;
 		private DevExpress.XtraEditors.LabelControl lblInfoValue;
 
-		// Names dlgSettlement.2.cs uses: the settlement shown, its figure boxes (入库 A1-A6, 出库 B1-B5,
-		// 销售 C1-C7, in the order GetInfo fills them), password, remark, end time, the buttons a save
-		// disables, and the components container.
-		private SettlementInfo D8gbhukGee { get { return m_info; } }
-		private TextEdit DVJvvYEatb { get { return txtA1; } }
-		private TextEdit QZ6vahfqKM { get { return txtA2; } }
-		private TextEdit QEwvpUIEqR { get { return txtA3; } }
-		private TextEdit xE9v4EYQJL { get { return txtA4; } }
-		private TextEdit BwuvmKFJQP { get { return txtA5; } }
-		private TextEdit FcpvcmoMa5 { get { return txtA6; } }
-		private TextEdit d3fveMAdMY { get { return txtB1; } }
-		private TextEdit oCbvDc6tsB { get { return txtB2; } }
-		private TextEdit pBCvoSHm5M { get { return txtB3; } }
-		private TextEdit r5hvn2Wqfw { get { return txtB4; } }
-		private TextEdit txMvPOSKwJ { get { return txtB5; } }
-		private TextEdit zfSvL4nN4A { get { return txtC1; } }
-		private TextEdit tUsvZ4AdmE { get { return txtC2; } }
-		private TextEdit JRIv1RYyQq { get { return txtC3; } }
-		private TextEdit atyvTNa4dK { get { return txtC4; } }
-		private TextEdit rcdvQaJlua { get { return txtC5; } }
-		private TextEdit Dn0vJnx3Ql { get { return txtC6; } }
-		private TextEdit kVavxRvIDw { get { return txtC7; } }
-		private TextEdit MunbKSbBd0 { get { return txtPassword; } }
-		private MemoEdit stgvtPoiVa { get { return txtMemo; } }
-		private DateEdit vBGv39yZaq { get { return dateEdit2; } }
-		private SimpleButton jtPvUFahAA { get { return btnOk; } }
-		private SimpleButton Cg8vrKbTS7 { get { return simpleButton1; } }
-		private System.ComponentModel.IContainer pLub8Oefrv { get { return components; } }
-
 		// Print button: the ticket of the saved settlement.
 		private void simpleButton3_Click(object sender, EventArgs e)
 		{
-			if (this.D8gbhukGee == null || this.D8gbhukGee.ID <= 0)
+			if (this.m_info == null || this.m_info.ID <= 0)
 			{
 				MessageBox.Show("请先保存交接班信息");
 				return;
 			}
-			PrintSettlement(this.D8gbhukGee.ID);
+			PrintSettlement(this.m_info.ID);
 		}
 
 		// The totals queries take the shift's start and end times as parameters.
