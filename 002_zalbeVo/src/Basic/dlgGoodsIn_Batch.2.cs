@@ -147,7 +147,7 @@ namespace zalbeVo.Basic
 
         void dateExp_EditValueChanged(object sender, EventArgs e)
         {
-            xoeskgOOZU();
+            ShowBillNo();
         }
 
         void chkSimpleMode_CheckedChanged(object sender, EventArgs e)

@@ -20,29 +20,29 @@ namespace zalbeVo.Basic
 	/// </summary>
 	public partial class dlgGoodsIn_Batch : dlgBaseAddEdit
 	{
-		void controlKeyUp(object ZdsgdUCCqK, System.EventArgs StMXmV2UJP)
+		void controlKeyUp(object sender, System.EventArgs e)
 		{
-			if (!toC7CsgJFB)
+			if (!m_bSyncDates)
 			{
 				return;
 			}
 			// Clearing the flag stops the edit made below from re-entering this handler and
 			// bouncing between the two fields.
-			toC7CsgJFB = false;
-			if (ZdsgdUCCqK == deSCRQ && deSCRQ.EditValue is DateTime)
+			m_bSyncDates = false;
+			if (sender == deSCRQ && deSCRQ.EditValue is DateTime)
 			{
 				// Casting the start date from EditValue assumes it holds a DateTime; an empty
 				// editor is skipped above. Example: start 3 May plus 10 days gives an end of 13
 				// May.
 				deDQRQ.EditValue = ((DateTime)(deSCRQ.EditValue)).Date.AddDays((double)txtBZQ.Value);
 			}
-			else if (ZdsgdUCCqK == deDQRQ && deDQRQ.EditValue is DateTime && deSCRQ.EditValue is DateTime)
+			else if (sender == deDQRQ && deDQRQ.EditValue is DateTime && deSCRQ.EditValue is DateTime)
 			{
 				// The day count is the whole-day gap between end and start dates, so an end before
 				// the start gives a negative number.
 				txtBZQ.Value = (long)((DateTime)(deDQRQ.EditValue)).Date.Subtract(((DateTime)(deSCRQ.EditValue)).Date).TotalDays;
 			}
-			toC7CsgJFB = true;
+			m_bSyncDates = true;
 		}
 
 

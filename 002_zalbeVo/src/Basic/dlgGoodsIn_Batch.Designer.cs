@@ -89,7 +89,7 @@ namespace zalbeVo.Basic
         private string m_sDjbh = "";
         private bool m_bLoaded = false;
         private bool m_bAutoFill = true;
-        private bool toC7CsgJFB = true;
+        private bool m_bSyncDates = true;
 
 
         public dlgGoodsIn_Batch()
@@ -516,7 +516,7 @@ namespace zalbeVo.Basic
             }
             dgvList.DataSource = dt;
             ThisPublic.InitSupplierInfo(m_cbxGYS, nSupplierID);
-            xoeskgOOZU();
+            ShowBillNo();
             SetSimpleMode();
             InitPopMenu();
             m_bLoaded = true;

@@ -142,7 +142,7 @@ namespace zalbeVo.Basic
             return info;
         }
 
-        private void xoeskgOOZU()
+        private void ShowBillNo()
         {
             string sDjbh = "";
 
