@@ -34,7 +34,7 @@ namespace zalbeVo.Basic
         {
             GoodsOutInfo rs = new GoodsOutInfo();
             rs.日期 = (DateTime)date.EditValue;
-            rs.单据编号 = mL7ObVmFFc;
+            rs.单据编号 = m_sBillNo;
             rs.GoodsID = (long)lookupGoods.EditValue;
             // Quantity keeps three decimals while prices, payment and amounts are rounded to whole
             // units, so a quantity of 2.5 at price 13 gives an amount of 32.5 rounded to 32.
@@ -78,7 +78,7 @@ namespace zalbeVo.Basic
                 sb = (string)DataCRUD.GetNewFlowNo_GoodsOut((DateTime)date.EditValue);
             }
             labelControl20.Text = string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(109348), sb);
-            mL7ObVmFFc = sb;
+            m_sBillNo = sb;
         }
 
         private void OnCodeChanged(object sender, EventArgs e)
@@ -94,11 +94,11 @@ namespace zalbeVo.Basic
             }
             // The flag is cleared during the load so that changes made by LoadGoods cannot trigger
             // the lookup again.
-            if (JGjOaUlhWV)
+            if (m_bAutoFill)
             {
-                JGjOaUlhWV = false;
+                m_bAutoFill = false;
                 LoadGoods(true);
-                JGjOaUlhWV = true;
+                m_bAutoFill = true;
             }
         }
 

@@ -11,8 +11,8 @@ namespace zalbeVo.Basic
     /// </summary>
     public partial class dlgGoodsOut : zalbeVo.Temp.dlgBaseAddEdit
     {
-        private bool JGjOaUlhWV = true;
-        private string mL7ObVmFFc = "";
+        private bool m_bAutoFill = true;
+        private string m_sBillNo = "";
 
         public dlgGoodsOut()
         {
