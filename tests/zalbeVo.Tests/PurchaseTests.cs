@@ -136,7 +136,7 @@ namespace zalbeVo.Tests
         {
             var answered = TestEnv.Drive(() => s_main.商品入库(0L), DialogResult.OK, TestEnv.On<dlgGoodsIn>(d =>
             {
-                TestEnv.Get<SimpleButton>(d, "gyroyWlnM8").PerformClick();
+                TestEnv.Get<SimpleButton>(d, "btnSaveBill").PerformClick();
                 d.Close();
             }));
             Assert.Empty(answered);

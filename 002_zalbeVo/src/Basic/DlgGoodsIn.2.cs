@@ -30,7 +30,7 @@ namespace zalbeVo.Basic
             if (eInfo.SupplierID == 0 && eInfo.供应商 != "")
             {
                 eInfo.SupplierID = DataCRUD.SaveSupplierInfo(eInfo.供应商);
-                ThisPublic.InitSupplierInfo(YWXoz8pXdI, eInfo.SupplierID);
+                ThisPublic.InitSupplierInfo(cbSupplier, eInfo.SupplierID);
             }
 
             if (!DataCRUD.SaveGoodsIn(eInfo))
@@ -47,32 +47,32 @@ namespace zalbeVo.Basic
             // A negative value triggers a full reload of the goods lookup. The cache is cleared
             // first so the reload does not return the old list. The cast assumes EditValue holds a
             // long.
-            if ((long)jtIoNNmfCq.EditValue < 0)
+            if ((long)lueGoods.EditValue < 0)
             {
-                DevGridLookUpEditListInstance.Reset(jtIoNNmfCq);
-                DevGridLookUpEditListInstance.GoodsQuery(jtIoNNmfCq, true);
+                DevGridLookUpEditListInstance.Reset(lueGoods);
+                DevGridLookUpEditListInstance.GoodsQuery(lueGoods, true);
             }
 
             // A combo with no selection holds typed text that is not in its list. It is reloaded
             // so that value now appears; combos with a selection are left as they are.
-            if (ti8ojRWNw0.SelectedIndex < 0)
+            if (cbCategory.SelectedIndex < 0)
             {
-                ThisPublic.InitGoodsPartInfo(ti8ojRWNw0, GoodsPartInfo.类别);
+                ThisPublic.InitGoodsPartInfo(cbCategory, GoodsPartInfo.类别);
             }
 
-            if (f0Jo7JmP9U.SelectedIndex < 0)
+            if (cbSpec.SelectedIndex < 0)
             {
-                ThisPublic.InitGoodsPartInfo(f0Jo7JmP9U, GoodsPartInfo.规格);
+                ThisPublic.InitGoodsPartInfo(cbSpec, GoodsPartInfo.规格);
             }
 
-            if (Mb6HGbX3Ip.SelectedIndex < 0)
+            if (cbBrand.SelectedIndex < 0)
             {
-                ThisPublic.InitGoodsPartInfo(Mb6HGbX3Ip, GoodsPartInfo.品牌);
+                ThisPublic.InitGoodsPartInfo(cbBrand, GoodsPartInfo.品牌);
             }
 
-            if (jFIHLkab69.SelectedIndex < 0)
+            if (cbUnit.SelectedIndex < 0)
             {
-                ThisPublic.InitGoodsPartInfo(jFIHLkab69, GoodsPartInfo.单位);
+                ThisPublic.InitGoodsPartInfo(cbUnit, GoodsPartInfo.单位);
             }
 
             // After a successful add the form is reset rather than closed, so further deliveries
@@ -83,16 +83,16 @@ namespace zalbeVo.Basic
 
         private void clearUI()
         {
-            GBXo3DEf0J.EditValue = DateTime.Now;
-            AI9oBXaCJj.Text = "";
-            m5lolKajuD.Text = "";
-            hXro1TSrto.Value = 0;
-            rtfoMWykYu.Value = 0;
-            MnrokIvyZn.Value = 0;
-            qJBoQJp55y.Value = 0;
-            x8moi7Ujj0.Value = 0;
-            fMEoUmn4XP();
-            AI9oBXaCJj.Focus();
+            dateBill.EditValue = DateTime.Now;
+            txtGoodsCode.Text = "";
+            txtItemNo.Text = "";
+            calcPriceIn.Value = 0;
+            calcPriceRetail.Value = 0;
+            calcPriceWholesale.Value = 0;
+            calcQuantity.Value = 0;
+            calcDiscount.Value = 0;
+            ShowBillNo();
+            txtGoodsCode.Focus();
         }
 
         public static bool Show(long nEditID)
@@ -113,7 +113,7 @@ namespace zalbeVo.Basic
         public static void Show2(long nGoodsID)
         {
             dlgGoodsIn dlg = new dlgGoodsIn();
-            dlg.oRNHMbP9p3 = nGoodsID;
+            dlg.m_nGoodsID = nGoodsID;
             dlg.ShowDialog();
         }
 
@@ -122,92 +122,92 @@ namespace zalbeVo.Basic
             long nSupplierID;
             DataRow row;
 
-            DevDateEdit.InitDateTime(GBXo3DEf0J);
+            DevDateEdit.InitDateTime(dateBill);
             KeyDown += new KeyEventHandler(dlgGoodsIn_KeyDown);
-            GBXo3DEf0J.EditValueChanged += new EventHandler(dateEdit日期_EditValueChanged);
-            DevGridLookUpEditListInstance.GoodsQuery(jtIoNNmfCq, true);
-            jtIoNNmfCq.EditValueChanged += new EventHandler(OnSearchTxt2KeyDown);
+            dateBill.EditValueChanged += new EventHandler(dateEdit日期_EditValueChanged);
+            DevGridLookUpEditListInstance.GoodsQuery(lueGoods, true);
+            lueGoods.EditValueChanged += new EventHandler(OnSearchTxt2KeyDown);
 
-            BHEHevSVuL.EditValue = DateTime.Now;
-            WJEHbobhwr.EditValue = DateTime.Now;
+            dateProduce.EditValue = DateTime.Now;
+            dateExpire.EditValue = DateTime.Now;
 
             InitHelp();
 
-            ThisPublic.InitGoodsPartInfo(f0Jo7JmP9U, GoodsPartInfo.规格);
-            ThisPublic.InitGoodsPartInfo(ti8ojRWNw0, GoodsPartInfo.类别);
-            ThisPublic.InitGoodsPartInfo(Mb6HGbX3Ip, GoodsPartInfo.品牌);
-            ThisPublic.InitGoodsPartInfo(jFIHLkab69, GoodsPartInfo.单位);
+            ThisPublic.InitGoodsPartInfo(cbSpec, GoodsPartInfo.规格);
+            ThisPublic.InitGoodsPartInfo(cbCategory, GoodsPartInfo.类别);
+            ThisPublic.InitGoodsPartInfo(cbBrand, GoodsPartInfo.品牌);
+            ThisPublic.InitGoodsPartInfo(cbUnit, GoodsPartInfo.单位);
 
             // Cost, profit and payment fields are masked and locked unless the user has both the
             // view-cost and view-profit rights.
             if (!DataUser.HasPower(PowerType.其他功能_查看成本) || !DataUser.HasPower(PowerType.其他功能_查看利润))
             {
-                hXro1TSrto.Properties.ReadOnly = true;
-                hXro1TSrto.Properties.PasswordChar = '*';
-                x4Po2rwLmT.Properties.ReadOnly = true;
-                x4Po2rwLmT.Properties.PasswordChar = '*';
-                FQ8ouw2gmC.Properties.ReadOnly = true;
-                FQ8ouw2gmC.Properties.PasswordChar = '*';
-                AXGo5k9XUb.Properties.ReadOnly = true;
-                AXGo5k9XUb.Properties.PasswordChar = '*';
-                u3po9DKcY8.Properties.ReadOnly = true;
-                u3po9DKcY8.Properties.PasswordChar = '*';
+                calcPriceIn.Properties.ReadOnly = true;
+                calcPriceIn.Properties.PasswordChar = '*';
+                calcAmount.Properties.ReadOnly = true;
+                calcAmount.Properties.PasswordChar = '*';
+                calcPayable.Properties.ReadOnly = true;
+                calcPayable.Properties.PasswordChar = '*';
+                calcPaid.Properties.ReadOnly = true;
+                calcPaid.Properties.PasswordChar = '*';
+                calcOwed.Properties.ReadOnly = true;
+                calcOwed.Properties.PasswordChar = '*';
             }
 
             nSupplierID = -1;
 
             if (m_bIsEdit)
             {
-                T26HjI56hh = (GoodsInInfo)DataCRUD.GetGoodsInInfo(m_nEditID);
+                m_oldInfo = (GoodsInInfo)DataCRUD.GetGoodsInInfo(m_nEditID);
                 // Edit mode assumes the loaded entry has at least one detail row. An empty
                 // dtDetail throws here.
-                row = T26HjI56hh.dtDetail.Rows[0];
-                nSupplierID = T26HjI56hh.SupplierID;
+                row = m_oldInfo.dtDetail.Rows[0];
+                nSupplierID = m_oldInfo.SupplierID;
 
-                GBXo3DEf0J.EditValue = T26HjI56hh.日期;
-                jtIoNNmfCq.EditValue = (long)row[GlobalData.LoadString(30514)];
+                dateBill.EditValue = m_oldInfo.日期;
+                lueGoods.EditValue = (long)row[GlobalData.LoadString(30514)];
 
-                // The flag is cleared so that setting fields inside mtboFXnXcc does not re-enter
+                // The flag is cleared so that setting fields inside LoadGoods does not re-enter
                 // OnSearchTxt2KeyDown, which returns early while it is false. It is restored
                 // afterwards so later user edits are handled again.
-                r2kH1fuPDZ = false;
-                mtboFXnXcc(false);
-                r2kH1fuPDZ = true;
+                m_bAutoFill = false;
+                LoadGoods(false);
+                m_bAutoFill = true;
 
                 // The columns hold boxed doubles, so they are unboxed as double first. Unboxing
                 // straight to decimal would throw InvalidCastException.
-                qJBoQJp55y.Value = (decimal)(double)row[GlobalData.LoadString(8900)];
-                hXro1TSrto.Value = (decimal)(double)row[GlobalData.LoadString(30532)];
-                rtfoMWykYu.Value = (decimal)(double)row[GlobalData.LoadString(30540)];
-                MnrokIvyZn.Value = (decimal)(double)row[GlobalData.LoadString(30550)];
-                x8moi7Ujj0.Value = (decimal)T26HjI56hh.优惠金额;
-                AXGo5k9XUb.Value = (decimal)T26HjI56hh.付款;
-                SATotDGgOB.Text = T26HjI56hh.备注;
+                calcQuantity.Value = (decimal)(double)row[GlobalData.LoadString(8900)];
+                calcPriceIn.Value = (decimal)(double)row[GlobalData.LoadString(30532)];
+                calcPriceRetail.Value = (decimal)(double)row[GlobalData.LoadString(30540)];
+                calcPriceWholesale.Value = (decimal)(double)row[GlobalData.LoadString(30550)];
+                calcDiscount.Value = (decimal)m_oldInfo.优惠金额;
+                calcPaid.Value = (decimal)m_oldInfo.付款;
+                txtRemark.Text = m_oldInfo.备注;
 
                 // In edit mode the goods selection is locked.
-                AI9oBXaCJj.Properties.ReadOnly = true;
-                jtIoNNmfCq.Properties.ReadOnly = true;
-                gyroyWlnM8.Text = GlobalData.LoadString(30560);
+                txtGoodsCode.Properties.ReadOnly = true;
+                lueGoods.Properties.ReadOnly = true;
+                btnSaveBill.Text = GlobalData.LoadString(30560);
             }
 
-            fMEoUmn4XP();
-            ThisPublic.InitSupplierInfo(YWXoz8pXdI, nSupplierID);
-            // YZoHQMZopc is set only after all controls are filled during load.
-            YZoHQMZopc = true;
+            ShowBillNo();
+            ThisPublic.InitSupplierInfo(cbSupplier, nSupplierID);
+            // m_bLoaded is set only after all controls are filled during load.
+            m_bLoaded = true;
 
             // A goods ID passed through Show2 preselects that item after the lists are loaded.
-            if (oRNHMbP9p3 > 0)
+            if (m_nGoodsID > 0)
             {
-                jtIoNNmfCq.EditValue = oRNHMbP9p3;
-                mtboFXnXcc(true);
+                lueGoods.EditValue = m_nGoodsID;
+                LoadGoods(true);
             }
 
-            AI9oBXaCJj.Focus();
+            txtGoodsCode.Focus();
         }
 
         protected void dateEdit日期_EditValueChanged(object sender, EventArgs e)
         {
-            fMEoUmn4XP();
+            ShowBillNo();
         }
 
         /// <summary>
@@ -220,34 +220,34 @@ namespace zalbeVo.Basic
             tmpKey = e.KeyData;
             if (tmpKey == Keys.Return)
             {
-                if (SATotDGgOB.Focused)
+                if (txtRemark.Focused)
                 {
                     e.SuppressKeyPress = true;
-                    // YZoHQMZopc is off while the tab page changes and focus moves, then set back
+                    // m_bLoaded is off while the tab page changes and focus moves, then set back
                     // to true.
-                    YZoHQMZopc = false;
-                    rQGoXm0sQU.SelectedTabPageIndex = 1;
-                    YWXoz8pXdI.Focus();
-                    YZoHQMZopc = true;
+                    m_bLoaded = false;
+                    tbGoodsIn.SelectedTabPageIndex = 1;
+                    cbSupplier.Focus();
+                    m_bLoaded = true;
                 }
-                else if (f0ZHH94UtR.Focused)
+                else if (chkUseShelfLife.Focused)
                 {
                     e.Handled = true;
-                    Sf0HIHwc9x.Focus();
+                    calcShelfLife.Focus();
                 }
-                else if (I2ZHCUTFoL.Focused)
+                else if (chkUseStockAlarm.Focused)
                 {
                     e.Handled = true;
-                    DQpHUgGm8I.Focus();
+                    calcStockAlarm.Focus();
                 }
-                else if (DQpHUgGm8I.Focused)
+                else if (calcStockAlarm.Focused)
                 {
-                    // Return in the last field on the second page clicks gyroyWlnM8, then goes
+                    // Return in the last field on the second page clicks btnSaveBill, then goes
                     // back to the first page for the next entry.
                     e.SuppressKeyPress = true;
-                    gyroyWlnM8.PerformClick();
-                    rQGoXm0sQU.SelectedTabPageIndex = 0;
-                    AI9oBXaCJj.Focus();
+                    btnSaveBill.PerformClick();
+                    tbGoodsIn.SelectedTabPageIndex = 0;
+                    txtGoodsCode.Focus();
                 }
             }
             else
@@ -258,7 +258,7 @@ namespace zalbeVo.Basic
                     case Keys.Next:
                         // Page Up and Page Down swap between pages 0 and 1. This relies on the tab
                         // control having exactly two pages.
-                        rQGoXm0sQU.SelectedTabPageIndex = 1 - rQGoXm0sQU.SelectedTabPageIndex;
+                        tbGoodsIn.SelectedTabPageIndex = 1 - tbGoodsIn.SelectedTabPageIndex;
                         break;
                 }
             }
@@ -269,12 +269,12 @@ namespace zalbeVo.Basic
             string strCode;
             GoodsInfo eGoods;
 
-            if (!r2kH1fuPDZ)
+            if (!m_bAutoFill)
             {
                 return;
             }
 
-            strCode = AI9oBXaCJj.Text.Trim();
+            strCode = txtGoodsCode.Text.Trim();
             if (strCode != "")
             {
                 eGoods = (GoodsInfo)DataCRUD.GetGoodsInfo(strCode, 0L);
@@ -286,11 +286,11 @@ namespace zalbeVo.Basic
 
             // The type check comes before the cast, so a null or non-long value is ignored instead
             // of throwing. Negative values are skipped as well.
-            if (jtIoNNmfCq.EditValue is long && (long)jtIoNNmfCq.EditValue >= 0)
+            if (lueGoods.EditValue is long && (long)lueGoods.EditValue >= 0)
             {
-                r2kH1fuPDZ = false;
-                mtboFXnXcc(false);
-                r2kH1fuPDZ = true;
+                m_bAutoFill = false;
+                LoadGoods(false);
+                m_bAutoFill = true;
             }
         }
 
@@ -307,7 +307,7 @@ namespace zalbeVo.Basic
         private void InitHelp()
         {
             HelpManager.Instance.Add(this, HelpType.单品入库);
-            HelpManager.Instance.Add(this.hmMory8IBy, HelpType.单品入库);
+            HelpManager.Instance.Add(this.tpGoods, HelpType.单品入库);
         }
     }
 }

@@ -41,9 +41,9 @@ namespace zalbeVo.Basic
             }
             // When the receipt moves to another supplier, the previous supplier's balance is
             // recalculated, since the save alone does not change it.
-            if (T26HjI56hh.SupplierID > 0L && goods.SupplierID != T26HjI56hh.SupplierID)
+            if (m_oldInfo.SupplierID > 0L && goods.SupplierID != m_oldInfo.SupplierID)
             {
-                DataCRUD.RecalcSupplier(T26HjI56hh.SupplierID);
+                DataCRUD.RecalcSupplier(m_oldInfo.SupplierID);
             }
             DataMgr.Instance.Commit();
             ZalneNex.PublicFunc.MsgSuccess("");
@@ -59,35 +59,35 @@ namespace zalbeVo.Basic
         /// <returns></returns>
         protected bool CheckInput()
         {
-            if (DevFunc.TextEditMsgEmpty(AI9oBXaCJj, ""))
+            if (DevFunc.TextEditMsgEmpty(txtGoodsCode, ""))
                 return false;
-            if (DevFunc.TextEditMsgEmpty(jtIoNNmfCq, "供应商不能为空!"))
+            if (DevFunc.TextEditMsgEmpty(lueGoods, "供应商不能为空!"))
                 return false;
-            if (jtIoNNmfCq.Text.Trim() == "")
+            if (lueGoods.Text.Trim() == "")
             {
-                DevFunc.TextEditMsgError(jtIoNNmfCq, "供应商不能为空!");
+                DevFunc.TextEditMsgError(lueGoods, "供应商不能为空!");
                 return false;
             }
-            if (!((long)jtIoNNmfCq.EditValue > 0L))
+            if (!((long)lueGoods.EditValue > 0L))
             {
-                if (DataCRUD.ExistsGoodsInfo(AI9oBXaCJj.Text.Trim()))
+                if (DataCRUD.ExistsGoodsInfo(txtGoodsCode.Text.Trim()))
                 {
-                    DevFunc.TextEditMsgError(AI9oBXaCJj, "");
+                    DevFunc.TextEditMsgError(txtGoodsCode, "");
                     return false;
                 }
             }
             // A supplier is required only when an amount is still owed; a fully paid receipt may
             // leave it empty.
-            if (u3po9DKcY8.Value > 0m)
+            if (calcOwed.Value > 0m)
             {
-                if (DevFunc.TextEditMsgEmpty(YWXoz8pXdI, ""))
+                if (DevFunc.TextEditMsgEmpty(cbSupplier, ""))
                 {
                     // The flag is cleared while the tab switches and focus moves, then set again
                     // before returning false.
-                    YZoHQMZopc = false;
-                    rQGoXm0sQU.SelectedTabPageIndex = 1;
-                    YWXoz8pXdI.Focus();
-                    YZoHQMZopc = true;
+                    m_bLoaded = false;
+                    tbGoodsIn.SelectedTabPageIndex = 1;
+                    cbSupplier.Focus();
+                    m_bLoaded = true;
                     return false;
                 }
             }
@@ -101,27 +101,27 @@ namespace zalbeVo.Basic
         {
             zalbeVo.Data.Model.GoodsInInfo info = new zalbeVo.Data.Model.GoodsInInfo();
 
-            info.日期 = (DateTime)GBXo3DEf0J.EditValue;
+            info.日期 = (DateTime)dateBill.EditValue;
             info.操作员 = DataUser.CurrentUser.姓名;
             info.单据类型 = 0L;
-            info.备注 = SATotDGgOB.Text.Trim();
+            info.备注 = txtRemark.Text.Trim();
             // Amounts are rounded before the decimal-to-double conversion, so the stored values
             // match the rounded display.
-            info.商品金额 = (double)ThisPublic.Round(x4Po2rwLmT.Value);
-            info.供应商 = YWXoz8pXdI.Text.Trim();
+            info.商品金额 = (double)ThisPublic.Round(calcAmount.Value);
+            info.供应商 = cbSupplier.Text.Trim();
             // SupplierID is set only when the editor holds a picked key-value item; free text
             // leaves it at its default.
-            if (info.供应商 != "" && YWXoz8pXdI.EditValue is ZalneNex.ItemKeyValue<long, string>)
+            if (info.供应商 != "" && cbSupplier.EditValue is ZalneNex.ItemKeyValue<long, string>)
             {
-                ZalneNex.ItemKeyValue<long, string> k = (ZalneNex.ItemKeyValue<long, string>)YWXoz8pXdI.EditValue;
+                ZalneNex.ItemKeyValue<long, string> k = (ZalneNex.ItemKeyValue<long, string>)cbSupplier.EditValue;
                 info.SupplierID = k.Key;
             }
-            info.数量 = (double)qJBoQJp55y.Value;
-            info.应付 = (double)ThisPublic.Round(FQ8ouw2gmC.Value);
-            info.优惠金额 = (double)ThisPublic.Round(x8moi7Ujj0.Value);
-            info.付款 = (double)ThisPublic.Round(AXGo5k9XUb.Value);
-            info.尚欠 = (double)ThisPublic.Round(u3po9DKcY8.Value);
-            info.单据编号 = tdGHSnrn2y;
+            info.数量 = (double)calcQuantity.Value;
+            info.应付 = (double)ThisPublic.Round(calcPayable.Value);
+            info.优惠金额 = (double)ThisPublic.Round(calcDiscount.Value);
+            info.付款 = (double)ThisPublic.Round(calcPaid.Value);
+            info.尚欠 = (double)ThisPublic.Round(calcOwed.Value);
+            info.单据编号 = m_sBillNo;
             info.dtDetail = GetGoodsDetailTable();
             info.ID = m_nEditID;
 
