@@ -112,14 +112,14 @@ namespace zalbeVo.Tests
             AddGoods("G002", "香蕉", 0, 0, DateTime.Today.AddYears(1));
 
             dlgGoodsView view = OpenGoodsView();
-            DevExpress.XtraGrid.GridControl grid = TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "M4Upj0pbXf");
+            DevExpress.XtraGrid.GridControl grid = TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "gridGoods");
             DataTable dt = (DataTable)grid.DataSource;
             Assert.Equal(2, dt.Rows.Count);
 
             // the lower row focused (as after editing it), then filtered to one row: the grid shows that row alone
-            GridView gv = TestEnv.Get<GridView>(view, "TM9pQTT1Dy");
+            GridView gv = TestEnv.Get<GridView>(view, "gvGoods");
             gv.FocusedRowHandle = 1;
-            TestEnv.Get<TextEdit>(view, "VHBuTq5rSF").Text = "香蕉";
+            TestEnv.Get<TextEdit>(view, "txtName").Text = "香蕉";
             TestEnv.Call(view, "OnFilterClick", null, EventArgs.Empty);
             Assert.Equal(1, dt.DefaultView.Count);
             DataGridView shown = TestEnv.Get<DataGridView>(grid, "Grid");
@@ -127,7 +127,7 @@ namespace zalbeVo.Tests
             Assert.Equal(dt.DefaultView[0]["编号"], ((DataRowView)shown.Rows[0].DataBoundItem)["编号"]);
 
             TestEnv.Call(view, "OnResetClick", null, EventArgs.Empty);
-            Assert.Equal(2, ((DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "M4Upj0pbXf").DataSource).DefaultView.Count);
+            Assert.Equal(2, ((DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "gridGoods").DataSource).DefaultView.Count);
             Focus(gv, "编号", "G001");
             var e = new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs(gv.FocusedRowHandle, null, null, "", null,
                 Rectangle.Empty, new DevExpress.Utils.AppearanceObject());
@@ -166,7 +166,7 @@ namespace zalbeVo.Tests
             Assert.Equal("牛奶", Scalar("select 品名 from Goods where 编号='G100'"));
             Assert.Equal(4.5, Scalar("select 零售价 from Goods where 编号='G100'"));
             Assert.Equal(10d, Scalar("select 库存报警 from Goods where 编号='G100'"));
-            DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "M4Upj0pbXf").DataSource;
+            DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "gridGoods").DataSource;
             Assert.Single(dt.Select("编号='G100'"));
         }
 
@@ -176,7 +176,7 @@ namespace zalbeVo.Tests
         {
             GoodsInfo g = AddGoods("G001", "苹果", 0, 0, DateTime.Today.AddYears(1));
             dlgGoodsView view = OpenGoodsView();
-            Focus(TestEnv.Get<GridView>(view, "TM9pQTT1Dy"), "编号", "G001");
+            Focus(TestEnv.Get<GridView>(view, "gvGoods"), "编号", "G001");
 
             string strLoaded = null;
             TestEnv.Drive(() => TestEnv.Call(view, "OnGoodsEditClick", null, EventArgs.Empty), DialogResult.OK,
@@ -191,7 +191,7 @@ namespace zalbeVo.Tests
             Assert.Equal("苹果", strLoaded);
             Assert.Equal("红苹果", Scalar("select 品名 from Goods where GoodsID=?", g.GoodsID));
             Assert.Equal(6d, Scalar("select 零售价 from Goods where GoodsID=?", g.GoodsID));
-            DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "M4Upj0pbXf").DataSource;
+            DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "gridGoods").DataSource;
             Assert.Equal("红苹果", dt.Select("编号='G001'")[0]["名称"]);
         }
 
@@ -202,7 +202,7 @@ namespace zalbeVo.Tests
             AddGoods("G001", "苹果", 0, 0, DateTime.Today.AddYears(1));
             AddGoods("G002", "香蕉", 0, 0, DateTime.Today.AddYears(1));
             dlgGoodsView view = OpenGoodsView();
-            Focus(TestEnv.Get<GridView>(view, "TM9pQTT1Dy"), "编号", "G002");
+            Focus(TestEnv.Get<GridView>(view, "gvGoods"), "编号", "G002");
 
             TestEnv.Drive(() => TestEnv.Call(view, "OnDeleteGoodsClick", null, EventArgs.Empty), DialogResult.Yes);
 
@@ -216,7 +216,7 @@ namespace zalbeVo.Tests
         {
             AddGoods("G001", "苹果", 0, 0, DateTime.Today.AddYears(1));
             dlgGoodsView view = OpenGoodsView();
-            Focus(TestEnv.Get<GridView>(view, "TM9pQTT1Dy"), "编号", "G001");
+            Focus(TestEnv.Get<GridView>(view, "gvGoods"), "编号", "G001");
             DataUser.SetCurrentUser(new UserInfo { ID = 99, 姓名 = "clerk", 权限 = ((int)PowerType.商品管理_浏览).ToString() });
 
             var answered = TestEnv.Drive(() => TestEnv.Call(view, "OnDeleteGoodsClick", null, EventArgs.Empty), DialogResult.Yes);
@@ -231,10 +231,10 @@ namespace zalbeVo.Tests
         {
             GoodsInfo g = AddGoods("G001", "苹果", 0, 0, DateTime.Today.AddYears(1));
             dlgGoodsView view = OpenGoodsView();
-            Focus(TestEnv.Get<GridView>(view, "TM9pQTT1Dy"), "编号", "G001");
+            Focus(TestEnv.Get<GridView>(view, "gvGoods"), "编号", "G001");
 
             foreach (int nStock in new[] { 10, 12 })
-                TestEnv.Drive(() => TestEnv.Call(view, "JeTpIU6VLW", null, EventArgs.Empty), DialogResult.OK,
+                TestEnv.Drive(() => TestEnv.Call(view, "OnAdjustStockClick", null, EventArgs.Empty), DialogResult.OK,
                     Later<dlgAdjustInventory>(d =>
                     {
                         TestEnv.Get<CalcEdit>(d, "calcStock").Value = nStock;
@@ -246,7 +246,7 @@ namespace zalbeVo.Tests
             Assert.Equal(2L, Scalar("select count(distinct 单据编号) from Goods_In"));
             Assert.True(LibraryCore.CalcLibrary(g.GoodsID));
             Assert.Equal(12d, Scalar("select 库存数量 from Goods where GoodsID=?", g.GoodsID));
-            DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "M4Upj0pbXf").DataSource;
+            DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(view, "gridGoods").DataSource;
             Assert.Equal(12d, dt.Select("编号='G001'")[0]["库存数量"]);
         }
 

@@ -156,7 +156,7 @@ namespace zalbeVo.Tests
             TestEnv.NewDatabase();
             OpenMain();
             Form view = m_main.MdiChildren.First(f => f is zalbeVo.Report.dlgGoodsView);
-            GridControl grid = TestEnv.Get<GridControl>(view, "M4Upj0pbXf");
+            GridControl grid = TestEnv.Get<GridControl>(view, "gridGoods");
             Assert.Equal(0, ((DataTable)grid.DataSource).Rows.Count);
 
             Assert.True(DataCRUD.SaveGoodsInfo(new GoodsInfo { 编号 = "G001", 品名 = "测试商品", 单位 = "个", 进价 = 2, 零售价 = 5 }));
@@ -195,7 +195,7 @@ namespace zalbeVo.Tests
             OpenMain();
             TestEnv.Drive(() => m_main.商品浏览());
             // Filtered by name: only the rows the grid shows are written.
-            TestEnv.Get<DevExpress.XtraEditors.TextEdit>(m_main.ActiveMdiChild, "VHBuTq5rSF").Text = "测试";
+            TestEnv.Get<DevExpress.XtraEditors.TextEdit>(m_main.ActiveMdiChild, "txtName").Text = "测试";
             TestEnv.Call(m_main.ActiveMdiChild, "OnFilterClick", null, EventArgs.Empty);
             string strFile = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N") + ".xls");
 

@@ -37,44 +37,44 @@ namespace zalbeVo.Report
             // The flag is cleared while both date editors are rewritten and restored afterwards,
             // so the editors' own change handling sees it off during the update; it is only
             // restored if it was set on entry.
-            bool refresh = this.yvJu55pBxf;
+            bool refresh = this.m_bCanRefresh;
             if (refresh)
             {
-                this.yvJu55pBxf = false;
+                this.m_bCanRefresh = false;
             }
-            string s = this.oZbuLbWY1G.Text;
+            string s = this.cmbPeriod.Text;
             switch (s)
             {
                 case "本日":
                     DateTime now = DateTime.Now;
-                    this.U4luQy9XYg.DateTime = now.Date;
+                    this.dateStart.DateTime = now.Date;
                     DateTime now4 = DateTime.Now;
                     DateTime date = now4.Date;
                     // End is the last second of today: midnight tomorrow minus one second, e.g.
                     // 2024-05-07 00:00:00 gives 2024-05-07 23:59:59.
-                    this.duquj9Q0Tx.DateTime = date.AddDays(1).AddSeconds(-1);
+                    this.dateEnd.DateTime = date.AddDays(1).AddSeconds(-1);
                     break;
                 case "最近30天":
                     DateTime now3 = DateTime.Now;
                     // Start is midnight 30 days back, so the period spans 31 calendar days
                     // including today.
-                    this.U4luQy9XYg.DateTime = now3.AddDays(-30).Date;
-                    this.duquj9Q0Tx.DateTime = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    this.dateStart.DateTime = now3.AddDays(-30).Date;
+                    this.dateEnd.DateTime = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                     break;
                 case "本月":
                     // Formatting with day "01" and parsing back gives the first of the current
                     // month; the end is one month later minus one second, the last second of the
                     // month.
-                    this.U4luQy9XYg.DateTime = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01")).Date;
-                    this.duquj9Q0Tx.DateTime = this.U4luQy9XYg.DateTime.AddMonths(1).AddSeconds(-1);
+                    this.dateStart.DateTime = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-01")).Date;
+                    this.dateEnd.DateTime = this.dateStart.DateTime.AddMonths(1).AddSeconds(-1);
                     break;
                 case "本周":
                     DateTime now5 = DateTime.Now;
                     // This case takes Monday of the current week as start and the last second of
                     // that week's Sunday as end.
                     DateTime s1 = now5.Date.AddDays(-(((int)now5.DayOfWeek + 6) % 7));
-                    this.U4luQy9XYg.DateTime = s1;
-                    this.duquj9Q0Tx.DateTime = this.U4luQy9XYg.DateTime.AddDays(7).AddSeconds(-1);
+                    this.dateStart.DateTime = s1;
+                    this.dateEnd.DateTime = this.dateStart.DateTime.AddDays(7).AddSeconds(-1);
                     break;
                 case "本季":
                     // Integer division maps the month to its quarter's first month: months 1-3
@@ -82,12 +82,12 @@ namespace zalbeVo.Report
                     int dminth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
                     string strY = DateTime.Now.ToString("yyyy-");
                     string sDt =strY + dminth.ToString()+"-01";
-                    this.U4luQy9XYg.DateTime = Convert.ToDateTime(sDt);
-                    this.duquj9Q0Tx.DateTime = this.U4luQy9XYg.DateTime.AddMonths(3).AddSeconds(-1);
+                    this.dateStart.DateTime = Convert.ToDateTime(sDt);
+                    this.dateEnd.DateTime = this.dateStart.DateTime.AddMonths(3).AddSeconds(-1);
                     break;
                 case "本年":
-                    this.U4luQy9XYg.DateTime = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
-                    this.duquj9Q0Tx.DateTime = this.U4luQy9XYg.DateTime.AddYears(1).AddSeconds(-1);
+                    this.dateStart.DateTime = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
+                    this.dateEnd.DateTime = this.dateStart.DateTime.AddYears(1).AddSeconds(-1);
                     break;
                 // The dates are left as they were; the editors are disabled below so the stale
                 // values cannot be edited.
@@ -98,11 +98,11 @@ namespace zalbeVo.Report
             }
             // Any text other than "全部", including unlisted text that hits the default case, keeps
             // the date editors enabled.
-            this.U4luQy9XYg.Enabled = this.oZbuLbWY1G.Text != "全部";
-            this.duquj9Q0Tx.Enabled = this.oZbuLbWY1G.Text != "全部";
+            this.dateStart.Enabled = this.cmbPeriod.Text != "全部";
+            this.dateEnd.Enabled = this.cmbPeriod.Text != "全部";
             if (refresh)
             {
-                this.yvJu55pBxf = true;
+                this.m_bCanRefresh = true;
             }
             // A reload always follows, even when no case changed the dates.
             RefreshTheData(null, EventArgs.Empty);
@@ -112,18 +112,18 @@ namespace zalbeVo.Report
         {
             // The flag is held off while every filter is cleared so that the reload happens once,
             // at the end, rather than per cleared control.
-            this.yvJu55pBxf = false;
-            this.UiBpuHfk3W.Text = "";
-            this.VHBuTq5rSF.Text = "";
-            this.B0PpYxkF6N.Text="";
-            this.LHHp9bBUbF.Text = "";
-            this.Terp56hggA.Text = "";
-            this.WGEpNXpbJS.Text = "";
-            this.hLCpPVcEfQ.EditValue = null;
+            this.m_bCanRefresh = false;
+            this.cmbType.Text = "";
+            this.txtName.Text = "";
+            this.cmbSpec.Text="";
+            this.cmbSupplier.Text = "";
+            this.txtPinyin.Text = "";
+            this.txtNo.Text = "";
+            this.cmbModel.EditValue = null;
             // Selecting "全部" may itself raise the period change; it is done while the flag is off.
-            this.oZbuLbWY1G.SelectedItem = "全部";
-            this.Ujtpij7LD7.Checked = false;
-            this.yvJu55pBxf = true;
+            this.cmbPeriod.SelectedItem = "全部";
+            this.chkStockAlarm.Checked = false;
+            this.m_bCanRefresh = true;
             RefreshTheData(null, EventArgs.Empty);
 
         }
@@ -139,7 +139,7 @@ namespace zalbeVo.Report
         {
             // With no focused row the record window opens with id 0.
             long k_id = 0;
-            DataRow dr = this.TM9pQTT1Dy.GetFocusedDataRow();
+            DataRow dr = this.gvGoods.GetFocusedDataRow();
             if (dr != null)
             {
                 k_id = (long)dr["k_id"];
@@ -150,7 +150,7 @@ namespace zalbeVo.Report
         private void OnGoodsEditClick(object e, EventArgs m)
         {
             long k_id = 0;
-            DataRow dr = this.TM9pQTT1Dy.GetFocusedDataRow();
+            DataRow dr = this.gvGoods.GetFocusedDataRow();
             if (dr != null)
             {
                 k_id = (long)dr["k_id"];
@@ -161,7 +161,7 @@ namespace zalbeVo.Report
 
         private void OnAddGoodsClick(object e, EventArgs m)
         {
-            rIWVdmm6riJAtbWnf48H(this.GetStatictDotNetDB());
+            ShowAddGoods(this.GetStatictDotNetDB());
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace zalbeVo.Report
             {
                 return;
             }
-            if (this.TM9pQTT1Dy.SelectedRowsCount == 0)
+            if (this.gvGoods.SelectedRowsCount == 0)
             {
                 MessageBox.Show("请选择要删除的记录");
                 return;
@@ -193,17 +193,17 @@ namespace zalbeVo.Report
             }
 
             bool ok = true;
-            int[] selectRowHandles = (int[])this.TM9pQTT1Dy.GetSelectedRows();
+            int[] selectRowHandles = (int[])this.gvGoods.GetSelectedRows();
             // The first selected handle and the focused handle are kept before deleting, because
             // the handles change once rows are removed, and they are used to refocus the grid.
             int firstHandle = selectRowHandles[0];
-            int focusHandle = GetTopRowIndex(this.TM9pQTT1Dy);
+            int focusHandle = GetTopRowIndex(this.gvGoods);
             // All deletes run in one transaction; the loop stops at the first failure and the
             // whole batch is rolled back, so either every selected row goes or none.
             BeginTrans(DataMgr.Instance);
             foreach (int rowhandle in selectRowHandles)
             {
-                DataRow rrDr = (DataRow)this.TM9pQTT1Dy.GetDataRow(rowhandle);
+                DataRow rrDr = (DataRow)this.gvGoods.GetDataRow(rowhandle);
                 long id = (long)rrDr["k_id"];
                 if (!DeleteGoods(id))
                 {
@@ -216,7 +216,7 @@ namespace zalbeVo.Report
                 // Commit comes before the reload so the refreshed data reflects the deletes.
                 Commit(DataMgr.Instance);
                 RefreshAllForm(this.GetStatictDotNetDB());
-                SelectGridRow(this.TM9pQTT1Dy, firstHandle, focusHandle);
+                SelectGridRow(this.gvGoods, firstHandle, focusHandle);
                 MsgSuccess("删除成功！");
             }
             else
@@ -236,14 +236,14 @@ namespace zalbeVo.Report
         public void Print(bool bPreview)
         {
             // The preview flag is not used; print and preview take the same path.
-            PrintGrid(this.M4Upj0pbXf, this.Text);
+            PrintGrid(this.gridGoods, this.Text);
         }
         /// <summary>
         /// 导出 Excel
         /// </summary>
         public void Export()
         {
-            ExportGrid(this.M4Upj0pbXf, this.Text);
+            ExportGrid(this.gridGoods, this.Text);
         }
         #endregion
 
@@ -260,39 +260,39 @@ namespace zalbeVo.Report
         public void InitPopMenu()
         {
             #region  右键菜单
-            this.aB9uUNP6De.Click += new System.EventHandler(this.QsepH4y9Ff);
-            this.aTHuRfoDEf.Click += new System.EventHandler(this.OnGoodsStatClick);
-            this.alNuavDJyr.Click += new System.EventHandler(this.OnAddGoodsClick);
-            this.Gy0ubdPhfK.Click += new System.EventHandler(this.OnGoodsDetailClick);
-            this.jMYuBa5qWX.Click += new System.EventHandler(this.OnGoodsEditClick);
-            this.dkauHiaWu6.Click += new System.EventHandler(this.jDIpJYeUfV);
-            this.dOnuvFOQri.Click += new System.EventHandler(this.OnDeleteGoodsClick);
-            this.rGtuDAM3au.Click += new System.EventHandler(this.UYhpBBEMLD);
-            this.eJxuVHrwB5.Click += new System.EventHandler(this.OnPrintClick);
-            this.DZNunmDc0i.Click += new System.EventHandler(this.OnExportClick);
-            this.qJiumCbgKJ.Click += new System.EventHandler(this.OnViewSettingClick);
-            this.SRhucyQdum.Click += new System.EventHandler(this.JeTpIU6VLW);
+            this.menuGoodsInStat.Click += new System.EventHandler(this.OnGoodsInStatClick);
+            this.menuSaleStat.Click += new System.EventHandler(this.OnGoodsStatClick);
+            this.menuAddGoods.Click += new System.EventHandler(this.OnAddGoodsClick);
+            this.menuGoodsDetail.Click += new System.EventHandler(this.OnGoodsDetailClick);
+            this.menuEditGoods.Click += new System.EventHandler(this.OnGoodsEditClick);
+            this.menuEdit.Click += new System.EventHandler(this.OnEditClick);
+            this.menuDeleteGoods.Click += new System.EventHandler(this.OnDeleteGoodsClick);
+            this.menuHelp.Click += new System.EventHandler(this.OnHelpClick);
+            this.menuPrint.Click += new System.EventHandler(this.OnPrintClick);
+            this.menuExport.Click += new System.EventHandler(this.OnExportClick);
+            this.menuCopy.Click += new System.EventHandler(this.OnViewSettingClick);
+            this.menuAdjustStock.Click += new System.EventHandler(this.OnAdjustStockClick);
             #endregion
         }
         private void OnViewSettingClick(object e, EventArgs m)
         {
-            CopyGrid(this.TM9pQTT1Dy);
+            CopyGrid(this.gvGoods);
         }
         private void OnGoodsStatClick(object e, EventArgs m)
         {
             if (CheckPower(PowerType.商品销售_统计))
             {
-                DataRow dr = this.TM9pQTT1Dy.GetFocusedDataRow();
+                DataRow dr = this.gvGoods.GetFocusedDataRow();
 
                 if (dr != null)
                 {
                     string id = dr["k_id"].ToString();
 
-                    DateTime dt = this.U4luQy9XYg.DateTime;
-                    DateTime dtEnd = this.duquj9Q0Tx.DateTime;
+                    DateTime dt = this.dateStart.DateTime;
+                    DateTime dtEnd = this.dateEnd.DateTime;
                     // For "全部" the start is widened to DateTime.MinValue so the report covers all
                     // history up to the end editor's date.
-                    if (this.oZbuLbWY1G.Text == "全部")
+                    if (this.cmbPeriod.Text == "全部")
                     {
                         dt = System.DateTime.MinValue;
                     }

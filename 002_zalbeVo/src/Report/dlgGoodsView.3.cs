@@ -30,21 +30,21 @@ namespace zalbeVo.Report
             }
         }
 
-        void jNDpl6etan(bool colored)
+        void SetHeaderColors(bool colored)
         {
-            // Holds ten slots but YpHuew4XHe appears twice, so nine distinct columns are styled;
+            // Holds ten slots but colCost appears twice, so nine distinct columns are styled;
             // repeating it is harmless because the call only assigns values.
             BandedGridColumn[] columns = new BandedGridColumn[10];
-            columns[0] = this.g4up0nUdBT;
-            columns[1] = this.swauOhji8S;
-            columns[2] = this.YpHuew4XHe;
-            columns[3] = this.ltCprkeck3;
-            columns[4] = this.VYnuyRIrp3;
-            columns[5] = this.YpHuew4XHe;
-            columns[6] = this.AYEpsAkFOR;
-            columns[7] = this.tBAp7V918k;
-            columns[8] = this.CJOpy7WNa4;
-            columns[9] = this.aDWpOkXwPq;
+            columns[0] = this.colStockQty;
+            columns[1] = this.colAvgCost;
+            columns[2] = this.colCost;
+            columns[3] = this.colCostAmount;
+            columns[4] = this.colStockAmount;
+            columns[5] = this.colCost;
+            columns[6] = this.colStock;
+            columns[7] = this.colName;
+            columns[8] = this.colCode;
+            columns[9] = this.colProfit;
             foreach (BandedGridColumn column in columns)
             {
                 SetHeaderAppearance(column, colored);
@@ -53,35 +53,35 @@ namespace zalbeVo.Report
         #endregion
 
         #region 事件
-        private void GkcpTLQheT(object sender, EventArgs e)
+        private void OnColorHeaderCheckedChanged(object sender, EventArgs e)
         {
             // Restyles headers from the checkbox state each time it changes, so the headers follow
             // the box in both directions.
-            jNDpl6etan(this.i3iuIUpA5D.Checked);
+            SetHeaderColors(this.chkColorHeader.Checked);
         }
 
-        private void UYhpBBEMLD(object sender, EventArgs e)
+        private void OnHelpClick(object sender, EventArgs e)
         {
             this.JxcSimpleHelp(HelpType.商品浏览);
         }
 
-        private void QsepH4y9Ff(object sender, EventArgs e)
+        private void OnGoodsInStatClick(object sender, EventArgs e)
         {
             if (this.JxcSimplePowerJudge(((int)PowerType.商品入库_统计).ToString()))
             {
                 // No focused row, for example an empty grid or a group row, means there is no
                 // category to report on.
-                DataRow row = (DataRow)this.TM9pQTT1Dy.GetFocusedDataRow();
+                DataRow row = (DataRow)this.gvGoods.GetFocusedDataRow();
                 if (row == null)
                 {
                     return;
                 }
                 string category = row["商品分类"].ToString();
-                DateTime date1 = (DateTime)this.U4luQy9XYg.EditValue;
-                DateTime date2 = (DateTime)this.duquj9Q0Tx.EditValue;
+                DateTime date1 = (DateTime)this.dateStart.EditValue;
+                DateTime date2 = (DateTime)this.dateEnd.EditValue;
                 // In the all-dates mode the start bound becomes DateTime.MinValue so the report
                 // covers everything up to date2.
-                if (this.oZbuLbWY1G.Text == "全部")
+                if (this.cmbPeriod.Text == "全部")
                 {
                     date1 = DateTime.MinValue;
                 }
@@ -89,17 +89,17 @@ namespace zalbeVo.Report
             }
         }
 
-        private void ip0peXZWec(object sender, EventArgs e)
+        private void DoNothing(object sender, EventArgs e)
         {
         }
 
-        private void JeTpIU6VLW(object sender, EventArgs e)
+        private void OnAdjustStockClick(object sender, EventArgs e)
         {
             if (!this.JxcSimplePowerJudge(((int)PowerType.商品管理_调整库存).ToString()))
             {
                 return;
             }
-            DataRow row = (DataRow)this.TM9pQTT1Dy.GetFocusedDataRow();
+            DataRow row = (DataRow)this.gvGoods.GetFocusedDataRow();
             if (row == null)
             {
                 return;
@@ -110,25 +110,25 @@ namespace zalbeVo.Report
             }
             // Positions are captured before the reload so the view can scroll back to the same
             // place.
-            int focusedRowIndex = this.TM9pQTT1Dy.GetFocusedDataSourceRowIndex();
-            int topRowIndex = this.TM9pQTT1Dy.TopRowIndex;
+            int focusedRowIndex = this.gvGoods.GetFocusedDataSourceRowIndex();
+            int topRowIndex = this.gvGoods.TopRowIndex;
             string category = row["商品分类"].ToString();
             // Reloads and restores position only when the adjustment reports success, leaving the
             // grid untouched on cancel or failure.
             if (GoodsManager.AdjustStock(category))
             {
                 GoodsManager.Instance.Reload();
-                this.TM9pQTT1Dy.RestorePosition(topRowIndex, focusedRowIndex);
+                this.gvGoods.RestorePosition(topRowIndex, focusedRowIndex);
             }
         }
 
-        private void jDIpJYeUfV(object sender, EventArgs e)
+        private void OnEditClick(object sender, EventArgs e)
         {
             if (!this.JxcSimplePowerJudge(((int)PowerType.商品管理_修改).ToString()))
             {
                 return;
             }
-            DataRow row = (DataRow)this.TM9pQTT1Dy.GetFocusedDataRow();
+            DataRow row = (DataRow)this.gvGoods.GetFocusedDataRow();
             if (row == null)
             {
                 return;
@@ -137,11 +137,11 @@ namespace zalbeVo.Report
             {
                 return;
             }
-            int topRowIndex = this.TM9pQTT1Dy.TopRowIndex;
-            int focusedRowIndex = this.TM9pQTT1Dy.GetFocusedDataSourceRowIndex();
+            int topRowIndex = this.gvGoods.TopRowIndex;
+            int focusedRowIndex = this.gvGoods.GetFocusedDataSourceRowIndex();
             // Throws if 商品编号 is DBNull or not boxed as long.
             GoodsManager.Instance.Edit((long)row["商品编号"]);
-            this.TM9pQTT1Dy.RestorePosition(topRowIndex, focusedRowIndex);
+            this.gvGoods.RestorePosition(topRowIndex, focusedRowIndex);
         }
         #endregion
     }

@@ -25,7 +25,7 @@ namespace zalbeVo.Report
             return Main.Instance;
         }
 
-        private static void rIWVdmm6riJAtbWnf48H(Main main)
+        private static void ShowAddGoods(Main main)
         {
             zalbeVo.Basic.dlgGoods.Show(0L);
         }

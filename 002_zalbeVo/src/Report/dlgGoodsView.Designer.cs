@@ -23,64 +23,64 @@ namespace zalbeVo.Report
         {
             this.components = new System.ComponentModel.Container();
             this.lblPeriod = new DevExpress.XtraEditors.LabelControl();
-            this.oZbuLbWY1G = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.U4luQy9XYg = new DevExpress.XtraEditors.DateEdit();
-            this.duquj9Q0Tx = new DevExpress.XtraEditors.DateEdit();
+            this.cmbPeriod = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.dateStart = new DevExpress.XtraEditors.DateEdit();
+            this.dateEnd = new DevExpress.XtraEditors.DateEdit();
             this.lblType = new DevExpress.XtraEditors.LabelControl();
-            this.UiBpuHfk3W = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cmbType = new DevExpress.XtraEditors.ComboBoxEdit();
             this.lblSpec = new DevExpress.XtraEditors.LabelControl();
-            this.B0PpYxkF6N = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cmbSpec = new DevExpress.XtraEditors.ComboBoxEdit();
             this.lblSupplier = new DevExpress.XtraEditors.LabelControl();
-            this.LHHp9bBUbF = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cmbSupplier = new DevExpress.XtraEditors.ComboBoxEdit();
             this.lblName = new DevExpress.XtraEditors.LabelControl();
-            this.VHBuTq5rSF = new DevExpress.XtraEditors.TextEdit();
+            this.txtName = new DevExpress.XtraEditors.TextEdit();
             this.lblPinyin = new DevExpress.XtraEditors.LabelControl();
-            this.Terp56hggA = new DevExpress.XtraEditors.TextEdit();
+            this.txtPinyin = new DevExpress.XtraEditors.TextEdit();
             this.lblNo = new DevExpress.XtraEditors.LabelControl();
-            this.WGEpNXpbJS = new DevExpress.XtraEditors.TextEdit();
+            this.txtNo = new DevExpress.XtraEditors.TextEdit();
             this.lblModel = new DevExpress.XtraEditors.LabelControl();
-            this.hLCpPVcEfQ = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.Ujtpij7LD7 = new DevExpress.XtraEditors.CheckEdit();
-            this.i3iuIUpA5D = new DevExpress.XtraEditors.CheckEdit();
+            this.cmbModel = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.chkStockAlarm = new DevExpress.XtraEditors.CheckEdit();
+            this.chkColorHeader = new DevExpress.XtraEditors.CheckEdit();
             this.btnFilter = new DevExpress.XtraEditors.SimpleButton();
             this.btnReset = new DevExpress.XtraEditors.SimpleButton();
-            this.M4Upj0pbXf = new DevExpress.XtraGrid.GridControl();
-            this.TM9pQTT1Dy = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
+            this.gridGoods = new DevExpress.XtraGrid.GridControl();
+            this.gvGoods = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             this.gridBand1 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.CJOpy7WNa4 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.tBAp7V918k = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.colCode = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.colName = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.colSpec = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.colUnit = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.colType = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.colSupplier = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.g4up0nUdBT = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.OPPptAaSXZ = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.colStockQty = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.colAlarmQty = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.colPrice = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.colWholesale = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.swauOhji8S = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.VYnuyRIrp3 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.YpHuew4XHe = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.ltCprkeck3 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.wiBp3VxX2j = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.YIBpqORFG3 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.uXnuSQTC9Z = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.aDWpOkXwPq = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.AYEpsAkFOR = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.DOSu1u1gv4 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.colAvgCost = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.colStockAmount = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.colCost = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.colCostAmount = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.colCostRef = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.colAvgCostRef = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.colAmountRef = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.colProfit = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.colStock = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.colAlarm = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.colExpire = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.P6ppzWDFnZ = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.aB9uUNP6De = new System.Windows.Forms.ToolStripMenuItem();
-            this.aTHuRfoDEf = new System.Windows.Forms.ToolStripMenuItem();
-            this.alNuavDJyr = new System.Windows.Forms.ToolStripMenuItem();
-            this.Gy0ubdPhfK = new System.Windows.Forms.ToolStripMenuItem();
-            this.jMYuBa5qWX = new System.Windows.Forms.ToolStripMenuItem();
-            this.dkauHiaWu6 = new System.Windows.Forms.ToolStripMenuItem();
-            this.dOnuvFOQri = new System.Windows.Forms.ToolStripMenuItem();
-            this.rGtuDAM3au = new System.Windows.Forms.ToolStripMenuItem();
-            this.eJxuVHrwB5 = new System.Windows.Forms.ToolStripMenuItem();
-            this.DZNunmDc0i = new System.Windows.Forms.ToolStripMenuItem();
-            this.qJiumCbgKJ = new System.Windows.Forms.ToolStripMenuItem();
-            this.SRhucyQdum = new System.Windows.Forms.ToolStripMenuItem();
+            this.popupMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.menuGoodsInStat = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSaleStat = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuAddGoods = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGoodsDetail = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuEditGoods = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDeleteGoods = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuHelp = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuExport = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuCopy = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuAdjustStock = new System.Windows.Forms.ToolStripMenuItem();
             this.SuspendLayout();
             // 
             // lblPeriod
@@ -91,26 +91,26 @@ namespace zalbeVo.Report
             this.lblPeriod.Name = "lblPeriod";
             this.lblPeriod.TabIndex = 0;
             // 
-            // oZbuLbWY1G
+            // cmbPeriod
             // 
-            this.oZbuLbWY1G.Location = new System.Drawing.Point(59, 8);
-            this.oZbuLbWY1G.Size = new System.Drawing.Size(90, 21);
-            this.oZbuLbWY1G.Name = "oZbuLbWY1G";
-            this.oZbuLbWY1G.TabIndex = 1;
+            this.cmbPeriod.Location = new System.Drawing.Point(59, 8);
+            this.cmbPeriod.Size = new System.Drawing.Size(90, 21);
+            this.cmbPeriod.Name = "cmbPeriod";
+            this.cmbPeriod.TabIndex = 1;
             // 
-            // U4luQy9XYg
+            // dateStart
             // 
-            this.U4luQy9XYg.Location = new System.Drawing.Point(155, 8);
-            this.U4luQy9XYg.Size = new System.Drawing.Size(100, 21);
-            this.U4luQy9XYg.Name = "U4luQy9XYg";
-            this.U4luQy9XYg.TabIndex = 2;
+            this.dateStart.Location = new System.Drawing.Point(155, 8);
+            this.dateStart.Size = new System.Drawing.Size(100, 21);
+            this.dateStart.Name = "dateStart";
+            this.dateStart.TabIndex = 2;
             // 
-            // duquj9Q0Tx
+            // dateEnd
             // 
-            this.duquj9Q0Tx.Location = new System.Drawing.Point(261, 8);
-            this.duquj9Q0Tx.Size = new System.Drawing.Size(100, 21);
-            this.duquj9Q0Tx.Name = "duquj9Q0Tx";
-            this.duquj9Q0Tx.TabIndex = 3;
+            this.dateEnd.Location = new System.Drawing.Point(261, 8);
+            this.dateEnd.Size = new System.Drawing.Size(100, 21);
+            this.dateEnd.Name = "dateEnd";
+            this.dateEnd.TabIndex = 3;
             // 
             // lblType
             // 
@@ -120,12 +120,12 @@ namespace zalbeVo.Report
             this.lblType.Name = "lblType";
             this.lblType.TabIndex = 4;
             // 
-            // UiBpuHfk3W
+            // cmbType
             // 
-            this.UiBpuHfk3W.Location = new System.Drawing.Point(403, 8);
-            this.UiBpuHfk3W.Size = new System.Drawing.Size(90, 21);
-            this.UiBpuHfk3W.Name = "UiBpuHfk3W";
-            this.UiBpuHfk3W.TabIndex = 5;
+            this.cmbType.Location = new System.Drawing.Point(403, 8);
+            this.cmbType.Size = new System.Drawing.Size(90, 21);
+            this.cmbType.Name = "cmbType";
+            this.cmbType.TabIndex = 5;
             // 
             // lblSpec
             // 
@@ -135,12 +135,12 @@ namespace zalbeVo.Report
             this.lblSpec.Name = "lblSpec";
             this.lblSpec.TabIndex = 6;
             // 
-            // B0PpYxkF6N
+            // cmbSpec
             // 
-            this.B0PpYxkF6N.Location = new System.Drawing.Point(535, 8);
-            this.B0PpYxkF6N.Size = new System.Drawing.Size(90, 21);
-            this.B0PpYxkF6N.Name = "B0PpYxkF6N";
-            this.B0PpYxkF6N.TabIndex = 7;
+            this.cmbSpec.Location = new System.Drawing.Point(535, 8);
+            this.cmbSpec.Size = new System.Drawing.Size(90, 21);
+            this.cmbSpec.Name = "cmbSpec";
+            this.cmbSpec.TabIndex = 7;
             // 
             // lblSupplier
             // 
@@ -150,12 +150,12 @@ namespace zalbeVo.Report
             this.lblSupplier.Name = "lblSupplier";
             this.lblSupplier.TabIndex = 8;
             // 
-            // LHHp9bBUbF
+            // cmbSupplier
             // 
-            this.LHHp9bBUbF.Location = new System.Drawing.Point(682, 8);
-            this.LHHp9bBUbF.Size = new System.Drawing.Size(110, 21);
-            this.LHHp9bBUbF.Name = "LHHp9bBUbF";
-            this.LHHp9bBUbF.TabIndex = 9;
+            this.cmbSupplier.Location = new System.Drawing.Point(682, 8);
+            this.cmbSupplier.Size = new System.Drawing.Size(110, 21);
+            this.cmbSupplier.Name = "cmbSupplier";
+            this.cmbSupplier.TabIndex = 9;
             // 
             // lblName
             // 
@@ -165,12 +165,12 @@ namespace zalbeVo.Report
             this.lblName.Name = "lblName";
             this.lblName.TabIndex = 10;
             // 
-            // VHBuTq5rSF
+            // txtName
             // 
-            this.VHBuTq5rSF.Location = new System.Drawing.Point(8, 36);
-            this.VHBuTq5rSF.Size = new System.Drawing.Size(100, 21);
-            this.VHBuTq5rSF.Name = "VHBuTq5rSF";
-            this.VHBuTq5rSF.TabIndex = 11;
+            this.txtName.Location = new System.Drawing.Point(8, 36);
+            this.txtName.Size = new System.Drawing.Size(100, 21);
+            this.txtName.Name = "txtName";
+            this.txtName.TabIndex = 11;
             // 
             // lblPinyin
             // 
@@ -180,12 +180,12 @@ namespace zalbeVo.Report
             this.lblPinyin.Name = "lblPinyin";
             this.lblPinyin.TabIndex = 12;
             // 
-            // Terp56hggA
+            // txtPinyin
             // 
-            this.Terp56hggA.Location = new System.Drawing.Point(150, 36);
-            this.Terp56hggA.Size = new System.Drawing.Size(80, 21);
-            this.Terp56hggA.Name = "Terp56hggA";
-            this.Terp56hggA.TabIndex = 13;
+            this.txtPinyin.Location = new System.Drawing.Point(150, 36);
+            this.txtPinyin.Size = new System.Drawing.Size(80, 21);
+            this.txtPinyin.Name = "txtPinyin";
+            this.txtPinyin.TabIndex = 13;
             // 
             // lblNo
             // 
@@ -195,12 +195,12 @@ namespace zalbeVo.Report
             this.lblNo.Name = "lblNo";
             this.lblNo.TabIndex = 14;
             // 
-            // WGEpNXpbJS
+            // txtNo
             // 
-            this.WGEpNXpbJS.Location = new System.Drawing.Point(272, 36);
-            this.WGEpNXpbJS.Size = new System.Drawing.Size(80, 21);
-            this.WGEpNXpbJS.Name = "WGEpNXpbJS";
-            this.WGEpNXpbJS.TabIndex = 15;
+            this.txtNo.Location = new System.Drawing.Point(272, 36);
+            this.txtNo.Size = new System.Drawing.Size(80, 21);
+            this.txtNo.Name = "txtNo";
+            this.txtNo.TabIndex = 15;
             // 
             // lblModel
             // 
@@ -210,29 +210,29 @@ namespace zalbeVo.Report
             this.lblModel.Name = "lblModel";
             this.lblModel.TabIndex = 16;
             // 
-            // hLCpPVcEfQ
+            // cmbModel
             // 
-            this.hLCpPVcEfQ.Location = new System.Drawing.Point(404, 36);
-            this.hLCpPVcEfQ.Size = new System.Drawing.Size(80, 21);
-            this.hLCpPVcEfQ.Name = "hLCpPVcEfQ";
-            this.hLCpPVcEfQ.TabIndex = 17;
+            this.cmbModel.Location = new System.Drawing.Point(404, 36);
+            this.cmbModel.Size = new System.Drawing.Size(80, 21);
+            this.cmbModel.Name = "cmbModel";
+            this.cmbModel.TabIndex = 17;
             // 
-            // Ujtpij7LD7
+            // chkStockAlarm
             // 
-            this.Ujtpij7LD7.Location = new System.Drawing.Point(490, 36);
-            this.Ujtpij7LD7.Size = new System.Drawing.Size(90, 21);
-            this.Ujtpij7LD7.Properties.Caption = "库存报警";
-            this.Ujtpij7LD7.Name = "Ujtpij7LD7";
-            this.Ujtpij7LD7.TabIndex = 18;
+            this.chkStockAlarm.Location = new System.Drawing.Point(490, 36);
+            this.chkStockAlarm.Size = new System.Drawing.Size(90, 21);
+            this.chkStockAlarm.Properties.Caption = "库存报警";
+            this.chkStockAlarm.Name = "chkStockAlarm";
+            this.chkStockAlarm.TabIndex = 18;
             // 
-            // i3iuIUpA5D
+            // chkColorHeader
             // 
-            this.i3iuIUpA5D.Location = new System.Drawing.Point(586, 36);
-            this.i3iuIUpA5D.Size = new System.Drawing.Size(90, 21);
-            this.i3iuIUpA5D.Properties.Caption = "表头着色";
-            this.i3iuIUpA5D.Name = "i3iuIUpA5D";
-            this.i3iuIUpA5D.TabIndex = 19;
-            this.i3iuIUpA5D.CheckedChanged += new System.EventHandler(this.GkcpTLQheT);
+            this.chkColorHeader.Location = new System.Drawing.Point(586, 36);
+            this.chkColorHeader.Size = new System.Drawing.Size(90, 21);
+            this.chkColorHeader.Properties.Caption = "表头着色";
+            this.chkColorHeader.Name = "chkColorHeader";
+            this.chkColorHeader.TabIndex = 19;
+            this.chkColorHeader.CheckedChanged += new System.EventHandler(this.OnColorHeaderCheckedChanged);
             // 
             // btnFilter
             // 
@@ -252,31 +252,31 @@ namespace zalbeVo.Report
             this.btnReset.TabIndex = 21;
             this.btnReset.Click += new System.EventHandler(this.OnResetClick);
             // 
-            // M4Upj0pbXf
+            // gridGoods
             // 
-            this.M4Upj0pbXf.MainView = this.TM9pQTT1Dy;
-            this.M4Upj0pbXf.Name = "M4Upj0pbXf";
+            this.gridGoods.MainView = this.gvGoods;
+            this.gridGoods.Name = "gridGoods";
             // 
-            // TM9pQTT1Dy
+            // gvGoods
             // 
-            this.TM9pQTT1Dy.GridControl = this.M4Upj0pbXf;
-            this.TM9pQTT1Dy.Name = "TM9pQTT1Dy";
+            this.gvGoods.GridControl = this.gridGoods;
+            this.gvGoods.Name = "gvGoods";
             // 
             // gridBand1
             // 
             this.gridBand1.Caption = "商品";
             // 
-            // CJOpy7WNa4
+            // colCode
             // 
-            this.CJOpy7WNa4.Caption = "编号";
-            this.CJOpy7WNa4.FieldName = "编号";
-            this.CJOpy7WNa4.Visible = true;
+            this.colCode.Caption = "编号";
+            this.colCode.FieldName = "编号";
+            this.colCode.Visible = true;
             // 
-            // tBAp7V918k
+            // colName
             // 
-            this.tBAp7V918k.Caption = "名称";
-            this.tBAp7V918k.FieldName = "名称";
-            this.tBAp7V918k.Visible = true;
+            this.colName.Caption = "名称";
+            this.colName.FieldName = "名称";
+            this.colName.Visible = true;
             // 
             // colSpec
             // 
@@ -302,17 +302,17 @@ namespace zalbeVo.Report
             this.colSupplier.FieldName = "类型代码";
             this.colSupplier.Visible = true;
             // 
-            // g4up0nUdBT
+            // colStockQty
             // 
-            this.g4up0nUdBT.Caption = "库存数量";
-            this.g4up0nUdBT.FieldName = "库存数量";
-            this.g4up0nUdBT.Visible = true;
+            this.colStockQty.Caption = "库存数量";
+            this.colStockQty.FieldName = "库存数量";
+            this.colStockQty.Visible = true;
             // 
-            // OPPptAaSXZ
+            // colAlarmQty
             // 
-            this.OPPptAaSXZ.Caption = "报警数量";
-            this.OPPptAaSXZ.FieldName = "最小库存";
-            this.OPPptAaSXZ.Visible = true;
+            this.colAlarmQty.Caption = "报警数量";
+            this.colAlarmQty.FieldName = "最小库存";
+            this.colAlarmQty.Visible = true;
             // 
             // colPrice
             // 
@@ -326,65 +326,65 @@ namespace zalbeVo.Report
             this.colWholesale.FieldName = "批发价";
             this.colWholesale.Visible = true;
             // 
-            // swauOhji8S
+            // colAvgCost
             // 
-            this.swauOhji8S.Caption = "库存均价";
-            this.swauOhji8S.FieldName = "库存均价";
-            this.swauOhji8S.Visible = true;
+            this.colAvgCost.Caption = "库存均价";
+            this.colAvgCost.FieldName = "库存均价";
+            this.colAvgCost.Visible = true;
             // 
-            // VYnuyRIrp3
+            // colStockAmount
             // 
-            this.VYnuyRIrp3.Caption = "库存金额";
-            this.VYnuyRIrp3.FieldName = "库存金额";
-            this.VYnuyRIrp3.Visible = true;
+            this.colStockAmount.Caption = "库存金额";
+            this.colStockAmount.FieldName = "库存金额";
+            this.colStockAmount.Visible = true;
             // 
-            // YpHuew4XHe
+            // colCost
             // 
-            this.YpHuew4XHe.Caption = "进价";
-            this.YpHuew4XHe.FieldName = "进价";
-            this.YpHuew4XHe.Visible = true;
+            this.colCost.Caption = "进价";
+            this.colCost.FieldName = "进价";
+            this.colCost.Visible = true;
             // 
-            // ltCprkeck3
+            // colCostAmount
             // 
-            this.ltCprkeck3.Caption = "进价金额";
-            this.ltCprkeck3.FieldName = "库存金额";
-            this.ltCprkeck3.Visible = true;
+            this.colCostAmount.Caption = "进价金额";
+            this.colCostAmount.FieldName = "库存金额";
+            this.colCostAmount.Visible = true;
             // 
-            // wiBp3VxX2j
+            // colCostRef
             // 
-            this.wiBp3VxX2j.Caption = "进价(参考)";
-            this.wiBp3VxX2j.FieldName = "进价";
-            this.wiBp3VxX2j.Visible = false;
+            this.colCostRef.Caption = "进价(参考)";
+            this.colCostRef.FieldName = "进价";
+            this.colCostRef.Visible = false;
             // 
-            // YIBpqORFG3
+            // colAvgCostRef
             // 
-            this.YIBpqORFG3.Caption = "均价(参考)";
-            this.YIBpqORFG3.FieldName = "库存均价";
-            this.YIBpqORFG3.Visible = false;
+            this.colAvgCostRef.Caption = "均价(参考)";
+            this.colAvgCostRef.FieldName = "库存均价";
+            this.colAvgCostRef.Visible = false;
             // 
-            // uXnuSQTC9Z
+            // colAmountRef
             // 
-            this.uXnuSQTC9Z.Caption = "金额(参考)";
-            this.uXnuSQTC9Z.FieldName = "库存金额";
-            this.uXnuSQTC9Z.Visible = false;
+            this.colAmountRef.Caption = "金额(参考)";
+            this.colAmountRef.FieldName = "库存金额";
+            this.colAmountRef.Visible = false;
             // 
-            // aDWpOkXwPq
+            // colProfit
             // 
-            this.aDWpOkXwPq.Caption = "利润";
-            this.aDWpOkXwPq.FieldName = "";
-            this.aDWpOkXwPq.Visible = false;
+            this.colProfit.Caption = "利润";
+            this.colProfit.FieldName = "";
+            this.colProfit.Visible = false;
             // 
-            // AYEpsAkFOR
+            // colStock
             // 
-            this.AYEpsAkFOR.Caption = "库存";
-            this.AYEpsAkFOR.FieldName = "余LinkCost";
-            this.AYEpsAkFOR.Visible = false;
+            this.colStock.Caption = "库存";
+            this.colStock.FieldName = "余LinkCost";
+            this.colStock.Visible = false;
             // 
-            // DOSu1u1gv4
+            // colAlarm
             // 
-            this.DOSu1u1gv4.Caption = "报警";
-            this.DOSu1u1gv4.FieldName = "余LinkQty";
-            this.DOSu1u1gv4.Visible = false;
+            this.colAlarm.Caption = "报警";
+            this.colAlarm.FieldName = "余LinkQty";
+            this.colAlarm.Visible = false;
             // 
             // colExpire
             // 
@@ -392,113 +392,113 @@ namespace zalbeVo.Report
             this.colExpire.FieldName = "到期日期";
             this.colExpire.Visible = true;
             // 
-            // P6ppzWDFnZ
+            // popupMenu
             // 
-            this.P6ppzWDFnZ.Name = "P6ppzWDFnZ";
+            this.popupMenu.Name = "popupMenu";
             // 
-            // aB9uUNP6De
+            // menuGoodsInStat
             // 
-            this.aB9uUNP6De.Text = "入库统计";
+            this.menuGoodsInStat.Text = "入库统计";
             // 
-            // aTHuRfoDEf
+            // menuSaleStat
             // 
-            this.aTHuRfoDEf.Text = "销售统计";
+            this.menuSaleStat.Text = "销售统计";
             // 
-            // alNuavDJyr
+            // menuAddGoods
             // 
-            this.alNuavDJyr.Text = "添加商品";
+            this.menuAddGoods.Text = "添加商品";
             // 
-            // Gy0ubdPhfK
+            // menuGoodsDetail
             // 
-            this.Gy0ubdPhfK.Text = "商品详情";
+            this.menuGoodsDetail.Text = "商品详情";
             // 
-            // jMYuBa5qWX
+            // menuEditGoods
             // 
-            this.jMYuBa5qWX.Text = "修改商品";
+            this.menuEditGoods.Text = "修改商品";
             // 
-            // dkauHiaWu6
+            // menuEdit
             // 
-            this.dkauHiaWu6.Text = "修改";
+            this.menuEdit.Text = "修改";
             // 
-            // dOnuvFOQri
+            // menuDeleteGoods
             // 
-            this.dOnuvFOQri.Text = "删除商品";
+            this.menuDeleteGoods.Text = "删除商品";
             // 
-            // rGtuDAM3au
+            // menuHelp
             // 
-            this.rGtuDAM3au.Text = "帮助";
+            this.menuHelp.Text = "帮助";
             // 
-            // eJxuVHrwB5
+            // menuPrint
             // 
-            this.eJxuVHrwB5.Text = "打印";
+            this.menuPrint.Text = "打印";
             // 
-            // DZNunmDc0i
+            // menuExport
             // 
-            this.DZNunmDc0i.Text = "导出";
+            this.menuExport.Text = "导出";
             // 
-            // qJiumCbgKJ
+            // menuCopy
             // 
-            this.qJiumCbgKJ.Text = "复制";
+            this.menuCopy.Text = "复制";
             // 
-            // SRhucyQdum
+            // menuAdjustStock
             // 
-            this.SRhucyQdum.Text = "调整库存";
-            this.M4Upj0pbXf.Location = new System.Drawing.Point(0, 68);
-            this.M4Upj0pbXf.Size = new System.Drawing.Size(900, 480);
-            this.M4Upj0pbXf.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.TM9pQTT1Dy.Bands.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.GridBand[] { this.gridBand1 });
-            this.TM9pQTT1Dy.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] { this.CJOpy7WNa4, this.tBAp7V918k, this.colSpec, this.colUnit, this.colType, this.colSupplier, this.g4up0nUdBT, this.OPPptAaSXZ, this.colPrice, this.colWholesale, this.swauOhji8S, this.VYnuyRIrp3, this.YpHuew4XHe, this.ltCprkeck3, this.wiBp3VxX2j, this.YIBpqORFG3, this.uXnuSQTC9Z, this.aDWpOkXwPq, this.AYEpsAkFOR, this.DOSu1u1gv4, this.colExpire });
-            this.gridBand1.Columns.Add(this.CJOpy7WNa4);
-            this.gridBand1.Columns.Add(this.tBAp7V918k);
+            this.menuAdjustStock.Text = "调整库存";
+            this.gridGoods.Location = new System.Drawing.Point(0, 68);
+            this.gridGoods.Size = new System.Drawing.Size(900, 480);
+            this.gridGoods.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.gvGoods.Bands.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.GridBand[] { this.gridBand1 });
+            this.gvGoods.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] { this.colCode, this.colName, this.colSpec, this.colUnit, this.colType, this.colSupplier, this.colStockQty, this.colAlarmQty, this.colPrice, this.colWholesale, this.colAvgCost, this.colStockAmount, this.colCost, this.colCostAmount, this.colCostRef, this.colAvgCostRef, this.colAmountRef, this.colProfit, this.colStock, this.colAlarm, this.colExpire });
+            this.gridBand1.Columns.Add(this.colCode);
+            this.gridBand1.Columns.Add(this.colName);
             this.gridBand1.Columns.Add(this.colSpec);
             this.gridBand1.Columns.Add(this.colUnit);
             this.gridBand1.Columns.Add(this.colType);
             this.gridBand1.Columns.Add(this.colSupplier);
-            this.gridBand1.Columns.Add(this.g4up0nUdBT);
-            this.gridBand1.Columns.Add(this.OPPptAaSXZ);
+            this.gridBand1.Columns.Add(this.colStockQty);
+            this.gridBand1.Columns.Add(this.colAlarmQty);
             this.gridBand1.Columns.Add(this.colPrice);
             this.gridBand1.Columns.Add(this.colWholesale);
-            this.gridBand1.Columns.Add(this.swauOhji8S);
-            this.gridBand1.Columns.Add(this.VYnuyRIrp3);
-            this.gridBand1.Columns.Add(this.YpHuew4XHe);
-            this.gridBand1.Columns.Add(this.ltCprkeck3);
-            this.gridBand1.Columns.Add(this.wiBp3VxX2j);
-            this.gridBand1.Columns.Add(this.YIBpqORFG3);
-            this.gridBand1.Columns.Add(this.uXnuSQTC9Z);
-            this.gridBand1.Columns.Add(this.aDWpOkXwPq);
-            this.gridBand1.Columns.Add(this.AYEpsAkFOR);
-            this.gridBand1.Columns.Add(this.DOSu1u1gv4);
+            this.gridBand1.Columns.Add(this.colAvgCost);
+            this.gridBand1.Columns.Add(this.colStockAmount);
+            this.gridBand1.Columns.Add(this.colCost);
+            this.gridBand1.Columns.Add(this.colCostAmount);
+            this.gridBand1.Columns.Add(this.colCostRef);
+            this.gridBand1.Columns.Add(this.colAvgCostRef);
+            this.gridBand1.Columns.Add(this.colAmountRef);
+            this.gridBand1.Columns.Add(this.colProfit);
+            this.gridBand1.Columns.Add(this.colStock);
+            this.gridBand1.Columns.Add(this.colAlarm);
             this.gridBand1.Columns.Add(this.colExpire);
-            this.M4Upj0pbXf.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.TM9pQTT1Dy });
-            this.M4Upj0pbXf.ContextMenuStrip = this.P6ppzWDFnZ;
-            this.P6ppzWDFnZ.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.aB9uUNP6De, this.aTHuRfoDEf, this.alNuavDJyr, this.Gy0ubdPhfK, this.jMYuBa5qWX, this.dkauHiaWu6, this.dOnuvFOQri, this.rGtuDAM3au, this.eJxuVHrwB5, this.DZNunmDc0i, this.qJiumCbgKJ, this.SRhucyQdum });
+            this.gridGoods.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvGoods });
+            this.gridGoods.ContextMenuStrip = this.popupMenu;
+            this.popupMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menuGoodsInStat, this.menuSaleStat, this.menuAddGoods, this.menuGoodsDetail, this.menuEditGoods, this.menuEdit, this.menuDeleteGoods, this.menuHelp, this.menuPrint, this.menuExport, this.menuCopy, this.menuAdjustStock });
             // 
             // dlgGoodsView
             // 
             this.ClientSize = new System.Drawing.Size(900, 548);
             this.Controls.Add(this.lblPeriod);
-            this.Controls.Add(this.oZbuLbWY1G);
-            this.Controls.Add(this.U4luQy9XYg);
-            this.Controls.Add(this.duquj9Q0Tx);
+            this.Controls.Add(this.cmbPeriod);
+            this.Controls.Add(this.dateStart);
+            this.Controls.Add(this.dateEnd);
             this.Controls.Add(this.lblType);
-            this.Controls.Add(this.UiBpuHfk3W);
+            this.Controls.Add(this.cmbType);
             this.Controls.Add(this.lblSpec);
-            this.Controls.Add(this.B0PpYxkF6N);
+            this.Controls.Add(this.cmbSpec);
             this.Controls.Add(this.lblSupplier);
-            this.Controls.Add(this.LHHp9bBUbF);
+            this.Controls.Add(this.cmbSupplier);
             this.Controls.Add(this.lblName);
-            this.Controls.Add(this.VHBuTq5rSF);
+            this.Controls.Add(this.txtName);
             this.Controls.Add(this.lblPinyin);
-            this.Controls.Add(this.Terp56hggA);
+            this.Controls.Add(this.txtPinyin);
             this.Controls.Add(this.lblNo);
-            this.Controls.Add(this.WGEpNXpbJS);
+            this.Controls.Add(this.txtNo);
             this.Controls.Add(this.lblModel);
-            this.Controls.Add(this.hLCpPVcEfQ);
-            this.Controls.Add(this.Ujtpij7LD7);
-            this.Controls.Add(this.i3iuIUpA5D);
+            this.Controls.Add(this.cmbModel);
+            this.Controls.Add(this.chkStockAlarm);
+            this.Controls.Add(this.chkColorHeader);
             this.Controls.Add(this.btnFilter);
             this.Controls.Add(this.btnReset);
-            this.Controls.Add(this.M4Upj0pbXf);
+            this.Controls.Add(this.gridGoods);
             this.Name = "dlgGoodsView";
             this.Text = "商品浏览";
             this.Load += new System.EventHandler(this.InitCtrl);
@@ -510,64 +510,64 @@ namespace zalbeVo.Report
         #endregion
 
         private DevExpress.XtraEditors.LabelControl lblPeriod;
-        private DevExpress.XtraEditors.ComboBoxEdit oZbuLbWY1G;
-        private DevExpress.XtraEditors.DateEdit U4luQy9XYg;
-        private DevExpress.XtraEditors.DateEdit duquj9Q0Tx;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbPeriod;
+        private DevExpress.XtraEditors.DateEdit dateStart;
+        private DevExpress.XtraEditors.DateEdit dateEnd;
         private DevExpress.XtraEditors.LabelControl lblType;
-        private DevExpress.XtraEditors.ComboBoxEdit UiBpuHfk3W;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbType;
         private DevExpress.XtraEditors.LabelControl lblSpec;
-        private DevExpress.XtraEditors.ComboBoxEdit B0PpYxkF6N;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbSpec;
         private DevExpress.XtraEditors.LabelControl lblSupplier;
-        private DevExpress.XtraEditors.ComboBoxEdit LHHp9bBUbF;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbSupplier;
         private DevExpress.XtraEditors.LabelControl lblName;
-        private DevExpress.XtraEditors.TextEdit VHBuTq5rSF;
+        private DevExpress.XtraEditors.TextEdit txtName;
         private DevExpress.XtraEditors.LabelControl lblPinyin;
-        private DevExpress.XtraEditors.TextEdit Terp56hggA;
+        private DevExpress.XtraEditors.TextEdit txtPinyin;
         private DevExpress.XtraEditors.LabelControl lblNo;
-        private DevExpress.XtraEditors.TextEdit WGEpNXpbJS;
+        private DevExpress.XtraEditors.TextEdit txtNo;
         private DevExpress.XtraEditors.LabelControl lblModel;
-        private DevExpress.XtraEditors.ComboBoxEdit hLCpPVcEfQ;
-        private DevExpress.XtraEditors.CheckEdit Ujtpij7LD7;
-        private DevExpress.XtraEditors.CheckEdit i3iuIUpA5D;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbModel;
+        private DevExpress.XtraEditors.CheckEdit chkStockAlarm;
+        private DevExpress.XtraEditors.CheckEdit chkColorHeader;
         private DevExpress.XtraEditors.SimpleButton btnFilter;
         private DevExpress.XtraEditors.SimpleButton btnReset;
-        private DevExpress.XtraGrid.GridControl M4Upj0pbXf;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView TM9pQTT1Dy;
+        private DevExpress.XtraGrid.GridControl gridGoods;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gvGoods;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand1;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn CJOpy7WNa4;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn tBAp7V918k;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colCode;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colName;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colSpec;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colUnit;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colType;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colSupplier;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn g4up0nUdBT;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn OPPptAaSXZ;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colStockQty;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colAlarmQty;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colPrice;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colWholesale;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn swauOhji8S;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn VYnuyRIrp3;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn YpHuew4XHe;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn ltCprkeck3;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn wiBp3VxX2j;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn YIBpqORFG3;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn uXnuSQTC9Z;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn aDWpOkXwPq;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn AYEpsAkFOR;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn DOSu1u1gv4;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colAvgCost;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colStockAmount;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colCost;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colCostAmount;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colCostRef;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colAvgCostRef;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colAmountRef;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colProfit;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colStock;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colAlarm;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colExpire;
-        private System.Windows.Forms.ContextMenuStrip P6ppzWDFnZ;
-        private System.Windows.Forms.ToolStripMenuItem aB9uUNP6De;
-        private System.Windows.Forms.ToolStripMenuItem aTHuRfoDEf;
-        private System.Windows.Forms.ToolStripMenuItem alNuavDJyr;
-        private System.Windows.Forms.ToolStripMenuItem Gy0ubdPhfK;
-        private System.Windows.Forms.ToolStripMenuItem jMYuBa5qWX;
-        private System.Windows.Forms.ToolStripMenuItem dkauHiaWu6;
-        private System.Windows.Forms.ToolStripMenuItem dOnuvFOQri;
-        private System.Windows.Forms.ToolStripMenuItem rGtuDAM3au;
-        private System.Windows.Forms.ToolStripMenuItem eJxuVHrwB5;
-        private System.Windows.Forms.ToolStripMenuItem DZNunmDc0i;
-        private System.Windows.Forms.ToolStripMenuItem qJiumCbgKJ;
-        private System.Windows.Forms.ToolStripMenuItem SRhucyQdum;
-        private bool yvJu55pBxf = false;
+        private System.Windows.Forms.ContextMenuStrip popupMenu;
+        private System.Windows.Forms.ToolStripMenuItem menuGoodsInStat;
+        private System.Windows.Forms.ToolStripMenuItem menuSaleStat;
+        private System.Windows.Forms.ToolStripMenuItem menuAddGoods;
+        private System.Windows.Forms.ToolStripMenuItem menuGoodsDetail;
+        private System.Windows.Forms.ToolStripMenuItem menuEditGoods;
+        private System.Windows.Forms.ToolStripMenuItem menuEdit;
+        private System.Windows.Forms.ToolStripMenuItem menuDeleteGoods;
+        private System.Windows.Forms.ToolStripMenuItem menuHelp;
+        private System.Windows.Forms.ToolStripMenuItem menuPrint;
+        private System.Windows.Forms.ToolStripMenuItem menuExport;
+        private System.Windows.Forms.ToolStripMenuItem menuCopy;
+        private System.Windows.Forms.ToolStripMenuItem menuAdjustStock;
+        private bool m_bCanRefresh = false;
     }
 }

@@ -23,48 +23,48 @@ namespace zalbeVo.Report {
         }
 
         private void InitCtrl(object sender, EventArgs e) {
-            InitGridView(TM9pQTT1Dy);
-            TM9pQTT1Dy.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView1_CustomDrawCell);
-            InitSupplierCombo(LHHp9bBUbF, 0L);
+            InitGridView(gvGoods);
+            gvGoods.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView1_CustomDrawCell);
+            InitSupplierCombo(cmbSupplier, 0L);
 
-            InitGoodsPartCombo(B0PpYxkF6N, GoodsPartInfo.规格);
-            InitGoodsPartCombo(UiBpuHfk3W, GoodsPartInfo.类别);
+            InitGoodsPartCombo(cmbSpec, GoodsPartInfo.规格);
+            InitGoodsPartCombo(cmbType, GoodsPartInfo.类别);
 
-            ThisPublic.InitGoodsCountPattern(new GridColumn[] { g4up0nUdBT, OPPptAaSXZ, AYEpsAkFOR, DOSu1u1gv4 });
+            ThisPublic.InitGoodsCountPattern(new GridColumn[] { colStockQty, colAlarmQty, colStock, colAlarm });
 
             // 权限  
-            zalbeVo.Data.ThisPublic.HasPowerCostOrProfit(true, TM9pQTT1Dy, new GridColumn[] { VYnuyRIrp3, ltCprkeck3, wiBp3VxX2j, YpHuew4XHe, swauOhji8S, YIBpqORFG3, uXnuSQTC9Z });
-            zalbeVo.Data.ThisPublic.HasPowerCostOrProfit(false, TM9pQTT1Dy, new GridColumn[] { aDWpOkXwPq });
+            zalbeVo.Data.ThisPublic.HasPowerCostOrProfit(true, gvGoods, new GridColumn[] { colStockAmount, colCostAmount, colCostRef, colCost, colAvgCost, colAvgCostRef, colAmountRef });
+            zalbeVo.Data.ThisPublic.HasPowerCostOrProfit(false, gvGoods, new GridColumn[] { colProfit });
             // Only one pair of cost columns is kept, chosen by the cost settle type. Removal comes
             // after the permission calls that list these columns.
             if (SysCfg.m_nCostSettleType != 0) {
-                TM9pQTT1Dy.Columns.Remove(swauOhji8S);
-                TM9pQTT1Dy.Columns.Remove(VYnuyRIrp3);
+                gvGoods.Columns.Remove(colAvgCost);
+                gvGoods.Columns.Remove(colStockAmount);
             } else {
-                TM9pQTT1Dy.Columns.Remove(YpHuew4XHe);
-                TM9pQTT1Dy.Columns.Remove(ltCprkeck3);
+                gvGoods.Columns.Remove(colCost);
+                gvGoods.Columns.Remove(colCostAmount);
             }
 
             InitPopMenu();
             BindInputHelper();
-            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(TM9pQTT1Dy, P6ppzWDFnZ, this.Name);
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gvGoods, popupMenu, this.Name);
 
             // Set just before the first refresh, once the grid, column permissions and input
             // helpers are ready.
-            yvJu55pBxf = true;
+            m_bCanRefresh = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
         private void BindInputHelper() {
             HelpManager.Instance.Add(this, HelpType.商品浏览);
-            oZbuLbWY1G.Focus();
+            cmbPeriod.Focus();
         }
 
         private void gridView1_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e) {
             if (!SysCfg.m_bUseLibAlarm) {
                 return;
             }
-            DataRow dr = TM9pQTT1Dy.GetDataRow(e.RowHandle);
+            DataRow dr = gvGoods.GetDataRow(e.RowHandle);
             if (dr == null) {
                 return;
             }
@@ -88,58 +88,58 @@ namespace zalbeVo.Report {
         public void RefreshTheData(object sender, EventArgs e) {
             // The flag is set only at the end of InitCtrl, so refreshes fired earlier return here,
             // including the one caused by RefreshBasData setting SelectedIndex in the constructor.
-            if (!yvJu55pBxf) {
+            if (!m_bCanRefresh) {
                 return;
             }
             // The focus is saved as a row handle and set again after the reload and filter, so it
             // may land on a different row if the data changed.
-            int lnRow = TM9pQTT1Dy.FocusedRowHandle;
+            int lnRow = gvGoods.FocusedRowHandle;
 
             // 查询 
             string strSql = "";
             // The seventh option queries all data without dates. The combo's text editor is
             // hidden, so Text is always one of the added items.
-            if (oZbuLbWY1G.Text == "全部") {
+            if (cmbPeriod.Text == "全部") {
                 strSql = string.Format(GoodsViewSql);
             } else {
                 // Dates are passed as yyyy-MM-dd, taken from the start and end editors.
-                strSql = string.Format(GoodsViewSql + " ", ((DateTime)U4luQy9XYg.EditValue).ToString("yyyy-MM-dd"),
-                                    ((DateTime)duquj9Q0Tx.EditValue).ToString("yyyy-MM-dd"));
+                strSql = string.Format(GoodsViewSql + " ", ((DateTime)dateStart.EditValue).ToString("yyyy-MM-dd"),
+                                    ((DateTime)dateEnd.EditValue).ToString("yyyy-MM-dd"));
             }
             DataTable dt = DataMgr.Instance.ExecuteForTable(strSql);
-            this.M4Upj0pbXf.DataSource = dt;
+            this.gridGoods.DataSource = dt;
 
             Filter();
-            TM9pQTT1Dy.FocusedRowHandle = lnRow;
+            gvGoods.FocusedRowHandle = lnRow;
         }
         // 得到你输入的查询字段并将其组合
         protected void Filter() {
             string strSql = "";
-            if (UiBpuHfk3W.Text.Trim() != "") {
-                strSql = strSql + " and TypeFlag like '*" + EscapeFilterValue(UiBpuHfk3W.Text.Trim()) + "*'";
+            if (cmbType.Text.Trim() != "") {
+                strSql = strSql + " and TypeFlag like '*" + EscapeFilterValue(cmbType.Text.Trim()) + "*'";
             }
-            if (Terp56hggA.Text.Trim() != "") {
-                strSql = strSql + " and 名称标识 like '*" + EscapeFilterValue(Terp56hggA.Text.Trim()) + "*'";
+            if (txtPinyin.Text.Trim() != "") {
+                strSql = strSql + " and 名称标识 like '*" + EscapeFilterValue(txtPinyin.Text.Trim()) + "*'";
             }
-            if (B0PpYxkF6N.Text.Trim() != "") {
-                strSql = strSql + " and SpecFlag like '*" + EscapeFilterValue(B0PpYxkF6N.Text.Trim()) + "*'";
+            if (cmbSpec.Text.Trim() != "") {
+                strSql = strSql + " and SpecFlag like '*" + EscapeFilterValue(cmbSpec.Text.Trim()) + "*'";
             }
-            if (hLCpPVcEfQ.EditValue != null && hLCpPVcEfQ.Text.Trim() != "") {
-                strSql = strSql + " and 规格 like '*" + EscapeFilterValue(hLCpPVcEfQ.Text.Trim()) + "*'";
+            if (cmbModel.EditValue != null && cmbModel.Text.Trim() != "") {
+                strSql = strSql + " and 规格 like '*" + EscapeFilterValue(cmbModel.Text.Trim()) + "*'";
             }
-            if (WGEpNXpbJS.Text.Trim() != "") {
-                strSql = strSql + " and 货号 like '*" + EscapeFilterValue(WGEpNXpbJS.Text.Trim()) + "*'";
+            if (txtNo.Text.Trim() != "") {
+                strSql = strSql + " and 货号 like '*" + EscapeFilterValue(txtNo.Text.Trim()) + "*'";
             }
-            if (LHHp9bBUbF.Text.Trim() != "") {
-                strSql = strSql + " and 类型代码 like '*" + EscapeFilterValue(LHHp9bBUbF.Text.Trim()) + "*'";
+            if (cmbSupplier.Text.Trim() != "") {
+                strSql = strSql + " and 类型代码 like '*" + EscapeFilterValue(cmbSupplier.Text.Trim()) + "*'";
             }
-            if (Ujtpij7LD7.Checked) {
+            if (chkStockAlarm.Checked) {
                 // With the alarm box checked, rows must also meet this quantity or minimum-stock
                 // condition.
                 strSql = strSql + string.Format(" and (余LinkQty > 0 or 余LinkCost < 最小库存)");
             }
-            if (VHBuTq5rSF.Text.Trim() != "") {
-                strSql = strSql + " and 名称 like '*" + EscapeFilterValue(VHBuTq5rSF.Text.Trim()) + "*'";
+            if (txtName.Text.Trim() != "") {
+                strSql = strSql + " and 名称 like '*" + EscapeFilterValue(txtName.Text.Trim()) + "*'";
             }
 
             // Every clause starts with " and", so the first one is dropped to leave a valid
@@ -150,7 +150,7 @@ namespace zalbeVo.Report {
             // If the filter is rejected, the error is logged and the view keeps its previous
             // filter.
             try {
-                (M4Upj0pbXf.DataSource as DataTable).DefaultView.RowFilter = strSql; 
+                (gridGoods.DataSource as DataTable).DefaultView.RowFilter = strSql; 
             } catch (Exception ex) { Logger.Instance.Error("过滤字符串非法:" + strSql, ex); }
         }
 
@@ -171,20 +171,20 @@ namespace zalbeVo.Report {
         }
 
         private void RefreshBasData() {
-            U4luQy9XYg.DateTime = System.DateTime.Now;
-            duquj9Q0Tx.DateTime = System.DateTime.Now;
+            dateStart.DateTime = System.DateTime.Now;
+            dateEnd.DateTime = System.DateTime.Now;
 
-            oZbuLbWY1G.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
-            oZbuLbWY1G.Properties.Items.Add("本日");
-            oZbuLbWY1G.Properties.Items.Add("最近30天");
-            oZbuLbWY1G.Properties.Items.Add("本月");
-            oZbuLbWY1G.Properties.Items.Add("本周");
-            oZbuLbWY1G.Properties.Items.Add("本季");
-            oZbuLbWY1G.Properties.Items.Add("本年");
-            oZbuLbWY1G.Properties.Items.Add("全部");
-            oZbuLbWY1G.SelectedIndexChanged += new EventHandler(DateRange_SelectedIndexChanged);
+            cmbPeriod.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            cmbPeriod.Properties.Items.Add("本日");
+            cmbPeriod.Properties.Items.Add("最近30天");
+            cmbPeriod.Properties.Items.Add("本月");
+            cmbPeriod.Properties.Items.Add("本周");
+            cmbPeriod.Properties.Items.Add("本季");
+            cmbPeriod.Properties.Items.Add("本年");
+            cmbPeriod.Properties.Items.Add("全部");
+            cmbPeriod.SelectedIndexChanged += new EventHandler(DateRange_SelectedIndexChanged);
             // Index 6 is the seventh option, so the screen opens with the full, undated query.
-            oZbuLbWY1G.SelectedIndex = 6;
+            cmbPeriod.SelectedIndex = 6;
         }
 
         /// <summary>
@@ -194,11 +194,11 @@ namespace zalbeVo.Report {
             // DateTime.MinValue means no range, so the screen falls back to the full query instead
             // of setting the editors.
             if (s == DateTime.MinValue) {
-                oZbuLbWY1G.SelectedIndex = 6;
+                cmbPeriod.SelectedIndex = 6;
                 return;
             }
-            U4luQy9XYg.EditValue = s;
-            duquj9Q0Tx.EditValue = s1;
+            dateStart.EditValue = s;
+            dateEnd.EditValue = s1;
         }
         #endregion
 
