@@ -23,47 +23,47 @@ namespace zalbeVo.Report
         {
             this.components = new System.ComponentModel.Container();
             this.lblPeriod = new DevExpress.XtraEditors.LabelControl();
-            this.GAvWtWWSOh = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.O0GWqxQnAY = new DevExpress.XtraEditors.DateEdit();
-            this.nxKW3t4AT4 = new DevExpress.XtraEditors.DateEdit();
+            this.cmbPeriod = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.dateStart = new DevExpress.XtraEditors.DateEdit();
+            this.dateEnd = new DevExpress.XtraEditors.DateEdit();
             this.lblFlowNo = new DevExpress.XtraEditors.LabelControl();
-            this.jJMXNnQx3t = new DevExpress.XtraEditors.TextEdit();
+            this.txtFlowNo = new DevExpress.XtraEditors.TextEdit();
             this.lblGoods = new DevExpress.XtraEditors.LabelControl();
-            this.hS9WIKTHef = new DevExpress.XtraEditors.TextEdit();
+            this.txtGoods = new DevExpress.XtraEditors.TextEdit();
             this.lblOperator = new DevExpress.XtraEditors.LabelControl();
-            this.LSkXE8V7WD = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cmbOperator = new DevExpress.XtraEditors.ComboBoxEdit();
             this.lblTallyMan = new DevExpress.XtraEditors.LabelControl();
-            this.Fs4WA4dab8 = new DevExpress.XtraEditors.TextEdit();
+            this.txtTallyMan = new DevExpress.XtraEditors.TextEdit();
             this.lblGoodsType = new DevExpress.XtraEditors.LabelControl();
-            this.FhuWMAi2dN = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cmbGoodsType = new DevExpress.XtraEditors.ComboBoxEdit();
             this.lblCustomer = new DevExpress.XtraEditors.LabelControl();
-            this.UEPWreE6xS = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cmbCustomer = new DevExpress.XtraEditors.ComboBoxEdit();
             this.lblPosType = new DevExpress.XtraEditors.LabelControl();
-            this.MnoWyBIStF = new DevExpress.XtraEditors.CheckedComboBoxEdit();
+            this.cmbPosType = new DevExpress.XtraEditors.CheckedComboBoxEdit();
             this.lblPosTypeNo = new DevExpress.XtraEditors.LabelControl();
-            this.TZWWjj3RxS = new DevExpress.XtraEditors.TextEdit();
+            this.txtPosTypeNo = new DevExpress.XtraEditors.TextEdit();
             this.lblBill = new DevExpress.XtraEditors.LabelControl();
-            this.WFwWHu4dRw = new DevExpress.XtraEditors.TextEdit();
+            this.txtBill = new DevExpress.XtraEditors.TextEdit();
             this.btnFilter = new DevExpress.XtraEditors.SimpleButton();
             this.btnReset = new DevExpress.XtraEditors.SimpleButton();
             this.btnExportExcel = new DevExpress.XtraEditors.SimpleButton();
-            this.kBUWvHqSZU = new DevExpress.XtraGrid.GridControl();
-            this.wICX8KGArO = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridDetail = new DevExpress.XtraGrid.GridControl();
+            this.gvDetail = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colDate = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colFlowNo = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colGoods = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.NdeWRpTPU1 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.WRnWFPkWXj = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.sWlWb1M7Og = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.A7OWOK6Dwp = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.HHYX9tJyDb = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.kCFXxKaCnq = new System.Windows.Forms.ToolStripMenuItem();
-            this.yQCXiNvyUt = new System.Windows.Forms.ToolStripMenuItem();
-            this.z29WoINjZO = new System.Windows.Forms.ToolStripMenuItem();
-            this.WQGXwQY5CM = new System.Windows.Forms.ToolStripMenuItem();
-            this.juMXhlWxrR = new System.Windows.Forms.ToolStripMenuItem();
-            this.ygNXdqswia = new System.Windows.Forms.ToolStripMenuItem();
-            this.zEpXXbkN9Y = new System.Windows.Forms.ToolStripMenuItem();
+            this.colQty = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCost = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colProfit = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colProfitRate = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.popupMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.menuSale = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGoodsIn = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuHelp = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuExport = new System.Windows.Forms.ToolStripMenuItem();
             this.SuspendLayout();
             // 
             // lblPeriod
@@ -74,26 +74,26 @@ namespace zalbeVo.Report
             this.lblPeriod.Name = "lblPeriod";
             this.lblPeriod.TabIndex = 0;
             // 
-            // GAvWtWWSOh
+            // cmbPeriod
             // 
-            this.GAvWtWWSOh.Location = new System.Drawing.Point(44, 8);
-            this.GAvWtWWSOh.Size = new System.Drawing.Size(80, 21);
-            this.GAvWtWWSOh.Name = "GAvWtWWSOh";
-            this.GAvWtWWSOh.TabIndex = 1;
+            this.cmbPeriod.Location = new System.Drawing.Point(44, 8);
+            this.cmbPeriod.Size = new System.Drawing.Size(80, 21);
+            this.cmbPeriod.Name = "cmbPeriod";
+            this.cmbPeriod.TabIndex = 1;
             // 
-            // O0GWqxQnAY
+            // dateStart
             // 
-            this.O0GWqxQnAY.Location = new System.Drawing.Point(130, 8);
-            this.O0GWqxQnAY.Size = new System.Drawing.Size(100, 21);
-            this.O0GWqxQnAY.Name = "O0GWqxQnAY";
-            this.O0GWqxQnAY.TabIndex = 2;
+            this.dateStart.Location = new System.Drawing.Point(130, 8);
+            this.dateStart.Size = new System.Drawing.Size(100, 21);
+            this.dateStart.Name = "dateStart";
+            this.dateStart.TabIndex = 2;
             // 
-            // nxKW3t4AT4
+            // dateEnd
             // 
-            this.nxKW3t4AT4.Location = new System.Drawing.Point(236, 8);
-            this.nxKW3t4AT4.Size = new System.Drawing.Size(100, 21);
-            this.nxKW3t4AT4.Name = "nxKW3t4AT4";
-            this.nxKW3t4AT4.TabIndex = 3;
+            this.dateEnd.Location = new System.Drawing.Point(236, 8);
+            this.dateEnd.Size = new System.Drawing.Size(100, 21);
+            this.dateEnd.Name = "dateEnd";
+            this.dateEnd.TabIndex = 3;
             // 
             // lblFlowNo
             // 
@@ -103,12 +103,12 @@ namespace zalbeVo.Report
             this.lblFlowNo.Name = "lblFlowNo";
             this.lblFlowNo.TabIndex = 4;
             // 
-            // jJMXNnQx3t
+            // txtFlowNo
             // 
-            this.jJMXNnQx3t.Location = new System.Drawing.Point(393, 8);
-            this.jJMXNnQx3t.Size = new System.Drawing.Size(100, 21);
-            this.jJMXNnQx3t.Name = "jJMXNnQx3t";
-            this.jJMXNnQx3t.TabIndex = 5;
+            this.txtFlowNo.Location = new System.Drawing.Point(393, 8);
+            this.txtFlowNo.Size = new System.Drawing.Size(100, 21);
+            this.txtFlowNo.Name = "txtFlowNo";
+            this.txtFlowNo.TabIndex = 5;
             // 
             // lblGoods
             // 
@@ -118,12 +118,12 @@ namespace zalbeVo.Report
             this.lblGoods.Name = "lblGoods";
             this.lblGoods.TabIndex = 6;
             // 
-            // hS9WIKTHef
+            // txtGoods
             // 
-            this.hS9WIKTHef.Location = new System.Drawing.Point(535, 8);
-            this.hS9WIKTHef.Size = new System.Drawing.Size(80, 21);
-            this.hS9WIKTHef.Name = "hS9WIKTHef";
-            this.hS9WIKTHef.TabIndex = 7;
+            this.txtGoods.Location = new System.Drawing.Point(535, 8);
+            this.txtGoods.Size = new System.Drawing.Size(80, 21);
+            this.txtGoods.Name = "txtGoods";
+            this.txtGoods.TabIndex = 7;
             // 
             // lblOperator
             // 
@@ -133,12 +133,12 @@ namespace zalbeVo.Report
             this.lblOperator.Name = "lblOperator";
             this.lblOperator.TabIndex = 8;
             // 
-            // LSkXE8V7WD
+            // cmbOperator
             // 
-            this.LSkXE8V7WD.Location = new System.Drawing.Point(672, 8);
-            this.LSkXE8V7WD.Size = new System.Drawing.Size(80, 21);
-            this.LSkXE8V7WD.Name = "LSkXE8V7WD";
-            this.LSkXE8V7WD.TabIndex = 9;
+            this.cmbOperator.Location = new System.Drawing.Point(672, 8);
+            this.cmbOperator.Size = new System.Drawing.Size(80, 21);
+            this.cmbOperator.Name = "cmbOperator";
+            this.cmbOperator.TabIndex = 9;
             // 
             // lblTallyMan
             // 
@@ -148,12 +148,12 @@ namespace zalbeVo.Report
             this.lblTallyMan.Name = "lblTallyMan";
             this.lblTallyMan.TabIndex = 10;
             // 
-            // Fs4WA4dab8
+            // txtTallyMan
             // 
-            this.Fs4WA4dab8.Location = new System.Drawing.Point(809, 8);
-            this.Fs4WA4dab8.Size = new System.Drawing.Size(80, 21);
-            this.Fs4WA4dab8.Name = "Fs4WA4dab8";
-            this.Fs4WA4dab8.TabIndex = 11;
+            this.txtTallyMan.Location = new System.Drawing.Point(809, 8);
+            this.txtTallyMan.Size = new System.Drawing.Size(80, 21);
+            this.txtTallyMan.Name = "txtTallyMan";
+            this.txtTallyMan.TabIndex = 11;
             // 
             // lblGoodsType
             // 
@@ -163,12 +163,12 @@ namespace zalbeVo.Report
             this.lblGoodsType.Name = "lblGoodsType";
             this.lblGoodsType.TabIndex = 12;
             // 
-            // FhuWMAi2dN
+            // cmbGoodsType
             // 
-            this.FhuWMAi2dN.Location = new System.Drawing.Point(44, 36);
-            this.FhuWMAi2dN.Size = new System.Drawing.Size(80, 21);
-            this.FhuWMAi2dN.Name = "FhuWMAi2dN";
-            this.FhuWMAi2dN.TabIndex = 13;
+            this.cmbGoodsType.Location = new System.Drawing.Point(44, 36);
+            this.cmbGoodsType.Size = new System.Drawing.Size(80, 21);
+            this.cmbGoodsType.Name = "cmbGoodsType";
+            this.cmbGoodsType.TabIndex = 13;
             // 
             // lblCustomer
             // 
@@ -178,12 +178,12 @@ namespace zalbeVo.Report
             this.lblCustomer.Name = "lblCustomer";
             this.lblCustomer.TabIndex = 14;
             // 
-            // UEPWreE6xS
+            // cmbCustomer
             // 
-            this.UEPWreE6xS.Location = new System.Drawing.Point(166, 36);
-            this.UEPWreE6xS.Size = new System.Drawing.Size(100, 21);
-            this.UEPWreE6xS.Name = "UEPWreE6xS";
-            this.UEPWreE6xS.TabIndex = 15;
+            this.cmbCustomer.Location = new System.Drawing.Point(166, 36);
+            this.cmbCustomer.Size = new System.Drawing.Size(100, 21);
+            this.cmbCustomer.Name = "cmbCustomer";
+            this.cmbCustomer.TabIndex = 15;
             // 
             // lblPosType
             // 
@@ -193,12 +193,12 @@ namespace zalbeVo.Report
             this.lblPosType.Name = "lblPosType";
             this.lblPosType.TabIndex = 16;
             // 
-            // MnoWyBIStF
+            // cmbPosType
             // 
-            this.MnoWyBIStF.Location = new System.Drawing.Point(308, 36);
-            this.MnoWyBIStF.Size = new System.Drawing.Size(120, 21);
-            this.MnoWyBIStF.Name = "MnoWyBIStF";
-            this.MnoWyBIStF.TabIndex = 17;
+            this.cmbPosType.Location = new System.Drawing.Point(308, 36);
+            this.cmbPosType.Size = new System.Drawing.Size(120, 21);
+            this.cmbPosType.Name = "cmbPosType";
+            this.cmbPosType.TabIndex = 17;
             // 
             // lblPosTypeNo
             // 
@@ -208,12 +208,12 @@ namespace zalbeVo.Report
             this.lblPosTypeNo.Name = "lblPosTypeNo";
             this.lblPosTypeNo.TabIndex = 18;
             // 
-            // TZWWjj3RxS
+            // txtPosTypeNo
             // 
-            this.TZWWjj3RxS.Location = new System.Drawing.Point(485, 36);
-            this.TZWWjj3RxS.Size = new System.Drawing.Size(50, 21);
-            this.TZWWjj3RxS.Name = "TZWWjj3RxS";
-            this.TZWWjj3RxS.TabIndex = 19;
+            this.txtPosTypeNo.Location = new System.Drawing.Point(485, 36);
+            this.txtPosTypeNo.Size = new System.Drawing.Size(50, 21);
+            this.txtPosTypeNo.Name = "txtPosTypeNo";
+            this.txtPosTypeNo.TabIndex = 19;
             // 
             // lblBill
             // 
@@ -223,12 +223,12 @@ namespace zalbeVo.Report
             this.lblBill.Name = "lblBill";
             this.lblBill.TabIndex = 20;
             // 
-            // WFwWHu4dRw
+            // txtBill
             // 
-            this.WFwWHu4dRw.Location = new System.Drawing.Point(577, 36);
-            this.WFwWHu4dRw.Size = new System.Drawing.Size(50, 21);
-            this.WFwWHu4dRw.Name = "WFwWHu4dRw";
-            this.WFwWHu4dRw.TabIndex = 21;
+            this.txtBill.Location = new System.Drawing.Point(577, 36);
+            this.txtBill.Size = new System.Drawing.Size(50, 21);
+            this.txtBill.Name = "txtBill";
+            this.txtBill.TabIndex = 21;
             // 
             // btnFilter
             // 
@@ -257,16 +257,16 @@ namespace zalbeVo.Report
             this.btnExportExcel.TabIndex = 24;
             this.btnExportExcel.Click += new System.EventHandler(this.btnExportExcel_Click);
             // 
-            // kBUWvHqSZU
+            // gridDetail
             // 
-            this.kBUWvHqSZU.MainView = this.wICX8KGArO;
-            this.kBUWvHqSZU.Name = "kBUWvHqSZU";
+            this.gridDetail.MainView = this.gvDetail;
+            this.gridDetail.Name = "gridDetail";
             // 
-            // wICX8KGArO
+            // gvDetail
             // 
-            this.wICX8KGArO.GridControl = this.kBUWvHqSZU;
-            this.wICX8KGArO.Name = "wICX8KGArO";
-            this.wICX8KGArO.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView_CustomDrawCell);
+            this.gvDetail.GridControl = this.gridDetail;
+            this.gvDetail.Name = "gvDetail";
+            this.gvDetail.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView_CustomDrawCell);
             // 
             // colDate
             // 
@@ -289,102 +289,102 @@ namespace zalbeVo.Report
             this.colGoods.Visible = true;
             this.colGoods.VisibleIndex = 2;
             // 
-            // NdeWRpTPU1
+            // colQty
             // 
-            this.NdeWRpTPU1.Caption = "数量";
-            this.NdeWRpTPU1.FieldName = "nQty";
-            this.NdeWRpTPU1.Visible = true;
-            this.NdeWRpTPU1.VisibleIndex = 3;
+            this.colQty.Caption = "数量";
+            this.colQty.FieldName = "nQty";
+            this.colQty.Visible = true;
+            this.colQty.VisibleIndex = 3;
             // 
-            // WRnWFPkWXj
+            // colCost
             // 
-            this.WRnWFPkWXj.Caption = "成本";
-            this.WRnWFPkWXj.FieldName = "nCost";
-            this.WRnWFPkWXj.Visible = true;
-            this.WRnWFPkWXj.VisibleIndex = 4;
+            this.colCost.Caption = "成本";
+            this.colCost.FieldName = "nCost";
+            this.colCost.Visible = true;
+            this.colCost.VisibleIndex = 4;
             // 
-            // sWlWb1M7Og
+            // colProfit
             // 
-            this.sWlWb1M7Og.Caption = "利润";
-            this.sWlWb1M7Og.FieldName = "nProfit";
-            this.sWlWb1M7Og.Visible = true;
-            this.sWlWb1M7Og.VisibleIndex = 5;
+            this.colProfit.Caption = "利润";
+            this.colProfit.FieldName = "nProfit";
+            this.colProfit.Visible = true;
+            this.colProfit.VisibleIndex = 5;
             // 
-            // A7OWOK6Dwp
+            // colProfitRate
             // 
-            this.A7OWOK6Dwp.Caption = "利润率";
-            this.A7OWOK6Dwp.FieldName = "nProfitRate";
-            this.A7OWOK6Dwp.Visible = true;
-            this.A7OWOK6Dwp.VisibleIndex = 6;
+            this.colProfitRate.Caption = "利润率";
+            this.colProfitRate.FieldName = "nProfitRate";
+            this.colProfitRate.Visible = true;
+            this.colProfitRate.VisibleIndex = 6;
             // 
-            // HHYX9tJyDb
+            // popupMenu
             // 
-            this.HHYX9tJyDb.Name = "HHYX9tJyDb";
+            this.popupMenu.Name = "popupMenu";
             // 
-            // kCFXxKaCnq
+            // menuSale
             // 
-            this.kCFXxKaCnq.Text = "单品销售";
+            this.menuSale.Text = "单品销售";
             // 
-            // yQCXiNvyUt
+            // menuGoodsIn
             // 
-            this.yQCXiNvyUt.Text = "入库";
+            this.menuGoodsIn.Text = "入库";
             // 
-            // z29WoINjZO
+            // menuEdit
             // 
-            this.z29WoINjZO.Text = "修改";
+            this.menuEdit.Text = "修改";
             // 
-            // WQGXwQY5CM
+            // menuDelete
             // 
-            this.WQGXwQY5CM.Text = "删除";
+            this.menuDelete.Text = "删除";
             // 
-            // juMXhlWxrR
+            // menuHelp
             // 
-            this.juMXhlWxrR.Text = "帮助";
+            this.menuHelp.Text = "帮助";
             // 
-            // ygNXdqswia
+            // menuPrint
             // 
-            this.ygNXdqswia.Text = "打印";
+            this.menuPrint.Text = "打印";
             // 
-            // zEpXXbkN9Y
+            // menuExport
             // 
-            this.zEpXXbkN9Y.Text = "导出";
-            this.kBUWvHqSZU.Location = new System.Drawing.Point(0, 68);
-            this.kBUWvHqSZU.Size = new System.Drawing.Size(900, 480);
-            this.kBUWvHqSZU.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.wICX8KGArO.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colDate, this.colFlowNo, this.colGoods, this.NdeWRpTPU1, this.WRnWFPkWXj, this.sWlWb1M7Og, this.A7OWOK6Dwp });
-            this.kBUWvHqSZU.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.wICX8KGArO });
-            this.kBUWvHqSZU.ContextMenuStrip = this.HHYX9tJyDb;
-            this.HHYX9tJyDb.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.kCFXxKaCnq, this.yQCXiNvyUt, this.z29WoINjZO, this.WQGXwQY5CM, this.juMXhlWxrR, this.ygNXdqswia, this.zEpXXbkN9Y });
+            this.menuExport.Text = "导出";
+            this.gridDetail.Location = new System.Drawing.Point(0, 68);
+            this.gridDetail.Size = new System.Drawing.Size(900, 480);
+            this.gridDetail.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.gvDetail.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colDate, this.colFlowNo, this.colGoods, this.colQty, this.colCost, this.colProfit, this.colProfitRate });
+            this.gridDetail.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvDetail });
+            this.gridDetail.ContextMenuStrip = this.popupMenu;
+            this.popupMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.menuSale, this.menuGoodsIn, this.menuEdit, this.menuDelete, this.menuHelp, this.menuPrint, this.menuExport });
             // 
             // dlgPosDetail
             // 
             this.ClientSize = new System.Drawing.Size(900, 548);
             this.Controls.Add(this.lblPeriod);
-            this.Controls.Add(this.GAvWtWWSOh);
-            this.Controls.Add(this.O0GWqxQnAY);
-            this.Controls.Add(this.nxKW3t4AT4);
+            this.Controls.Add(this.cmbPeriod);
+            this.Controls.Add(this.dateStart);
+            this.Controls.Add(this.dateEnd);
             this.Controls.Add(this.lblFlowNo);
-            this.Controls.Add(this.jJMXNnQx3t);
+            this.Controls.Add(this.txtFlowNo);
             this.Controls.Add(this.lblGoods);
-            this.Controls.Add(this.hS9WIKTHef);
+            this.Controls.Add(this.txtGoods);
             this.Controls.Add(this.lblOperator);
-            this.Controls.Add(this.LSkXE8V7WD);
+            this.Controls.Add(this.cmbOperator);
             this.Controls.Add(this.lblTallyMan);
-            this.Controls.Add(this.Fs4WA4dab8);
+            this.Controls.Add(this.txtTallyMan);
             this.Controls.Add(this.lblGoodsType);
-            this.Controls.Add(this.FhuWMAi2dN);
+            this.Controls.Add(this.cmbGoodsType);
             this.Controls.Add(this.lblCustomer);
-            this.Controls.Add(this.UEPWreE6xS);
+            this.Controls.Add(this.cmbCustomer);
             this.Controls.Add(this.lblPosType);
-            this.Controls.Add(this.MnoWyBIStF);
+            this.Controls.Add(this.cmbPosType);
             this.Controls.Add(this.lblPosTypeNo);
-            this.Controls.Add(this.TZWWjj3RxS);
+            this.Controls.Add(this.txtPosTypeNo);
             this.Controls.Add(this.lblBill);
-            this.Controls.Add(this.WFwWHu4dRw);
+            this.Controls.Add(this.txtBill);
             this.Controls.Add(this.btnFilter);
             this.Controls.Add(this.btnReset);
             this.Controls.Add(this.btnExportExcel);
-            this.Controls.Add(this.kBUWvHqSZU);
+            this.Controls.Add(this.gridDetail);
             this.Name = "dlgPosDetail";
             this.Text = "销售明细";
             this.Load += new System.EventHandler(this.dlgPosDetail_Load);
@@ -396,47 +396,47 @@ namespace zalbeVo.Report
         #endregion
 
         private DevExpress.XtraEditors.LabelControl lblPeriod;
-        private DevExpress.XtraEditors.ComboBoxEdit GAvWtWWSOh;
-        private DevExpress.XtraEditors.DateEdit O0GWqxQnAY;
-        private DevExpress.XtraEditors.DateEdit nxKW3t4AT4;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbPeriod;
+        private DevExpress.XtraEditors.DateEdit dateStart;
+        private DevExpress.XtraEditors.DateEdit dateEnd;
         private DevExpress.XtraEditors.LabelControl lblFlowNo;
-        private DevExpress.XtraEditors.TextEdit jJMXNnQx3t;
+        private DevExpress.XtraEditors.TextEdit txtFlowNo;
         private DevExpress.XtraEditors.LabelControl lblGoods;
-        private DevExpress.XtraEditors.TextEdit hS9WIKTHef;
+        private DevExpress.XtraEditors.TextEdit txtGoods;
         private DevExpress.XtraEditors.LabelControl lblOperator;
-        private DevExpress.XtraEditors.ComboBoxEdit LSkXE8V7WD;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbOperator;
         private DevExpress.XtraEditors.LabelControl lblTallyMan;
-        private DevExpress.XtraEditors.TextEdit Fs4WA4dab8;
+        private DevExpress.XtraEditors.TextEdit txtTallyMan;
         private DevExpress.XtraEditors.LabelControl lblGoodsType;
-        private DevExpress.XtraEditors.ComboBoxEdit FhuWMAi2dN;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbGoodsType;
         private DevExpress.XtraEditors.LabelControl lblCustomer;
-        private DevExpress.XtraEditors.ComboBoxEdit UEPWreE6xS;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbCustomer;
         private DevExpress.XtraEditors.LabelControl lblPosType;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit MnoWyBIStF;
+        private DevExpress.XtraEditors.CheckedComboBoxEdit cmbPosType;
         private DevExpress.XtraEditors.LabelControl lblPosTypeNo;
-        private DevExpress.XtraEditors.TextEdit TZWWjj3RxS;
+        private DevExpress.XtraEditors.TextEdit txtPosTypeNo;
         private DevExpress.XtraEditors.LabelControl lblBill;
-        private DevExpress.XtraEditors.TextEdit WFwWHu4dRw;
+        private DevExpress.XtraEditors.TextEdit txtBill;
         private DevExpress.XtraEditors.SimpleButton btnFilter;
         private DevExpress.XtraEditors.SimpleButton btnReset;
         private DevExpress.XtraEditors.SimpleButton btnExportExcel;
-        private DevExpress.XtraGrid.GridControl kBUWvHqSZU;
-        private DevExpress.XtraGrid.Views.Grid.GridView wICX8KGArO;
+        private DevExpress.XtraGrid.GridControl gridDetail;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvDetail;
         private DevExpress.XtraGrid.Columns.GridColumn colDate;
         private DevExpress.XtraGrid.Columns.GridColumn colFlowNo;
         private DevExpress.XtraGrid.Columns.GridColumn colGoods;
-        private DevExpress.XtraGrid.Columns.GridColumn NdeWRpTPU1;
-        private DevExpress.XtraGrid.Columns.GridColumn WRnWFPkWXj;
-        private DevExpress.XtraGrid.Columns.GridColumn sWlWb1M7Og;
-        private DevExpress.XtraGrid.Columns.GridColumn A7OWOK6Dwp;
-        private System.Windows.Forms.ContextMenuStrip HHYX9tJyDb;
-        private System.Windows.Forms.ToolStripMenuItem kCFXxKaCnq;
-        private System.Windows.Forms.ToolStripMenuItem yQCXiNvyUt;
-        private System.Windows.Forms.ToolStripMenuItem z29WoINjZO;
-        private System.Windows.Forms.ToolStripMenuItem WQGXwQY5CM;
-        private System.Windows.Forms.ToolStripMenuItem juMXhlWxrR;
-        private System.Windows.Forms.ToolStripMenuItem ygNXdqswia;
-        private System.Windows.Forms.ToolStripMenuItem zEpXXbkN9Y;
-        private bool FBiWPj6R6d = false;
+        private DevExpress.XtraGrid.Columns.GridColumn colQty;
+        private DevExpress.XtraGrid.Columns.GridColumn colCost;
+        private DevExpress.XtraGrid.Columns.GridColumn colProfit;
+        private DevExpress.XtraGrid.Columns.GridColumn colProfitRate;
+        private System.Windows.Forms.ContextMenuStrip popupMenu;
+        private System.Windows.Forms.ToolStripMenuItem menuSale;
+        private System.Windows.Forms.ToolStripMenuItem menuGoodsIn;
+        private System.Windows.Forms.ToolStripMenuItem menuEdit;
+        private System.Windows.Forms.ToolStripMenuItem menuDelete;
+        private System.Windows.Forms.ToolStripMenuItem menuHelp;
+        private System.Windows.Forms.ToolStripMenuItem menuPrint;
+        private System.Windows.Forms.ToolStripMenuItem menuExport;
+        private bool m_bCanRefresh = false;
     }
 }

@@ -19,7 +19,7 @@ namespace zalbeVo.Report
         public static void ShowDetail(DateTime dt1, DateTime dt2, string strGoodsNo)
         {
             dlgPosDetail dlg = new dlgPosDetail();
-            dlg.hS9WIKTHef.Text = strGoodsNo;
+            dlg.txtGoods.Text = strGoodsNo;
             dlg.SetDateTime(dt1, dt2);
             dlg.Show();
         }
@@ -30,7 +30,7 @@ namespace zalbeVo.Report
         public static void ShowDetail(string strFlowNo)
         {
             dlgPosDetail dlg = new dlgPosDetail();
-            dlg.jJMXNnQx3t.Text = strFlowNo;
+            dlg.txtFlowNo.Text = strFlowNo;
             // A MinValue start makes SetDateTime select "全部", so a record number is found whatever
             // its date.
             dlg.SetDateTime(DateTime.MinValue, DateTime.MinValue);
@@ -48,27 +48,27 @@ namespace zalbeVo.Report
 
         void dlgPosDetail_Load(object sender, EventArgs e)
         {
-            InitGrid(this.wICX8KGArO);
-            InitOperatorCombo(this.LSkXE8V7WD);
-            InitGoodsTypeCombo(this.FhuWMAi2dN);
-            InitCustomerCombo(this.UEPWreE6xS, 0L);
+            InitGrid(this.gvDetail);
+            InitOperatorCombo(this.cmbOperator);
+            InitGoodsTypeCombo(this.cmbGoodsType);
+            InitCustomerCombo(this.cmbCustomer, 0L);
 
             foreach (PosType k in (PosType[])Enum.GetValues(typeof(PosType)))
             {
-                this.MnoWyBIStF.Properties.Items.Add((long)k, k.ToString(), CheckState.Checked, true);
+                this.cmbPosType.Properties.Items.Add((long)k, k.ToString(), CheckState.Checked, true);
             }
 
-            DevExpress.XtraGrid.Columns.GridColumn[] colsCountPattern = new DevExpress.XtraGrid.Columns.GridColumn[] { this.NdeWRpTPU1 };
+            DevExpress.XtraGrid.Columns.GridColumn[] colsCountPattern = new DevExpress.XtraGrid.Columns.GridColumn[] { this.colQty };
             ThisPublic.InitGoodsCountPattern(colsCountPattern);
 
-            ThisPublic.HasPowerCostOrProfit(true, this.wICX8KGArO, this.WRnWFPkWXj);
-            ThisPublic.HasPowerCostOrProfit(false, this.wICX8KGArO, this.sWlWb1M7Og, this.A7OWOK6Dwp);
+            ThisPublic.HasPowerCostOrProfit(true, this.gvDetail, this.colCost);
+            ThisPublic.HasPowerCostOrProfit(false, this.gvDetail, this.colProfit, this.colProfitRate);
 
             InitPopMenu();
 
-            InitGridColumnConfig(GetColumnConfig(), wICX8KGArO, HHYX9tJyDb, this.Name);
+            InitGridColumnConfig(GetColumnConfig(), gvDetail, popupMenu, this.Name);
 
-            this.FBiWPj6R6d = true;
+            this.m_bCanRefresh = true;
             RefreshTheData(null, EventArgs.Empty);
             InitHelp();
         }
@@ -80,7 +80,7 @@ namespace zalbeVo.Report
             // The flag is set only at the end of the load handler, so the EditValueChanged
             // handlers hooked in InitDate and the preset dates from SetDateTime do not query
             // before the grid and filter controls are initialised.
-            if (!this.FBiWPj6R6d)
+            if (!this.m_bCanRefresh)
                 return;
 
             string sql = null;
@@ -91,11 +91,11 @@ namespace zalbeVo.Report
             sql = string.Format("select a.* from vPosDetail a where 1=1");
             // With "全部" selected the date condition is dropped, so every row of vPosDetail is
             // loaded.
-            if (this.GAvWtWWSOh.Text != "全部")
-                sql += string.Format(" and a.dDate {0}", FormatBetweenDateTime(this.O0GWqxQnAY, this.nxKW3t4AT4));
+            if (this.cmbPeriod.Text != "全部")
+                sql += string.Format(" and a.dDate {0}", FormatBetweenDateTime(this.dateStart, this.dateEnd));
             sql += " order by a.dDate";
             tb = DataMgr.Instance.ExecuteForTable(sql);
-            this.kBUWvHqSZU.DataSource = tb;
+            this.gridDetail.DataSource = tb;
             // Loading replaces the DataTable, which starts with no RowFilter, so the current
             // filter fields must be applied again.
             Filter();
@@ -103,41 +103,41 @@ namespace zalbeVo.Report
 
         protected void Filter()
         {
-            if (!this.FBiWPj6R6d)
+            if (!this.m_bCanRefresh)
                 return;
 
             string filter = "";
-            if (this.LSkXE8V7WD.Text.Trim() != "")
-                filter += " and iTgFS=" + this.LSkXE8V7WD.Text.Trim() + " ";
+            if (this.cmbOperator.Text.Trim() != "")
+                filter += " and iTgFS=" + this.cmbOperator.Text.Trim() + " ";
 
-            if (this.TZWWjj3RxS.Text.Trim() != "")
-                filter += " and iPosType=" + this.TZWWjj3RxS.Text.Trim() + " ";
+            if (this.txtPosTypeNo.Text.Trim() != "")
+                filter += " and iPosType=" + this.txtPosTypeNo.Text.Trim() + " ";
 
-            if (this.jJMXNnQx3t.Text.Trim() != "")
-                filter += " and sFlowNo='" + this.jJMXNnQx3t.Text.Trim() + "' ";
+            if (this.txtFlowNo.Text.Trim() != "")
+                filter += " and sFlowNo='" + this.txtFlowNo.Text.Trim() + "' ";
 
-            if (this.hS9WIKTHef.Text.Trim() != "")
-                filter += " and iGdGID=" + this.hS9WIKTHef.Text.Trim() + " ";
+            if (this.txtGoods.Text.Trim() != "")
+                filter += " and iGdGID=" + this.txtGoods.Text.Trim() + " ";
 
-            if (this.Fs4WA4dab8.Text.Trim() != "")
-                filter += " and sTallyMan='" + this.Fs4WA4dab8.Text.Trim() + "' ";
+            if (this.txtTallyMan.Text.Trim() != "")
+                filter += " and sTallyMan='" + this.txtTallyMan.Text.Trim() + "' ";
 
-            if (this.WFwWHu4dRw.EditValue != null && this.WFwWHu4dRw.Text.Trim() != "")
-                filter += " and ((iBillTgFS%524288)-(iBillTgFS%262144))=" + this.WFwWHu4dRw.Text.Trim() + " ";
+            if (this.txtBill.EditValue != null && this.txtBill.Text.Trim() != "")
+                filter += " and ((iBillTgFS%524288)-(iBillTgFS%262144))=" + this.txtBill.Text.Trim() + " ";
 
             // A row filter has no '&': the two remainders keep the adjacent bits of the mask
             // 262144*3. The chosen value is shifted by the same factor, e.g. a value of 2 compares
             // against 524288.
-            if (this.FhuWMAi2dN.Text.Trim() != "")
-                filter += " and (((iBillTgFS%(262144*4))-(iBillTgFS%262144))=(262144*" + this.FhuWMAi2dN.Text.Trim() + ")) ";
+            if (this.cmbGoodsType.Text.Trim() != "")
+                filter += " and (((iBillTgFS%(262144*4))-(iBillTgFS%262144))=(262144*" + this.cmbGoodsType.Text.Trim() + ")) ";
 
             // The checked list starts with every PosType checked, so by default all movement kinds
             // pass this condition.
-            if (( this.MnoWyBIStF.EditValue as string) != "")
-                filter += " and iPosType in (" + this.MnoWyBIStF.EditValue + ") ";
+            if (( this.cmbPosType.EditValue as string) != "")
+                filter += " and iPosType in (" + this.cmbPosType.EditValue + ") ";
 
-            if(this.UEPWreE6xS.Text.Trim() != "")
-                filter += " and iClass=" + this.UEPWreE6xS.Text.Trim() + " ";
+            if(this.cmbCustomer.Text.Trim() != "")
+                filter += " and iClass=" + this.cmbCustomer.Text.Trim() + " ";
 
             // Every condition is written with a leading " and ", so only the first one is
             // stripped, leaving an expression that RowFilter accepts.
@@ -146,7 +146,7 @@ namespace zalbeVo.Report
 
             try
             {
-                (this.kBUWvHqSZU.DataSource as DataTable).DefaultView.RowFilter = filter;
+                (this.gridDetail.DataSource as DataTable).DefaultView.RowFilter = filter;
 
             }
             catch (Exception e)
@@ -163,22 +163,22 @@ namespace zalbeVo.Report
         /// </summary>
         void InitDate()
         {
-            this.O0GWqxQnAY.DateTime = DateTime.Now;
-            this.nxKW3t4AT4.DateTime = DateTime.Now;
-            this.GAvWtWWSOh.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.O0GWqxQnAY.EditValueChanged += new EventHandler(RefreshTheData);
-            this.nxKW3t4AT4.EditValueChanged += new EventHandler(RefreshTheData);
-            this.GAvWtWWSOh.Properties.Items.Add("自定义");
-            this.GAvWtWWSOh.Properties.Items.Add("当天");
-            this.GAvWtWWSOh.Properties.Items.Add("本周");
-            this.GAvWtWWSOh.Properties.Items.Add("本月");
-            this.GAvWtWWSOh.Properties.Items.Add("本季");
-            this.GAvWtWWSOh.Properties.Items.Add("本年");
-            this.GAvWtWWSOh.Properties.Items.Add("全部");
-            this.GAvWtWWSOh.SelectedIndexChanged += new EventHandler(cmbTimeRange_SelectedIndexChanged);
+            this.dateStart.DateTime = DateTime.Now;
+            this.dateEnd.DateTime = DateTime.Now;
+            this.cmbPeriod.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.dateStart.EditValueChanged += new EventHandler(RefreshTheData);
+            this.dateEnd.EditValueChanged += new EventHandler(RefreshTheData);
+            this.cmbPeriod.Properties.Items.Add("自定义");
+            this.cmbPeriod.Properties.Items.Add("当天");
+            this.cmbPeriod.Properties.Items.Add("本周");
+            this.cmbPeriod.Properties.Items.Add("本月");
+            this.cmbPeriod.Properties.Items.Add("本季");
+            this.cmbPeriod.Properties.Items.Add("本年");
+            this.cmbPeriod.Properties.Items.Add("全部");
+            this.cmbPeriod.SelectedIndexChanged += new EventHandler(cmbTimeRange_SelectedIndexChanged);
             // Index 1 is "当天", so a newly opened window covers today unless SetDateTime changes
             // it.
-            this.GAvWtWWSOh.SelectedIndex = 1;
+            this.cmbPeriod.SelectedIndex = 1;
         }
 
         void SetDateTime(DateTime dtBegin, DateTime dtEnd)
@@ -187,17 +187,17 @@ namespace zalbeVo.Report
             {
                 // Both date editors raise RefreshTheData, which does nothing until the load
                 // handler has run, so presetting them before Show does not query early.
-                this.O0GWqxQnAY.EditValue = dtBegin;
-                this.nxKW3t4AT4.EditValue = dtEnd;
+                this.dateStart.EditValue = dtBegin;
+                this.dateEnd.EditValue = dtEnd;
                 return;
             }
             // Index 6 is "全部", the last item added in InitDate; the two must stay in step.
-            this.GAvWtWWSOh.SelectedIndex = 6;
+            this.cmbPeriod.SelectedIndex = 6;
         }
 
         void gridView_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
-            DataRow row = this.wICX8KGArO.GetDataRow(e.RowHandle) as DataRow;
+            DataRow row = this.gvDetail.GetDataRow(e.RowHandle) as DataRow;
 
             if (row == null)
                 return;
@@ -207,7 +207,7 @@ namespace zalbeVo.Report
         {
             HelpAdd(rEvU8fmMT9pcetPsiJqp(), this, ZalneNex.Utility.HelpType.销售明细);
 
-            SetTipInfo(this.GAvWtWWSOh);
+            SetTipInfo(this.cmbPeriod);
         }
     }
 }
