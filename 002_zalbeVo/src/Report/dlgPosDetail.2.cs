@@ -23,64 +23,64 @@ namespace zalbeVo.Report
 
             // A null selection skips every preset, so the date editors keep their values and only
             // their enabled state and the refresh below run.
-            string range = (string)KN9w03mMWANsZoPPZow5(cmbPeriod);
+            string range = (string)GetText(cmbPeriod);
             if (range != null)
             {
                 if (range == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13004))
                 {
                     // The day range runs from midnight to one second before the next midnight,
                     // e.g. 00:00:00 to 23:59:59 of the same day.
-                    NKvX0qmLKMcw83BxM3Xy(dateStart, (object)alC7MOmMOp2nVsmoNUi7().Date);
-                    NKvX0qmLKMcw83BxM3Xy(dateEnd, (object)alC7MOmMOp2nVsmoNUi7().Date.AddDays(1).AddSeconds(-1));
+                    SetEditValue(dateStart, (object)GetNow().Date);
+                    SetEditValue(dateEnd, (object)GetNow().Date.AddDays(1).AddSeconds(-1));
                 }
                 else if (range == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13012))
                 {
                     // The start is 30 days back, truncated to midnight. The end is the last second
                     // of today, so the range covers 31 calendar days.
-                    NKvX0qmLKMcw83BxM3Xy(dateStart, (object)alC7MOmMOp2nVsmoNUi7().AddDays(-30).Date);
-                    NKvX0qmLKMcw83BxM3Xy(dateEnd, (object)alC7MOmMOp2nVsmoNUi7().Date.AddDays(1).AddSeconds(-1));
+                    SetEditValue(dateStart, (object)GetNow().AddDays(-30).Date);
+                    SetEditValue(dateEnd, (object)GetNow().Date.AddDays(1).AddSeconds(-1));
                 }
                 else if (range == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13024))
                 {
-                    DateTime monthStart = DIsvQ5mMS5F6TuMoQXXC(alC7MOmMOp2nVsmoNUi7().ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13056)));
-                    NKvX0qmLKMcw83BxM3Xy(dateStart, (object)monthStart.Date);
+                    DateTime monthStart = ParseDateTime(GetNow().ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13056)));
+                    SetEditValue(dateStart, (object)monthStart.Date);
                     // The end is derived from the start editor just written, so the start must be
                     // set first. For example, a start of 1 February gives 28 or 29 February
                     // 23:59:59.
-                    NKvX0qmLKMcw83BxM3Xy(dateEnd, (object)((DateTime)C9d5dtmMguDLplSskwtc(dateStart)).AddMonths(1).AddSeconds(-1));
+                    SetEditValue(dateEnd, (object)((DateTime)GetEditValue(dateStart)).AddMonths(1).AddSeconds(-1));
                 }
                 else if (range == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13032))
                 {
                     // AddMonths(-1) clamps the day, e.g. 31 March becomes 28 or 29 February. Only
                     // the month part is then used through the format string.
-                    DateTime lastMonth = alC7MOmMOp2nVsmoNUi7().AddMonths(-1);
-                    NKvX0qmLKMcw83BxM3Xy(dateStart, (object)DIsvQ5mMS5F6TuMoQXXC(lastMonth.ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13056))));
-                    NKvX0qmLKMcw83BxM3Xy(dateEnd, (object)((DateTime)C9d5dtmMguDLplSskwtc(dateStart)).AddMonths(1).AddSeconds(-1));
+                    DateTime lastMonth = GetNow().AddMonths(-1);
+                    SetEditValue(dateStart, (object)ParseDateTime(lastMonth.ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13056))));
+                    SetEditValue(dateEnd, (object)((DateTime)GetEditValue(dateStart)).AddMonths(1).AddSeconds(-1));
                 }
                 else if (range == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13040))
                 {
                     // This gives the first month of the current quarter. For example, August is
                     // (8-1)/3*3+1 = 7 and December is (12-1)/3*3+1 = 10.
-                    int quarterMonth = (alC7MOmMOp2nVsmoNUi7().Month - 1) / 3 * 3 + 1;
-                    DateTime now = alC7MOmMOp2nVsmoNUi7();
-                    string quarterStart = (string)vNM2smmMRTkhJJTXfj92(now.ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13080)), GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13104), quarterMonth.ToString());
-                    NKvX0qmLKMcw83BxM3Xy(dateStart, (object)DIsvQ5mMS5F6TuMoQXXC(quarterStart));
+                    int quarterMonth = (GetNow().Month - 1) / 3 * 3 + 1;
+                    DateTime now = GetNow();
+                    string quarterStart = (string)ReplaceString(now.ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13080)), GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13104), quarterMonth.ToString());
+                    SetEditValue(dateStart, (object)ParseDateTime(quarterStart));
                     // The end is three months after the quarter start, minus one second, e.g. 1
                     // July gives 30 September 23:59:59.
-                    NKvX0qmLKMcw83BxM3Xy(dateEnd, (object)((DateTime)C9d5dtmMguDLplSskwtc(dateStart)).AddMonths(3).AddSeconds(-1));
+                    SetEditValue(dateEnd, (object)((DateTime)GetEditValue(dateStart)).AddMonths(3).AddSeconds(-1));
                 }
                 else if (range == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13048))
                 {
-                    NKvX0qmLKMcw83BxM3Xy(dateStart, (object)DIsvQ5mMS5F6TuMoQXXC(alC7MOmMOp2nVsmoNUi7().ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13112))));
+                    SetEditValue(dateStart, (object)ParseDateTime(GetNow().ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13112))));
                     // The end is one year after the start, minus one second.
-                    NKvX0qmLKMcw83BxM3Xy(dateEnd, (object)((DateTime)C9d5dtmMguDLplSskwtc(dateStart)).AddYears(1).AddSeconds(-1));
+                    SetEditValue(dateEnd, (object)((DateTime)GetEditValue(dateStart)).AddYears(1).AddSeconds(-1));
                 }
             }
 
             // Both date editors get the same enabled state, based on comparing the combo text with
             // one fixed string. Every other choice gives them the opposite state.
-            NBleRYmM85Yc8sGpH9pT(dateStart, Juia1xmMySyTXCBbjpek(KN9w03mMWANsZoPPZow5(cmbPeriod), GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452)));
-            NBleRYmM85Yc8sGpH9pT(dateEnd, Juia1xmMySyTXCBbjpek(KN9w03mMWANsZoPPZow5(cmbPeriod), GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452)));
+            SetEnabled(dateStart, StringNotEquals(GetText(cmbPeriod), GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452)));
+            SetEnabled(dateEnd, StringNotEquals(GetText(cmbPeriod), GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452)));
             if (wasSet)
             {
                 m_bCanRefresh = true;
@@ -102,17 +102,17 @@ namespace zalbeVo.Report
             // Unlike the time range handler, this always ends with the flag set, whatever its
             // value was on entry.
             m_bCanRefresh = false;
-            XjWL2VmLHyDqj8HpQ0fL(cmbOperator, "");
-            NKvX0qmLKMcw83BxM3Xy(cmbPosType, "");
-            XjWL2VmLHyDqj8HpQ0fL(txtFlowNo, "");
-            XjWL2VmLHyDqj8HpQ0fL(cmbCustomer, "");
-            XjWL2VmLHyDqj8HpQ0fL(txtGoods, "");
-            XjWL2VmLHyDqj8HpQ0fL(cmbGoodsType, "");
-            XjWL2VmLHyDqj8HpQ0fL(txtBill, "");
-            XjWL2VmLHyDqj8HpQ0fL(txtPosTypeNo, "");
-            XjWL2VmLHyDqj8HpQ0fL(txtTallyMan, "");
+            SetText(cmbOperator, "");
+            SetEditValue(cmbPosType, "");
+            SetText(txtFlowNo, "");
+            SetText(cmbCustomer, "");
+            SetText(txtGoods, "");
+            SetText(cmbGoodsType, "");
+            SetText(txtBill, "");
+            SetText(txtPosTypeNo, "");
+            SetText(txtTallyMan, "");
             // Setting the combo here can fire the time range handler while the flag is off.
-            j1IWnSmMY5b6q4wMsiDa(cmbPeriod, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452));
+            SetSelectedItem(cmbPeriod, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452));
             m_bCanRefresh = true;
             RefreshTheData(null, System.EventArgs.Empty);
         }
@@ -121,13 +121,13 @@ namespace zalbeVo.Report
         private void menuAdd_Click(object sender, EventArgs e)
         {
             // Adding always passes 0L as the id.
-            S8Vk1SmMzMI53PBmDXGK(ElcJ0vmMnjSG9Rf2SL3L(), 0L);
+            OpenGoodsIn(GetMain(), 0L);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuAddBatch_Click(object sender, EventArgs e)
         {
-            KqKbuBmQ6KQTPn5DtF1T(ElcJ0vmMnjSG9Rf2SL3L());
+            OpenSingleSale(GetMain());
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -135,44 +135,44 @@ namespace zalbeVo.Report
         {
             // The permission check comes first, so a user without the right gets no selection or
             // confirmation prompt.
-            if (!D6Z814mQbWIlQvCXbiLf(PowerType.商品销售_商品销售删除))
+            if (!HasPowerWithMsg(PowerType.商品销售_商品销售删除))
             {
                 return;
             }
 
             // This guard ensures the selection array read below is not empty, so reading index 0
             // is valid.
-            if (EbbFe4mQmQcl9oD0LBDo(gvDetail) == 0)
+            if (GetSelectedRowsCount(gvDetail) == 0)
             {
-                c9kc8FmQPPjL1KiM5yej(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(130156));
+                MsgError(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(130156));
                 return;
             }
 
-            if (!P8m5jHmQZ9lrUCn9iND4(ElcJ0vmMnjSG9Rf2SL3L()))
+            if (!CanUse(GetMain()))
             {
                 return;
             }
 
-            if (!h8MY4vmQHJ7SIVXG1gVX(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(163712)))
+            if (!MsgQuestion(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(163712)))
             {
                 return;
             }
 
             // The deletions stop at the first failure, and rows after it are not attempted.
             bool success = true;
-            int[] selectedRows = (int[])QI7ZYLmQsN9bE9cTk4BM(gvDetail);
+            int[] selectedRows = (int[])GetSelectedRows(gvDetail);
             int firstRow = selectedRows[0];
             // This call pairs with the call on success at line 154 and the call on failure at line
             // 161. Exactly one of those two runs after the loop.
-            xfdnrJmQ44INECJgfq1H(eT6WUtmMiG1Xsfi1RTwX());
+            BeginTrans(GetDataMgr());
             foreach (int rowHandle in selectedRows)
             {
-                DataRow row = (DataRow)VEYhOXmM7yUnYq0V94bk(gvDetail, rowHandle);
-                long id = (long)JkVyHAmQeChJ0j8BrO2p(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(163748));
+                DataRow row = (DataRow)GetViewDataRow(gvDetail, rowHandle);
+                long id = (long)GetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(163748));
                 // The column holds a boxed long. It must be unboxed as long before narrowing to
                 // int, because casting the object straight to int throws InvalidCastException.
-                PosType posType = (PosType)(int)(long)JkVyHAmQeChJ0j8BrO2p(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(76796));
-                if (!gEPyXXmQkYGPgZerb9si(ElcJ0vmMnjSG9Rf2SL3L(), id, posType))
+                PosType posType = (PosType)(int)(long)GetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(76796));
+                if (!DeleteSale(GetMain(), id, posType))
                 {
                     success = false;
                     break;
@@ -181,29 +181,29 @@ namespace zalbeVo.Report
 
             if (success)
             {
-                XayNFQmQxTI1By3su0Pa(eT6WUtmMiG1Xsfi1RTwX());
-                riVhNimQ1rrXoXtB3dgN(ElcJ0vmMnjSG9Rf2SL3L());
+                Commit(GetDataMgr());
+                RefreshAllForm(GetMain());
                 // Focus moves to the row above the first selected one. When the first selected row
                 // is 0, the argument is -1.
-                L7eVvkmQDZL8qo7OF8iK(gvDetail, firstRow - 1);
-                nwAPnrmQNk1L7p6MpZBt(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13206));
+                SetFocusedRowHandle(gvDetail, firstRow - 1);
+                MsgSuccess(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13206));
                 return;
             }
 
-            R5UkxhmQjq5Cj1QCOpmF(eT6WUtmMiG1Xsfi1RTwX());
-            c9kc8FmQPPjL1KiM5yej(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13220));
+            Rollback(GetDataMgr());
+            MsgError(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13220));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Print(bool bPreview)
         {
-            cCybxOmQJRh32r0PWIIY(gridDetail, KN9w03mMWANsZoPPZow5(this));
+            PrintGrid(gridDetail, GetText(this));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Export()
         {
-            cjFOddmQfHE22aHNX4TA(gridDetail, KN9w03mMWANsZoPPZow5(this));
+            ExportGrid(gridDetail, GetText(this));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -221,19 +221,19 @@ namespace zalbeVo.Report
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuHelp_Click(object sender, EventArgs e)
         {
-            uIsknZmQKQs1HYsrpATX(rEvU8fmMT9pcetPsiJqp(), this, ZalneNex.Utility.HelpType.销售统计);
+            ShowHelp(GetHelpManager(), this, ZalneNex.Utility.HelpType.销售统计);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InitPopMenu()
         {
-            Ow0H7GmQCfiHriJ6grGt(menuSale, new System.EventHandler(menuAddBatch_Click));
-            Ow0H7GmQCfiHriJ6grGt(menuGoodsIn, new System.EventHandler(menuAdd_Click));
-            Ow0H7GmQCfiHriJ6grGt(menuEdit, new System.EventHandler(menuEdit_Click));
-            Ow0H7GmQCfiHriJ6grGt(menuDelete, new System.EventHandler(menuDelete_Click));
-            Ow0H7GmQCfiHriJ6grGt(menuHelp, new System.EventHandler(menuHelp_Click));
-            Ow0H7GmQCfiHriJ6grGt(menuPrint, new System.EventHandler(menuPrint_Click));
-            Ow0H7GmQCfiHriJ6grGt(menuExport, new System.EventHandler(menuExport_Click));
+            AddMenuClick(menuSale, new System.EventHandler(menuAddBatch_Click));
+            AddMenuClick(menuGoodsIn, new System.EventHandler(menuAdd_Click));
+            AddMenuClick(menuEdit, new System.EventHandler(menuEdit_Click));
+            AddMenuClick(menuDelete, new System.EventHandler(menuDelete_Click));
+            AddMenuClick(menuHelp, new System.EventHandler(menuHelp_Click));
+            AddMenuClick(menuPrint, new System.EventHandler(menuPrint_Click));
+            AddMenuClick(menuExport, new System.EventHandler(menuExport_Click));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -244,86 +244,86 @@ namespace zalbeVo.Report
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuEdit_Click(object sender, EventArgs e)
         {
-            if (!D6Z814mQbWIlQvCXbiLf(PowerType.商品销售_商品销售修改))
+            if (!HasPowerWithMsg(PowerType.商品销售_商品销售修改))
             {
                 return;
             }
 
             // With no focused row the method returns silently, without any message.
-            DataRow row = (DataRow)VTMVT1mQpREPxE6TI95S(gvDetail);
+            DataRow row = (DataRow)GetFocusedDataRow(gvDetail);
             if (row == null)
             {
                 return;
             }
 
-            if (!P8m5jHmQZ9lrUCn9iND4(ElcJ0vmMnjSG9Rf2SL3L()))
+            if (!CanUse(GetMain()))
             {
                 return;
             }
 
-            PosType posType = (PosType)(int)(long)JkVyHAmQeChJ0j8BrO2p(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(76796));
+            PosType posType = (PosType)(int)(long)GetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(76796));
             bool changed = false;
             // Any PosType not listed here leaves changed false, so nothing is refreshed.
             switch (posType)
             {
                 case PosType.其他销售:
-                    changed = m7e6UTmQ5cvdtTDCgGkW((long)JkVyHAmQeChJ0j8BrO2p(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(163748)));
+                    changed = EditOtherSale((long)GetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(163748)));
                     break;
                 case PosType.单品销售:
-                    changed = hUDEMAmQwfWRAGoHXRXL((long)JkVyHAmQeChJ0j8BrO2p(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(163748)));
+                    changed = EditSale((long)GetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(163748)));
                     break;
                 case PosType.批量销售:
-                    changed = B0d309mQqqAdGlWvGv6V((long)JkVyHAmQeChJ0j8BrO2p(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(163748)));
+                    changed = EditMultiSale((long)GetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(163748)));
                     break;
             }
 
             // The refresh call runs only when the edit reports a change.
             if (changed)
             {
-                riVhNimQ1rrXoXtB3dgN(ElcJ0vmMnjSG9Rf2SL3L());
+                RefreshAllForm(GetMain());
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnExportExcel_Click(object sender, EventArgs e)
         {
-            if (khlswOmQLD16WnPva5Di())
+            if (CanExport())
             {
                 try
                 {
                     // The DataTable cast uses as, so a data source of another type becomes null
                     // before conversion.
-                    LUGmsYmMIO2MAARIiSGB(R18tWrmMcsi8rgJVbHqx(ALg66XmM9EFjuyn0skKd(gridDetail) as System.Data.DataTable), q73TIxmQMaQWpIEYr1FA());
+                    ExportTable(AsObject(GetGridDataSource(gridDetail) as System.Data.DataTable), GetTitle());
                 }
                 catch (Exception ex)
                 {
                     // A failure is handed to the handler together with the method and the value
                     // that was passed as the second argument. It is not rethrown.
-                    object method = j9dZE6mMoR6vqybsoNnT();
-                    string[] args = new string[1] { (string)q73TIxmQMaQWpIEYr1FA() };
-                    lraKX0mMhCGPpoYjfhQE(ex, method, args);
+                    object method = GetCurrentMethod();
+                    string[] args = new string[1] { (string)GetTitle() };
+                    ShowExceptionErr(ex, method, args);
                 }
             }
         }
 
-        private bool khlswOmQLD16WnPva5Di()
+        private bool CanExport()
         {
-            return P8m5jHmQZ9lrUCn9iND4(ElcJ0vmMnjSG9Rf2SL3L());
+            return CanUse(GetMain());
         }
 
-        private static object R18tWrmMcsi8rgJVbHqx(System.Data.DataTable dt)
+        private static object AsObject(System.Data.DataTable dt)
         {
             return dt;
         }
 
-        private void LUGmsYmMIO2MAARIiSGB(object dt, object strTitle)
+        private void ExportTable(object dt, object strTitle)
         {
-            cjFOddmQfHE22aHNX4TA(gridDetail, strTitle);
+            ExportGrid(gridDetail, strTitle);
         }
 
-        private object q73TIxmQMaQWpIEYr1FA()
+        private object GetTitle()
         {
-            return KN9w03mMWANsZoPPZow5(this);
+            return GetText(this);
         }
 
         #endregion

@@ -65,7 +65,7 @@ namespace zalbeVo.Report
         internal static void SetDock(object e, System.Windows.Forms.DockStyle m) => ((System.Windows.Forms.Control)e).Dock = m;
         internal static void SetLocation(object e, System.Drawing.Point m) => ((System.Windows.Forms.Control)e).Location = m;
         internal static void SetTabIndex(object e, int m) => ((System.Windows.Forms.Control)e).TabIndex = m;
-        internal static void XjWL2VmLHyDqj8HpQ0fL(object e, object m) => ((System.Windows.Forms.Control)e).Text = (string)m;
+        internal static void SetText(object e, object m) => ((System.Windows.Forms.Control)e).Text = (string)m;
         internal static void SetEnterMoveNextControl(object e, bool m) => ((DevExpress.XtraEditors.TextEdit)e).EnterMoveNextControl = m;
         internal static object GetEditorButtons(object e) => ((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)e).Buttons;
         /// <summary>
@@ -93,7 +93,7 @@ namespace zalbeVo.Report
         /// be rendered rather than shown literally.
         /// </summary>
         internal static void SetAllowHtmlText(object e, DevExpress.Utils.DefaultBoolean m) => ((DevExpress.Utils.SuperToolTip)e).AllowHtmlText = m;
-        internal static void NKvX0qmLKMcw83BxM3Xy(object e, object m) => ((DevExpress.XtraEditors.BaseEdit)e).EditValue = m;
+        internal static void SetEditValue(object e, object m) => ((DevExpress.XtraEditors.BaseEdit)e).EditValue = m;
         internal static void SetAllowNullInput(object e, DevExpress.Utils.DefaultBoolean m) => ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)e).AllowNullInput = m;
         internal static object GetRepositoryDisplayFormat(object e) => ((DevExpress.XtraEditors.Repository.RepositoryItem)e).DisplayFormat;
         internal static void SetFormatString(object e, object m) => ((DevExpress.Utils.FormatInfo)e).FormatString = (string)m;
@@ -243,7 +243,7 @@ namespace zalbeVo.Report
         /// The result may be null for handles that do not map to a data source row, so callers must
         /// check before reading fields.
         /// </summary>
-        internal static object VEYhOXmM7yUnYq0V94bk(object e, int m) => ((DevExpress.XtraGrid.Views.Base.ColumnView)e).GetDataRow(m);
-        internal static object rEvU8fmMT9pcetPsiJqp() => ZalneNex.Utility.HelpManager.Instance;
+        internal static object GetViewDataRow(object e, int m) => ((DevExpress.XtraGrid.Views.Base.ColumnView)e).GetDataRow(m);
+        internal static object GetHelpManager() => ZalneNex.Utility.HelpManager.Instance;
     }
 }

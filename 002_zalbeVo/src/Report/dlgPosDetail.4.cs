@@ -43,13 +43,13 @@ namespace zalbeVo.Report
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object KN9w03mMWANsZoPPZow5(object e)
+		internal static object GetText(object e)
 		{
 			return ((Control)e).Text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool Juia1xmMySyTXCBbjpek(object e, object m)
+		internal static bool StringNotEquals(object e, object m)
 		{
 			// Compares string contents, not references, and null equals null.
 			return (string)e != (string)m;
@@ -77,7 +77,7 @@ namespace zalbeVo.Report
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object eT6WUtmMiG1Xsfi1RTwX()
+		internal static object GetDataMgr()
 		{
 			return DataMgr.Instance;
 		}
@@ -97,7 +97,7 @@ namespace zalbeVo.Report
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object C9d5dtmMguDLplSskwtc(object e)
+		internal static object GetEditValue(object e)
 		{
 			return ((BaseEdit)e).EditValue;
 		}
@@ -124,7 +124,7 @@ namespace zalbeVo.Report
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ALg66XmM9EFjuyn0skKd(object e)
+		internal static object GetGridDataSource(object e)
 		{
 			// Returns whatever was bound last; GetDefaultView expects it to be a DataTable.
 			return ((GridControl)e).DataSource;
@@ -143,7 +143,7 @@ namespace zalbeVo.Report
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object j9dZE6mMoR6vqybsoNnT()
+		internal static object GetCurrentMethod()
 		{
 			// Because of NoInlining this reports this helper itself, not the method that called
 			// it.
@@ -151,13 +151,13 @@ namespace zalbeVo.Report
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void lraKX0mMhCGPpoYjfhQE(object e, object m, object o)
+		internal static void ShowExceptionErr(object e, object m, object o)
 		{
 			ZalneNex.PublicFunc.ShowExceptionErr((Exception)e, (System.Reflection.MethodBase)m, (string[])o);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static DateTime alC7MOmMOp2nVsmoNUi7()
+		internal static DateTime GetNow()
 		{
 			return DateTime.Now;
 		}
@@ -208,50 +208,50 @@ namespace zalbeVo.Report
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static DateTime DIsvQ5mMS5F6TuMoQXXC(object e)
+		internal static DateTime ParseDateTime(object e)
 		{
 			// Uses the current culture and throws on text it cannot parse.
 			return DateTime.Parse((string)e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object vNM2smmMRTkhJJTXfj92(object e, object m, object o)
+		internal static object ReplaceString(object e, object m, object o)
 		{
 			return ((string)e).Replace((string)m, (string)o);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void NBleRYmM85Yc8sGpH9pT(object e, bool m)
+		internal static void SetEnabled(object e, bool m)
 		{
 			((Control)e).Enabled = m;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void j1IWnSmMY5b6q4wMsiDa(object e, object m)
+		internal static void SetSelectedItem(object e, object m)
 		{
 			((ComboBoxEdit)e).SelectedItem = m;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object ElcJ0vmMnjSG9Rf2SL3L()
+		internal static object GetMain()
 		{
 			return Main.Instance;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void S8Vk1SmMzMI53PBmDXGK(object e, long nGoodsID)
+		internal static void OpenGoodsIn(object e, long nGoodsID)
 		{
 			((Main)e).商品入库(nGoodsID);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void KqKbuBmQ6KQTPn5DtF1T(object e)
+		internal static void OpenSingleSale(object e)
 		{
 			((Main)e).单品销售();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool D6Z814mQbWIlQvCXbiLf(PowerType ptType)
+		internal static bool HasPowerWithMsg(PowerType ptType)
 		{
 			// Checks that the current user holds the given right; the name indicates a message is
 			// shown when the check fails.
@@ -259,33 +259,33 @@ namespace zalbeVo.Report
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int EbbFe4mQmQcl9oD0LBDo(object e)
+		internal static int GetSelectedRowsCount(object e)
 		{
 			return ((ColumnView)e).SelectedRowsCount;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void c9kc8FmQPPjL1KiM5yej(object e)
+		internal static void MsgError(object e)
 		{
 			ZalneNex.Dev.PublicFunc.MsgError((string)e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool P8m5jHmQZ9lrUCn9iND4(object e)
+		internal static bool CanUse(object e)
 		{
 			// Used as a check on the main window before actions such as deleting a sale.
 			return ((Main)e).CanUse();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool h8MY4vmQHJ7SIVXG1gVX(object e)
+		internal static bool MsgQuestion(object e)
 		{
 			// Returns the user's answer to the question; true is taken as yes.
 			return ZalneNex.Dev.PublicFunc.MsgQuestion((string)e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object QI7ZYLmQsN9bE9cTk4BM(object e)
+		internal static object GetSelectedRows(object e)
 		{
 			// Returns row handles, not data rows; look up the rows by handle before reading
 			// values.
@@ -293,19 +293,19 @@ namespace zalbeVo.Report
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void xfdnrJmQ44INECJgfq1H(object e)
+		internal static void BeginTrans(object e)
 		{
 			((Sqlite)e).BeginTrans();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object JkVyHAmQeChJ0j8BrO2p(object e, object m)
+		internal static object GetRowValue(object e, object m)
 		{
 			return ((DataRow)e)[(string)m];
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool gEPyXXmQkYGPgZerb9si(object e, long nSaleID, PosType ptType)
+		internal static bool DeleteSale(object e, long nSaleID, PosType ptType)
 		{
 			// Deletes one sale of the given kind through the main window; the result tells whether
 			// it succeeded.
@@ -313,81 +313,81 @@ namespace zalbeVo.Report
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void XayNFQmQxTI1By3su0Pa(object e)
+		internal static void Commit(object e)
 		{
 			((Sqlite)e).Commit();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void riVhNimQ1rrXoXtB3dgN(object e)
+		internal static void RefreshAllForm(object e)
 		{
 			((Main)e).RefreshAllForm();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void L7eVvkmQDZL8qo7OF8iK(object e, int m)
+		internal static void SetFocusedRowHandle(object e, int m)
 		{
 			((ColumnView)e).FocusedRowHandle = m;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void nwAPnrmQNk1L7p6MpZBt(object e)
+		internal static void MsgSuccess(object e)
 		{
 			ZalneNex.Dev.PublicFunc.MsgSuccess((string)e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void R5UkxhmQjq5Cj1QCOpmF(object e)
+		internal static void Rollback(object e)
 		{
 			((Sqlite)e).Rollback();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void cCybxOmQJRh32r0PWIIY(object e, object m)
+		internal static void PrintGrid(object e, object m)
 		{
 			ThisPublic.Print((GridControl)e, (string)m);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void cjFOddmQfHE22aHNX4TA(object e, object m)
+		internal static void ExportGrid(object e, object m)
 		{
 			ThisPublic.Export((GridControl)e, (string)m);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void uIsknZmQKQs1HYsrpATX(object e, object m, HelpType htType)
+		internal static void ShowHelp(object e, object m, HelpType htType)
 		{
 			((HelpManager)e).ShowHelp((Control)m, htType);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void Ow0H7GmQCfiHriJ6grGt(object e, object m)
+		internal static void AddMenuClick(object e, object m)
 		{
 			((ToolStripItem)e).Click += (EventHandler)m;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object VTMVT1mQpREPxE6TI95S(object e)
+		internal static object GetFocusedDataRow(object e)
 		{
 			// Returns null when the focused row is not a data row.
 			return ((ColumnView)e).GetFocusedDataRow();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool hUDEMAmQwfWRAGoHXRXL(long nEditID)
+		internal static bool EditSale(long nEditID)
 		{
 			// Opens the sale editor for the given ID and returns its result.
 			return dlgSale.Show(nEditID);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool B0d309mQqqAdGlWvGv6V(long nEditID)
+		internal static bool EditMultiSale(long nEditID)
 		{
 			return dlgMultiSale.Show(nEditID);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool m7e6UTmQ5cvdtTDCgGkW(long nEditID)
+		internal static bool EditOtherSale(long nEditID)
 		{
 			return dlgOtherSale.Show(nEditID);
 		}

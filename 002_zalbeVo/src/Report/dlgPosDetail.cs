@@ -205,7 +205,7 @@ namespace zalbeVo.Report
 
         void InitHelp()
         {
-            HelpAdd(rEvU8fmMT9pcetPsiJqp(), this, ZalneNex.Utility.HelpType.销售明细);
+            HelpAdd(GetHelpManager(), this, ZalneNex.Utility.HelpType.销售明细);
 
             SetTipInfo(this.cmbPeriod);
         }
