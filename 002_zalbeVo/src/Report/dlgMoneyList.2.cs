@@ -21,30 +21,30 @@ namespace zalbeVo.Report
         {
             // The flag is cleared while both dates are set and is put back afterwards only if it
             // was set on entry, so a caller that had cleared it finds it still cleared.
-            bool flag = msWmNfyd0s;
+            bool flag = m_bCanRefresh;
             if (flag)
             {
-                msWmNfyd0s = false;
+                m_bCanRefresh = false;
             }
-            switch (Vicm6xAIEV.Text)
+            switch (cmbPeriod.Text)
             {
                 case "当天":
-                    uYxmYEBbrw.DateTime = x9UmOQwPj7.DateTime = DateTime.Now;
+                    dateStart.DateTime = dateEnd.DateTime = DateTime.Now;
                     break;
                 case "今天以前":
                     // This range covers the last 30 days up to now.
-                    uYxmYEBbrw.DateTime = DateTime.Now.AddDays(-30.0);
-                    x9UmOQwPj7.DateTime = DateTime.Now;
+                    dateStart.DateTime = DateTime.Now.AddDays(-30.0);
+                    dateEnd.DateTime = DateTime.Now;
                     break;
                 case "当月":
-                    uYxmYEBbrw.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01"));
+                    dateStart.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01"));
                     // The month ends one month after its start, less one day; from February 1 that
                     // is February 28 or 29.
-                    x9UmOQwPj7.DateTime = uYxmYEBbrw.DateTime.AddMonths(1).AddDays(-1.0);
+                    dateEnd.DateTime = dateStart.DateTime.AddMonths(1).AddDays(-1.0);
                     break;
                 case "上月":
-                    uYxmYEBbrw.DateTime = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
-                    x9UmOQwPj7.DateTime = uYxmYEBbrw.DateTime.AddMonths(1).AddDays(-1.0);
+                    dateStart.DateTime = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
+                    dateEnd.DateTime = dateStart.DateTime.AddMonths(1).AddDays(-1.0);
                     break;
                 case "当季":
                     {
@@ -52,27 +52,27 @@ namespace zalbeVo.Report
                         // * 3 + 1 = 4, i.e. April.
                         var num3 = (DateTime.Now.Month - 1) / 3 * 3 + 1;
                         var text = DateTime.Now.ToString("yyyy-") + num3.ToString() + "-01";
-                        uYxmYEBbrw.DateTime = DateTime.Parse(text);
+                        dateStart.DateTime = DateTime.Parse(text);
                         // The quarter ends three months after its start, less one day; from April
                         // 1 that is June 30.
-                        x9UmOQwPj7.DateTime = uYxmYEBbrw.DateTime.AddMonths(3).AddDays(-1.0);
+                        dateEnd.DateTime = dateStart.DateTime.AddMonths(3).AddDays(-1.0);
                         break;
                     }
                 case "当年":
-                    uYxmYEBbrw.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-01-01"));
+                    dateStart.DateTime = DateTime.Parse(DateTime.Now.ToString("yyyy-01-01"));
                     // January 1 plus one year, less one day, gives December 31 of the same year.
-                    x9UmOQwPj7.DateTime = uYxmYEBbrw.DateTime.AddYears(1).AddDays(-1.0);
+                    dateEnd.DateTime = dateStart.DateTime.AddYears(1).AddDays(-1.0);
                     break;
                 // A custom range keeps whatever dates are already in the editors.
                 case "自定义":
                     break;
             }
             // The date editors can only be edited for a custom range; presets overwrite them.
-            uYxmYEBbrw.Enabled = Vicm6xAIEV.Text == "自定义";
-            x9UmOQwPj7.Enabled = Vicm6xAIEV.Text == "自定义";
+            dateStart.Enabled = cmbPeriod.Text == "自定义";
+            dateEnd.Enabled = cmbPeriod.Text == "自定义";
             if (flag)
             {
-                msWmNfyd0s = true;
+                m_bCanRefresh = true;
             }
             // The data is refreshed once, after both dates are set.
             RefreshTheData(null, EventArgs.Empty);
@@ -91,11 +91,11 @@ namespace zalbeVo.Report
             // Selecting the custom range below raises the range handler while the flag is cleared,
             // and that handler leaves it cleared. The flag is set again here before the one
             // refresh at the end.
-            msWmNfyd0s = false;
-            Y5xmJmny7S.Text = "";
-            iYZmtnufGK.Text = "";
-            Vicm6xAIEV.SelectedItem = "自定义";
-            msWmNfyd0s = true;
+            m_bCanRefresh = false;
+            cmbCashType.Text = "";
+            txtRemark.Text = "";
+            cmbPeriod.SelectedItem = "自定义";
+            m_bCanRefresh = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -116,7 +116,7 @@ namespace zalbeVo.Report
 
         private void tsmiModify_Click(object sender, EventArgs e)
         {
-            DataRow row = LagmRdV5SG.GetFocusedDataRow();
+            DataRow row = gvMoney.GetFocusedDataRow();
             if (row == null)
             {
                 return;
@@ -157,7 +157,7 @@ namespace zalbeVo.Report
             {
                 return;
             }
-            if (LagmRdV5SG.SelectedRowsCount == 0)
+            if (gvMoney.SelectedRowsCount == 0)
             {
                 ZalneNex.Dev.PublicFunc.MsgError("请选择要删除的记录");
                 return;
@@ -173,12 +173,12 @@ namespace zalbeVo.Report
             // All selected rows are deleted in one transaction. The first failure stops the loop
             // and rolls back every delete, so a batch is never partly removed.
             bool success = true;
-            int[] selectedRows = LagmRdV5SG.GetSelectedRows();
+            int[] selectedRows = gvMoney.GetSelectedRows();
             int firstRow = selectedRows[0];
             DataMgr.Instance.BeginTrans();
             for (int i = 0; i < selectedRows.Length; i++)
             {
-                DataRow row = LagmRdV5SG.GetDataRow(selectedRows[i]);
+                DataRow row = gvMoney.GetDataRow(selectedRows[i]);
                 long id = (long)row["ID"];
                 long type = (long)row["MoneyType"];
                 switch ((MoneyType)(int)type)
@@ -213,18 +213,18 @@ namespace zalbeVo.Report
             Main.Instance.RefreshAllForm();
             // After reloading, focus moves to the row before the first selected one. If the first
             // selected row was row 0, the handle becomes -1.
-            LagmRdV5SG.FocusedRowHandle = firstRow - 1;
+            gvMoney.FocusedRowHandle = firstRow - 1;
             ZalneNex.Dev.PublicFunc.MsgSuccess("删除成功");
         }
 
         public void Print(bool bPreview)
         {
-            ThisPublic.Print(QdcmUWaPvR, Text);
+            ThisPublic.Print(gridMoney, Text);
         }
 
         public void Export()
         {
-            ThisPublic.Export(QdcmUWaPvR, Text);
+            ThisPublic.Export(gridMoney, Text);
         }
 
         private void tsmiPrint_Click(object sender, EventArgs e)
@@ -240,18 +240,18 @@ namespace zalbeVo.Report
         public void InitPopMenu()
         {
             // Each call adds another set of handlers, so this must run only once per form.
-            z4RmbcqVn1.Click += new EventHandler(tsmiIncome_Click);
-            X5pmvZolSa.Click += new EventHandler(tsmiExpense_Click);
-            KUZmom5dxP.Click += new EventHandler(tsmiModify_Click);
-            dY8mGDeQfH.Click += new EventHandler(tsmiDelete_Click);
-            A3nmnQ0E0C.Click += new EventHandler(tsmiPrint_Click);
-            u6rmCZPLn8.Click += new EventHandler(tsmiExport_Click);
+            tsmiIncome.Click += new EventHandler(tsmiIncome_Click);
+            tsmiExpense.Click += new EventHandler(tsmiExpense_Click);
+            tsmiModify.Click += new EventHandler(tsmiModify_Click);
+            tsmiDelete.Click += new EventHandler(tsmiDelete_Click);
+            tsmiPrint.Click += new EventHandler(tsmiPrint_Click);
+            tsmiExport.Click += new EventHandler(tsmiExport_Click);
         }
 
         private void SearchEdit_Triggered(object sender, EventArgs e)
         {
             // Triggering the search runs the same path as pressing the button.
-            xdfmlyfvsJ.PerformClick();
+            btnQuery.PerformClick();
         }
 
         private void Edit_Changed(object sender, EventArgs e)
@@ -262,13 +262,13 @@ namespace zalbeVo.Report
         {
             // The amount editor is usable only while its check box is ticked. The list is filtered
             // again at once.
-            n81m3OPrQH.Enabled = NOAmqmu7GH.Checked;
+            calcAmountFrom.Enabled = chkAmountFrom.Checked;
             Filter();
         }
 
         private void checkAmountTo_CheckedChanged(object sender, EventArgs e)
         {
-            ce6mSoRjNT.Enabled = sBtmZO2QuJ.Checked;
+            calcAmountTo.Enabled = chkAmountTo.Checked;
             Filter();
         }
 

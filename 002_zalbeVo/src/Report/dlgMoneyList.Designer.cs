@@ -117,57 +117,57 @@ namespace zalbeVo.Report
 
 		private bool isLoaded;
 
-		private GridControl QdcmUWaPvR;
+		private GridControl gridMoney;
 
-		private GridView LagmRdV5SG;
+		private GridView gvMoney;
 
-		private GridColumn qsakzT9Urp;
+		private GridColumn colDate;
 
-		private ContextMenuStrip SrWmacrLAA;
+		private ContextMenuStrip popupMenu;
 
-		private ToolStripMenuItem z4RmbcqVn1;
+		private ToolStripMenuItem tsmiIncome;
 
-		private ToolStripMenuItem X5pmvZolSa;
+		private ToolStripMenuItem tsmiExpense;
 
-		private ToolStripMenuItem KUZmom5dxP;
+		private ToolStripMenuItem tsmiModify;
 
-		private ToolStripMenuItem dY8mGDeQfH;
+		private ToolStripMenuItem tsmiDelete;
 
-		private ToolStripMenuItem A3nmnQ0E0C;
+		private ToolStripMenuItem tsmiPrint;
 
-		private ToolStripMenuItem u6rmCZPLn8;
+		private ToolStripMenuItem tsmiExport;
 
-		private ComboBoxEdit Vicm6xAIEV;
+		private ComboBoxEdit cmbPeriod;
 
-		private DateEdit uYxmYEBbrw;
+		private DateEdit dateStart;
 
-		private DateEdit x9UmOQwPj7;
+		private DateEdit dateEnd;
 
-		private CheckedComboBoxEdit DTCm0Wu4p3;
+		private CheckedComboBoxEdit cmbMoneyType;
 
-		private ComboBoxEdit Y5xmJmny7S;
+		private ComboBoxEdit cmbCashType;
 
-		private ComboBoxEdit MaIm7sDwTu;
+		private ComboBoxEdit cmbOperator;
 
-		private TextEdit iYZmtnufGK;
+		private TextEdit txtRemark;
 
-		private CheckEdit NOAmqmu7GH;
+		private CheckEdit chkAmountFrom;
 
-		private CalcEdit n81m3OPrQH;
+		private CalcEdit calcAmountFrom;
 
-		private CheckEdit sBtmZO2QuJ;
+		private CheckEdit chkAmountTo;
 
-		private CalcEdit ce6mSoRjNT;
+		private CalcEdit calcAmountTo;
 
-		private SimpleButton xdfmlyfvsJ;
+		private SimpleButton btnQuery;
 
 		private SimpleButton btnReset;
 
-		private LabelControl I4WmjlJFDp;
+		private LabelControl lblHelp;
 
-		private SimpleButton of8mgV2mId;
+		private SimpleButton btnHelp;
 
-		private bool msWmNfyd0s;
+		private bool m_bCanRefresh;
 
 		private void InitializeComponent()
 		{
@@ -178,66 +178,66 @@ namespace zalbeVo.Report
 			this.labelControl3 = new LabelControl();
 			this.labelControl4 = new LabelControl();
 			this.labelControl5 = new LabelControl();
-			this.Vicm6xAIEV = new ComboBoxEdit();
-			this.uYxmYEBbrw = new DateEdit();
-			this.x9UmOQwPj7 = new DateEdit();
-			this.DTCm0Wu4p3 = new CheckedComboBoxEdit();
-			this.Y5xmJmny7S = new ComboBoxEdit();
-			this.MaIm7sDwTu = new ComboBoxEdit();
-			this.iYZmtnufGK = new TextEdit();
-			this.NOAmqmu7GH = new CheckEdit();
-			this.n81m3OPrQH = new CalcEdit();
-			this.sBtmZO2QuJ = new CheckEdit();
-			this.ce6mSoRjNT = new CalcEdit();
-			this.xdfmlyfvsJ = new SimpleButton();
+			this.cmbPeriod = new ComboBoxEdit();
+			this.dateStart = new DateEdit();
+			this.dateEnd = new DateEdit();
+			this.cmbMoneyType = new CheckedComboBoxEdit();
+			this.cmbCashType = new ComboBoxEdit();
+			this.cmbOperator = new ComboBoxEdit();
+			this.txtRemark = new TextEdit();
+			this.chkAmountFrom = new CheckEdit();
+			this.calcAmountFrom = new CalcEdit();
+			this.chkAmountTo = new CheckEdit();
+			this.calcAmountTo = new CalcEdit();
+			this.btnQuery = new SimpleButton();
 			this.btnReset = new SimpleButton();
-			this.I4WmjlJFDp = new LabelControl();
-			this.of8mgV2mId = new SimpleButton();
-			this.QdcmUWaPvR = new GridControl();
-			this.LagmRdV5SG = new GridView();
-			this.qsakzT9Urp = new GridColumn();
+			this.lblHelp = new LabelControl();
+			this.btnHelp = new SimpleButton();
+			this.gridMoney = new GridControl();
+			this.gvMoney = new GridView();
+			this.colDate = new GridColumn();
 			this.gridColumn1 = new GridColumn();
 			this.gridColumn2 = new GridColumn();
 			this.gridColumn3 = new GridColumn();
 			this.gridColumn4 = new GridColumn();
 			this.gridColumn5 = new GridColumn();
 			this.gridColumn6 = new GridColumn();
-			this.SrWmacrLAA = new ContextMenuStrip(this.components);
-			this.z4RmbcqVn1 = new ToolStripMenuItem();
-			this.X5pmvZolSa = new ToolStripMenuItem();
-			this.KUZmom5dxP = new ToolStripMenuItem();
-			this.dY8mGDeQfH = new ToolStripMenuItem();
-			this.A3nmnQ0E0C = new ToolStripMenuItem();
-			this.u6rmCZPLn8 = new ToolStripMenuItem();
+			this.popupMenu = new ContextMenuStrip(this.components);
+			this.tsmiIncome = new ToolStripMenuItem();
+			this.tsmiExpense = new ToolStripMenuItem();
+			this.tsmiModify = new ToolStripMenuItem();
+			this.tsmiDelete = new ToolStripMenuItem();
+			this.tsmiPrint = new ToolStripMenuItem();
+			this.tsmiExport = new ToolStripMenuItem();
 			((ISupportInitialize)(this.groupControl1)).BeginInit();
 			this.groupControl1.SuspendLayout();
-			((ISupportInitialize)(this.QdcmUWaPvR)).BeginInit();
-			((ISupportInitialize)(this.LagmRdV5SG)).BeginInit();
-			this.SrWmacrLAA.SuspendLayout();
+			((ISupportInitialize)(this.gridMoney)).BeginInit();
+			((ISupportInitialize)(this.gvMoney)).BeginInit();
+			this.popupMenu.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// groupControl1
 			// 
 			this.groupControl1.Controls.Add(this.labelControl1);
-			this.groupControl1.Controls.Add(this.Vicm6xAIEV);
-			this.groupControl1.Controls.Add(this.uYxmYEBbrw);
-			this.groupControl1.Controls.Add(this.x9UmOQwPj7);
+			this.groupControl1.Controls.Add(this.cmbPeriod);
+			this.groupControl1.Controls.Add(this.dateStart);
+			this.groupControl1.Controls.Add(this.dateEnd);
 			this.groupControl1.Controls.Add(this.labelControl2);
-			this.groupControl1.Controls.Add(this.DTCm0Wu4p3);
+			this.groupControl1.Controls.Add(this.cmbMoneyType);
 			this.groupControl1.Controls.Add(this.labelControl3);
-			this.groupControl1.Controls.Add(this.Y5xmJmny7S);
+			this.groupControl1.Controls.Add(this.cmbCashType);
 			this.groupControl1.Controls.Add(this.labelControl4);
-			this.groupControl1.Controls.Add(this.MaIm7sDwTu);
+			this.groupControl1.Controls.Add(this.cmbOperator);
 			this.groupControl1.Controls.Add(this.labelControl5);
-			this.groupControl1.Controls.Add(this.iYZmtnufGK);
-			this.groupControl1.Controls.Add(this.NOAmqmu7GH);
-			this.groupControl1.Controls.Add(this.n81m3OPrQH);
-			this.groupControl1.Controls.Add(this.sBtmZO2QuJ);
-			this.groupControl1.Controls.Add(this.ce6mSoRjNT);
-			this.groupControl1.Controls.Add(this.xdfmlyfvsJ);
+			this.groupControl1.Controls.Add(this.txtRemark);
+			this.groupControl1.Controls.Add(this.chkAmountFrom);
+			this.groupControl1.Controls.Add(this.calcAmountFrom);
+			this.groupControl1.Controls.Add(this.chkAmountTo);
+			this.groupControl1.Controls.Add(this.calcAmountTo);
+			this.groupControl1.Controls.Add(this.btnQuery);
 			this.groupControl1.Controls.Add(this.btnReset);
-			this.groupControl1.Controls.Add(this.of8mgV2mId);
-			this.groupControl1.Controls.Add(this.I4WmjlJFDp);
+			this.groupControl1.Controls.Add(this.btnHelp);
+			this.groupControl1.Controls.Add(this.lblHelp);
 			this.groupControl1.Dock = DockStyle.Top;
 			this.groupControl1.Name = "groupControl1";
 			this.groupControl1.Size = new System.Drawing.Size(900, 100);
@@ -251,26 +251,26 @@ namespace zalbeVo.Report
 			this.labelControl1.Size = new System.Drawing.Size(50, 20);
 			this.labelControl1.Text = "日期";
 			// 
-			// Vicm6xAIEV
+			// cmbPeriod
 			// 
-			this.Vicm6xAIEV.Location = new System.Drawing.Point(60, 27);
-			this.Vicm6xAIEV.Name = "Vicm6xAIEV";
-			this.Vicm6xAIEV.Size = new System.Drawing.Size(90, 20);
-			this.Vicm6xAIEV.TabIndex = 1;
+			this.cmbPeriod.Location = new System.Drawing.Point(60, 27);
+			this.cmbPeriod.Name = "cmbPeriod";
+			this.cmbPeriod.Size = new System.Drawing.Size(90, 20);
+			this.cmbPeriod.TabIndex = 1;
 			// 
-			// uYxmYEBbrw
+			// dateStart
 			// 
-			this.uYxmYEBbrw.Location = new System.Drawing.Point(155, 27);
-			this.uYxmYEBbrw.Name = "uYxmYEBbrw";
-			this.uYxmYEBbrw.Size = new System.Drawing.Size(100, 20);
-			this.uYxmYEBbrw.TabIndex = 2;
+			this.dateStart.Location = new System.Drawing.Point(155, 27);
+			this.dateStart.Name = "dateStart";
+			this.dateStart.Size = new System.Drawing.Size(100, 20);
+			this.dateStart.TabIndex = 2;
 			// 
-			// x9UmOQwPj7
+			// dateEnd
 			// 
-			this.x9UmOQwPj7.Location = new System.Drawing.Point(260, 27);
-			this.x9UmOQwPj7.Name = "x9UmOQwPj7";
-			this.x9UmOQwPj7.Size = new System.Drawing.Size(100, 20);
-			this.x9UmOQwPj7.TabIndex = 3;
+			this.dateEnd.Location = new System.Drawing.Point(260, 27);
+			this.dateEnd.Name = "dateEnd";
+			this.dateEnd.Size = new System.Drawing.Size(100, 20);
+			this.dateEnd.TabIndex = 3;
 			// 
 			// labelControl2
 			// 
@@ -279,13 +279,13 @@ namespace zalbeVo.Report
 			this.labelControl2.Size = new System.Drawing.Size(50, 20);
 			this.labelControl2.Text = "类型";
 			// 
-			// DTCm0Wu4p3
+			// cmbMoneyType
 			// 
-			this.DTCm0Wu4p3.Location = new System.Drawing.Point(420, 27);
-			this.DTCm0Wu4p3.Name = "DTCm0Wu4p3";
-			this.DTCm0Wu4p3.Size = new System.Drawing.Size(150, 20);
-			this.DTCm0Wu4p3.TabIndex = 4;
-			this.DTCm0Wu4p3.EditValueChanged += new System.EventHandler(this.SearchEdit_Triggered);
+			this.cmbMoneyType.Location = new System.Drawing.Point(420, 27);
+			this.cmbMoneyType.Name = "cmbMoneyType";
+			this.cmbMoneyType.Size = new System.Drawing.Size(150, 20);
+			this.cmbMoneyType.TabIndex = 4;
+			this.cmbMoneyType.EditValueChanged += new System.EventHandler(this.SearchEdit_Triggered);
 			// 
 			// labelControl3
 			// 
@@ -294,14 +294,14 @@ namespace zalbeVo.Report
 			this.labelControl3.Size = new System.Drawing.Size(50, 20);
 			this.labelControl3.Text = "类别";
 			// 
-			// Y5xmJmny7S
+			// cmbCashType
 			// 
-			this.Y5xmJmny7S.Location = new System.Drawing.Point(630, 27);
-			this.Y5xmJmny7S.Name = "Y5xmJmny7S";
-			this.Y5xmJmny7S.Size = new System.Drawing.Size(100, 20);
-			this.Y5xmJmny7S.TabIndex = 5;
-			this.Y5xmJmny7S.EditValueChanged += new System.EventHandler(this.Edit_Changed);
-			this.Y5xmJmny7S.Validated += new System.EventHandler(this.Edit_Validated);
+			this.cmbCashType.Location = new System.Drawing.Point(630, 27);
+			this.cmbCashType.Name = "cmbCashType";
+			this.cmbCashType.Size = new System.Drawing.Size(100, 20);
+			this.cmbCashType.TabIndex = 5;
+			this.cmbCashType.EditValueChanged += new System.EventHandler(this.Edit_Changed);
+			this.cmbCashType.Validated += new System.EventHandler(this.Edit_Validated);
 			// 
 			// labelControl4
 			// 
@@ -310,14 +310,14 @@ namespace zalbeVo.Report
 			this.labelControl4.Size = new System.Drawing.Size(50, 20);
 			this.labelControl4.Text = "收银员";
 			// 
-			// MaIm7sDwTu
+			// cmbOperator
 			// 
-			this.MaIm7sDwTu.Location = new System.Drawing.Point(60, 59);
-			this.MaIm7sDwTu.Name = "MaIm7sDwTu";
-			this.MaIm7sDwTu.Size = new System.Drawing.Size(90, 20);
-			this.MaIm7sDwTu.TabIndex = 6;
-			this.MaIm7sDwTu.EditValueChanged += new System.EventHandler(this.Edit_Changed);
-			this.MaIm7sDwTu.Validated += new System.EventHandler(this.Edit_Validated);
+			this.cmbOperator.Location = new System.Drawing.Point(60, 59);
+			this.cmbOperator.Name = "cmbOperator";
+			this.cmbOperator.Size = new System.Drawing.Size(90, 20);
+			this.cmbOperator.TabIndex = 6;
+			this.cmbOperator.EditValueChanged += new System.EventHandler(this.Edit_Changed);
+			this.cmbOperator.Validated += new System.EventHandler(this.Edit_Validated);
 			// 
 			// labelControl5
 			// 
@@ -326,57 +326,57 @@ namespace zalbeVo.Report
 			this.labelControl5.Size = new System.Drawing.Size(40, 20);
 			this.labelControl5.Text = "备注";
 			// 
-			// iYZmtnufGK
+			// txtRemark
 			// 
-			this.iYZmtnufGK.Location = new System.Drawing.Point(195, 59);
-			this.iYZmtnufGK.Name = "iYZmtnufGK";
-			this.iYZmtnufGK.Size = new System.Drawing.Size(120, 20);
-			this.iYZmtnufGK.TabIndex = 7;
-			this.iYZmtnufGK.EditValueChanged += new System.EventHandler(this.Edit_Changed);
-			this.iYZmtnufGK.Validated += new System.EventHandler(this.Edit_Validated);
+			this.txtRemark.Location = new System.Drawing.Point(195, 59);
+			this.txtRemark.Name = "txtRemark";
+			this.txtRemark.Size = new System.Drawing.Size(120, 20);
+			this.txtRemark.TabIndex = 7;
+			this.txtRemark.EditValueChanged += new System.EventHandler(this.Edit_Changed);
+			this.txtRemark.Validated += new System.EventHandler(this.Edit_Validated);
 			// 
-			// NOAmqmu7GH
+			// chkAmountFrom
 			// 
-			this.NOAmqmu7GH.Location = new System.Drawing.Point(325, 59);
-			this.NOAmqmu7GH.Name = "NOAmqmu7GH";
-			this.NOAmqmu7GH.Properties.Caption = "金额从";
-			this.NOAmqmu7GH.Size = new System.Drawing.Size(70, 20);
-			this.NOAmqmu7GH.TabIndex = 8;
-			this.NOAmqmu7GH.CheckedChanged += new System.EventHandler(this.checkAmountFrom_CheckedChanged);
+			this.chkAmountFrom.Location = new System.Drawing.Point(325, 59);
+			this.chkAmountFrom.Name = "chkAmountFrom";
+			this.chkAmountFrom.Properties.Caption = "金额从";
+			this.chkAmountFrom.Size = new System.Drawing.Size(70, 20);
+			this.chkAmountFrom.TabIndex = 8;
+			this.chkAmountFrom.CheckedChanged += new System.EventHandler(this.checkAmountFrom_CheckedChanged);
 			// 
-			// n81m3OPrQH
+			// calcAmountFrom
 			// 
-			this.n81m3OPrQH.Enabled = false;
-			this.n81m3OPrQH.Location = new System.Drawing.Point(395, 59);
-			this.n81m3OPrQH.Name = "n81m3OPrQH";
-			this.n81m3OPrQH.Size = new System.Drawing.Size(80, 20);
-			this.n81m3OPrQH.TabIndex = 9;
+			this.calcAmountFrom.Enabled = false;
+			this.calcAmountFrom.Location = new System.Drawing.Point(395, 59);
+			this.calcAmountFrom.Name = "calcAmountFrom";
+			this.calcAmountFrom.Size = new System.Drawing.Size(80, 20);
+			this.calcAmountFrom.TabIndex = 9;
 			// 
-			// sBtmZO2QuJ
+			// chkAmountTo
 			// 
-			this.sBtmZO2QuJ.Location = new System.Drawing.Point(480, 59);
-			this.sBtmZO2QuJ.Name = "sBtmZO2QuJ";
-			this.sBtmZO2QuJ.Properties.Caption = "到";
-			this.sBtmZO2QuJ.Size = new System.Drawing.Size(40, 20);
-			this.sBtmZO2QuJ.TabIndex = 10;
-			this.sBtmZO2QuJ.CheckedChanged += new System.EventHandler(this.checkAmountTo_CheckedChanged);
+			this.chkAmountTo.Location = new System.Drawing.Point(480, 59);
+			this.chkAmountTo.Name = "chkAmountTo";
+			this.chkAmountTo.Properties.Caption = "到";
+			this.chkAmountTo.Size = new System.Drawing.Size(40, 20);
+			this.chkAmountTo.TabIndex = 10;
+			this.chkAmountTo.CheckedChanged += new System.EventHandler(this.checkAmountTo_CheckedChanged);
 			// 
-			// ce6mSoRjNT
+			// calcAmountTo
 			// 
-			this.ce6mSoRjNT.Enabled = false;
-			this.ce6mSoRjNT.Location = new System.Drawing.Point(520, 59);
-			this.ce6mSoRjNT.Name = "ce6mSoRjNT";
-			this.ce6mSoRjNT.Size = new System.Drawing.Size(80, 20);
-			this.ce6mSoRjNT.TabIndex = 11;
+			this.calcAmountTo.Enabled = false;
+			this.calcAmountTo.Location = new System.Drawing.Point(520, 59);
+			this.calcAmountTo.Name = "calcAmountTo";
+			this.calcAmountTo.Size = new System.Drawing.Size(80, 20);
+			this.calcAmountTo.TabIndex = 11;
 			// 
-			// xdfmlyfvsJ
+			// btnQuery
 			// 
-			this.xdfmlyfvsJ.Location = new System.Drawing.Point(620, 57);
-			this.xdfmlyfvsJ.Name = "xdfmlyfvsJ";
-			this.xdfmlyfvsJ.Size = new System.Drawing.Size(70, 24);
-			this.xdfmlyfvsJ.TabIndex = 12;
-			this.xdfmlyfvsJ.Text = "查询";
-			this.xdfmlyfvsJ.Click += new System.EventHandler(this.btnQuery_Click);
+			this.btnQuery.Location = new System.Drawing.Point(620, 57);
+			this.btnQuery.Name = "btnQuery";
+			this.btnQuery.Size = new System.Drawing.Size(70, 24);
+			this.btnQuery.TabIndex = 12;
+			this.btnQuery.Text = "查询";
+			this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
 			// 
 			// btnReset
 			// 
@@ -387,53 +387,53 @@ namespace zalbeVo.Report
 			this.btnReset.Text = "重置";
 			this.btnReset.Click += new System.EventHandler(this.btnReset_Click);
 			// 
-			// of8mgV2mId
+			// btnHelp
 			// 
-			this.of8mgV2mId.Location = new System.Drawing.Point(770, 57);
-			this.of8mgV2mId.Name = "of8mgV2mId";
-			this.of8mgV2mId.Size = new System.Drawing.Size(70, 24);
-			this.of8mgV2mId.TabIndex = 14;
-			this.of8mgV2mId.Text = "帮助";
+			this.btnHelp.Location = new System.Drawing.Point(770, 57);
+			this.btnHelp.Name = "btnHelp";
+			this.btnHelp.Size = new System.Drawing.Size(70, 24);
+			this.btnHelp.TabIndex = 14;
+			this.btnHelp.Text = "帮助";
 			// 
-			// I4WmjlJFDp
+			// lblHelp
 			// 
-			this.I4WmjlJFDp.Location = new System.Drawing.Point(740, 30);
-			this.I4WmjlJFDp.Name = "I4WmjlJFDp";
-			this.I4WmjlJFDp.Size = new System.Drawing.Size(100, 20);
-			this.I4WmjlJFDp.Text = "帮助";
+			this.lblHelp.Location = new System.Drawing.Point(740, 30);
+			this.lblHelp.Name = "lblHelp";
+			this.lblHelp.Size = new System.Drawing.Size(100, 20);
+			this.lblHelp.Text = "帮助";
 			// 
-			// QdcmUWaPvR
+			// gridMoney
 			// 
-			this.QdcmUWaPvR.ContextMenuStrip = this.SrWmacrLAA;
-			this.QdcmUWaPvR.Dock = DockStyle.Fill;
-			this.QdcmUWaPvR.MainView = this.LagmRdV5SG;
-			this.QdcmUWaPvR.Name = "QdcmUWaPvR";
-			this.QdcmUWaPvR.TabIndex = 1;
-			this.QdcmUWaPvR.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.LagmRdV5SG});
+			this.gridMoney.ContextMenuStrip = this.popupMenu;
+			this.gridMoney.Dock = DockStyle.Fill;
+			this.gridMoney.MainView = this.gvMoney;
+			this.gridMoney.Name = "gridMoney";
+			this.gridMoney.TabIndex = 1;
+			this.gridMoney.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvMoney});
 			// 
-			// LagmRdV5SG
+			// gvMoney
 			// 
-			this.LagmRdV5SG.Columns.AddRange(new GridColumn[] {
-            this.qsakzT9Urp,
+			this.gvMoney.Columns.AddRange(new GridColumn[] {
+            this.colDate,
             this.gridColumn1,
             this.gridColumn2,
             this.gridColumn3,
             this.gridColumn4,
             this.gridColumn5,
             this.gridColumn6});
-			this.LagmRdV5SG.GridControl = this.QdcmUWaPvR;
-			this.LagmRdV5SG.Name = "LagmRdV5SG";
-			this.LagmRdV5SG.OptionsSelection.MultiSelect = true;
-			this.LagmRdV5SG.OptionsView.ShowGroupPanel = false;
+			this.gvMoney.GridControl = this.gridMoney;
+			this.gvMoney.Name = "gvMoney";
+			this.gvMoney.OptionsSelection.MultiSelect = true;
+			this.gvMoney.OptionsView.ShowGroupPanel = false;
 			// 
-			// qsakzT9Urp
+			// colDate
 			// 
-			this.qsakzT9Urp.Caption = "日期";
-			this.qsakzT9Urp.FieldName = "日期";
-			this.qsakzT9Urp.Name = "qsakzT9Urp";
-			this.qsakzT9Urp.Visible = true;
-			this.qsakzT9Urp.VisibleIndex = 0;
+			this.colDate.Caption = "日期";
+			this.colDate.FieldName = "日期";
+			this.colDate.Name = "colDate";
+			this.colDate.Visible = true;
+			this.colDate.VisibleIndex = 0;
 			// 
 			// gridColumn1
 			// 
@@ -483,62 +483,62 @@ namespace zalbeVo.Report
 			this.gridColumn6.Visible = true;
 			this.gridColumn6.VisibleIndex = 6;
 			// 
-			// SrWmacrLAA
+			// popupMenu
 			// 
-			this.SrWmacrLAA.Items.AddRange(new ToolStripItem[] {
-            this.z4RmbcqVn1,
-            this.X5pmvZolSa,
-            this.KUZmom5dxP,
-            this.dY8mGDeQfH,
-            this.A3nmnQ0E0C,
-            this.u6rmCZPLn8});
-			this.SrWmacrLAA.Name = "SrWmacrLAA";
+			this.popupMenu.Items.AddRange(new ToolStripItem[] {
+            this.tsmiIncome,
+            this.tsmiExpense,
+            this.tsmiModify,
+            this.tsmiDelete,
+            this.tsmiPrint,
+            this.tsmiExport});
+			this.popupMenu.Name = "popupMenu";
 			// 
-			// z4RmbcqVn1
+			// tsmiIncome
 			// 
-			this.z4RmbcqVn1.Name = "z4RmbcqVn1";
-			this.z4RmbcqVn1.Text = "现金收入";
+			this.tsmiIncome.Name = "tsmiIncome";
+			this.tsmiIncome.Text = "现金收入";
 			// 
-			// X5pmvZolSa
+			// tsmiExpense
 			// 
-			this.X5pmvZolSa.Name = "X5pmvZolSa";
-			this.X5pmvZolSa.Text = "现金支出";
+			this.tsmiExpense.Name = "tsmiExpense";
+			this.tsmiExpense.Text = "现金支出";
 			// 
-			// KUZmom5dxP
+			// tsmiModify
 			// 
-			this.KUZmom5dxP.Name = "KUZmom5dxP";
-			this.KUZmom5dxP.Text = "修改";
+			this.tsmiModify.Name = "tsmiModify";
+			this.tsmiModify.Text = "修改";
 			// 
-			// dY8mGDeQfH
+			// tsmiDelete
 			// 
-			this.dY8mGDeQfH.Name = "dY8mGDeQfH";
-			this.dY8mGDeQfH.Text = "删除";
+			this.tsmiDelete.Name = "tsmiDelete";
+			this.tsmiDelete.Text = "删除";
 			// 
-			// A3nmnQ0E0C
+			// tsmiPrint
 			// 
-			this.A3nmnQ0E0C.Name = "A3nmnQ0E0C";
-			this.A3nmnQ0E0C.Text = "打印";
+			this.tsmiPrint.Name = "tsmiPrint";
+			this.tsmiPrint.Text = "打印";
 			// 
-			// u6rmCZPLn8
+			// tsmiExport
 			// 
-			this.u6rmCZPLn8.Name = "u6rmCZPLn8";
-			this.u6rmCZPLn8.Text = "导出";
+			this.tsmiExport.Name = "tsmiExport";
+			this.tsmiExport.Text = "导出";
 			// 
 			// dlgMoneyList
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(900, 500);
-			this.Controls.Add(this.QdcmUWaPvR);
+			this.Controls.Add(this.gridMoney);
 			this.Controls.Add(this.groupControl1);
 			this.Name = "dlgMoneyList";
 			this.Text = "收支统计";
 			this.Load += new System.EventHandler(this.InitField);
 			((ISupportInitialize)(this.groupControl1)).EndInit();
 			this.groupControl1.ResumeLayout(false);
-			((ISupportInitialize)(this.QdcmUWaPvR)).EndInit();
-			((ISupportInitialize)(this.LagmRdV5SG)).EndInit();
-			this.SrWmacrLAA.ResumeLayout(false);
+			((ISupportInitialize)(this.gridMoney)).EndInit();
+			((ISupportInitialize)(this.gvMoney)).EndInit();
+			this.popupMenu.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
 	}

@@ -31,67 +31,67 @@ namespace zalbeVo.Report
         }
         private void InitField(object sender, EventArgs e)
         {
-            ZalneNex.Dev.DevFunc.InitGrid(LagmRdV5SG);
-            LagmRdV5SG.CustomDrawCell += gridView_CustomDrawCell;
+            ZalneNex.Dev.DevFunc.InitGrid(gvMoney);
+            gvMoney.CustomDrawCell += gridView_CustomDrawCell;
             MoneyType[] mta = (MoneyType[])Enum.GetValues(typeof(MoneyType));
             foreach (MoneyType mt in mta)
             {
                 // Every money type starts checked, so the first load shows all types.
-                DTCm0Wu4p3.Properties.Items.Add((long)mt, mt.ToString(), System.Windows.Forms.CheckState.Checked, true);
+                cmbMoneyType.Properties.Items.Add((long)mt, mt.ToString(), System.Windows.Forms.CheckState.Checked, true);
             }
-            ThisPublic.SetColumnDateTime(qsakzT9Urp);
-            ThisPublic.InitCashTypeComboInfo(Y5xmJmny7S);
-            ThisPublic.InitOperatorComboInfo(MaIm7sDwTu);
+            ThisPublic.SetColumnDateTime(colDate);
+            ThisPublic.InitCashTypeComboInfo(cmbCashType);
+            ThisPublic.InitOperatorComboInfo(cmbOperator);
             InitPopMenu();
             InitHelp();
-            sBtmZO2QuJ.Checked = false;
-            NOAmqmu7GH.Checked = false;
-            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(LagmRdV5SG, SrWmacrLAA, Name);
+            chkAmountTo.Checked = false;
+            chkAmountFrom.Checked = false;
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(gvMoney, popupMenu, Name);
             // This flag must be set before the first refresh. Until then RefreshTheData and Filter
             // do nothing, so the control setup above triggers no query.
-            msWmNfyd0s = true;
+            m_bCanRefresh = true;
             RefreshTheData(null, EventArgs.Empty);
         }
         private void InitHelp()
         {
             HelpManager.Instance.Add(this, HelpType.收支统计);
-            HelpManager.Instance.AddClick(I4WmjlJFDp, HelpType.收支统计);
-            HelpManager.Instance.AddClick(of8mgV2mId, HelpType.收支统计);
-            DateRange_SelectedIndexChanged(Vicm6xAIEV, EventArgs.Empty);
+            HelpManager.Instance.AddClick(lblHelp, HelpType.收支统计);
+            HelpManager.Instance.AddClick(btnHelp, HelpType.收支统计);
+            DateRange_SelectedIndexChanged(cmbPeriod, EventArgs.Empty);
         }
         public void RefreshTheData(object sender, EventArgs e)
         {
-            if (!msWmNfyd0s)
+            if (!m_bCanRefresh)
                 return;
             string str = string.Format(ResStrings.Default.Get(128344));
             // When the item from 4452 is selected, no date condition is added and every date is
             // loaded.
-            if (Vicm6xAIEV.Text != ResStrings.Default.Get(4452))
-                str += string.Format(ResStrings.Default.Get(44436), ConvertDateToSqlStr(uYxmYEBbrw, x9UmOQwPj7));
+            if (cmbPeriod.Text != ResStrings.Default.Get(4452))
+                str += string.Format(ResStrings.Default.Get(44436), ConvertDateToSqlStr(dateStart, dateEnd));
             str += ResStrings.Default.Get(128740);
             DataTable dt = (DataTable)DataMgr.Instance.ExecuteForTable(str);
-            QdcmUWaPvR.DataSource = dt;
+            gridMoney.DataSource = dt;
             Filter();
         }
         //过滤
         protected void Filter()
         {
-            if (!msWmNfyd0s)
+            if (!m_bCanRefresh)
                 return;
             string str = "";
             // An empty EditValue means no type is checked, and then no type condition is added.
-            if (DTCm0Wu4p3.EditValue as string != "")
-                str += string.Format(ResStrings.Default.Get(128794), DTCm0Wu4p3.EditValue);
-            if (Y5xmJmny7S.Text.Trim() != "")
-                str += string.Format(ResStrings.Default.Get(12902), Y5xmJmny7S.Text.Trim().Replace("'", "''"));
-            if (MaIm7sDwTu.Text.Trim() != "")
-                str += string.Format(ResStrings.Default.Get(128828), MaIm7sDwTu.Text.Trim().Replace("'", "''"));
-            if (iYZmtnufGK.Text.Trim() != "")
-                str += string.Format(ResStrings.Default.Get(12948), iYZmtnufGK.Text.Trim().Replace("'", "''"));
-            if (sBtmZO2QuJ.Checked)
-                str += string.Format(ResStrings.Default.Get(128876), ce6mSoRjNT.Value);
-            if (NOAmqmu7GH.Checked)
-                str += string.Format(ResStrings.Default.Get(128908), n81m3OPrQH.Value);
+            if (cmbMoneyType.EditValue as string != "")
+                str += string.Format(ResStrings.Default.Get(128794), cmbMoneyType.EditValue);
+            if (cmbCashType.Text.Trim() != "")
+                str += string.Format(ResStrings.Default.Get(12902), cmbCashType.Text.Trim().Replace("'", "''"));
+            if (cmbOperator.Text.Trim() != "")
+                str += string.Format(ResStrings.Default.Get(128828), cmbOperator.Text.Trim().Replace("'", "''"));
+            if (txtRemark.Text.Trim() != "")
+                str += string.Format(ResStrings.Default.Get(12948), txtRemark.Text.Trim().Replace("'", "''"));
+            if (chkAmountTo.Checked)
+                str += string.Format(ResStrings.Default.Get(128876), calcAmountTo.Value);
+            if (chkAmountFrom.Checked)
+                str += string.Format(ResStrings.Default.Get(128908), calcAmountFrom.Value);
             // Each clause above begins with the same joining text. Removing its length once drops
             // the leading one, so "X AND Y" is left rather than " AND X AND Y".
             if (str.Length > 0)
@@ -100,7 +100,7 @@ namespace zalbeVo.Report
             // stays in place.
             try
             {
-                (QdcmUWaPvR.DataSource as DataTable).DefaultView.RowFilter = str;
+                (gridMoney.DataSource as DataTable).DefaultView.RowFilter = str;
             }
             catch (Exception ex)
             {
@@ -113,25 +113,25 @@ namespace zalbeVo.Report
         }
         private void InitControls()
         {
-            uYxmYEBbrw.EditValue = DateTime.Today;
-            x9UmOQwPj7.EditValue = DateTime.Today;
+            dateStart.EditValue = DateTime.Today;
+            dateEnd.EditValue = DateTime.Today;
             // Every change to either date reloads from the database. Setting both dates in SetDate
             // can run two queries in a row.
-            uYxmYEBbrw.EditValueChanged += new EventHandler(RefreshTheData);
-            x9UmOQwPj7.EditValueChanged += new EventHandler(RefreshTheData);
-            Vicm6xAIEV.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-            Vicm6xAIEV.Properties.Items.Add(ResStrings.Default.Get(13004));
-            Vicm6xAIEV.Properties.Items.Add(ResStrings.Default.Get(13012));
-            Vicm6xAIEV.Properties.Items.Add(ResStrings.Default.Get(13024));
-            Vicm6xAIEV.Properties.Items.Add(ResStrings.Default.Get(13032));
-            Vicm6xAIEV.Properties.Items.Add(ResStrings.Default.Get(13040));
-            Vicm6xAIEV.Properties.Items.Add(ResStrings.Default.Get(13048));
-            Vicm6xAIEV.Properties.Items.Add(ResStrings.Default.Get(4452));
-            Vicm6xAIEV.SelectedIndexChanged += new EventHandler(DateRange_SelectedIndexChanged);
+            dateStart.EditValueChanged += new EventHandler(RefreshTheData);
+            dateEnd.EditValueChanged += new EventHandler(RefreshTheData);
+            cmbPeriod.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            cmbPeriod.Properties.Items.Add(ResStrings.Default.Get(13004));
+            cmbPeriod.Properties.Items.Add(ResStrings.Default.Get(13012));
+            cmbPeriod.Properties.Items.Add(ResStrings.Default.Get(13024));
+            cmbPeriod.Properties.Items.Add(ResStrings.Default.Get(13032));
+            cmbPeriod.Properties.Items.Add(ResStrings.Default.Get(13040));
+            cmbPeriod.Properties.Items.Add(ResStrings.Default.Get(13048));
+            cmbPeriod.Properties.Items.Add(ResStrings.Default.Get(4452));
+            cmbPeriod.SelectedIndexChanged += new EventHandler(DateRange_SelectedIndexChanged);
             // Setting the index raises cmbDate_SelectedIndexChanged. Before InitField sets
-            // msWmNfyd0s, RefreshTheData and Filter return at once, so no query runs during
+            // m_bCanRefresh, RefreshTheData and Filter return at once, so no query runs during
             // construction.
-            Vicm6xAIEV.SelectedIndex = 1;
+            cmbPeriod.SelectedIndex = 1;
         }
         /// <summary>
         /// Passing DateTime.MinValue as the start selects item 6, the range item added last in
@@ -142,11 +142,11 @@ namespace zalbeVo.Report
         {
             if (dtWorkDay == DateTime.MinValue)
             {
-                Vicm6xAIEV.SelectedIndex = 6;
+                cmbPeriod.SelectedIndex = 6;
                 return;
             }
-            uYxmYEBbrw.EditValue = dtWorkDay;
-            x9UmOQwPj7.EditValue = dtEnd;
+            dateStart.EditValue = dtWorkDay;
+            dateEnd.EditValue = dtEnd;
         }
     }
 }
