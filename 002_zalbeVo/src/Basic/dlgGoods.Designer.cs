@@ -476,7 +476,7 @@ namespace zalbeVo.Basic
             this.Name = "dlgGoods";
             this.Text = "商品资料";
             this.Load += new System.EventHandler(this.dlgGoods_Load);
-            // 保质期计算(dlgGoods.2.cs)与生产日期/保质期/到期日期是同一组控件
+            // 保质期计算(dlgGoods.Events.cs)与生产日期/保质期/到期日期是同一组控件
             this.dateValiddayCount = this.cmbProdDate;
             this.calcValiddayCount = this.originTxtLife;
             this.dateIsOut = this.cmbExpiredDate;

@@ -6,7 +6,7 @@ namespace zalbeVo.Basic
 	using zalbeVo.Data.Model;
 
 	/// <summary>
-	/// Designer part of dlgSettlement: the fields InitializeComponent (dlgSettlement.3.cs) creates, the
+	/// Designer part of dlgSettlement: the fields InitializeComponent (dlgSettlement.Layout.cs) creates, the
 	/// constructor that calls it, and the names dlgSettlement.cs uses for the same controls.
 	/// </summary>
 	public partial class dlgSettlement

@@ -5,7 +5,7 @@ using ZalneNex.Interface;
 namespace zalbeVo.Report
 {
     /// <summary>
-    /// Designer part of dlgGoodsInDetail (its designer file was missing): the controls dlgGoodsInDetail.2/.3.cs use,
+    /// Designer part of dlgGoodsInDetail (its designer file was missing): the controls dlgGoodsInDetail.Query/.Actions.cs use,
     /// in a plain layout, with the handlers those pieces define.
     /// </summary>
     public partial class dlgGoodsInDetail : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport

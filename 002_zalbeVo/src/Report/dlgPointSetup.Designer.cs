@@ -1,7 +1,7 @@
 namespace zalbeVo.Report
 {
     /// <summary>
-    /// Fields of the controls RtFNK9JwwZ (dlgPointSetup.3.cs) creates, and the join of those
+    /// Fields of the controls RtFNK9JwwZ (dlgPointSetup.Controls.cs) creates, and the join of those
     /// controls to the names the code in dlgPointSetup.cs uses for the same controls.
     /// </summary>
     public partial class dlgPointSetup

@@ -11,7 +11,7 @@ namespace zalbeVo.SysManage
 {
     /// <summary>
     /// dlgConfig 的界面部分: 控件声明与 InitializeComponent。
-    /// 读取配置(dlgConfig.2)与保存配置(dlgConfig.3/.4)用两套名字指向同一个控件。
+    /// 读取配置(dlgConfig.Startup)与保存配置(dlgConfig.Save/.Options)用两套名字指向同一个控件。
     /// </summary>
     public partial class dlgConfig : DevExpress.XtraEditors.XtraForm
     {
