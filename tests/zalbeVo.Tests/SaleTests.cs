@@ -112,7 +112,7 @@ namespace zalbeVo.Tests
             PressEnter(TestEnv.Get<ButtonEdit>(d, "txtGoodsNo"), "OnGoodsNoKeyDown", d);
             TestEnv.Get<CalcEdit>(d, "calcCount").Value = count;
             TestEnv.Get<TextEdit>(d, "txtCash").Text = strCash;
-            TestEnv.Call(d, "OnButtonClick", null, EventArgs.Empty);
+            TestEnv.Call(d, "txtCash_Leave", null, EventArgs.Empty);
         }
 
         [Fact]
@@ -268,7 +268,7 @@ namespace zalbeVo.Tests
                         TestEnv.Call(d, "OnSelectDateClick", null, EventArgs.Empty);
                     TestEnv.Call(d, "dlgSale_KeyDown", d, new KeyEventArgs(Keys.F5));
                     TestEnv.Get<TextEdit>(d, "txtCash").Text = strCash;
-                    TestEnv.Call(d, "OnButtonClick", null, EventArgs.Empty);
+                    TestEnv.Call(d, "txtCash_Leave", null, EventArgs.Empty);
                     Later(d, () => { TestEnv.Call(d, "OnSaveClick", null, EventArgs.Empty); d.Close(); });
                 });
             }), TestEnv.On<dlgDisaccount>(d =>
@@ -319,7 +319,7 @@ namespace zalbeVo.Tests
                 Assert.Equal(3m, TestEnv.Get<CalcEdit>(d, "calcCount").Value);
                 TestEnv.Get<CalcEdit>(d, "calcCount").Value = 1;
                 TestEnv.Get<TextEdit>(d, "txtCash").Text = "5";
-                TestEnv.Call(d, "OnButtonClick", null, EventArgs.Empty);
+                TestEnv.Call(d, "txtCash_Leave", null, EventArgs.Empty);
                 Later(d, () => { TestEnv.Call(d, "OnSaveClick", null, EventArgs.Empty); if (!d.IsDisposed) d.Close(); });
             }));
             DataRow dr = DataCRUD.GetDataTable("select * from SaleInfo").Rows[0];

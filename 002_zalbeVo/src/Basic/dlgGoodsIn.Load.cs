@@ -126,7 +126,7 @@ namespace zalbeVo.Basic
             KeyDown += new KeyEventHandler(dlgGoodsIn_KeyDown);
             dateBill.EditValueChanged += new EventHandler(dateEdit日期_EditValueChanged);
             DevGridLookUpEditListInstance.GoodsQuery(lueGoods, true);
-            lueGoods.EditValueChanged += new EventHandler(OnSearchTxt2KeyDown);
+            lueGoods.EditValueChanged += new EventHandler(lueGoods_EditValueChanged);
 
             dateProduce.EditValue = DateTime.Now;
             dateExpire.EditValue = DateTime.Now;
@@ -168,7 +168,7 @@ namespace zalbeVo.Basic
                 lueGoods.EditValue = (long)row[GlobalData.LoadString(30514)];
 
                 // The flag is cleared so that setting fields inside LoadGoods does not re-enter
-                // OnSearchTxt2KeyDown, which returns early while it is false. It is restored
+                // lueGoods_EditValueChanged, which returns early while it is false. It is restored
                 // afterwards so later user edits are handled again.
                 m_bAutoFill = false;
                 LoadGoods(false);
@@ -264,7 +264,7 @@ namespace zalbeVo.Basic
             }
         }
 
-        private void OnSearchTxt2KeyDown(object sender, EventArgs e)
+        private void lueGoods_EditValueChanged(object sender, EventArgs e)
         {
             string strCode;
             GoodsInfo eGoods;

@@ -16,18 +16,18 @@ namespace zalbeVo.POS
     {
         #region 私有方法
         //显示流水号
-        private void ShowBirthday()
+        private void ShowSerialNo()
         {
-            string birthday = DataCRUD.GetNewFlowNo();
+            string strSerialNo = DataCRUD.GetNewFlowNo();
             // DateTime.MinValue means no sale date was picked, and the number is drawn for today.
             if (_saleDate != DateTime.MinValue)
-                birthday = DataCRUD.GetNewFlowNo(_saleDate);
-            lblSerialNo.Text = birthday;
+                strSerialNo = DataCRUD.GetNewFlowNo(_saleDate);
+            lblSerialNo.Text = strSerialNo;
         }
 
         private void Clear()
         {
-            ShowBirthday();
+            ShowSerialNo();
             txtQuery.Text = "";
             goodsLookUp.EditValue = null;
             numEdit.Value = 1;
@@ -190,8 +190,8 @@ namespace zalbeVo.POS
             if (goodsLookUp.EditValue is long)
             {
                 _canLookup = false;
-                long 条码 = (long)goodsLookUp.EditValue;
-                ShowGoodsInfo(条码, "", false);
+                long nGoodsID = (long)goodsLookUp.EditValue;
+                ShowGoodsInfo(nGoodsID, "", false);
                 _canLookup = true;
             }
             else
@@ -227,7 +227,7 @@ namespace zalbeVo.POS
             btnDebt.PerformClick();
         }
 
-        private void payMethod_EditValueChanged(object sender, EventArgs e)
+        private void btnDebt_Click(object sender, EventArgs e)
         {
             // This returns whenever the field is zero or more. The change is only recalculated
             // when it is negative and a payment method is chosen.
@@ -259,22 +259,22 @@ namespace zalbeVo.POS
             if (!numEdit.DoValidate(PopupCloseMode.ButtonClick))
                 return;
 
-            string 备注 = txtQuery.Text.Trim();
-            if (string.IsNullOrEmpty(备注))
+            string strNo = txtQuery.Text.Trim();
+            if (string.IsNullOrEmpty(strNo))
                 return;
 
             // The message is only shown when a barcode is selected.
             if (goodsLookUp.EditValue == null)
                 return;
-            long 条码 = (long)goodsLookUp.EditValue;
-            ShowLibNegMsg(条码, 备注, (double)numEdit.Value);
+            long nGoodsID = (long)goodsLookUp.EditValue;
+            ShowLibNegMsg(nGoodsID, strNo, (double)numEdit.Value);
         }
 
         private void priceEdit_Leave(object sender, EventArgs e)
         {
         }
 
-        private void txtDiscount_EditValueChanged(object sender, EventArgs e)
+        private void txtDue_EditValueChanged(object sender, EventArgs e)
         {
             // The flag stops re-entry, because writing the rounded value back to the text box
             // raises this event again. A failed parse also restores the flag, so the next

@@ -47,12 +47,12 @@ namespace zalbeVo.POS
             //绑定事件-不管修改还是增加
             this.gridView.CellValueChanged += new CellValueChangedEventHandler(gridView_CellValueChanged);
             this.gridView.KeyDown += new KeyEventHandler(gridView_KeyDown);
-            this.txtDue.EditValueChanged += new EventHandler(txtDiscount_EditValueChanged);
+            this.txtDue.EditValueChanged += new EventHandler(txtDue_EditValueChanged);
             this.payEdit.EditValueChanged += new EventHandler(payEdit_EditValueChanged);
             this.numEdit.KeyDown += new KeyEventHandler(OnEnterAddGoodsRow);
             this.chkWholesale.KeyDown += new KeyEventHandler(CheckEdit_KeyDown);
             this.txtChange.KeyDown += new KeyEventHandler(edit_KeyDown);
-            this.btnDebt.Click += new EventHandler(payMethod_EditValueChanged);
+            this.btnDebt.Click += new EventHandler(btnDebt_Click);
             this.txtQuery.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(txtQuery_ButtonClick);
             this.lblSerialNo.DoubleClick += new EventHandler(OnSelectDateClick);
 
@@ -74,7 +74,7 @@ namespace zalbeVo.POS
             this.gridControl.DataSource = t;
 
             this.InitPopMenu();
-            this.ShowBirthday();
+            this.ShowSerialNo();
             this.CalcTotal();
             this.CalcChange();
 

@@ -96,7 +96,7 @@ namespace zalbeVo.POS
             }
 
             this._saleDate = dtPicked;
-            this.ShowBirthday();
+            this.ShowSerialNo();
         }
 
         /// <summary>

@@ -294,7 +294,7 @@ namespace zalbeVo.POS
             this.txtCash.Size = new System.Drawing.Size(160, 22);
             this.txtCash.Name = "txtCash";
             this.txtCash.Text = "0.00";
-            this.txtCash.Leave += new System.EventHandler(this.OnButtonClick);
+            this.txtCash.Leave += new System.EventHandler(this.txtCash_Leave);
             this.tpBase.Controls.Add(this.txtCash);
             // 
             // lblChange

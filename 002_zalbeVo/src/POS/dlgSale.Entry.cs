@@ -276,7 +276,7 @@ namespace zalbeVo.POS
             }
         }
 
-        private void OnButtonClick(object sender, EventArgs e)
+        private void txtCash_Leave(object sender, EventArgs e)
         {
             CalcCharge();
         }

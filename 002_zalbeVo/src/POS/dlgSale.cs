@@ -37,7 +37,7 @@ namespace zalbeVo.POS
             this.KeyDown += dlgSale_KeyDown;
             this.txtCash.EditValueChanged += RealTotal_Changed;
             this.txtGoodsNo.ButtonClick += BuildNo_ButtonClick;
-            this.txtChange.KeyDown += Left_KeyDown;
+            this.txtChange.KeyDown += txtChange_KeyDown;
             this.btnDebt.Click += btnDebt_Click;
             this.lblSerialNo.DoubleClick += OnSelectDateClick;
             ShowSerialNo();
@@ -125,7 +125,7 @@ namespace zalbeVo.POS
             CalcCharge();
         }
 
-        void Left_KeyDown(object sender, KeyEventArgs e)
+        void txtChange_KeyDown(object sender, KeyEventArgs e)
         {
             // The numeric keypad minus key triggers the debt button.
             if (e.KeyCode == Keys.Subtract)
