@@ -25,39 +25,39 @@ namespace zalbeVo.Report
             // Keeps the flag's prior value so it can be cleared while the period fields are set
             // and restored to exactly that value afterwards. It is only set back to true if it was
             // true on entry.
-            bool changed = Vf85FbNtGH;
+            bool changed = flagPos;
             if (changed)
             {
-                Vf85FbNtGH = false;
+                flagPos = false;
             }
-            string sel = lcg54QUqPR.Text;
+            string sel = cmbTime.Text;
             switch (sel)
             {
                 case "今天":
-                    doX5xSTAnk.EditValue = DateTime.Now.Date;
+                    dtpDate.EditValue = DateTime.Now.Date;
                     // The range ends at the last second of today. For example, a date of
                     // 2024-03-15 gives an end of 2024-03-15 23:59:59.
-                    WO659FSOnX.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
+                    dtpEndtime.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
                     break;
                 case "最近30天":
                     // The start is taken back to midnight, so the range covers the full day thirty
                     // days ago.
-                    doX5xSTAnk.EditValue = DateTime.Now.AddDays(-30.0).Date;
-                    WO659FSOnX.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
+                    dtpDate.EditValue = DateTime.Now.AddDays(-30.0).Date;
+                    dtpEndtime.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
                     break;
                 case "本月":
                     // Builds the first day of the month as text and parses it back.
                     // Convert.ToDateTime uses the current culture, so the parse depends on that
                     // culture accepting a yyyy/MM/dd form.
-                    doX5xSTAnk.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/01 00:00:00")).Date;
+                    dtpDate.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/01 00:00:00")).Date;
                     // One month after the first day, less one second, gives the last second of the
                     // month. For February 2024 the range runs from 02-01 00:00:00 to 02-29
                     // 23:59:59.
-                    WO659FSOnX.EditValue = ((DateTime)doX5xSTAnk.EditValue).AddMonths(1).AddSeconds(-1.0);
+                    dtpEndtime.EditValue = ((DateTime)dtpDate.EditValue).AddMonths(1).AddSeconds(-1.0);
                     break;
                 case "上月":
-                    doX5xSTAnk.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy/MM/01 00:00:00"));
-                    WO659FSOnX.EditValue = ((DateTime)doX5xSTAnk.EditValue).AddMonths(1).AddSeconds(-1.0);
+                    dtpDate.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy/MM/01 00:00:00"));
+                    dtpEndtime.EditValue = ((DateTime)dtpDate.EditValue).AddMonths(1).AddSeconds(-1.0);
                     break;
                 case "本季度":
                     DateTime d = DateTime.Now;
@@ -67,22 +67,22 @@ namespace zalbeVo.Report
                     // With no day part, the parsed text "yyyy/4" becomes the first day of that
                     // month at midnight.
                     string s = DateTime.Now.ToString("yyyy") + "/" + month.ToString();
-                    doX5xSTAnk.EditValue = Convert.ToDateTime(s);
-                    WO659FSOnX.EditValue = ((DateTime)doX5xSTAnk.EditValue).AddMonths(3).AddSeconds(-1.0);
+                    dtpDate.EditValue = Convert.ToDateTime(s);
+                    dtpEndtime.EditValue = ((DateTime)dtpDate.EditValue).AddMonths(3).AddSeconds(-1.0);
                     break;
                 case "本年度":
-                    doX5xSTAnk.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy/01/01 00:00:00"));
-                    WO659FSOnX.EditValue = ((DateTime)doX5xSTAnk.EditValue).AddYears(1).AddSeconds(-1.0);
+                    dtpDate.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy/01/01 00:00:00"));
+                    dtpEndtime.EditValue = ((DateTime)dtpDate.EditValue).AddYears(1).AddSeconds(-1.0);
                     break;
                 case "":
                     break;
             }
             // The date editors can only be edited by hand when no period is chosen.
-            doX5xSTAnk.Enabled = lcg54QUqPR.Text == "";
-            WO659FSOnX.Enabled = lcg54QUqPR.Text == "";
+            dtpDate.Enabled = cmbTime.Text == "";
+            dtpEndtime.Enabled = cmbTime.Text == "";
             if (changed)
             {
-                Vf85FbNtGH = true;
+                flagPos = true;
             }
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -96,16 +96,16 @@ namespace zalbeVo.Report
         {
             // The flag is false while the filters are reset, and it is set to true again only
             // after the last field, so that the single refresh runs afterwards.
-            Vf85FbNtGH = false;
-            BlC5v44NQf.Text = "";
-            DVA5p23RBg.EditValue = "";
-            eL05kXm1xp.Text = "";
-            GrS5V5hcbg.Text = "";
-            lcg54QUqPR.SelectedItem = "";
-            tDI5NRFbVY.Checked = true;
-            SiT5cnJriB.Checked = true;
-            QgB5XLOHpF.Text = "";
-            Vf85FbNtGH = true;
+            flagPos = false;
+            txtMemo.Text = "";
+            cmbClientType.EditValue = "";
+            cmbEvent.Text = "";
+            cmbCustomer.Text = "";
+            cmbTime.SelectedItem = "";
+            cbxShowTakeoutToSaleIn.Checked = true;
+            cbxShowZeroItem.Checked = true;
+            txtCode.Text = "";
+            flagPos = true;
             RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -114,7 +114,7 @@ namespace zalbeVo.Report
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Print(bool bPreview)
         {
-            XySystem.XyUtility.PrintGridControl(XY550oAELG, this.Text);
+            XySystem.XyUtility.PrintGridControl(ctrlGrid, this.Text);
         }
 
         #endregion
@@ -126,7 +126,7 @@ namespace zalbeVo.Report
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Export()
         {
-            XySystem.XyUtility.ExportGridControl(XY550oAELG, this.Text);
+            XySystem.XyUtility.ExportGridControl(ctrlGrid, this.Text);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void mnuPrint_Click(object sender, EventArgs e)
@@ -150,14 +150,14 @@ namespace zalbeVo.Report
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InitPopMenu()
         {
-            YMd5J56mc2.Click += new EventHandler(this.mnuDetail_Click);
-            mje5BPoV9c.Click += new EventHandler(this.mnuDeleteClick);
-            nfD5lQlxwL.Click += new EventHandler(this.mnuNew_Click);
-            Rus5ADgZ5n.Click += new EventHandler(this.gevSale_DoubleClick);
-            wAe5Lffcmf.Click += new EventHandler(this.mnuDelete_Click);
-            Tng5SUcQW3.Click += new EventHandler(this.mnuHelp_Click);
-            e8q5QxbdPp.Click += new EventHandler(this.mnuPrint_Click);
-            oaS5MY3QmC.Click += new EventHandler(this.mnuExport_Click);
+            mnuDetail.Click += new EventHandler(this.mnuDetail_Click);
+            mnuPrintReceipt.Click += new EventHandler(this.mnuDeleteClick);
+            mnuNew.Click += new EventHandler(this.mnuNew_Click);
+            mnuModify.Click += new EventHandler(this.gevSale_DoubleClick);
+            mnuDelete.Click += new EventHandler(this.mnuDelete_Click);
+            mnuHelp.Click += new EventHandler(this.mnuHelp_Click);
+            mnuPrint.Click += new EventHandler(this.mnuPrint_Click);
+            mnuExportGrid.Click += new EventHandler(this.mnuExport_Click);
         }
         #endregion
 
@@ -172,7 +172,7 @@ namespace zalbeVo.Report
             {
                 return;
             }
-            DataRow row = pZY5ZZnGlO.GetFocusedDataRow();
+            DataRow row = cktyView.GetFocusedDataRow();
             if (row == null)
             {
                 return;
@@ -219,7 +219,7 @@ namespace zalbeVo.Report
             {
                 return;
             }
-            if (pZY5ZZnGlO.SelectedRowsCount == 0)
+            if (cktyView.SelectedRowsCount == 0)
             {
                 XyLib.ShowWarning("请选择要删除的记录");
                 return;
@@ -233,7 +233,7 @@ namespace zalbeVo.Report
                 return;
             }
             bool ok = true;
-            int[] rows = pZY5ZZnGlO.GetSelectedRows();
+            int[] rows = cktyView.GetSelectedRows();
             // This read is safe because the selected-row count was checked as non-zero above. The
             // first handle is kept for refocusing after the refresh.
             int firstRow = rows[0];
@@ -242,7 +242,7 @@ namespace zalbeVo.Report
             GlobalVar._Db.BeginTrans();
             for (int i = 0; i < rows.Length; i++)
             {
-                DataRow row = pZY5ZZnGlO.GetDataRow(rows[i]);
+                DataRow row = cktyView.GetDataRow(rows[i]);
                 long saleId = (long)row["SaleID"];
                 PosType posType = (PosType)(int)(long)row["销售类型"];
                 if (!GlobalVar._Mng_Sale.Delete(saleId, posType))
@@ -261,14 +261,14 @@ namespace zalbeVo.Report
             GlobalVar._Mng_Sale.RefreshData();
             // Focus moves to the row just above the first deleted one. If that was row 0, the
             // handle becomes -1.
-            pZY5ZZnGlO.FocusedRowHandle = firstRow - 1;
+            cktyView.FocusedRowHandle = firstRow - 1;
             XyLib.ShowInfo("删除成功");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void mnuDetail_Click(object sender, EventArgs e)
         {
-            DataRow row = pZY5ZZnGlO.GetFocusedDataRow();
+            DataRow row = cktyView.GetFocusedDataRow();
             if (row == null)
             {
                 return;

@@ -675,31 +675,31 @@ private DevExpress.XtraEditors.ComboBoxEdit cmbEvent;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "销售交易列表";
             this.Load += new System.EventHandler(this.dlgPosList_Load);
-            this.YMd5J56mc2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.mje5BPoV9c = new System.Windows.Forms.ToolStripMenuItem();
-            this.nfD5lQlxwL = new System.Windows.Forms.ToolStripMenuItem();
-            this.Rus5ADgZ5n = new System.Windows.Forms.ToolStripMenuItem();
-            this.wAe5Lffcmf = new System.Windows.Forms.ToolStripMenuItem();
-            this.Tng5SUcQW3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.e8q5QxbdPp = new System.Windows.Forms.ToolStripMenuItem();
-            this.oaS5MY3QmC = new System.Windows.Forms.ToolStripMenuItem();
-            this.YMd5J56mc2.Name = "YMd5J56mc2";
-            this.YMd5J56mc2.Text = "明细";
-            this.mje5BPoV9c.Name = "mje5BPoV9c";
-            this.mje5BPoV9c.Text = "打印小票";
-            this.nfD5lQlxwL.Name = "nfD5lQlxwL";
-            this.nfD5lQlxwL.Text = "新建销售";
-            this.Rus5ADgZ5n.Name = "Rus5ADgZ5n";
-            this.Rus5ADgZ5n.Text = "修改";
-            this.wAe5Lffcmf.Name = "wAe5Lffcmf";
-            this.wAe5Lffcmf.Text = "删除";
-            this.Tng5SUcQW3.Name = "Tng5SUcQW3";
-            this.Tng5SUcQW3.Text = "帮助";
-            this.e8q5QxbdPp.Name = "e8q5QxbdPp";
-            this.e8q5QxbdPp.Text = "打印";
-            this.oaS5MY3QmC.Name = "oaS5MY3QmC";
-            this.oaS5MY3QmC.Text = "导出";
-            this.mnuControl.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.YMd5J56mc2, this.mje5BPoV9c, this.nfD5lQlxwL, this.Rus5ADgZ5n, this.wAe5Lffcmf, this.Tng5SUcQW3, this.e8q5QxbdPp, this.oaS5MY3QmC });
+            this.mnuDetail = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPrintReceipt = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuNew = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuModify = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuHelp = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuExportGrid = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDetail.Name = "mnuDetail";
+            this.mnuDetail.Text = "明细";
+            this.mnuPrintReceipt.Name = "mnuPrintReceipt";
+            this.mnuPrintReceipt.Text = "打印小票";
+            this.mnuNew.Name = "mnuNew";
+            this.mnuNew.Text = "新建销售";
+            this.mnuModify.Name = "mnuModify";
+            this.mnuModify.Text = "修改";
+            this.mnuDelete.Name = "mnuDelete";
+            this.mnuDelete.Text = "删除";
+            this.mnuHelp.Name = "mnuHelp";
+            this.mnuHelp.Text = "帮助";
+            this.mnuPrint.Name = "mnuPrint";
+            this.mnuPrint.Text = "打印";
+            this.mnuExportGrid.Name = "mnuExportGrid";
+            this.mnuExportGrid.Text = "导出";
+            this.mnuControl.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuDetail, this.mnuPrintReceipt, this.mnuNew, this.mnuModify, this.mnuDelete, this.mnuHelp, this.mnuPrint, this.mnuExportGrid });
             this.cbxShowTakeoutToSaleIn.CheckedChanged += new System.EventHandler(this.chEdtDateEnable_CheckedChanged);
             this.cbxShowZeroItem.CheckedChanged += new System.EventHandler(this.chEdtDate2Enable_CheckedChanged);
             this.cmbClientType.EditValueChanged += new System.EventHandler(this.chkAll_CheckedChanged);
@@ -728,28 +728,13 @@ private DevExpress.XtraEditors.ComboBoxEdit cmbEvent;
 
         #endregion
 
-        private System.Windows.Forms.ToolStripMenuItem YMd5J56mc2;
-        private System.Windows.Forms.ToolStripMenuItem mje5BPoV9c;
-        private System.Windows.Forms.ToolStripMenuItem nfD5lQlxwL;
-        private System.Windows.Forms.ToolStripMenuItem Rus5ADgZ5n;
-        private System.Windows.Forms.ToolStripMenuItem wAe5Lffcmf;
-        private System.Windows.Forms.ToolStripMenuItem Tng5SUcQW3;
-        private System.Windows.Forms.ToolStripMenuItem e8q5QxbdPp;
-        private System.Windows.Forms.ToolStripMenuItem oaS5MY3QmC;
-
-        // 代码中另一套控件名与上面控件的对应
-        private DevExpress.XtraGrid.Views.Grid.GridView pZY5ZZnGlO { get { return cktyView; } }
-        private DevExpress.XtraGrid.GridControl XY550oAELG { get { return ctrlGrid; } }
-        private DevExpress.XtraEditors.ComboBoxEdit lcg54QUqPR { get { return cmbTime; } }
-        private DevExpress.XtraEditors.DateEdit doX5xSTAnk { get { return dtpDate; } }
-        private DevExpress.XtraEditors.DateEdit WO659FSOnX { get { return dtpEndtime; } }
-        private DevExpress.XtraEditors.TextEdit BlC5v44NQf { get { return txtMemo; } }
-        private DevExpress.XtraEditors.CheckedComboBoxEdit DVA5p23RBg { get { return cmbClientType; } }
-        private DevExpress.XtraEditors.ComboBoxEdit eL05kXm1xp { get { return cmbEvent; } }
-        private DevExpress.XtraEditors.ComboBoxEdit GrS5V5hcbg { get { return cmbCustomer; } }
-        private DevExpress.XtraEditors.CheckEdit tDI5NRFbVY { get { return cbxShowTakeoutToSaleIn; } }
-        private DevExpress.XtraEditors.CheckEdit SiT5cnJriB { get { return cbxShowZeroItem; } }
-        private DevExpress.XtraEditors.TextEdit QgB5XLOHpF { get { return txtCode; } }
-        private bool Vf85FbNtGH { get { return flagPos; } set { flagPos = value; } }
+        private System.Windows.Forms.ToolStripMenuItem mnuDetail;
+        private System.Windows.Forms.ToolStripMenuItem mnuPrintReceipt;
+        private System.Windows.Forms.ToolStripMenuItem mnuNew;
+        private System.Windows.Forms.ToolStripMenuItem mnuModify;
+        private System.Windows.Forms.ToolStripMenuItem mnuDelete;
+        private System.Windows.Forms.ToolStripMenuItem mnuHelp;
+        private System.Windows.Forms.ToolStripMenuItem mnuPrint;
+        private System.Windows.Forms.ToolStripMenuItem mnuExportGrid;
     }
 }

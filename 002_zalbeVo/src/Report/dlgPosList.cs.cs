@@ -22,7 +22,7 @@ namespace zalbeVo.Report
             // Without the receipt-print permission nothing is reprinted.
             if (!HasPowerWithMsg(Data.PowerType.商品销售_打印小票))
                 return;
-            var row = (DataRow)GetFocusedDataRow(pZY5ZZnGlO);
+            var row = (DataRow)GetFocusedDataRow(cktyView);
             // No focused row, such as an empty list, means there is nothing to print.
             if (row == null)
                 return;
@@ -38,7 +38,7 @@ namespace zalbeVo.Report
         private void SaleC_Load(object sender, EventArgs e)
         {
             // Clicking this button on load fills the list before the user acts.
-            YMd5J56mc2.PerformClick();
+            mnuDetail.PerformClick();
         }
 
         /// <summary>
@@ -47,25 +47,25 @@ namespace zalbeVo.Report
         /// </summary>
         private void chEdtDateEnable_CheckedChanged(object sender, EventArgs e)
         {
-            if (SiT5cnJriB.Checked || tDI5NRFbVY.Checked)
+            if (cbxShowZeroItem.Checked || cbxShowTakeoutToSaleIn.Checked)
             {
                 Filter();
             }
             else
             {
-                tDI5NRFbVY.Checked = true;
+                cbxShowTakeoutToSaleIn.Checked = true;
             }
         }
 
         private void chEdtDate2Enable_CheckedChanged(object sender, EventArgs e)
         {
-            if (SiT5cnJriB.Checked || tDI5NRFbVY.Checked)
+            if (cbxShowZeroItem.Checked || cbxShowTakeoutToSaleIn.Checked)
             {
                 Filter();
             }
             else
             {
-                SiT5cnJriB.Checked = true;
+                cbxShowZeroItem.Checked = true;
             }
         }
 
