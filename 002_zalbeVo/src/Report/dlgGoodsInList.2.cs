@@ -15,36 +15,36 @@ namespace zalbeVo.Report
             // The flag is saved and cleared so that assigning the date editors below does not run
             // work tied to it, and it is restored only if it was set before. When ResetFilter has
             // already cleared it, it stays cleared here.
-            bool wasRefresh = this.UnIdSYJMi2;
+            bool wasRefresh = this.bRefresh;
             if (wasRefresh)
             {
-                this.UnIdSYJMi2 = false;
+                this.bRefresh = false;
             }
-            string dateType = this.ML3XgfCtv5.Text;
+            string dateType = this.cboDateType.Text;
             if (dateType == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13004))
             {
-                this.GaxXHYWGE9.EditValue = DateTime.Now.Date;
+                this.dt1.EditValue = DateTime.Now.Date;
                 // The end is one second before tomorrow's midnight, so today's records up to
                 // 23:59:59 are included.
-                this.qwHXot19Qm.EditValue = DateTime.Now.Date.AddDays(1d).AddSeconds(-1d);
+                this.dt2.EditValue = DateTime.Now.Date.AddDays(1d).AddSeconds(-1d);
             }
             else if (dateType == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13012))
             {
                 // The start is the midnight 30 days before today, and the end is the end of today.
-                this.GaxXHYWGE9.EditValue = DateTime.Now.AddDays(-30d).Date;
-                this.qwHXot19Qm.EditValue = DateTime.Now.Date.AddDays(1d).AddSeconds(-1d);
+                this.dt1.EditValue = DateTime.Now.AddDays(-30d).Date;
+                this.dt2.EditValue = DateTime.Now.Date.AddDays(1d).AddSeconds(-1d);
             }
             else if (dateType == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13024))
             {
-                this.GaxXHYWGE9.EditValue = Convert.ToDateTime(DateTime.Now.ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13056))).Date;
+                this.dt1.EditValue = Convert.ToDateTime(DateTime.Now.ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13056))).Date;
                 // The start is the first of the month, so one month minus one second gives that
                 // month's last second. For example, 1 March ends at 31 March 23:59:59.
-                this.qwHXot19Qm.EditValue = ((DateTime)this.GaxXHYWGE9.EditValue).AddMonths(1).AddSeconds(-1d);
+                this.dt2.EditValue = ((DateTime)this.dt1.EditValue).AddMonths(1).AddSeconds(-1d);
             }
             else if (dateType == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13032))
             {
-                this.GaxXHYWGE9.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13056)));
-                this.qwHXot19Qm.EditValue = ((DateTime)this.GaxXHYWGE9.EditValue).AddMonths(1).AddSeconds(-1d);
+                this.dt1.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13056)));
+                this.dt2.EditValue = ((DateTime)this.dt1.EditValue).AddMonths(1).AddSeconds(-1d);
             }
             else if (dateType == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13040))
             {
@@ -52,23 +52,23 @@ namespace zalbeVo.Report
                 // = 4, which is April.
                 int firstMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
                 string quarterStart = DateTime.Now.ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13080)) + GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13104) + firstMonth.ToString();
-                this.GaxXHYWGE9.EditValue = Convert.ToDateTime(quarterStart);
+                this.dt1.EditValue = Convert.ToDateTime(quarterStart);
                 // The end is the last second of the quarter. A start of 1 April gives 30 June
                 // 23:59:59.
-                this.qwHXot19Qm.EditValue = ((DateTime)this.GaxXHYWGE9.EditValue).AddMonths(3).AddSeconds(-1d);
+                this.dt2.EditValue = ((DateTime)this.dt1.EditValue).AddMonths(3).AddSeconds(-1d);
             }
             else if (dateType == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13048))
             {
-                this.GaxXHYWGE9.EditValue = Convert.ToDateTime(DateTime.Now.ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13112)));
-                this.qwHXot19Qm.EditValue = ((DateTime)this.GaxXHYWGE9.EditValue).AddYears(1).AddSeconds(-1d);
+                this.dt1.EditValue = Convert.ToDateTime(DateTime.Now.ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13112)));
+                this.dt2.EditValue = ((DateTime)this.dt1.EditValue).AddYears(1).AddSeconds(-1d);
             }
             // The date editors can be edited only for this one preset. Every other preset fills
             // them itself.
-            this.GaxXHYWGE9.Enabled = this.ML3XgfCtv5.Text == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452);
-            this.qwHXot19Qm.Enabled = this.ML3XgfCtv5.Text == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452);
+            this.dt1.Enabled = this.cboDateType.Text == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452);
+            this.dt2.Enabled = this.cboDateType.Text == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452);
             if (wasRefresh)
             {
-                this.UnIdSYJMi2 = true;
+                this.bRefresh = true;
             }
             // This runs on every preset change, whatever state the flag was in.
             this.RefreshTheData(null, EventArgs.Empty);
@@ -79,15 +79,15 @@ namespace zalbeVo.Report
             // Clearing the flag while the controls are reset keeps their change handlers,
             // including the preset handler fired by the next assignments, from depending on it. A
             // single refresh then runs once the flag is set again.
-            this.UnIdSYJMi2 = false;
-            this.lxrdOyqHDQ.SelectedIndex = 0;
-            this.IHJdrycklC.Text = "";
-            this.rHYXCdD5uH.Text = "";
-            this.Hs9dEA8mBh.Text = "";
-            this.ML3XgfCtv5.SelectedItem = GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452);
-            this.QbXXnkTYp8.Checked = true;
-            this.RH4XVGCNVZ.Checked = true;
-            this.UnIdSYJMi2 = true;
+            this.bRefresh = false;
+            this.cboGoodsType.SelectedIndex = 0;
+            this.txtGoodsNo.Text = "";
+            this.cboSupplier.Text = "";
+            this.txtGoodsName.Text = "";
+            this.cboDateType.SelectedItem = GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452);
+            this.chkPIHuiRequest.Checked = true;
+            this.chkFaHuiRequest.Checked = true;
+            this.bRefresh = true;
             this.RefreshTheData(null, EventArgs.Empty);
         }
 
@@ -103,7 +103,7 @@ namespace zalbeVo.Report
 
         private void miEdit_Click(object e, EventArgs m)
         {
-            DataRow row = this.FQZd0tdxKo.GetFocusedDataRow();
+            DataRow row = this.gvInList.GetFocusedDataRow();
             if (row == null)
             {
                 return;
@@ -116,14 +116,14 @@ namespace zalbeVo.Report
             }
             // The scroll position and focused row are captured before editing, because the refresh
             // rebuilds the grid. They are restored only when the edit reports a change.
-            int topRowIndex = this.FQZd0tdxKo.TopRowIndex;
-            int focusedRowHandle = this.FQZd0tdxKo.FocusedRowHandle;
+            int topRowIndex = this.gvInList.TopRowIndex;
+            int focusedRowHandle = this.gvInList.FocusedRowHandle;
             long id = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4352)];
             long type = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(76796)];
             if (Main.Instance.修改入库(id, (GoodsInType)type))
             {
                 Main.Instance.RefreshAllForm();
-                DevFunc.SelectGridRow(this.FQZd0tdxKo, focusedRowHandle, topRowIndex);
+                DevFunc.SelectGridRow(this.gvInList, focusedRowHandle, topRowIndex);
             }
         }
 
@@ -138,7 +138,7 @@ namespace zalbeVo.Report
             {
                 return;
             }
-            if (this.FQZd0tdxKo.SelectedRowsCount == 0)
+            if (this.gvInList.SelectedRowsCount == 0)
             {
                 ZalneNex.PublicFunc.MsgWarning(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(149006));
                 return;
@@ -151,9 +151,9 @@ namespace zalbeVo.Report
             {
                 return;
             }
-            int topRowIndex = this.FQZd0tdxKo.TopRowIndex;
+            int topRowIndex = this.gvInList.TopRowIndex;
             bool success = true;
-            int[] selectedRows = this.FQZd0tdxKo.GetSelectedRows();
+            int[] selectedRows = this.gvInList.GetSelectedRows();
             // There is at least one selected row here, because a count of zero returned earlier.
             int firstRowHandle = selectedRows[0];
             // All selected receipts are deleted in one transaction. The first failed delete stops
@@ -162,7 +162,7 @@ namespace zalbeVo.Report
             DataMgr.Instance.BeginTrans();
             foreach (int rowHandle in selectedRows)
             {
-                DataRow row = this.FQZd0tdxKo.GetDataRow(rowHandle);
+                DataRow row = this.gvInList.GetDataRow(rowHandle);
                 long id = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4352)];
                 if (!DataCRUD.DeleteGoodsIn(id))
                 {
@@ -176,7 +176,7 @@ namespace zalbeVo.Report
                 Main.Instance.RefreshAllForm();
                 // Focus goes to the row just above the first deleted one, keeping the earlier
                 // scroll position.
-                DevFunc.SelectGridRow(this.FQZd0tdxKo, firstRowHandle - 1, topRowIndex);
+                DevFunc.SelectGridRow(this.gvInList, firstRowHandle - 1, topRowIndex);
                 ZalneNex.PublicFunc.MsgSuccess(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13206));
             }
             else
@@ -188,12 +188,12 @@ namespace zalbeVo.Report
 
         public void Print(bool bPreview)
         {
-            ThisPublic.Print(this.cR6dyUmQ37, this.Text);
+            ThisPublic.Print(this.gcInList, this.Text);
         }
 
         public void Export()
         {
-            ThisPublic.Export(this.cR6dyUmQ37, this.Text);
+            ThisPublic.Export(this.gcInList, this.Text);
         }
 
         private void miToPrint_Click(object e, EventArgs m)
@@ -210,17 +210,17 @@ namespace zalbeVo.Report
         {
             // These are the context-menu handlers. Calling this method more than once attaches
             // each handler again.
-            this.OcKdwWokHB.Click += new EventHandler(this.BillCopy_Click);
-            this.Bo8d21IvST.Click += new EventHandler(this.miAdd_Click);
-            this.DDkXUjOrOf.Click += new EventHandler(this.miEdit_Click);
-            this.SSQdd77Dv2.Click += new EventHandler(this.miDel_Click);
-            this.MBSdWcVX2B.Click += new EventHandler(this.miToPrint_Click);
-            this.RjgdhCg9Ap.Click += new EventHandler(this.miToExcel_Click);
+            this.miBillCopy.Click += new EventHandler(this.BillCopy_Click);
+            this.miAdd.Click += new EventHandler(this.miAdd_Click);
+            this.miEdit.Click += new EventHandler(this.miEdit_Click);
+            this.miDel.Click += new EventHandler(this.miDel_Click);
+            this.miToPrint.Click += new EventHandler(this.miToPrint_Click);
+            this.miToExcel.Click += new EventHandler(this.miToExcel_Click);
         }
 
         private void PerformSearch(object e, EventArgs m)
         {
-            this.Ml9dzWshvO.PerformClick();
+            this.btnSearch.PerformClick();
         }
 
         private void FirstCheck_CheckedChanged(object e, EventArgs m)
@@ -228,34 +228,34 @@ namespace zalbeVo.Report
             // At least one of the two checkboxes always stays checked. Unchecking the last one
             // checks the other one instead, which fires its handler again, and the filter runs
             // from there.
-            if (this.RH4XVGCNVZ.Checked || this.QbXXnkTYp8.Checked)
+            if (this.chkFaHuiRequest.Checked || this.chkPIHuiRequest.Checked)
             {
                 this.Filter();
             }
             else
             {
-                this.RH4XVGCNVZ.Checked = true;
+                this.chkFaHuiRequest.Checked = true;
             }
         }
 
         private void SecondCheck_CheckedChanged(object e, EventArgs m)
         {
             // This mirrors the first checkbox handler, with the roles of the two boxes swapped.
-            if (this.RH4XVGCNVZ.Checked || this.QbXXnkTYp8.Checked)
+            if (this.chkFaHuiRequest.Checked || this.chkPIHuiRequest.Checked)
             {
                 this.Filter();
             }
             else
             {
-                this.QbXXnkTYp8.Checked = true;
+                this.chkPIHuiRequest.Checked = true;
             }
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.l4wdZeTags != null))
+            if (disposing && (this.components != null))
             {
-                this.l4wdZeTags.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -31,7 +31,7 @@ namespace zalbeVo.Report
         }
 
         /// <summary>
-        /// Forwards the two dates unchanged to zMPdoFH6MX on this form, so the form argument must
+        /// Forwards the two dates unchanged to dt1SetDate on this form, so the form argument must
         /// be a dlgGoodsInList.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -11,31 +11,18 @@ namespace zalbeVo.Report
 {
     /// <summary>
     /// Designer part of dlgGoodsInList (its designer file was missing): creates the controls dlgGoodsInList.cs
-    /// declares, gives them the names dlgGoodsInList.2.cs uses, and reads the goods-in lines.
+    /// declares and reads the goods-in lines.
     /// </summary>
     public partial class dlgGoodsInList : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint, IExport
     {
         private DevExpress.XtraEditors.LabelControl lblDateType;
-        private System.Windows.Forms.ToolStripMenuItem OcKdwWokHB;
-        private System.Windows.Forms.ToolStripMenuItem Bo8d21IvST;
-        private System.Windows.Forms.ToolStripMenuItem DDkXUjOrOf;
-        private System.Windows.Forms.ToolStripMenuItem SSQdd77Dv2;
-        private System.Windows.Forms.ToolStripMenuItem MBSdWcVX2B;
-        private System.Windows.Forms.ToolStripMenuItem RjgdhCg9Ap;
-        private bool UnIdSYJMi2 = true;
-        private ComboBoxEdit ML3XgfCtv5 { get { return cboDateType; } }
-        private DateEdit GaxXHYWGE9 { get { return dt1; } }
-        private DateEdit qwHXot19Qm { get { return dt2; } }
-        private ComboBoxEdit lxrdOyqHDQ { get { return cboGoodsType; } }
-        private TextEdit IHJdrycklC { get { return txtGoodsNo; } }
-        private ComboBoxEdit rHYXCdD5uH { get { return cboSupplier; } }
-        private TextEdit Hs9dEA8mBh { get { return txtGoodsName; } }
-        private CheckEdit QbXXnkTYp8 { get { return chkPIHuiRequest; } }
-        private CheckEdit RH4XVGCNVZ { get { return chkFaHuiRequest; } }
-        private GridView FQZd0tdxKo { get { return gvInList; } }
-        private GridControl cR6dyUmQ37 { get { return gcInList; } }
-        private SimpleButton Ml9dzWshvO { get { return btnSearch; } }
-        private System.ComponentModel.IContainer l4wdZeTags { get { return components; } }
+        private System.Windows.Forms.ToolStripMenuItem miBillCopy;
+        private System.Windows.Forms.ToolStripMenuItem miAdd;
+        private System.Windows.Forms.ToolStripMenuItem miEdit;
+        private System.Windows.Forms.ToolStripMenuItem miDel;
+        private System.Windows.Forms.ToolStripMenuItem miToPrint;
+        private System.Windows.Forms.ToolStripMenuItem miToExcel;
+        private bool bRefresh = true;
 
         private void InitializeComponent()
         {
@@ -76,24 +63,24 @@ namespace zalbeVo.Report
             this.gcGoodsCost = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gcRealCost = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gcCostMoney = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.OcKdwWokHB = new System.Windows.Forms.ToolStripMenuItem();
-            this.OcKdwWokHB.Text = "复制单据";
-            this.contextMenuStrip1.Items.Add(this.OcKdwWokHB);
-            this.Bo8d21IvST = new System.Windows.Forms.ToolStripMenuItem();
-            this.Bo8d21IvST.Text = "添加";
-            this.contextMenuStrip1.Items.Add(this.Bo8d21IvST);
-            this.DDkXUjOrOf = new System.Windows.Forms.ToolStripMenuItem();
-            this.DDkXUjOrOf.Text = "修改";
-            this.contextMenuStrip1.Items.Add(this.DDkXUjOrOf);
-            this.SSQdd77Dv2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.SSQdd77Dv2.Text = "删除";
-            this.contextMenuStrip1.Items.Add(this.SSQdd77Dv2);
-            this.MBSdWcVX2B = new System.Windows.Forms.ToolStripMenuItem();
-            this.MBSdWcVX2B.Text = "打印";
-            this.contextMenuStrip1.Items.Add(this.MBSdWcVX2B);
-            this.RjgdhCg9Ap = new System.Windows.Forms.ToolStripMenuItem();
-            this.RjgdhCg9Ap.Text = "导出Excel";
-            this.contextMenuStrip1.Items.Add(this.RjgdhCg9Ap);
+            this.miBillCopy = new System.Windows.Forms.ToolStripMenuItem();
+            this.miBillCopy.Text = "复制单据";
+            this.contextMenuStrip1.Items.Add(this.miBillCopy);
+            this.miAdd = new System.Windows.Forms.ToolStripMenuItem();
+            this.miAdd.Text = "添加";
+            this.contextMenuStrip1.Items.Add(this.miAdd);
+            this.miEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.miEdit.Text = "修改";
+            this.contextMenuStrip1.Items.Add(this.miEdit);
+            this.miDel = new System.Windows.Forms.ToolStripMenuItem();
+            this.miDel.Text = "删除";
+            this.contextMenuStrip1.Items.Add(this.miDel);
+            this.miToPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.miToPrint.Text = "打印";
+            this.contextMenuStrip1.Items.Add(this.miToPrint);
+            this.miToExcel = new System.Windows.Forms.ToolStripMenuItem();
+            this.miToExcel.Text = "导出Excel";
+            this.contextMenuStrip1.Items.Add(this.miToExcel);
             this.lblDateType = new DevExpress.XtraEditors.LabelControl();
             this.lblDateType.Location = new System.Drawing.Point(10, 28);
             this.lblDateType.Name = "lblDateType";
