@@ -37,33 +37,33 @@ namespace zalbeVo.Report
 			// The flag is cleared while both date editors are rewritten and restored only if it
 			// was set on entry, so a caller that had it cleared leaves it cleared; the data is
 			// refreshed once at the end either way.
-			bool wasLoaded = this.zCjGnjRQ8s;
+			bool wasLoaded = this.PlugFormLoaded;
 			if (wasLoaded)
 			{
-				this.zCjGnjRQ8s = false;
+				this.PlugFormLoaded = false;
 			}
-			string period = this.saxVRmGseu.Text;
+			string period = this.cbDateRange.Text;
 			if (period != null)
 			{
 				switch (period)
 				{
 				case "Today":
-					this.IkeVaywkpA.EditValue = DateTime.Now.Date;
+					this.dtStart.EditValue = DateTime.Now.Date;
 					// The range runs from midnight to 23:59:59 of the same day, so every time on
 					// that day falls inside it.
-					this.sqpVFsKBip.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
+					this.dtEnd.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
 					break;
 				case "Last30Days":
-					this.IkeVaywkpA.EditValue = DateTime.Now.AddDays(-30.0).Date;
-					this.sqpVFsKBip.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
+					this.dtStart.EditValue = DateTime.Now.AddDays(-30.0).Date;
+					this.dtEnd.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
 					break;
 				case "ThisMonth":
-					this.IkeVaywkpA.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).Date;
-					this.sqpVFsKBip.EditValue = ((DateTime)this.IkeVaywkpA.EditValue).AddMonths(1).AddSeconds(-1.0);
+					this.dtStart.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).Date;
+					this.dtEnd.EditValue = ((DateTime)this.dtStart.EditValue).AddMonths(1).AddSeconds(-1.0);
 					break;
 				case "LastMonth":
-					this.IkeVaywkpA.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
-					this.sqpVFsKBip.EditValue = ((DateTime)this.IkeVaywkpA.EditValue).AddMonths(1).AddSeconds(-1.0);
+					this.dtStart.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
+					this.dtEnd.EditValue = ((DateTime)this.dtStart.EditValue).AddMonths(1).AddSeconds(-1.0);
 					break;
 				case "ThisQuarter":
 				{
@@ -74,25 +74,25 @@ namespace zalbeVo.Report
 					// and is then replaced with the quarter's first month, which is not
 					// zero-padded.
 					string quarterStart = DateTime.Now.ToString("yyyy-QQ-01").Replace("QQ", quarterMonth.ToString());
-					this.IkeVaywkpA.EditValue = DateTime.Parse(quarterStart);
+					this.dtStart.EditValue = DateTime.Parse(quarterStart);
 					// The range ends one second before the next quarter starts, so the whole last
 					// day of the quarter is included.
-					this.sqpVFsKBip.EditValue = ((DateTime)this.IkeVaywkpA.EditValue).AddMonths(3).AddSeconds(-1.0);
+					this.dtEnd.EditValue = ((DateTime)this.dtStart.EditValue).AddMonths(3).AddSeconds(-1.0);
 					break;
 				}
 				case "ThisYear":
-					this.IkeVaywkpA.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-01-01"));
-					this.sqpVFsKBip.EditValue = ((DateTime)this.IkeVaywkpA.EditValue).AddYears(1).AddSeconds(-1.0);
+					this.dtStart.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-01-01"));
+					this.dtEnd.EditValue = ((DateTime)this.dtStart.EditValue).AddYears(1).AddSeconds(-1.0);
 					break;
 				}
 			}
 			// The date editors can only be edited for "Custom"; every named period overwrites
 			// them. An unrecognized period leaves the dates as they were.
-			this.IkeVaywkpA.Enabled = this.saxVRmGseu.Text == "Custom";
-			this.sqpVFsKBip.Enabled = this.saxVRmGseu.Text == "Custom";
+			this.dtStart.Enabled = this.cbDateRange.Text == "Custom";
+			this.dtEnd.Enabled = this.cbDateRange.Text == "Custom";
 			if (wasLoaded)
 			{
-				this.zCjGnjRQ8s = true;
+				this.PlugFormLoaded = true;
 			}
 			this.RefreshTheData(null, EventArgs.Empty);
 		}
@@ -102,11 +102,11 @@ namespace zalbeVo.Report
 		{
 			// The flag stays false while the filters and period are changed and is set again
 			// before a single explicit refresh.
-			this.zCjGnjRQ8s = false;
-			this.t6sGmDFVWv.EditValue = "";
-			this.dmZGgBL3fT.EditValue = "";
-			this.saxVRmGseu.Text = "Custom";
-			this.zCjGnjRQ8s = true;
+			this.PlugFormLoaded = false;
+			this.cbOperator.EditValue = "";
+			this.txtGoodsNo.EditValue = "";
+			this.cbDateRange.Text = "Custom";
+			this.PlugFormLoaded = true;
 			this.RefreshTheData(null, EventArgs.Empty);
 		}
 		
@@ -137,7 +137,7 @@ namespace zalbeVo.Report
 			{
 				return;
 			}
-			DataRow dataRow = (DataRow)this.uaQGske4k1.GetFocusedDataRow();
+			DataRow dataRow = (DataRow)this.bandedGridView1.GetFocusedDataRow();
 			if (dataRow == null)
 			{
 				return;
@@ -159,7 +159,7 @@ namespace zalbeVo.Report
 			{
 				return;
 			}
-			if (this.uaQGske4k1.RowCount == 0)
+			if (this.bandedGridView1.RowCount == 0)
 			{
 				ZalneNex.Dev.PublicFunc.MsgError("There is no record to delete.");
 				return;
@@ -177,7 +177,7 @@ namespace zalbeVo.Report
 			// All selected rows are deleted in one transaction; the first failure stops the loop
 			// and rolls back every deletion made so far.
 			bool flag = true;
-			int[] array = this.uaQGske4k1.GetSelectedRows();
+			int[] array = this.bandedGridView1.GetSelectedRows();
 			if (array == null || array.Length == 0)
 			{
 				ZalneNex.Dev.PublicFunc.MsgError("There is no record to delete.");
@@ -189,7 +189,7 @@ namespace zalbeVo.Report
 			DataMgr.Instance.BeginTrans();
 			for (int num = 0; num < array.Length; num++)
 			{
-				DataRow row = (DataRow)this.uaQGske4k1.GetDataRow(array[num]);
+				DataRow row = (DataRow)this.bandedGridView1.GetDataRow(array[num]);
 				long id = (long)row["id"];
 				if (!DataCRUD.DeleteSettlementInfo(id))
 				{
@@ -206,20 +206,20 @@ namespace zalbeVo.Report
 			DataMgr.Instance.Commit();
 			// The summary is rebuilt only after a successful commit, never after a rollback.
 			Main.Instance.RefreshAllForm();
-			this.uaQGske4k1.FocusedRowHandle = firstRow - 1;
+			this.bandedGridView1.FocusedRowHandle = firstRow - 1;
 			ZalneNex.Dev.PublicFunc.MsgSuccess("Deleted.");
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Print(bool bPreview)
 		{
-			ThisPublic.Print(this.wRHGq4QwVp, this.Text);
+			ThisPublic.Print(this.gridControl1, this.Text);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Export()
 		{
-			ThisPublic.Export(this.wRHGq4QwVp, this.Text);
+			ThisPublic.Export(this.gridControl1, this.Text);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -237,12 +237,12 @@ namespace zalbeVo.Report
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void InitPopMenu()
 		{
-			this.KMWGLtDfJC.Click += new EventHandler(this.OnOpenSettlementClick);
-			this.Xf8GjJ3USG.Click += new EventHandler(this.OnNewSettlementClick);
-			this.kOyG3FWBBh.Click += new EventHandler(this.OnViewClick);
-			this.k3aGQfKXs1.Click += new EventHandler(this.OnDeleteClick);
-			this.AHNG16OJcg.Click += new EventHandler(this.OnPrintClick);
-			this.PWiGSXJRRx.Click += new EventHandler(this.OnExportClick);
+			this.menuOpenSale.Click += new EventHandler(this.OnOpenSettlementClick);
+			this.menuOutDetail.Click += new EventHandler(this.OnNewSettlementClick);
+			this.menuInDetail.Click += new EventHandler(this.OnViewClick);
+			this.menuDeliveryDetail.Click += new EventHandler(this.OnDeleteClick);
+			this.menuPrint.Click += new EventHandler(this.OnPrintClick);
+			this.menuExportExcel.Click += new EventHandler(this.OnExportClick);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -254,9 +254,9 @@ namespace zalbeVo.Report
 		protected override void Dispose(bool disposing)
 		{
 			// The component is disposed only on an explicit Dispose, not during finalization.
-			if (disposing && this.OKOGCMvUm0 != null)
+			if (disposing && this.components != null)
 			{
-				this.OKOGCMvUm0.Dispose();
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -6,25 +6,11 @@ using ZalneNex.Dev;
 namespace zalbeVo.Report
 {
     /// <summary>
-    /// dlgSettlementList 的界面部分。dlgSettlementList.2 用另一套名字访问同一批控件。
+    /// dlgSettlementList 的界面部分。
     /// </summary>
     public partial class dlgSettlementList
     {
-        private bool zCjGnjRQ8s { get { return PlugFormLoaded; } set { PlugFormLoaded = value; } }
-        private System.ComponentModel.IContainer OKOGCMvUm0 { get { return components; } }
-        private ComboBoxEdit saxVRmGseu;
-        private DateEdit IkeVaywkpA;
-        private DateEdit sqpVFsKBip;
-        private BaseEdit t6sGmDFVWv;
-        private BaseEdit dmZGgBL3fT;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView uaQGske4k1;
-        private DevExpress.XtraGrid.GridControl wRHGq4QwVp;
-        private ToolStripMenuItem KMWGLtDfJC;
-        private ToolStripMenuItem Xf8GjJ3USG;
-        private ToolStripMenuItem kOyG3FWBBh;
-        private ToolStripMenuItem k3aGQfKXs1;
-        private ToolStripMenuItem AHNG16OJcg;
-        private ToolStripMenuItem PWiGSXJRRx;
+        private ToolStripMenuItem menuOpenSale;
 
         private string GetDateCondition(DateEdit dtBegin, DateEdit dtEnd)
         {
@@ -124,22 +110,10 @@ namespace zalbeVo.Report
             this.bandedGridView1.OptionsBehavior.Editable = false;
             this.bandedGridView1.OptionsSelection.MultiSelect = true;
             // 
-            // dlgSettlementList.2 的名字
+            // menuOpenSale
             // 
-            this.saxVRmGseu = this.cbDateRange;
-            this.IkeVaywkpA = this.dtStart;
-            this.sqpVFsKBip = this.dtEnd;
-            this.t6sGmDFVWv = this.cbOperator;
-            this.dmZGgBL3fT = this.txtGoodsNo;
-            this.uaQGske4k1 = this.bandedGridView1;
-            this.wRHGq4QwVp = this.gridControl1;
-            this.KMWGLtDfJC = new ToolStripMenuItem("打开单品销售");
-            this.Xf8GjJ3USG = this.menuOutDetail;
-            this.kOyG3FWBBh = this.menuInDetail;
-            this.k3aGQfKXs1 = this.menuDeliveryDetail;
-            this.AHNG16OJcg = this.menuPrint;
-            this.PWiGSXJRRx = this.menuExportExcel;
-            this.popDetail.Items.Insert(0, this.KMWGLtDfJC);
+            this.menuOpenSale = new ToolStripMenuItem("打开单品销售");
+            this.popDetail.Items.Insert(0, this.menuOpenSale);
             // 
             // dlgSettlementList
             // 
