@@ -12,19 +12,19 @@ namespace zalbeVo.Report {
         /// custom range, then refreshes the report.
         /// </summary>
         private void cboDateType_SelectedValueChanged(object sender, EventArgs e) {
-            // dS4tdpqAX5 is switched off while the dates are rewritten and restored only if it was
+            // m_bRefresh is switched off while the dates are rewritten and restored only if it was
             // on before, so a flag that was already off stays off.
-            bool enabled = dS4tdpqAX5;
+            bool enabled = m_bRefresh;
             if (enabled) {
-                dS4tdpqAX5 = false;
+                m_bRefresh = false;
             }
 
-            string dt = (string)sUv36PaHxM.EditValue;
+            string dt = (string)cboDateType.EditValue;
 
             switch (dt) {
                 case "年度":
-                    Gw93Yw6LMx.EditValue = DateTime.Now.ToString("yyyy-01-01").ToDate();
-                    Ggm3OfrhSv.EditValue = ((DateTime)Gw93Yw6LMx.EditValue).AddYears(1).AddSeconds(-1);
+                    dtStart.EditValue = DateTime.Now.ToString("yyyy-01-01").ToDate();
+                    dtEnd.EditValue = ((DateTime)dtStart.EditValue).AddYears(1).AddSeconds(-1);
                     break;
                 case "季度":
                     DateTime dateTime = DateTime.Now;
@@ -34,38 +34,38 @@ namespace zalbeVo.Report {
                     // The month is inserted unpadded, so the string reads like "yyyy-7-01" and
                     // relies on ToDate accepting a single-digit month.
                     string time = DateTime.Now.ToString("yyyy-{0}-01").Replace("{0}", startMonth.ToString());
-                    Gw93Yw6LMx.EditValue = time.ToDate();
+                    dtStart.EditValue = time.ToDate();
                     // Each end date is one second before the next period starts, e.g. a quarter
                     // from July 1 ends September 30 at 23:59:59.
-                    Ggm3OfrhSv.EditValue = ((DateTime)Gw93Yw6LMx.EditValue).AddMonths(3).AddSeconds(-1);
+                    dtEnd.EditValue = ((DateTime)dtStart.EditValue).AddMonths(3).AddSeconds(-1);
                     break;
                 case "本月":
-                    Gw93Yw6LMx.EditValue = DateTime.Now.ToString("yyyy-MM-01").ToDate().Date;
-                    Ggm3OfrhSv.EditValue = ((DateTime)Gw93Yw6LMx.EditValue).AddMonths(1).AddSeconds(-1);
+                    dtStart.EditValue = DateTime.Now.ToString("yyyy-MM-01").ToDate().Date;
+                    dtEnd.EditValue = ((DateTime)dtStart.EditValue).AddMonths(1).AddSeconds(-1);
                     break;
                 case "最近30天":
                     // Starts at midnight 30 days back and runs to the end of today, so the range
                     // covers 31 calendar days.
-                    Gw93Yw6LMx.EditValue = DateTime.Now.AddDays(-30).Date;
-                    Ggm3OfrhSv.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    dtStart.EditValue = DateTime.Now.AddDays(-30).Date;
+                    dtEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                     break;
                 case "昨天":
-                    Gw93Yw6LMx.EditValue = DateTime.Now.Date.AddDays(-1);
-                    Ggm3OfrhSv.EditValue = DateTime.Now.Date.AddSeconds(-1);
+                    dtStart.EditValue = DateTime.Now.Date.AddDays(-1);
+                    dtEnd.EditValue = DateTime.Now.Date.AddSeconds(-1);
                     break;
                 case "上月":
-                    Gw93Yw6LMx.EditValue = DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01").ToDate();
-                    Ggm3OfrhSv.EditValue = ((DateTime)Gw93Yw6LMx.EditValue).AddMonths(1).AddSeconds(-1);
+                    dtStart.EditValue = DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01").ToDate();
+                    dtEnd.EditValue = ((DateTime)dtStart.EditValue).AddMonths(1).AddSeconds(-1);
                     break;
                 case "自定义":
                     break;
             }
 
-            Gw93Yw6LMx.Enabled = Equals(sUv36PaHxM.EditValue, "自定义");
-            Ggm3OfrhSv.Enabled = Equals(sUv36PaHxM.EditValue, "自定义");
+            dtStart.Enabled = Equals(cboDateType.EditValue, "自定义");
+            dtEnd.Enabled = Equals(cboDateType.EditValue, "自定义");
 
             if (enabled) {
-                dS4tdpqAX5 = true;
+                m_bRefresh = true;
             }
 
             // Called on every selection, including the custom one, which keeps the current dates.
@@ -73,32 +73,32 @@ namespace zalbeVo.Report {
         }
 
         private void cboTargetType_SelectedIndexChanged(object sender, EventArgs e) {
-            switch (VZO3c8FREm.SelectedIndex) {
+            switch (cboTargetType.SelectedIndex) {
                 case 1:
-                    BindClientList(OYGth5c9ff, 0L);
+                    BindClientList(cboTarget, 0L);
                     return;
                 case 2:
-                    BindSupplierList(OYGth5c9ff, 0L);
+                    BindSupplierList(cboTarget, 0L);
                     return;
             }
             // Any other index empties the list and clears its text.
-            OYGth5c9ff.Properties.Items.Clear();
-            OYGth5c9ff.Text = "";
+            cboTarget.Properties.Items.Clear();
+            cboTarget.Text = "";
         }
 
         private void cboRangeType_SelectedIndexChanged(object sender, EventArgs e) {
-            switch (Jef3ph6VWR.SelectedIndex) {
+            switch (cboRangeType.SelectedIndex) {
                 case 2:
                     // Index 2 selects the second entry, index 1 clears the selection, and any
                     // other index empties the list.
-                    Lkh3uvYQLr.SelectedIndex = 1;
+                    cboRange.SelectedIndex = 1;
                     return;
                 case 1:
-                    Lkh3uvYQLr.SelectedIndex = -1;
+                    cboRange.SelectedIndex = -1;
                     return;
             }
-            Lkh3uvYQLr.Properties.Items.Clear();
-            Lkh3uvYQLr.Text = "";
+            cboRange.Properties.Items.Clear();
+            cboRange.Text = "";
         }
     }
 }

@@ -29,7 +29,7 @@ namespace zalbeVo.Report
             f.m_Frmp.m_Title = f.m_Frmp.m_Name;
             f.m_Frmp.m_StaDay = (dtFrom == DateTime.MinValue) ? "" : dtFrom.ToString("yyyy-MM-dd");
             f.m_Frmp.m_EndDay = ((dtFrom == DateTime.MinValue) ? DateTime.MaxValue : dtTo).ToString("yyyy-MM-dd 23:59:59");
-            f.dRXt9yeujL(dtFrom, dtTo);
+            f.SetDateRange(dtFrom, dtTo);
             Main.Instance.ShowMdiChild(f);
         }
 

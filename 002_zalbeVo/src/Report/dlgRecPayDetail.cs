@@ -13,13 +13,13 @@ namespace zalbeVo.Report
     public partial class dlgRecPayDetail : DevExpress.XtraEditors.XtraForm, ZalneNex.Interface.IRefresh,
         ZalneNex.Interface.IPrint, ZalneNex.Interface.IExport
     {
-        private void ktht6XWuIy(object sender, EventArgs e)
+        private void ShowSource_Click(object sender, EventArgs e)
         {
-            var o_ = PHv3I4cvyt.GetFocusedDataRow();
+            var o_ = vMaster.GetFocusedDataRow();
             if (o_ == null) return;
 
-            int top = PHv3I4cvyt.TopRowIndex;
-            int focus = PHv3I4cvyt.FocusedRowHandle;
+            int top = vMaster.TopRowIndex;
+            int focus = vMaster.FocusedRowHandle;
             long id = (long)o_["tran_id"];
             var tran_type = o_["tran_type"] as string;
             // Opening-balance rows (期初) have no source bill, so id 0 is passed to ShowSource in
@@ -31,34 +31,34 @@ namespace zalbeVo.Report
             if (RecPayAction.ShowSource(id, false))
             {
                 RefreshTheData(null, EventArgs.Empty);
-                ZalneNex.Dev.DevFunc.SelectGridRow(PHv3I4cvyt, focus, top);
+                ZalneNex.Dev.DevFunc.SelectGridRow(vMaster, focus, top);
             }
         }
 
-        private void EJMtOC1sEu(object sender, EventArgs e)
+        private void Edit_Click(object sender, EventArgs e)
         {
-            var o_ = PHv3I4cvyt.GetFocusedDataRow();
+            var o_ = vMaster.GetFocusedDataRow();
             if (o_ == null) return;
 
-            int top = PHv3I4cvyt.TopRowIndex;
-            int focus = PHv3I4cvyt.FocusedRowHandle;
+            int top = vMaster.TopRowIndex;
+            int focus = vMaster.FocusedRowHandle;
             // Edit works on the entry's own id, while the source view above uses tran_id.
             long id = (long)o_["id"];
 
             if (RecPayAction.Edit(id))
             {
                 RefreshTheData(null, EventArgs.Empty);
-                ZalneNex.Dev.DevFunc.SelectGridRow(PHv3I4cvyt, focus, top);
+                ZalneNex.Dev.DevFunc.SelectGridRow(vMaster, focus, top);
             }
         }
 
-        private void KuTtYmt1FZ(object sender, EventArgs e)//删除应收应付
+        private void btnDelete_Click(object sender, EventArgs e)//删除应收应付
         {
             // Without the delete permission the handler returns with no message.
             if (!DataUser.HasPower(PowerType.往来管理_应收应付删除))
                 return;
 
-            if (PHv3I4cvyt.SelectedRowsCount == 0)
+            if (vMaster.SelectedRowsCount == 0)
             {
                 ZalneNex.Dev.PublicFunc.MsgError("请先选择要删除的记录");
                 return;
@@ -74,18 +74,18 @@ namespace zalbeVo.Report
 
             bool bOk = true;
             // The selection was checked as non-empty above, so rows[0] exists.
-            int[] rows = PHv3I4cvyt.GetSelectedRows();
+            int[] rows = vMaster.GetSelectedRows();
             // The first selected handle and the top row are saved before deleting so the grid can
             // be put back near the same place afterwards.
             int first = rows[0];
-            int top = PHv3I4cvyt.TopRowIndex;
+            int top = vMaster.TopRowIndex;
 
             // All selected rows are deleted in one transaction, so either every row goes or none
             // does.
             DataMgr.Instance.BeginTrans();
             for (int i = 0; i < rows.Length; i++)
             {
-                var o_ = PHv3I4cvyt.GetDataRow(rows[i]);
+                var o_ = vMaster.GetDataRow(rows[i]);
                 long id = (long)o_["id"];
                 var bill_no = o_["bill_no"] as string;
                 // The cell is read as long first because the column holds a 64-bit value; casting
@@ -154,31 +154,31 @@ namespace zalbeVo.Report
             }
 
             DataMgr.Instance.Commit();
-            ZalneNex.Dev.DevFunc.SelectGridRow(PHv3I4cvyt, first, top);
+            ZalneNex.Dev.DevFunc.SelectGridRow(vMaster, first, top);
             ZalneNex.Dev.PublicFunc.MsgSuccess("删除成功");
         }
 
-        private void u1FtEksfds(object sender, EventArgs e)
+        private void btnRefresh_Click(object sender, EventArgs e)
         {
             RefreshTheData(null, e);
         }
         
-        private void Q0stPhovoc(object sender, EventArgs e)
+        private void btnClear_Click(object sender, EventArgs e)
         {
             // The flag is cleared while the filters are reset, so that any handler checking it can
             // skip work per field; one refresh runs at the end.
-            dS4tdpqAX5 = false;
+            m_bRefresh = false;
 
-            sUv36PaHxM.Text = "全部";
+            cboDateType.Text = "全部";
             s1a3N0bHNV.EditValue = "";
             qN83fB2F3J.Text = "";
-            OYGth5c9ff.Text = "";
-            Lkh3uvYQLr.Text = "";
+            cboTarget.Text = "";
+            cboRange.Text = "";
             uh43kL2xgv.Text = "";
             dik3mVX5L0.Text = "";
             Jsg3ZRmoTu.Text = "";
 
-            dS4tdpqAX5 = true;
+            m_bRefresh = true;
 
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -198,81 +198,81 @@ namespace zalbeVo.Report
         /// </summary>
         public void Print(bool bPreview)
         {
-            ThisPublic.Print(BlY3TyuXk5, Text);
+            ThisPublic.Print(gridControl, Text);
         }
 
         public void InitPopMenu()
         {
-            Uf43sFHPHy.Click += new EventHandler(mnuGroupPanel_Click);
-            E2l3GTcHWO.Click += new EventHandler(mnuPrint_Click);
-            Ja23nOYiW4.Click += new EventHandler(mnuCustomize_Click);
-            sgE3CAeK39.Click += new EventHandler(mnuRefresh_Click);
-            X383gakksQ.Click += new EventHandler(mnuPrintPreview_Click);
-            kAg3oltyII.Click += new EventHandler(mnuExport_Click);
-            v5L31mI8Dg.Click += new EventHandler(mnuGridCustomization_Click);
+            mnuGroupPanel.Click += new EventHandler(mnuGroupPanel_Click);
+            mnuPrint.Click += new EventHandler(mnuPrint_Click);
+            mnuCustomize.Click += new EventHandler(mnuCustomize_Click);
+            mnuRefresh.Click += new EventHandler(mnuRefresh_Click);
+            mnuPrintPreview.Click += new EventHandler(mnuPrintPreview_Click);
+            mnuExport.Click += new EventHandler(mnuExport_Click);
+            mnuGridCustomization.Click += new EventHandler(mnuGridCustomization_Click);
         }
 
         private void mnuGroupPanel_Click(object sender, EventArgs e)
         {
-            eJD33o5yPw.PerformClick();
+            btnClear.PerformClick();
         }
 
         private void mnuPrint_Click(object sender, EventArgs e)
         {
-            TNX3RSevO1.PerformClick();
+            btnPrint.PerformClick();
         }
 
         private void mnuCustomize_Click(object sender, EventArgs e)
         {
-            eZh3UVIJrM.PerformClick();
+            btnDelete.PerformClick();
         }
 
         private void mnuRefresh_Click(object sender, EventArgs e)
         {
-            VMZtzs6x5S.PerformClick();
+            btnRefresh.PerformClick();
         }
 
         private void mnuGridCustomization_Click(object sender, EventArgs e)
         {
-            PHv3I4cvyt.ShowCustomization();
+            vMaster.ShowCustomization();
         }
 
-        private void mlht4eodbu()
+        private void InitControls()
         {
-            Gw93Yw6LMx.DateTime = DateTime.Now;
-            Ggm3OfrhSv.DateTime = DateTime.Now;
-            Gw93Yw6LMx.EditValueChanged += new EventHandler(RefreshTheData);
-            Ggm3OfrhSv.EditValueChanged += new EventHandler(RefreshTheData);
+            dtStart.DateTime = DateTime.Now;
+            dtEnd.DateTime = DateTime.Now;
+            dtStart.EditValueChanged += new EventHandler(RefreshTheData);
+            dtEnd.EditValueChanged += new EventHandler(RefreshTheData);
 
             // Hiding the text editor limits the period box to the listed items.
-            sUv36PaHxM.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
-            sUv36PaHxM.Properties.Items.Add("自定义");
-            sUv36PaHxM.Properties.Items.Add("今天");
-            sUv36PaHxM.Properties.Items.Add("本周");
-            sUv36PaHxM.Properties.Items.Add("本月");
-            sUv36PaHxM.Properties.Items.Add("本季度");
-            sUv36PaHxM.Properties.Items.Add("本年");
-            sUv36PaHxM.Properties.Items.Add("全部");
-            sUv36PaHxM.SelectedIndexChanged += new EventHandler(cboDateType_SelectedValueChanged);
+            cboDateType.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            cboDateType.Properties.Items.Add("自定义");
+            cboDateType.Properties.Items.Add("今天");
+            cboDateType.Properties.Items.Add("本周");
+            cboDateType.Properties.Items.Add("本月");
+            cboDateType.Properties.Items.Add("本季度");
+            cboDateType.Properties.Items.Add("本年");
+            cboDateType.Properties.Items.Add("全部");
+            cboDateType.SelectedIndexChanged += new EventHandler(cboDateType_SelectedValueChanged);
             // Index 0 is "自定义"; the date pickers were set to today before the handler was
             // attached.
-            sUv36PaHxM.SelectedIndex = 0;
+            cboDateType.SelectedIndex = 0;
         }
 
-        private void dRXt9yeujL(DateTime start, DateTime end)
+        private void SetDateRange(DateTime start, DateTime end)
         {
             // DateTime.MinValue as the start means no lower bound, so the period is set to index
             // 6, "全部".
             if (start == DateTime.MinValue)
             {
-                sUv36PaHxM.SelectedIndex = 6;
+                cboDateType.SelectedIndex = 6;
                 return;
             }
 
             // Selecting "自定义" first keeps the period handler from overwriting the dates set next.
-            sUv36PaHxM.SelectedIndex = 0;
-            Gw93Yw6LMx.EditValue = start;
-            Ggm3OfrhSv.EditValue = end;
+            cboDateType.SelectedIndex = 0;
+            dtStart.EditValue = start;
+            dtEnd.EditValue = end;
         }
     }
 }
