@@ -40,40 +40,40 @@ namespace zalbeVo.Report
                 default:
                     break;
                 case StocktakingStatus.待盘:
-                    Q1V8g7bcInqKHoiSrx7p(oaBPGpe7PW, true);
-                    Q1V8g7bcInqKHoiSrx7p(yTRPvBWLJV, false);
-                    Q1V8g7bcInqKHoiSrx7p(RkOPbcgZIV, false);
-                    Q1V8g7bcInqKHoiSrx7p(KRsPVJQ6yW, false);
-                    Q1V8g7bcInqKHoiSrx7p(CFjPlbsNAF, false);
-                    YpYIPmb9Ax1Hr1e3xqkA(TluJuib9BhSPbgHBiF5O(WHXEdZDKNR), false);
+                    SetEnabled(btn按钮1, true);
+                    SetEnabled(btn按钮2, false);
+                    SetEnabled(btn按钮3, false);
+                    SetEnabled(btn按钮4, false);
+                    SetEnabled(btn按钮5, false);
+                    SetEditable(GetOptionsBehavior(gridView1), false);
                     break;
                 case StocktakingStatus.开始盘点:
-                    Q1V8g7bcInqKHoiSrx7p(oaBPGpe7PW, false);
-                    Q1V8g7bcInqKHoiSrx7p(yTRPvBWLJV, true);
-                    Q1V8g7bcInqKHoiSrx7p(RkOPbcgZIV, true);
-                    Q1V8g7bcInqKHoiSrx7p(KRsPVJQ6yW, true);
+                    SetEnabled(btn按钮1, false);
+                    SetEnabled(btn按钮2, true);
+                    SetEnabled(btn按钮3, true);
+                    SetEnabled(btn按钮4, true);
                     // While stocktaking is running and while it is paused, the same button is
                     // shown with different captions, acting as a pause/resume toggle.
-                    Kfc5VFb9nwUFR8w869wY(KRsPVJQ6yW, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119952));
-                    Q1V8g7bcInqKHoiSrx7p(CFjPlbsNAF, false);
-                    YpYIPmb9Ax1Hr1e3xqkA(TluJuib9BhSPbgHBiF5O(WHXEdZDKNR), true);
+                    SetText(btn按钮4, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119952));
+                    SetEnabled(btn按钮5, false);
+                    SetEditable(GetOptionsBehavior(gridView1), true);
                     break;
                 case StocktakingStatus.暂停盘点:
-                    Q1V8g7bcInqKHoiSrx7p(oaBPGpe7PW, false);
-                    Q1V8g7bcInqKHoiSrx7p(yTRPvBWLJV, false);
-                    Q1V8g7bcInqKHoiSrx7p(RkOPbcgZIV, false);
-                    Q1V8g7bcInqKHoiSrx7p(KRsPVJQ6yW, true);
-                    Kfc5VFb9nwUFR8w869wY(KRsPVJQ6yW, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119972));
-                    YpYIPmb9Ax1Hr1e3xqkA(TluJuib9BhSPbgHBiF5O(WHXEdZDKNR), false);
-                    Q1V8g7bcInqKHoiSrx7p(CFjPlbsNAF, false);
+                    SetEnabled(btn按钮1, false);
+                    SetEnabled(btn按钮2, false);
+                    SetEnabled(btn按钮3, false);
+                    SetEnabled(btn按钮4, true);
+                    SetText(btn按钮4, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119972));
+                    SetEditable(GetOptionsBehavior(gridView1), false);
+                    SetEnabled(btn按钮5, false);
                     break;
                 case StocktakingStatus.查看盘点:
-                    Q1V8g7bcInqKHoiSrx7p(oaBPGpe7PW, false);
-                    Q1V8g7bcInqKHoiSrx7p(yTRPvBWLJV, false);
-                    Q1V8g7bcInqKHoiSrx7p(RkOPbcgZIV, false);
-                    Q1V8g7bcInqKHoiSrx7p(KRsPVJQ6yW, false);
-                    Q1V8g7bcInqKHoiSrx7p(CFjPlbsNAF, true);
-                    YpYIPmb9Ax1Hr1e3xqkA(TluJuib9BhSPbgHBiF5O(WHXEdZDKNR), false);
+                    SetEnabled(btn按钮1, false);
+                    SetEnabled(btn按钮2, false);
+                    SetEnabled(btn按钮3, false);
+                    SetEnabled(btn按钮4, false);
+                    SetEnabled(btn按钮5, true);
+                    SetEditable(GetOptionsBehavior(gridView1), false);
                     break;
             }
         }
@@ -85,24 +85,24 @@ namespace zalbeVo.Report
             // call and is also stored back on the form, so calling this twice moves the end time.
             StocktakingInfo m_info = new StocktakingInfo();
             {
-                m_info.编号 = kwAEEMgYKX;
+                m_info.编号 = defaultCode;
                 m_info.收银员 = DataUser.CurrentUser.姓名;
-                mtkEN8RyBA = System.DateTime.Now;
-                m_info.开始时间 = JbpEPpa1TR;
-                m_info.结束时间 = mtkEN8RyBA;
-                m_info.备注 = (string)XYEsHrbcwPpSLaIGeJPP(OoXO98bcpblL82h9I86O(p4JPDGJyKW));
-                m_info.ID = SbjEYZeUr9;
+                endTime = System.DateTime.Now;
+                m_info.开始时间 = startTime;
+                m_info.结束时间 = endTime;
+                m_info.备注 = (string)TrimString(GetText(txt备注));
+                m_info.ID = id;
                 // The data table is handed out as it is, so the caller sees later edits made in
                 // the grid.
-                m_info.data = C9S1bcTm3J5jMMCLUk(q3iPURw9Ih) as DataTable;
+                m_info.data = GetDataSource(gridControl1) as DataTable;
 
-                object iH7SQmbcUI9pokM0j48J = nL6FuWbI6OMLqcTNEJ7e(dOLk24bczB7ql2aq4tIH(zskPRTehG4));
+                object summaryValue = GetSummaryValue(GetSummaryItem(col数值6));
                 // The totals come from grid summary values. If parsing fails, TryParse leaves the
                 // field at 0 instead of throwing, but a null summary value would fail at ToString.
-                double.TryParse(iH7SQmbcUI9pokM0j48J.ToString(), out m_info.盈亏数量);
+                double.TryParse(summaryValue.ToString(), out m_info.盈亏数量);
 
-                iH7SQmbcUI9pokM0j48J = nL6FuWbI6OMLqcTNEJ7e(dOLk24bczB7ql2aq4tIH(tyFPM68ekg));
-                double.TryParse(iH7SQmbcUI9pokM0j48J.ToString(), out m_info.盈亏金额);
+                summaryValue = GetSummaryValue(GetSummaryItem(col数值4));
+                double.TryParse(summaryValue.ToString(), out m_info.盈亏金额);
             }
 
             return m_info;
@@ -118,15 +118,15 @@ namespace zalbeVo.Report
 
             // Escape clears the input and resets the prompt, and is handled before the state
             // check, so it works in any state.
-            if (pCNMgAbchtN5wgU0D3mN(_KeyEventArgs) == System.Windows.Forms.Keys.Escape)
+            if (GetKeyCode(_KeyEventArgs) == System.Windows.Forms.Keys.Escape)
             {
-                Kfc5VFb9nwUFR8w869wY(B21PCGxRt3, "");
-                Kfc5VFb9nwUFR8w869wY(t2ZPeLPAL2, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119992));
-                WiltmpbcOeCarxdc4pJZ();
+                SetText(txt部门, "");
+                SetText(lbl提示, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119992));
+                PlayErrorSound();
                 return;
             }
 
-            if (pCNMgAbchtN5wgU0D3mN(_KeyEventArgs) != System.Windows.Forms.Keys.Return)
+            if (GetKeyCode(_KeyEventArgs) != System.Windows.Forms.Keys.Return)
             {
                 return;
             }
@@ -135,21 +135,21 @@ namespace zalbeVo.Report
             // is rejected and cleared.
             if (m_status != StocktakingStatus.开始盘点)
             {
-                ouW0rvbciJItssZHbo35(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119828));
-                Kfc5VFb9nwUFR8w869wY(B21PCGxRt3, "");
-                Kfc5VFb9nwUFR8w869wY(t2ZPeLPAL2, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119992));
+                ShowMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119828));
+                SetText(txt部门, "");
+                SetText(lbl提示, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119992));
                 return;
             }
 
-            string _BarCode = (string)XYEsHrbcwPpSLaIGeJPP(OoXO98bcpblL82h9I86O(B21PCGxRt3));
+            string _BarCode = (string)TrimString(GetText(txt部门));
             // An empty barcode only resets the prompt and touches no row.
-            if (wx42sabck4MlOAgD6weX(_BarCode, ""))
+            if (StringEquals(_BarCode, ""))
             {
-                Kfc5VFb9nwUFR8w869wY(t2ZPeLPAL2, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119992));
+                SetText(lbl提示, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119992));
                 return;
             }
 
-            GoodsInfo _ProductInfo = (GoodsInfo)F38e27bc3bBh3qSF7eyG(_BarCode, 0L);
+            GoodsInfo _ProductInfo = (GoodsInfo)GetGoodsInfo(_BarCode, 0L);
             if (_ProductInfo != null)
             {
                 double _Weight = 1.0;
@@ -157,7 +157,7 @@ namespace zalbeVo.Report
                 // The scale weight replaces the default count of 1.0 only when the product's code
                 // and the scanned barcode are judged a scale barcode pair and the weight setting
                 // is on. Otherwise each scan adds exactly 1.
-                if (ulQBCBbcq7gSZDyqrmPZ(_ProductInfo.编号, _BarCode))
+                if (StringNotEquals(_ProductInfo.编号, _BarCode))
                 {
                     double dWeight = 0.0;
                     // The weight is read even when the setting is off. In that case the result is
@@ -175,46 +175,46 @@ namespace zalbeVo.Report
                 // _Index counts rows of the data table in order and is turned into a grid handle
                 // below, so it only matches the visible row while the table and the view share
                 // that order.
-                var _DataTable = C9S1bcTm3J5jMMCLUk(q3iPURw9Ih) as DataTable;//判断扫描条码
+                var _DataTable = GetDataSource(gridControl1) as DataTable;//判断扫描条码
                 int _Index = 0;
-                foreach (DataRow row in (IEnumerable)wCOmbTbcagparkBxKUO2(_DataTable))
+                foreach (DataRow row in (IEnumerable)GetRows(_DataTable))
                 {
-                    if (wx42sabck4MlOAgD6weX(uRmG1KbclytcW3eIL0k9(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(29312)).ToString(), _ProductInfo.编号))
+                    if (StringEquals(GetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(29312)).ToString(), _ProductInfo.编号))
                     {
                         // The new count is the stored count plus this scan. A null count is read
                         // as 0, so the first scan of 2.5 kg on an empty row stores 2.5.
-                        zw0rvibc0jB2ATwhQRPM(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(5950),
-                            (double)MBrqFMbcrmZbQnhSW4OA(uRmG1KbclytcW3eIL0k9(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(5950)), 0d) + _Weight);
+                        SetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(5950),
+                            (double)DefaultIfDBNull(GetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(5950)), 0d) + _Weight);
 
                         // The difference is the counted quantity minus the book quantity. It is
                         // written after the count so that it reads the value just stored; for
                         // example, a count of 7 against a book quantity of 10 gives -3.
-                        zw0rvibc0jB2ATwhQRPM(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(89636),
-                            (double)uRmG1KbclytcW3eIL0k9(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(5950)) - (double)uRmG1KbclytcW3eIL0k9(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(53244)));
+                        SetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(89636),
+                            (double)GetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(5950)) - (double)GetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(53244)));
 
                         // The amount is the difference times the unit price, passed through the
                         // same helper as in the cell edit handler. For example, -3 at 4.5 gives
                         // -13.5 before that helper runs.
-                        zw0rvibc0jB2ATwhQRPM(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(89648),
-                            CBdkCDbc9Hw5k09qlPRw((double)uRmG1KbclytcW3eIL0k9(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(89636)) *
-                            (double)uRmG1KbclytcW3eIL0k9(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30540))));
+                        SetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(89648),
+                            Round((double)GetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(89636)) *
+                            (double)GetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30540))));
 
-                        Kfc5VFb9nwUFR8w869wY(B21PCGxRt3, "");
-                        Kfc5VFb9nwUFR8w869wY(t2ZPeLPAL2, fOgx5HbcMVqjyBQxlaSj(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(120002), _Weight.ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19244))));
+                        SetText(txt部门, "");
+                        SetText(lbl提示, FormatOne(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(120002), _Weight.ToString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(19244))));
 
                         // Every existing selection is cleared first, so after the scan only the
                         // matched row is selected and focused.
-                        int[] vNAYSPbcHAdYDTOU2UIS = (int[])oADW66bcgnp7RjSBFcis(WHXEdZDKNR);
-                        for (int i = 0; i < vNAYSPbcHAdYDTOU2UIS.Length; i++)
+                        int[] selectedRows = (int[])GetSelectedRows(gridView1);
+                        for (int i = 0; i < selectedRows.Length; i++)
                         {
-                            DMQqsPbcE6BJXt5CNLyE(WHXEdZDKNR, vNAYSPbcHAdYDTOU2UIS[i]);
+                            UnselectRow(gridView1, selectedRows[i]);
                         }
 
-                        int Row = M3GsTLbcGOwuT8NhDtPB(WHXEdZDKNR, _Index);
-                        j1sNcmbcSMf90lKEPgyi(WHXEdZDKNR, Row);
-                        ANbZjpbcRDf1RQ2afckW(WHXEdZDKNR, Row);
+                        int Row = GetRowHandle(gridView1, _Index);
+                        SelectRow(gridView1, Row);
+                        SetFocusedRowHandle(gridView1, Row);
 
-                        XLw3VAbc8YasHbAx77yf();
+                        PlayOKSound();
                         return;
                     }
                     _Index++;
@@ -223,16 +223,16 @@ namespace zalbeVo.Report
 
             // This is reached both when no product matches the barcode and when the product has no
             // row in this stocktaking. The input box is emptied so the next scan starts clean.
-            Kfc5VFb9nwUFR8w869wY(B21PCGxRt3, "");
-            Kfc5VFb9nwUFR8w869wY(t2ZPeLPAL2, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(120008));
-            WiltmpbcOeCarxdc4pJZ();
+            SetText(txt部门, "");
+            SetText(lbl提示, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(120008));
+            PlayErrorSound();
         }
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BarCode_ButtonPressed(object _Sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs _ButtonPressedEventArgs)
         {
-            dqZ6tYbcoVBMuCqVj3EQ(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(18992));
+            MsgInformation(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(18992));
         }
 
 
@@ -246,24 +246,24 @@ namespace zalbeVo.Report
 
             // Only edits to the count column trigger recalculation. Edits to the derived columns
             // are left as typed.
-            if (snGUGfbIb9sDTsotovwW(_CellValueChangedEventArgs).FieldName != GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(5950))
+            if (GetChangedColumn(_CellValueChangedEventArgs).FieldName != GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(5950))
             {
                 return;
             }
 
-            DataRow row = (DataRow)FIl0G1bcdAwLWMyLvBbG(WHXEdZDKNR, xWviHWbImIsZgEQxxVVO(_CellValueChangedEventArgs));
+            DataRow row = (DataRow)GetDataRow(gridView1, GetChangedRowHandle(_CellValueChangedEventArgs));
 
             // An edited count is rounded to 3 places and written back before the difference and
             // amount are derived, so those two always use the rounded value. For example, 1.23456
             // becomes 1.235.
-            double dbCalcedL = (double)IVywQgbIPBNS8sh53m0A(_CellValueChangedEventArgs);
-            dbCalcedL = d5t2VgbIZlGUVcB7t9Cf(dbCalcedL,3);
+            double dbCalcedL = (double)GetChangedValue(_CellValueChangedEventArgs);
+            dbCalcedL = RoundTo(dbCalcedL,3);
 
-            zw0rvibc0jB2ATwhQRPM(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(5950), dbCalcedL);
+            SetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(5950), dbCalcedL);
 
-            zw0rvibc0jB2ATwhQRPM(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(89636), dbCalcedL - (double)uRmG1KbclytcW3eIL0k9(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(53244)));
+            SetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(89636), dbCalcedL - (double)GetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(53244)));
 
-            zw0rvibc0jB2ATwhQRPM(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(89648), CBdkCDbc9Hw5k09qlPRw(((double)uRmG1KbclytcW3eIL0k9(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(89636))) * ((double)uRmG1KbclytcW3eIL0k9(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30540)))));
+            SetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(89648), Round(((double)GetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(89636))) * ((double)GetRowValue(row, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(30540)))));
         }
 
 
@@ -277,7 +277,7 @@ namespace zalbeVo.Report
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void GridAction_Click(object _Sender, EventArgs _EventArgs)
         {
-            jYftgWbcc4OftbPx0eDV(WHXEdZDKNR);
+            CopyGrid(gridView1);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -289,7 +289,7 @@ namespace zalbeVo.Report
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ClearText_Click(object _Sender, EventArgs _EventArgs)
         {
-            cg4df9bIHyQFOE8p8ad0(xkhPoNSHN5, null);
+            SetEditValue(txt查我的, null);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -302,30 +302,30 @@ namespace zalbeVo.Report
                 return;
             }
 
-            if (!Hdoho8bcXxOF9m6VqXOk(TluJuib9BhSPbgHBiF5O(WHXEdZDKNR)))
+            if (!GetEditable(GetOptionsBehavior(gridView1)))
             {
-                ouW0rvbciJItssZHbo35(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119828));
+                ShowMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119828));
                 return;
             }
 
-            if (MEYQhZbcUgPrYb3BtXMd(WHXEdZDKNR) == 0)
+            if (GetSelectedRowsCount(gridView1) == 0)
             {
-                ouW0rvbciJItssZHbo35(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119922));
+                ShowMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119922));
                 return;
             }
 
-            int[] selectRows = (int[])oADW66bcgnp7RjSBFcis(WHXEdZDKNR);
+            int[] selectRows = (int[])GetSelectedRows(gridView1);
 
             for (int i = 0; i < selectRows.Length; i++)
             {
                 int Row = selectRows[i];
-                DataRow Data = (DataRow)FIl0G1bcdAwLWMyLvBbG(WHXEdZDKNR, Row);
+                DataRow Data = (DataRow)GetDataRow(gridView1, Row);
                 // Count, difference and amount are all reset to DBNull rather than 0. A later scan
                 // then treats the empty count as 0, and the summary totals do not include the row.
-                zw0rvibc0jB2ATwhQRPM(Data, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(5950), System.DBNull.Value);
+                SetRowValue(Data, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(5950), System.DBNull.Value);
 
-                zw0rvibc0jB2ATwhQRPM(Data, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(89636), System.DBNull.Value);
-                zw0rvibc0jB2ATwhQRPM(Data, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(89648), System.DBNull.Value);
+                SetRowValue(Data, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(89636), System.DBNull.Value);
+                SetRowValue(Data, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(89648), System.DBNull.Value);
             }
         }
 

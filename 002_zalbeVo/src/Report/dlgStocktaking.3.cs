@@ -22,7 +22,7 @@ namespace zalbeVo.Report
             if (m_status == StocktakingStatus.开始盘点)
             {
                 if (ZalneNex.PublicFunc.MsgQuestion("是否暂停本次盘点？"))
-                    KRsPVJQ6yW.PerformClick();
+                    btn按钮4.PerformClick();
             }
         }
 
@@ -40,7 +40,7 @@ namespace zalbeVo.Report
             if (imported == null)
                 return;
 
-            var table = q3iPURw9Ih.DataSource as DataTable;
+            var table = gridControl1.DataSource as DataTable;
             int c = 0;
 
             foreach (DataRow item in table.Rows)
@@ -74,7 +74,7 @@ namespace zalbeVo.Report
 
         bool ExistsStocktaking()
         {
-            string sql = string.Format("<sql:stocktaking-count:{0}>", JbpEPpa1TR.ToString("<date-format>"));
+            string sql = string.Format("<sql:stocktaking-count:{0}>", startTime.ToString("<date-format>"));
             long count = (long)Sqlite.Instance.ExecuteScalar(sql, new object[0]);
             return count > 0;
         }
@@ -115,14 +115,14 @@ namespace zalbeVo.Report
 
         DataTable LoadStockList()
         {
-            string sql = string.Format("<sql:stock-list:{0}>", JbpEPpa1TR.ToString("<date-format>"));
+            string sql = string.Format("<sql:stock-list:{0}>", startTime.ToString("<date-format>"));
             DataTable table = Sqlite.Instance.ExecuteForTable(sql);
             return table;
         }
 
         DataTable LoadStocktakingList()
         {
-            string sql = string.Format("<sql:stocktaking-list:{0}>", JbpEPpa1TR.ToString("<date-format>"));
+            string sql = string.Format("<sql:stocktaking-list:{0}>", startTime.ToString("<date-format>"));
             DataTable table = Sqlite.Instance.ExecuteForTable(sql);
             return table;
         }
@@ -131,9 +131,9 @@ namespace zalbeVo.Report
         {
             m_status = StocktakingStatus.开始盘点;
 
-            kwAEEMgYKX = DataCRUD.GetNewStocktakingNo();
+            defaultCode = DataCRUD.GetNewStocktakingNo();
 
-            var table = q3iPURw9Ih.DataSource as DataTable;
+            var table = gridControl1.DataSource as DataTable;
 
             if (table.DefaultView.Count == 0)
             {
@@ -144,7 +144,7 @@ namespace zalbeVo.Report
             // The grid is rebound to a copy of only the visible rows, and the loop below resets
             // quantities in that bound copy.
             table = table.DefaultView.ToTable();
-            q3iPURw9Ih.DataSource = table;
+            gridControl1.DataSource = table;
 
             foreach (DataRow item in table.Rows)
             {
@@ -154,7 +154,7 @@ namespace zalbeVo.Report
                 item["余量变化"] = -(double)item["余量"];
             }
 
-            fKtEL8DjPy();
+            UpdateControlState();
         }
 
         void uc_btnPause_Click(object sender, EventArgs e)
@@ -163,7 +163,7 @@ namespace zalbeVo.Report
             if (m_status == StocktakingStatus.暂停盘点)
             {
                 m_status = StocktakingStatus.开始盘点;
-                fKtEL8DjPy();
+                UpdateControlState();
                 return;
             }
 
@@ -178,8 +178,8 @@ namespace zalbeVo.Report
                 m_status = StocktakingStatus.暂停盘点;
                 // Keeps the saved record id so a later save can target the same record; finishing
                 // resets it to 0.
-                SbjEYZeUr9 = info.ID;
-                fKtEL8DjPy();
+                id = info.ID;
+                UpdateControlState();
             }
             else
             {
@@ -208,15 +208,15 @@ namespace zalbeVo.Report
                 return;
             }
 
-            mtkEN8RyBA = DateTime.Now;
+            endTime = DateTime.Now;
 
             Sqlite.Instance.BeginTrans();
             if (info.Update())
             {
                 Sqlite.Instance.Commit();
                 m_status = StocktakingStatus.查看盘点;
-                SbjEYZeUr9 = 0;
-                fKtEL8DjPy();
+                id = 0;
+                UpdateControlState();
             }
             else
             {

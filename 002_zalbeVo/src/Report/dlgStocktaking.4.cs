@@ -23,7 +23,7 @@ namespace zalbeVo.Report
             if (MessageBox.Show("该操作会自动修正当前查看日期到最新状态的所有库存," + 
                 "操作之前请先备份当前账套以防主要。确定继续吗？", 
                 "提示", MessageBoxButtons.OKCancel) != DialogResult.OK) return;
-            DataTable dt = q3iPURw9Ih.DataSource as DataTable;
+            DataTable dt = gridControl1.DataSource as DataTable;
             int nCount = 0;
             bool bl = true;
             double dc;
@@ -44,11 +44,11 @@ namespace zalbeVo.Report
                 GoodsInfo goods = DataCRUD.GetGoodsInfo(pid, 0);
                 if (qty > 0)
                 {
-                    bl = DataCRUD.AddLibIn(kwAEEMgYKX, goods, qty, String.Format("库存修正【{0}】", kwAEEMgYKX), false, true);
+                    bl = DataCRUD.AddLibIn(defaultCode, goods, qty, String.Format("库存修正【{0}】", defaultCode), false, true);
                 }
                 else
                 {
-                    bl = DataCRUD.AddLibOut(kwAEEMgYKX, goods, -qty, String.Format("库存修正【{0}】", kwAEEMgYKX), true);
+                    bl = DataCRUD.AddLibOut(defaultCode, goods, -qty, String.Format("库存修正【{0}】", defaultCode), true);
                 }
                 // Stops at the first failed booking; bl stays false, so the rollback undoes the
                 // corrections already booked.
