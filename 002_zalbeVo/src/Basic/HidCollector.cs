@@ -1,6 +1,6 @@
 // Stand-in for the handheld data collector (USB HID) import, whose library is missing. No collector
 // can be reached here, so reading answers "none": ReadTable returns null and the stocktake import
-// in dlgStocktaking.3.cs (uc_btnImport_Click) does nothing.
+// in dlgStocktaking.Session.cs (uc_btnImport_Click) does nothing.
 using System.Data;
 
 namespace ZalneNex.Hid

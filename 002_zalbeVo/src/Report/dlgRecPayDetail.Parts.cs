@@ -13,7 +13,7 @@ namespace zalbeVo.Report
     /// <summary>
     /// The members the pieces of dlgRecPayDetail call but no piece defines: the entry used by the
     /// receivable/payable list, the menu handlers the designer wires, the grid helpers of
-    /// dlgRecPayDetail.4.cs, and small stand-ins for the helpers of the report kit that piece was
+    /// dlgRecPayDetail.Load.cs, and small stand-ins for the helpers of the report kit that piece was
     /// written against (none of them is in the sources).
     /// </summary>
     public partial class dlgRecPayDetail

@@ -11,7 +11,7 @@ using zalbeVo.Data;
 namespace zalbeVo.Report
 {
     /// <summary>
-    /// The helper calls dlgStocktaking.2.cs makes (their proxies were missing), each the plain call its context shows.
+    /// The helper calls dlgStocktaking.Counting.cs makes (their proxies were missing), each the plain call its context shows.
     /// </summary>
     public partial class dlgStocktaking : XtraForm, IRefresh, IPrint, IExport
     {
