@@ -109,12 +109,12 @@ namespace zalbeVo.Tests
             Assert.True(zalbeVo.SysManage.Upgrade.UpgradeVersion.IsLatestVersion());
 
             TestEnv.Drive(() => m_main.Show());
-            RibbonControl ribbon = TestEnv.Get<RibbonControl>(m_main, "eWgC4dUCKp");
+            RibbonControl ribbon = TestEnv.Get<RibbonControl>(m_main, "ribbonControlMain");
             Assert.Equal(new[] { "商品管理", "销售管理", "财务往来", "系统管理", "帮助" }, ribbon.Pages.Cast<RibbonPage>().Select(p => p.Text).ToArray());
             Assert.Contains(m_main.MdiChildren, f => f is dlgWelcome);
             Assert.Contains(m_main.MdiChildren, f => f is zalbeVo.Report.dlgGoodsView);
-            Assert.StartsWith("(用户: admin", TestEnv.Get<BarStaticItem>(m_main, "wFqDGTGKNp").Caption);
-            Assert.True(TestEnv.Get<bool>(m_main, "WGFgfHhFCa"));
+            Assert.StartsWith("(用户: admin", TestEnv.Get<BarStaticItem>(m_main, "barStaticUser").Caption);
+            Assert.True(TestEnv.Get<bool>(m_main, "m_bLoaded"));
         }
 
         [Theory]
@@ -223,14 +223,14 @@ namespace zalbeVo.Tests
         {
             TestEnv.NewDatabase();
             OpenMain();
-            BarListItem skins = TestEnv.Get<BarListItem>(m_main, "eo7DH6BGA0");
+            BarListItem skins = TestEnv.Get<BarListItem>(m_main, "barSkinList");
             Assert.True(skins.Strings.Count > 1);
             int n = skins.Strings.Count - 2;
 
             skins.PerformListItemClick(n);
 
             Assert.Equal(n, new ZalneNex.Utility.Ini().ReadInt("Main", "SkinIndex", -1));
-            Assert.Equal(skins.Strings[n], TestEnv.Get<DevExpress.LookAndFeel.DefaultLookAndFeel>(m_main, "LYBDoLkcKm").LookAndFeel.SkinName);
+            Assert.Equal(skins.Strings[n], TestEnv.Get<DevExpress.LookAndFeel.DefaultLookAndFeel>(m_main, "defaultLookAndFeelMain").LookAndFeel.SkinName);
             new ZalneNex.Utility.Ini().WriteInt("Main", "SkinIndex", -1);
         }
 
@@ -284,7 +284,7 @@ namespace zalbeVo.Tests
         {
             TestEnv.NewDatabase();
             OpenMain();
-            BarStaticItem caption = TestEnv.Get<BarStaticItem>(m_main, "C0egGt0klh");
+            BarStaticItem caption = TestEnv.Get<BarStaticItem>(m_main, "barStaticCash");
             Assert.Equal("现金余额：0.00", caption.Caption);
 
             // The balance is stored where DataCRUD.RecalcTotalMoney stores it.
@@ -320,7 +320,7 @@ namespace zalbeVo.Tests
                 "数据导入0=frmImportSelect_Goods", "数据导入1=frmImportSelect_Supplier", "数据导入2=frmImportSelect_Customer",
                 "帮助教程=HelpPage", "关于=AboutBox", "购买软件=dlgBuy", "注册认证=dlgReg", "客户服务=dlgService", "检查更新=dlgUpdate",
             };
-            RibbonControl ribbon = TestEnv.Get<RibbonControl>(m_main, "eWgC4dUCKp");
+            RibbonControl ribbon = TestEnv.Get<RibbonControl>(m_main, "ribbonControlMain");
             var items = new Dictionary<string, BarItem>();
             foreach (RibbonPage page in ribbon.Pages)
                 foreach (RibbonPageGroup group in page.Groups)

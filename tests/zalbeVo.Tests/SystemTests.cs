@@ -106,9 +106,9 @@ namespace zalbeVo.Tests
                 Assert.Equal("/tmp/ttyA", ConfigValue("DisplayPort"));
                 Assert.NotEqual("", Regs.ReadRunItem("Autorun_46"));
                 // applied to the main window
-                Assert.Equal(BarItemVisibility.Never, TestEnv.Get<BarItem>(s_main, "IEVgCMyFUH").Visibility);
+                Assert.Equal(BarItemVisibility.Never, TestEnv.Get<BarItem>(s_main, "barBatchSale").Visibility);
                 Assert.Equal(ClosePageButtonShowMode.InActiveTabPageAndTabControlHeader,
-                    TestEnv.Get<XtraTabbedMdiManager>(s_main, "dskDb8DMMe").ClosePageButtonShowMode);
+                    TestEnv.Get<XtraTabbedMdiManager>(s_main, "tabbedMdiManagerMain").ClosePageButtonShowMode);
             }
             finally
             {

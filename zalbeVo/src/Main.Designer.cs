@@ -8,28 +8,28 @@ namespace zalbeVo
 {
 	public partial class Main : DevExpress.XtraBars.Ribbon.RibbonForm
 	{
-		private static Main aEIgZ0R8MS;
-		private System.Windows.Forms.Timer fkCgtIJGr7;
-		private bool WGFgfHhFCa;
-		private System.Windows.Forms.NotifyIcon ARFDCicehF;
+		private static Main m_instance;
+		private System.Windows.Forms.Timer timerMain;
+		private bool m_bLoaded;
+		private System.Windows.Forms.NotifyIcon notifyIconMain;
 		private System.Windows.Forms.ContextMenuStrip notifyMenuMain;
-		private RibbonControl eWgC4dUCKp;
+		private RibbonControl ribbonControlMain;
 		private RibbonStatusBar ribbonStatusBarMain;
 		private RibbonPage pageGoods;
 		private RibbonPage pageSale;
-		private RibbonPage EONDzgdGym;
+		private RibbonPage pageFinance;
 		private RibbonPage pageSystem;
 		private RibbonPage pageHelp;
-		private XtraTabbedMdiManager dskDb8DMMe;
-		private DevExpress.LookAndFeel.DefaultLookAndFeel LYBDoLkcKm;
-		private BarListItem eo7DH6BGA0;
-		private BarListItem IWpD9Vi6or;
-		private BarStaticItem wFqDGTGKNp;
-		private BarStaticItem wmQDnCvMw0;
-		private BarStaticItem C0egGt0klh;
-		private BarButtonItem OuiCWBwUkC;
-		private BarButtonItem IEVgCMyFUH;
-		private BarButtonItem YIDgv2sTfc;
+		private XtraTabbedMdiManager tabbedMdiManagerMain;
+		private DevExpress.LookAndFeel.DefaultLookAndFeel defaultLookAndFeelMain;
+		private BarListItem barSkinList;
+		private BarListItem barWindowList;
+		private BarStaticItem barStaticUser;
+		private BarStaticItem barStaticDate;
+		private BarStaticItem barStaticCash;
+		private BarButtonItem barSingleSale;
+		private BarButtonItem barBatchSale;
+		private BarButtonItem barOtherSale;
 		private BarButtonItem MRdDl5iyok;
 		private BarButtonItem barGoodsBrowse;
 		private BarButtonItem barGoodsIn;
@@ -120,13 +120,13 @@ namespace zalbeVo
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.eWgC4dUCKp = new RibbonControl();
+			this.ribbonControlMain = new RibbonControl();
 			this.ribbonStatusBarMain = new RibbonStatusBar();
-			this.dskDb8DMMe = new XtraTabbedMdiManager(this.components);
-			this.LYBDoLkcKm = new DevExpress.LookAndFeel.DefaultLookAndFeel(this.components);
-			this.ARFDCicehF = new System.Windows.Forms.NotifyIcon(this.components);
+			this.tabbedMdiManagerMain = new XtraTabbedMdiManager(this.components);
+			this.defaultLookAndFeelMain = new DevExpress.LookAndFeel.DefaultLookAndFeel(this.components);
+			this.notifyIconMain = new System.Windows.Forms.NotifyIcon(this.components);
 			// Mono's NotifyIcon(IContainer) does not add itself: added here so Dispose removes the tray icon.
-			this.components.Add(this.ARFDCicehF);
+			this.components.Add(this.notifyIconMain);
 			this.notifyMenuMain = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.SuspendLayout();
 
@@ -145,9 +145,9 @@ namespace zalbeVo
 			this.bar库存盘点 = NewItem("库存盘点", 库存盘点_ItemClick);
 			this.bar盘点统计 = NewItem("盘点统计", 盘点统计_ItemClick);
 			// 销售
-			this.OuiCWBwUkC = NewItem("单品销售", barSingleSale_ItemClick);
-			this.IEVgCMyFUH = NewItem("批量销售", barBatchSale_ItemClick);
-			this.YIDgv2sTfc = NewItem("其他销售", barOtherSale_ItemClick);
+			this.barSingleSale = NewItem("单品销售", barSingleSale_ItemClick);
+			this.barBatchSale = NewItem("批量销售", barBatchSale_ItemClick);
+			this.barOtherSale = NewItem("其他销售", barOtherSale_ItemClick);
 			this.barSaleStat = NewItem("销售统计", barSaleStat_ItemClick);
 			this.barSaleDetail = NewItem("销售明细", barSaleDetail_ItemClick);
 			this.barSaleAnalysis = NewItem("销售分析", barSaleAnalysis_ItemClick);
@@ -179,8 +179,8 @@ namespace zalbeVo
 			this.bar打印 = NewItem("打印", 打印_ItemClick);
 			this.bar导出 = NewItem("导出", 导出_ItemClick);
 			this.bar关闭 = NewItem("退出", 关闭_ItemClick);
-			this.eo7DH6BGA0 = NewList("皮肤", new string[0], null);
-			this.IWpD9Vi6or = NewList("窗口", new string[0], null);
+			this.barSkinList = NewList("皮肤", new string[0], null);
+			this.barWindowList = NewList("窗口", new string[0], null);
 			// 帮助
 			this.bar帮助 = NewItem("帮助", 帮助_ItemClick);
 			this.bar在线帮助 = NewList("在线帮助", new string[] { "在线帮助" }, 帮助_ListItemClick);
@@ -193,67 +193,67 @@ namespace zalbeVo
 			this.bar留言反馈 = NewItem("留言反馈", 留言反馈_ItemClick);
 			this.bar检查更新 = NewItem("检查更新", 检查更新_ItemClick);
 			// 状态栏
-			this.wFqDGTGKNp = new BarStaticItem();
-			this.wmQDnCvMw0 = new BarStaticItem();
-			this.C0egGt0klh = new BarStaticItem();
-			this.wmQDnCvMw0.Caption = DateTime.Now.ToString("yyyy-MM-dd");
+			this.barStaticUser = new BarStaticItem();
+			this.barStaticDate = new BarStaticItem();
+			this.barStaticCash = new BarStaticItem();
+			this.barStaticDate.Caption = DateTime.Now.ToString("yyyy-MM-dd");
 
-			this.eWgC4dUCKp.Items.AddRange(new BarItem[] {
+			this.ribbonControlMain.Items.AddRange(new BarItem[] {
 				barGoodsBrowse, barGoodsIn, barGoodsInList, barQuickGoodsIn, barGoodsOut, barQualityTip, barGoodsOther,
 				barInStat, barInReport, barQuickInStat, barOutStat, bar库存盘点, bar盘点统计,
-				OuiCWBwUkC, IEVgCMyFUH, YIDgv2sTfc, barSaleStat, barSaleDetail, barSaleAnalysis, bar交班结算, bar交班统计, barOther1, barOther2,
+				barSingleSale, barBatchSale, barOtherSale, barSaleStat, barSaleDetail, barSaleAnalysis, bar交班结算, bar交班统计, barOther1, barOther2,
 				barCashIn, barCashOut, barCashStat, barCashBalance, barCustomer, barSupplier, barReceivablePayable, barReceivable, barPayable, bar往来对账, bar往来明细,
-				bar配置, bar修改密码, bar用户管理, bar数据还原, bar数据维护, bar备份还原, msgService, bar刷新, bar打印, bar导出, bar关闭, eo7DH6BGA0, IWpD9Vi6or,
+				bar配置, bar修改密码, bar用户管理, bar数据还原, bar数据维护, bar备份还原, msgService, bar刷新, bar打印, bar导出, bar关闭, barSkinList, barWindowList,
 				bar帮助, bar在线帮助, bar帮助教程, bar关于, bar购买软件, MRdDl5iyok, bar客户服务, bar官方网站, bar留言反馈, bar检查更新,
-				wFqDGTGKNp, wmQDnCvMw0, C0egGt0klh });
+				barStaticUser, barStaticDate, barStaticCash });
 
 			this.pageGoods = NewPage("商品管理",
 				NewGroup("商品", barGoodsBrowse, barGoodsIn, barGoodsInList, barQuickGoodsIn, barGoodsOut, barQualityTip, barGoodsOther),
 				NewGroup("入库出库", barInStat, barInReport, barQuickInStat, barOutStat),
 				NewGroup("盘点", bar库存盘点, bar盘点统计));
 			this.pageSale = NewPage("销售管理",
-				NewGroup("销售", OuiCWBwUkC, IEVgCMyFUH, YIDgv2sTfc),
+				NewGroup("销售", barSingleSale, barBatchSale, barOtherSale),
 				NewGroup("销售报表", barSaleStat, barSaleDetail, barSaleAnalysis),
 				NewGroup("交班", bar交班结算, bar交班统计),
 				NewGroup("其他", barOther1, barOther2));
-			this.EONDzgdGym = NewPage("财务往来",
+			this.pageFinance = NewPage("财务往来",
 				NewGroup("现金", barCashIn, barCashOut, barCashStat, barCashBalance),
 				NewGroup("往来", barCustomer, barSupplier, barReceivablePayable, barReceivable, barPayable, bar往来对账, bar往来明细));
 			this.pageSystem = NewPage("系统管理",
 				NewGroup("系统", bar配置, bar修改密码, bar用户管理),
 				NewGroup("数据", bar数据还原, bar数据维护, bar备份还原, msgService),
-				NewGroup("视图", bar刷新, bar打印, bar导出, eo7DH6BGA0, IWpD9Vi6or, bar关闭));
+				NewGroup("视图", bar刷新, bar打印, bar导出, barSkinList, barWindowList, bar关闭));
 			this.pageHelp = NewPage("帮助",
 				NewGroup("帮助", bar帮助, bar在线帮助, bar帮助教程, bar关于),
 				NewGroup("服务", bar购买软件, MRdDl5iyok, bar客户服务, bar官方网站, bar留言反馈, bar检查更新));
 
-			this.eWgC4dUCKp.Pages.Add(this.pageGoods);
-			this.eWgC4dUCKp.Pages.Add(this.pageSale);
-			this.eWgC4dUCKp.Pages.Add(this.EONDzgdGym);
-			this.eWgC4dUCKp.Pages.Add(this.pageSystem);
-			this.eWgC4dUCKp.Pages.Add(this.pageHelp);
-			this.eWgC4dUCKp.StatusBar = this.ribbonStatusBarMain;
+			this.ribbonControlMain.Pages.Add(this.pageGoods);
+			this.ribbonControlMain.Pages.Add(this.pageSale);
+			this.ribbonControlMain.Pages.Add(this.pageFinance);
+			this.ribbonControlMain.Pages.Add(this.pageSystem);
+			this.ribbonControlMain.Pages.Add(this.pageHelp);
+			this.ribbonControlMain.StatusBar = this.ribbonStatusBarMain;
 
-			this.ribbonStatusBarMain.Ribbon = this.eWgC4dUCKp;
-			this.ribbonStatusBarMain.ItemLinks.Add(this.wFqDGTGKNp);
-			this.ribbonStatusBarMain.ItemLinks.Add(this.wmQDnCvMw0);
-			this.ribbonStatusBarMain.ItemLinks.Add(this.C0egGt0klh);
+			this.ribbonStatusBarMain.Ribbon = this.ribbonControlMain;
+			this.ribbonStatusBarMain.ItemLinks.Add(this.barStaticUser);
+			this.ribbonStatusBarMain.ItemLinks.Add(this.barStaticDate);
+			this.ribbonStatusBarMain.ItemLinks.Add(this.barStaticCash);
 
-			this.dskDb8DMMe.MdiParent = this;
+			this.tabbedMdiManagerMain.MdiParent = this;
 
 			this.notifyMenuMain.Items.Add("单品销售", null, new EventHandler(ShowSingleSale_Click));
 			this.notifyMenuMain.Items.Add("帮助", null, new EventHandler(帮助_Click));
 			this.notifyMenuMain.Items.Add("关于", null, new EventHandler(关于_Click));
 			this.notifyMenuMain.Items.Add(new ToolStripSeparator());
 			this.notifyMenuMain.Items.Add("退出", null, new EventHandler(退出_Click));
-			this.ARFDCicehF.ContextMenuStrip = this.notifyMenuMain;
-			this.ARFDCicehF.Visible = true;
+			this.notifyIconMain.ContextMenuStrip = this.notifyMenuMain;
+			this.notifyIconMain.Visible = true;
 
 			this.ClientSize = new System.Drawing.Size(1024, 700);
 			this.Controls.Add(this.ribbonStatusBarMain);
-			this.Controls.Add(this.eWgC4dUCKp);
+			this.Controls.Add(this.ribbonControlMain);
 			this.IsMdiContainer = true;
-			this.Ribbon = this.eWgC4dUCKp;
+			this.Ribbon = this.ribbonControlMain;
 			this.StatusBar = this.ribbonStatusBarMain;
 			this.Name = "Main";
 			this.WindowState = FormWindowState.Maximized;

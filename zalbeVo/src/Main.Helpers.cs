@@ -45,7 +45,7 @@ namespace zalbeVo
 		private void Tip1Tick(object sender, EventArgs e) { Timer_Tick(sender, e); }
 		private void ShowMsg(string strMsg) { ZalneNex.Dev.PublicFunc.MsgWarning(strMsg); }
 		private string GetDateString() { return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"); }
-		private void ShowWebTip(int nTimeout, string strText) { ARFDCicehF.ShowBalloonTip(nTimeout, Application.ProductName, strText, ToolTipIcon.Info); }
+		private void ShowWebTip(int nTimeout, string strText) { notifyIconMain.ShowBalloonTip(nTimeout, Application.ProductName, strText, ToolTipIcon.Info); }
 		private void ModifyLineInfo(string strText) { Logger.Instance.Info(strText); }
 
 		private void RefreshWindowList(BarListItem item)

@@ -418,9 +418,9 @@ namespace zalbeVo
         #region 市场销售
         public void 单品销售()
         {
-            // While WGFgfHhFCa is false, no sale window opens, whatever rights the user holds. The
+            // While m_bLoaded is false, no sale window opens, whatever rights the user holds. The
             // message comes before the rights check.
-            if (WGFgfHhFCa == false)
+            if (m_bLoaded == false)
             {
                 ShowMsg("当前不能进行商品销售");
                 return;

@@ -228,8 +228,8 @@ namespace zalbeVo
             {
                 double dbCash = CallGetTotalMoney();
                 string strText = "现金余额：" + dbCash.ToString("F2");
-                if (strText != C0egGt0klh.Caption)
-                    C0egGt0klh.Caption = strText;
+                if (strText != barStaticCash.Caption)
+                    barStaticCash.Caption = strText;
             }
             catch (Exception eX)
             {
@@ -334,7 +334,7 @@ namespace zalbeVo
             // reset; the window list is then rebuilt to drop their entries.
             CloseAllChild();
 
-            RefreshWindowList(IWpD9Vi6or);
+            RefreshWindowList(barWindowList);
         }
         public void 导入商品信息()
         {
@@ -430,7 +430,7 @@ namespace zalbeVo
 
             CloseAllChild();
 
-            RefreshWindowList(IWpD9Vi6or);
+            RefreshWindowList(barWindowList);
         }
         protected bool dlg_eProgressFunc()
         {

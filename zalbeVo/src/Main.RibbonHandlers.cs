@@ -74,7 +74,7 @@ namespace zalbeVo
 			//	Get XtraMdiTabPage object
 			//
 
-			XtraMdiTabPage xtraMdiTabPage=(XtraMdiTabPage)this.dskDb8DMMe.Pages[this.dskDb8DMMe.Pages.Count-1];
+			XtraMdiTabPage xtraMdiTabPage=(XtraMdiTabPage)this.tabbedMdiManagerMain.Pages[this.tabbedMdiManagerMain.Pages.Count-1];
 
 			
 			if(xtraMdiTabPage.Text.Length<8)
@@ -112,7 +112,7 @@ namespace zalbeVo
 			//	Get XtraMdiTabPage object
 			//
 
-			XtraMdiTabPage xtraMdiTabPage=(XtraMdiTabPage)this.dskDb8DMMe.Pages[this.dskDb8DMMe.Pages.Count-1];
+			XtraMdiTabPage xtraMdiTabPage=(XtraMdiTabPage)this.tabbedMdiManagerMain.Pages[this.tabbedMdiManagerMain.Pages.Count-1];
 
 			// As above, this relies on Show() having appended the child's tab as the last page.
 			xtraMdiTabPage.Image=img;
@@ -130,7 +130,7 @@ namespace zalbeVo
 		{
 			// The 100 ms timeout is only a request; Windows applies its own minimum display time
 			// to balloon tips.
-			this.ARFDCicehF.ShowBalloonTip(100,Application.ProductName,strText,ToolTipIcon.Info);
+			this.notifyIconMain.ShowBalloonTip(100,Application.ProductName,strText,ToolTipIcon.Info);
 		}
 
 
@@ -141,16 +141,16 @@ namespace zalbeVo
 			DevExpress.Skins.SkinManager.EnableFormSkins();
 			DevExpress.Skins.SkinManager.EnableMdiFormSkins();
 
-			this.eo7DH6BGA0.ListItemClick+=new DevExpress.XtraBars.ListItemClickEventHandler(SkinMenu_ListItemClick);
+			this.barSkinList.ListItemClick+=new DevExpress.XtraBars.ListItemClickEventHandler(SkinMenu_ListItemClick);
 
 			foreach(DevExpress.Skins.SkinContainer skinContainer in DevExpress.Skins.SkinManager.Default.Skins)
 			{
-				this.eo7DH6BGA0.Strings.Add(skinContainer.SkinName);
+				this.barSkinList.Strings.Add(skinContainer.SkinName);
 			}
 			
 			// The default entry is always last, after all registered skins; SetSkin maps it to
 			// "Lilian".
-			this.eo7DH6BGA0.Strings.Add("默认皮肤");
+			this.barSkinList.Strings.Add("默认皮肤");
 
 			// This must run after the list is filled, because the saved index is checked against
 			// the list count.
@@ -169,14 +169,14 @@ namespace zalbeVo
 
 			// A missing value, or an index past the end of the list, falls back to the default
 			// entry.
-			if(n==-1 || n>=this.eo7DH6BGA0.Strings.Count)
+			if(n==-1 || n>=this.barSkinList.Strings.Count)
 			{
 				//	加载默认皮肤
-				n=this.eo7DH6BGA0.Strings.IndexOf("默认皮肤");
+				n=this.barSkinList.Strings.IndexOf("默认皮肤");
 			}
 
 			//	设置皮肤
-			this.eo7DH6BGA0.ItemIndex=n;
+			this.barSkinList.ItemIndex=n;
 
 			SetSkin(n);
 		}
@@ -196,13 +196,13 @@ namespace zalbeVo
 		//设置皮肤
 		private void SetSkin(int n)
 		{
-			string strSkinName=(string)this.eo7DH6BGA0.Strings[n];
+			string strSkinName=(string)this.barSkinList.Strings[n];
 
 			//加载默认皮肤
 			if(strSkinName=="默认皮肤")
 				strSkinName="Lilian";
 
-			this.LYBDoLkcKm.LookAndFeel.SetSkinStyle(strSkinName);
+			this.defaultLookAndFeelMain.LookAndFeel.SetSkinStyle(strSkinName);
 		}
 
 		//初始计时器
@@ -210,10 +210,10 @@ namespace zalbeVo
 		{
 			// One tick per second keeps the date caption current and gives the hourly check a
 			// chance at second 0.
-			this.fkCgtIJGr7.Interval=1000;
+			this.timerMain.Interval=1000;
 
-			this.fkCgtIJGr7.Tick+=new EventHandler(Timer_Tick);
-			this.fkCgtIJGr7.Enabled=true;
+			this.timerMain.Tick+=new EventHandler(Timer_Tick);
+			this.timerMain.Enabled=true;
 
 			if(Data.SysCfg.EnableTimerWeb)
 			{
@@ -237,7 +237,7 @@ namespace zalbeVo
 			string strText;
 
 			//设置日期
-			this.wmQDnCvMw0.Caption=GetDateString();
+			this.barStaticDate.Caption=GetDateString();
 
 			//显示提示信息
 			if(zalbeVo.Data.SysCfg.m_bUseHourTip)
@@ -264,7 +264,7 @@ namespace zalbeVo
 		//停止计时器
 		private void StopTimer()
 		{
-			this.fkCgtIJGr7.Stop();
+			this.timerMain.Stop();
 		}
 
 

@@ -17,24 +17,24 @@ namespace zalbeVo
     {
 		public static Main Instance
 		{
-			get { return aEIgZ0R8MS; }
-			set { aEIgZ0R8MS = value; }
+			get { return m_instance; }
+			set { m_instance = value; }
 		}
 
 
 		public Main()
         {
-			fkCgtIJGr7 = new Timer();
+			timerMain = new Timer();
 			ZalneNex.Dev.DevLocalization localization = new ZalneNex.Dev.DevLocalization();
 			
 			InitializeComponent();
             // Instance is set after InitializeComponent, so code run during designer setup must
             // not rely on Main.Instance.
-            aEIgZ0R8MS = this;
+            m_instance = this;
 
 			// One hour in milliseconds: 60 * 60 * 1000 = 3,600,000.
-			fkCgtIJGr7.Interval = 60 * 60 * 1000;
-			fkCgtIJGr7.Tick += new EventHandler(Tip1Tick);
+			timerMain.Interval = 60 * 60 * 1000;
+			timerMain.Tick += new EventHandler(Tip1Tick);
 		}
 
         private void Main_Load(object sender, EventArgs e)
@@ -46,7 +46,7 @@ namespace zalbeVo
 
 			uCEcOsMJojGcGMm9FQe();
 			uFJ4wUMZ9o5ETklpJSK(this, WJXdlYMfi1t2oFfMNEA());
-			He7oQXLc0RqHqBsyBuS(ARFDCicehF, NDWKwBMKddDLW3w22NM(this));
+			He7oQXLc0RqHqBsyBuS(notifyIconMain, NDWKwBMKddDLW3w22NM(this));
 
 			if (!SysCfg.m_bFreeVersion)
 			{
@@ -75,10 +75,10 @@ namespace zalbeVo
 				imePatchChecker.CheckAndUpdate();
 			}
 
-			eWgC4dUCKp.MouseMove +=
+			ribbonControlMain.MouseMove +=
 				new MouseEventHandler(ribbonControl_MouseMove);
 
-			wFqDGTGKNp.Caption = 
+			barStaticUser.Caption = 
 				"(" + ZalneNex.Lan.LH("用户") +": " 
 				+ DataUser.CurrentUser.姓名;
 
@@ -110,7 +110,7 @@ namespace zalbeVo
 
 			// Set last, so a Load that returned early, or a licence failure, never triggers the
 			// exit prompt or backup.
-			WGFgfHhFCa = true;
+			m_bLoaded = true;
 		}
 		
 		/// <summary>
@@ -118,16 +118,16 @@ namespace zalbeVo
 		/// </summary>
 		public void ShowBarItem()
 		{
-            OuiCWBwUkC.Visibility = SysCfg.m_bShowSingleSale ? BarItemVisibility.Always : BarItemVisibility.Never;
-            IEVgCMyFUH.Visibility = SysCfg.m_bShowMultiSale ? BarItemVisibility.Always : BarItemVisibility.Never;
-            YIDgv2sTfc.Visibility = SysCfg.m_bShowOtherSale ? BarItemVisibility.Always : BarItemVisibility.Never;
+            barSingleSale.Visibility = SysCfg.m_bShowSingleSale ? BarItemVisibility.Always : BarItemVisibility.Never;
+            barBatchSale.Visibility = SysCfg.m_bShowMultiSale ? BarItemVisibility.Always : BarItemVisibility.Never;
+            barOtherSale.Visibility = SysCfg.m_bShowOtherSale ? BarItemVisibility.Always : BarItemVisibility.Never;
 		}
 
 		private void ribbonControl_MouseMove(object sender, MouseEventArgs e)
 		{
 			// The cash balance refreshes on every mouse move, but only while its ribbon page is
 			// selected.
-			if (eWgC4dUCKp.SelectedPage == EONDzgdGym)
+			if (ribbonControlMain.SelectedPage == pageFinance)
 				现金余额();
 		}
 
@@ -141,7 +141,7 @@ namespace zalbeVo
 		{
 			// The prompt and backup run only for a user close after Load has finished; otherwise
 			// closing skips straight to the shutdown steps below.
-			if (e.CloseReason == CloseReason.UserClosing && WGFgfHhFCa) // must check
+			if (e.CloseReason == CloseReason.UserClosing && m_bLoaded) // must check
 			{
 				if (SysCfg.m_bAutoBackup && SysCfg.m_bAlarmBackup)
 				{
@@ -302,12 +302,12 @@ namespace zalbeVo
 		{
             if (zalbeVo.Data.SysCfg.m_bClosePage)
 			{
-                dskDb8DMMe.ClosePageButtonShowMode
+                tabbedMdiManagerMain.ClosePageButtonShowMode
 					= ClosePageButtonShowMode.InActiveTabPageAndTabControlHeader;
 			}
 			else
 			{
-                dskDb8DMMe.ClosePageButtonShowMode
+                tabbedMdiManagerMain.ClosePageButtonShowMode
 					= ClosePageButtonShowMode.Default;
 			}
 
