@@ -254,7 +254,7 @@ namespace zalbeVo.Tests
                 IntPtr h = s_main.Handle;
                 // as Main_Load starts it; the two-minute timer's tick is called at once
                 NewVersionChecker checker = new NewVersionChecker(s_main, null);
-                TestEnv.Call(s_main, "LI4i5VM5bqrPaWEp0Wa", checker);
+                TestEnv.Call(s_main, "InitVersionChecker", checker);
                 TestEnv.Call(checker, "OnTimer", null, EventArgs.Empty);
 
                 Assert.True(PumpUntil(() => Application.OpenForms.Count > 0 && FindNotice() != null, 60000));

@@ -18,25 +18,25 @@ namespace zalbeVo
 
 		private static string WhereIam() { return Application.StartupPath; }
 		private static void uCEcOsMJojGcGMm9FQe() { SysCfg.LoadFreeVariables(); }
-		private static void uFJ4wUMZ9o5ETklpJSK(Form form, string strText) { form.Text = strText; }
-		private static string WJXdlYMfi1t2oFfMNEA() { return SysCfg.AppCaption; }
-		private static void He7oQXLc0RqHqBsyBuS(NotifyIcon notifyIcon, Icon icon) { notifyIcon.Icon = icon; }
-		private static Icon NDWKwBMKddDLW3w22NM(Form form) { return form.Icon; }
+		private static void SetText(Form form, string strText) { form.Text = strText; }
+		private static string GetAppCaption() { return SysCfg.AppCaption; }
+		private static void SetIcon(NotifyIcon notifyIcon, Icon icon) { notifyIcon.Icon = icon; }
+		private static Icon GetIcon(Form form) { return form.Icon; }
 		private bool I3fXqiMCINAwrX2sfZ5() { return RegCheck(); }
 		private static void sQ8SJtMpsx57O3bhYPf(Form form) { form.Close(); }
 		private static void udJVowMwpBDyEMCeIs6(BarItem item, bool bEnabled) { item.Enabled = bEnabled; }
 		private static void EiFMDXMq2veJirN7Ufo(BarItem item, string strCaption) { item.Caption = strCaption; }
-		private static void LI4i5VM5bqrPaWEp0Wa(NewVersionChecker checker) { checker.Init(); }
-		private static bool waqKT5M762QxirPDShe(PowerType ptType) { return DataUser.HasPower(ptType); }
-		private static AutoBackup FAKvIFMThYR9MEVRn4h() { return AutoBackup.Instance; }
-		private static void PVAQjwMFW9Ck99Mwm9h(AutoBackup backup) { backup.Start(); }
-		private static void LyOKIeMgrPy4TCV90fN(AutoBackup backup) { backup.Stop(); }
-		private static HelpManager eXomMSMWfUJrv3S0Wn4() { return HelpManager.Instance; }
-		private static DialogResult flIwPfM2HkFlH8IbOJX() { return dlgBackupConfirm.DoBackup(); }
-		private static bool mOoaOhMi0IEHGTdJxCW(string strMsg) { return ZalneNex.Dev.PublicFunc.MsgQuestion(strMsg); }
-		private static DataMgr Q7IUewMUoLZq0xdJPeW() { return DataMgr.Instance; }
-		private static bool cGVB1lMuAyeWlO7L5N1(DataMgr mgr) { return mgr.Backup(); }
-		private static bool N1THP5MddOPvgVAwcuj(DataMgr mgr) { return mgr.CloseDb(); }
+		private static void InitVersionChecker(NewVersionChecker checker) { checker.Init(); }
+		private static bool HasPower(PowerType ptType) { return DataUser.HasPower(ptType); }
+		private static AutoBackup GetAutoBackup() { return AutoBackup.Instance; }
+		private static void StartAutoBackup(AutoBackup backup) { backup.Start(); }
+		private static void StopAutoBackup(AutoBackup backup) { backup.Stop(); }
+		private static HelpManager GetHelpManager() { return HelpManager.Instance; }
+		private static DialogResult ConfirmBackup() { return dlgBackupConfirm.DoBackup(); }
+		private static bool MsgQuestion(string strMsg) { return ZalneNex.Dev.PublicFunc.MsgQuestion(strMsg); }
+		private static DataMgr GetDataMgr() { return DataMgr.Instance; }
+		private static bool BackupDb(DataMgr mgr) { return mgr.Backup(); }
+		private static bool CloseDb(DataMgr mgr) { return mgr.CloseDb(); }
 		private static bool gXYM1kMBkl6wDIwCOZ8() { return !SysCfg.m_bFreeVersion && !zalbeVo.Data.Reg.m_bHaveReg; }
 		private void pp0n4hMraZnLhEs7BRE() { 购买软件(); }
 		private static IntPtr DnMGHiMSOwIg5Siy415(Form form) { return form.Handle; }

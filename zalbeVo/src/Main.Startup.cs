@@ -45,8 +45,8 @@ namespace zalbeVo
 				return;
 
 			uCEcOsMJojGcGMm9FQe();
-			uFJ4wUMZ9o5ETklpJSK(this, WJXdlYMfi1t2oFfMNEA());
-			He7oQXLc0RqHqBsyBuS(notifyIconMain, NDWKwBMKddDLW3w22NM(this));
+			SetText(this, GetAppCaption());
+			SetIcon(notifyIconMain, GetIcon(this));
 
 			if (!SysCfg.m_bFreeVersion)
 			{
@@ -66,7 +66,7 @@ namespace zalbeVo
             if (SysCfg.m_bUpdateInform)
 			{
 				NewVersionChecker newVersionChecker = new NewVersionChecker(this, null);
-				LI4i5VM5bqrPaWEp0Wa(newVersionChecker);
+				InitVersionChecker(newVersionChecker);
 			}
 			
 			if (SysCfg.m_bImeInform)
@@ -85,13 +85,13 @@ namespace zalbeVo
 			现金余额();
 
 			bool boRetval = false;
-			if (waqKT5M762QxirPDShe(PowerType.商品管理_浏览))
+			if (HasPower(PowerType.商品管理_浏览))
 				商品浏览(new bool[1]);
 
 			// The expiry alert runs only if it is enabled, the user has the right, and alerts were
 			// shown; a true result replaces the welcome page.
 			if (SysCfg.m_bUseExpirationAlarm
-				&& waqKT5M762QxirPDShe(PowerType.商品管理_保质期提醒)
+				&& HasPower(PowerType.商品管理_保质期提醒)
 				&& 保质期提醒(true))
 			{
 				boRetval = true;
@@ -100,7 +100,7 @@ namespace zalbeVo
 			if (!boRetval)
 				Welcome();
 
-			PVAQjwMFW9Ck99Mwm9h(FAKvIFMThYR9MEVRn4h());
+			StartAutoBackup(GetAutoBackup());
 
 			ShowBarItem();
 
@@ -134,7 +134,7 @@ namespace zalbeVo
 		// -----------------------------------------------------	
 		private void Show欢迎()
 		{
-			CallShowHelp(eXomMSMWfUJrv3S0Wn4(), this, ZalneNex.Utility.HelpType.欢迎使用);
+			CallShowHelp(GetHelpManager(), this, ZalneNex.Utility.HelpType.欢迎使用);
 		}
 		
 		private void Main_FormClosing(object sender, FormClosingEventArgs e)
@@ -145,7 +145,7 @@ namespace zalbeVo
 			{
 				if (SysCfg.m_bAutoBackup && SysCfg.m_bAlarmBackup)
 				{
-					if (flIwPfM2HkFlH8IbOJX() == DialogResult.Cancel)
+					if (ConfirmBackup() == DialogResult.Cancel)
 					{
 						e.Cancel = true;
 						return;
@@ -153,25 +153,25 @@ namespace zalbeVo
 				}
 				else
 				{
-					if (!mOoaOhMi0IEHGTdJxCW(
-						"确定退出系统吗?\r\n系统将提示是否进行备份." + WJXdlYMfi1t2oFfMNEA()))
+					if (!MsgQuestion(
+						"确定退出系统吗?\r\n系统将提示是否进行备份." + GetAppCaption()))
 					{
 						e.Cancel = true;
 						return;
 					}
 					if (SysCfg.m_bAutoBackup)
-						cGVB1lMuAyeWlO7L5N1(Q7IUewMUoLZq0xdJPeW());
+						BackupDb(GetDataMgr());
 				}
 			}
 
-            LyOKIeMgrPy4TCV90fN(FAKvIFMThYR9MEVRn4h());
+            StopAutoBackup(GetAutoBackup());
 
 			StopTimer();
 
 			// 关闭前窗体是否保存
 			CloseAllChild();
 
-			N1THP5MddOPvgVAwcuj(Q7IUewMUoLZq0xdJPeW());
+			CloseDb(GetDataMgr());
 		}
 		// -----------------------------------------------------	
 		/// <summary>
