@@ -165,7 +165,7 @@ namespace zalbeVo.Tests
         {
             SysCfg.m_bUseMemberInPos = true;
             SysCfg.m_nMemberPriceStratage = 0;
-            TestEnv.Drive(() => TestEnv.Call(s_main, "barOther2_ItemClick", null, null), DialogResult.Yes, Later<dlgMemberConfig>(d =>
+            TestEnv.Drive(() => TestEnv.Call(s_main, "barMemberConfig_ItemClick", null, null), DialogResult.Yes, Later<dlgMemberConfig>(d =>
             {
                 TestEnv.Get<CheckEdit>(d, "checkEditUseMemberInPos").Checked = true;
                 TestEnv.Get<RadioGroup>(d, "radioGroupPriceStrategy").EditValue = 2;

@@ -49,8 +49,8 @@ namespace zalbeVo
 		private BarButtonItem barSaleAnalysis;
 		private BarButtonItem bar交班结算;
 		private BarButtonItem bar交班统计;
-		private BarButtonItem barOther1;
-		private BarButtonItem barOther2;
+		private BarButtonItem barPointSetup;
+		private BarButtonItem barMemberConfig;
 		private BarButtonItem barCashIn;
 		private BarButtonItem barCashOut;
 		private BarButtonItem barCashStat;
@@ -65,10 +65,10 @@ namespace zalbeVo
 		private BarButtonItem bar配置;
 		private BarButtonItem bar修改密码;
 		private BarButtonItem bar用户管理;
-		private BarButtonItem bar数据还原;
+		private BarButtonItem bar数据初始化;
 		private BarListItem bar数据维护;
 		private BarButtonItem bar备份还原;
-		private BarListItem msgService;
+		private BarListItem barImport;
 		private BarButtonItem bar刷新;
 		private BarButtonItem bar打印;
 		private BarButtonItem bar导出;
@@ -153,8 +153,8 @@ namespace zalbeVo
 			this.barSaleAnalysis = NewItem("销售分析", barSaleAnalysis_ItemClick);
 			this.bar交班结算 = NewItem("交班结算", 交班结算_ItemClick);
 			this.bar交班统计 = NewItem("交班统计", 交班统计_ItemClick);
-			this.barOther1 = NewItem("积分设置", barOther1_ItemClick);
-			this.barOther2 = NewItem("会员设置", barOther2_ItemClick);
+			this.barPointSetup = NewItem("积分设置", barPointSetup_ItemClick);
+			this.barMemberConfig = NewItem("会员设置", barMemberConfig_ItemClick);
 			// 财务往来
 			this.barCashIn = NewItem("现金收入", barCashIn_ItemClick);
 			this.barCashOut = NewItem("现金支出", barCashOut_ItemClick);
@@ -171,10 +171,10 @@ namespace zalbeVo
 			this.bar配置 = NewItem("参数配置", 配置_ItemClick);
 			this.bar修改密码 = NewItem("修改密码", 修改密码_ItemClick);
 			this.bar用户管理 = NewItem("用户管理", 用户管理_ItemClick);
-			this.bar数据还原 = NewItem("数据初始化", 数据还原_ItemClick);
-			this.bar数据维护 = NewList("数据维护", new string[] { "数据初始化", "数据检查" }, 数据还原_ListItemClick);
+			this.bar数据初始化 = NewItem("数据初始化", 数据初始化_ItemClick);
+			this.bar数据维护 = NewList("数据维护", new string[] { "数据初始化", "数据检查" }, 数据维护_ListItemClick);
 			this.bar备份还原 = NewItem("备份还原", 备份还原_ItemClick);
-			this.msgService = NewList("数据导入", new string[] { "导入商品信息", "导入供应商", "导入客户" }, msgService_ListItemClick);
+			this.barImport = NewList("数据导入", new string[] { "导入商品信息", "导入供应商", "导入客户" }, barImport_ListItemClick);
 			this.bar刷新 = NewItem("刷新", 刷新_ItemClick);
 			this.bar打印 = NewItem("打印", 打印_ItemClick);
 			this.bar导出 = NewItem("导出", 导出_ItemClick);
@@ -201,9 +201,9 @@ namespace zalbeVo
 			this.ribbonControlMain.Items.AddRange(new BarItem[] {
 				barGoodsBrowse, barGoodsIn, barGoodsInList, barQuickGoodsIn, barGoodsOut, barQualityTip, barGoodsOther,
 				barInStat, barInReport, barQuickInStat, barOutStat, bar库存盘点, bar盘点统计,
-				barSingleSale, barBatchSale, barOtherSale, barSaleStat, barSaleDetail, barSaleAnalysis, bar交班结算, bar交班统计, barOther1, barOther2,
+				barSingleSale, barBatchSale, barOtherSale, barSaleStat, barSaleDetail, barSaleAnalysis, bar交班结算, bar交班统计, barPointSetup, barMemberConfig,
 				barCashIn, barCashOut, barCashStat, barCashBalance, barCustomer, barSupplier, barReceivablePayable, barReceivable, barPayable, bar往来对账, bar往来明细,
-				bar配置, bar修改密码, bar用户管理, bar数据还原, bar数据维护, bar备份还原, msgService, bar刷新, bar打印, bar导出, bar关闭, barSkinList, barWindowList,
+				bar配置, bar修改密码, bar用户管理, bar数据初始化, bar数据维护, bar备份还原, barImport, bar刷新, bar打印, bar导出, bar关闭, barSkinList, barWindowList,
 				bar帮助, bar在线帮助, bar帮助教程, bar关于, bar购买软件, MRdDl5iyok, bar客户服务, bar官方网站, bar留言反馈, bar检查更新,
 				barStaticUser, barStaticDate, barStaticCash });
 
@@ -215,13 +215,13 @@ namespace zalbeVo
 				NewGroup("销售", barSingleSale, barBatchSale, barOtherSale),
 				NewGroup("销售报表", barSaleStat, barSaleDetail, barSaleAnalysis),
 				NewGroup("交班", bar交班结算, bar交班统计),
-				NewGroup("其他", barOther1, barOther2));
+				NewGroup("其他", barPointSetup, barMemberConfig));
 			this.pageFinance = NewPage("财务往来",
 				NewGroup("现金", barCashIn, barCashOut, barCashStat, barCashBalance),
 				NewGroup("往来", barCustomer, barSupplier, barReceivablePayable, barReceivable, barPayable, bar往来对账, bar往来明细));
 			this.pageSystem = NewPage("系统管理",
 				NewGroup("系统", bar配置, bar修改密码, bar用户管理),
-				NewGroup("数据", bar数据还原, bar数据维护, bar备份还原, msgService),
+				NewGroup("数据", bar数据初始化, bar数据维护, bar备份还原, barImport),
 				NewGroup("视图", bar刷新, bar打印, bar导出, barSkinList, barWindowList, bar关闭));
 			this.pageHelp = NewPage("帮助",
 				NewGroup("帮助", bar帮助, bar在线帮助, bar帮助教程, bar关于),

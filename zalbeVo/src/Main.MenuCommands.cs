@@ -69,7 +69,7 @@ namespace zalbeVo
         }
 
 
-        void 数据还原_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        void 数据初始化_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             this.数据初始化();
         }
@@ -99,7 +99,7 @@ namespace zalbeVo
             盘点统计();
         }
 
-        private void 数据还原_ListItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)
+        private void 数据维护_ListItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)
         {
             // Index 0 initialises the data. Every other index runs the data check.
             switch (e.Index)
@@ -113,7 +113,7 @@ namespace zalbeVo
             }
         }
 
-        void msgService_ListItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)
+        void barImport_ListItemClick(object sender, DevExpress.XtraBars.ListItemClickEventArgs e)
         {
             // Index 0 imports goods and 1 imports suppliers. Every other index imports customers,
             // so new entries added to the list fall through to that branch.

@@ -405,7 +405,7 @@ namespace zalbeVo
 		#endregion
 
 		#region 其他
-		private void barOther1_ItemClick(object sender,DevExpress.XtraBars.ItemClickEventArgs e)
+		private void barPointSetup_ItemClick(object sender,DevExpress.XtraBars.ItemClickEventArgs e)
 		{
 			ShowMdiChild(typeof(zalbeVo.Report.dlgPointSetup));
 		}
@@ -414,7 +414,7 @@ namespace zalbeVo
 		{
 			其他销售();
 		}
-		private void barOther2_ItemClick(object sender,DevExpress.XtraBars.ItemClickEventArgs e)
+		private void barMemberConfig_ItemClick(object sender,DevExpress.XtraBars.ItemClickEventArgs e)
 		{
 			ShowDialog(new zalbeVo.SysManage.dlgMemberConfig());
 		}
