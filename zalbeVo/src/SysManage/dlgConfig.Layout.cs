@@ -11,7 +11,7 @@ namespace zalbeVo.SysManage
 {
     /// <summary>
     /// dlgConfig 的界面部分: 控件声明与 InitializeComponent。
-    /// 读取配置(dlgConfig.Startup)与保存配置(dlgConfig.Save/.Options)用两套名字指向同一个控件。
+    /// 读取配置(dlgConfig.Startup)与保存配置(dlgConfig.Save/.Options)用同一批控件字段; 备份目录的控件有 txtBackupPath 与 teBackupPath 两个名字。
     /// </summary>
     public partial class dlgConfig : DevExpress.XtraEditors.XtraForm
     {
@@ -24,45 +24,45 @@ namespace zalbeVo.SysManage
         private SimpleButton aA6ZQo3Ht4;
 
         // 基本设置
-        private CheckEdit PaeZaAD8Ix, optCostSettleDefault, t6xZbuHOdX;
-        private CheckEdit JA3ZjpoDHy, chkUseLibAlarm;
-        private CalcEdit ycdZAWNv81, txtAlarmCount;
-        private CheckEdit DF7ZqqdKnO, chkShowHelpNextTime;
-        private CheckEdit eqxZ5Yrk8T, chkEditWhenStocktaking;
-        private CheckEdit wbefgV2J1X, chkShowSingleSale, iN9fD7fkDc, chkShowMultiSale, XjIfCXktYN, chkShowOtherSale;
-        private CheckEdit wVnfVNdBj9, chkUseExpirationAlarm;
-        private SpinEdit qWWfvJqARJ, txtExpirationDaysAlarm;
-        private CheckEdit iajfBRkeIC, rbShow3, X0rfIV0P7K, rbShow2, H0PfediEkL, rbShow1, mbRfH6955q, rbShow0, EAXfoh4Zx0;
-        private CheckEdit zheZu0xbtW, chkAlarmWhenGoodsNeg;
-        private CheckEdit I0qfSynYb7, chkClosePage, efQfUTekcv, chkUseHourTip, lBofFSO0bW, chkUsePosName;
-        private TextEdit DlmfRyLlHQ, txtPosName;
-        private CheckEdit hy6ZeNsqBX, chkAutorun, IEiZ7Ktw4X, chkUpdateInform, nybZsHZGsw, chkImeInform;
+        private CheckEdit optCostSettleDefault, t6xZbuHOdX;
+        private CheckEdit chkUseLibAlarm;
+        private CalcEdit txtAlarmCount;
+        private CheckEdit chkShowHelpNextTime;
+        private CheckEdit chkEditWhenStocktaking;
+        private CheckEdit chkShowSingleSale, chkShowMultiSale, chkShowOtherSale;
+        private CheckEdit chkUseExpirationAlarm;
+        private SpinEdit txtExpirationDaysAlarm;
+        private CheckEdit rbShow3, rbShow2, rbShow1, rbShow0, EAXfoh4Zx0;
+        private CheckEdit chkAlarmWhenGoodsNeg;
+        private CheckEdit chkClosePage, chkUseHourTip, chkUsePosName;
+        private TextEdit txtPosName;
+        private CheckEdit chkAutorun, chkUpdateInform, chkImeInform;
         // 小票
-        private MemoEdit aoYZfteD2T, txtHeader, jN7ZMOc6sA, txtFooter;
-        private SpinEdit J0ZZ1lqFAY, cbHeaderFontSize, VQofNgpXwq, txtPrintLenCharCount, MRkZ8vKRe7, txtPrintAdditionalLines;
-        private ComboBoxEdit WgPfkZ2jMB, txtPrintAdditionalLinesCmd;
-        private CheckEdit qcIfrjAAIu, optBillTypeDefault, LR6f6npdUH;
+        private MemoEdit txtHeader, txtFooter;
+        private SpinEdit cbHeaderFontSize, txtPrintLenCharCount, txtPrintAdditionalLines;
+        private ComboBoxEdit txtPrintAdditionalLinesCmd;
+        private CheckEdit optBillTypeDefault, LR6f6npdUH;
         private LabelControl KswZt1PANr, NSIZ3e0gQF;
         private GroupControl pnlBillDefault;
-        private ComboBoxEdit LTHZ6JCTWV, cbPrinter;
-        private CheckEdit CoxZ0DFHy3, chkUsePrinter, HoEZkWAabb, chkInformWhenNotPrint, WjRZmDwRoK, chkManualPrint;
+        private ComboBoxEdit cbPrinter;
+        private CheckEdit chkUsePrinter, chkInformWhenNotPrint, chkManualPrint;
         private SimpleButton btnTestPrinter, btnEditBill, btnSavePrinter;
         private TextEdit tePrinterPort;
         // 设备
-        private CheckEdit aNZZNO7gyu, chkUseDisplay, zd7ZEmy7xo, chkUseBox, chkUseTest;
-        private ComboBoxEdit cb5ft55DV1, cbDisplayPort, OWMfsP5117, teBaud, qflffv5W7A, cbDisplayType, LDZZOXlI6J, cbBoxPort;
+        private CheckEdit chkUseDisplay, chkUseBox, chkUseTest;
+        private ComboBoxEdit cbDisplayPort, teBaud, cbDisplayType, cbBoxPort;
         private LabelControl lbDisplayPort, lbDisplayNote, lbFirstUseNote;
         private SimpleButton btnTestDisplay, btnTestBoxPort;
         // 收银
-        private CheckEdit mvXZ4CIura, chkPosQueryGoods, aeXZ9oiEjE, chkPosQueryImmediately;
-        private CheckEdit zeOZ2idcVq, optDecimalSiSheWuRu, mDlZibAlLD, optDecimalSheQu, oEDZw7BOKe, optDecimalJinWei;
-        private CheckEdit e5KZhw9Xh7, optDecimalCount2, y2IZWrJxyK, optDecimalCount1, R5AZXvwDaF, optDecimalCount0;
+        private CheckEdit chkPosQueryGoods, chkPosQueryImmediately;
+        private CheckEdit optDecimalSiSheWuRu, optDecimalSheQu, optDecimalJinWei;
+        private CheckEdit optDecimalCount2, optDecimalCount1, optDecimalCount0;
         // 备份
-        private CheckEdit TZwZJMcNce, chkAutoBackup, adwZzPMC6S, chkAlarmBackup, chkBackupOption;
-        private TextEdit UmSZBPxGiH, txtBackupPath, teBackupPath;
+        private CheckEdit chkAutoBackup, chkAlarmBackup, chkBackupOption;
+        private TextEdit txtBackupPath, teBackupPath;
         private SimpleButton btnBrowseBackup;
-        private CheckEdit I2YfLLowwd, chkUseBackupTiming, JKFfAqD107, chkAutoCleanBackupFile;
-        private SpinEdit JY3fl5u1KO, txtBackupTimingInterval, pL8fTMWM1I, txtCleanBackupFileDays;
+        private CheckEdit chkUseBackupTiming, chkAutoCleanBackupFile;
+        private SpinEdit txtBackupTimingInterval, txtCleanBackupFileDays;
         // 其他
         private CheckEdit chkRefillGift, chkOptionA, chkOptionB, chkAllowDiscount, chkLockOptions, chkLockedOption, chkLockedOption2, chkLockedOption3;
         private CheckEdit chkModeDefault, chkModeSecond, chkModeThird, chkQtyControl, chkQtyOption, chkQtyInteger, chkQtyIntegerEditable, chkSingleStore;
@@ -196,94 +196,94 @@ namespace zalbeVo.SysManage
             this.SuspendLayout();
 
             NewPage("基本设置");
-            this.PaeZaAD8Ix = this.optCostSettleDefault = Radio("成本按最近进价计算", 1);
+            this.optCostSettleDefault = Radio("成本按最近进价计算", 1);
             this.t6xZbuHOdX = Radio("成本按平均进价计算", 1);
-            this.JA3ZjpoDHy = this.chkUseLibAlarm = Check("启用库存报警", new EventHandler(this.chkUseLibAlarm_CheckedChanged));
-            this.ycdZAWNv81 = this.txtAlarmCount = Put(new CalcEdit(), "库存报警数量:", 100);
-            this.wVnfVNdBj9 = this.chkUseExpirationAlarm = Check("启用保质期提醒", null);
-            this.qWWfvJqARJ = this.txtExpirationDaysAlarm = Spin("提前提醒天数:");
-            this.zheZu0xbtW = this.chkAlarmWhenGoodsNeg = Check("库存为负时提醒", null);
-            this.eqxZ5Yrk8T = this.chkEditWhenStocktaking = Check("盘点时允许修改单据", null);
-            this.iajfBRkeIC = this.rbShow3 = Radio("数量显示3位小数", 2);
-            this.X0rfIV0P7K = this.rbShow2 = Radio("数量显示2位小数", 2);
-            this.H0PfediEkL = this.rbShow1 = Radio("数量显示1位小数", 2);
-            this.mbRfH6955q = this.rbShow0 = Radio("数量不显示小数", 2);
+            this.chkUseLibAlarm = Check("启用库存报警", new EventHandler(this.chkUseLibAlarm_CheckedChanged));
+            this.txtAlarmCount = Put(new CalcEdit(), "库存报警数量:", 100);
+            this.chkUseExpirationAlarm = Check("启用保质期提醒", null);
+            this.txtExpirationDaysAlarm = Spin("提前提醒天数:");
+            this.chkAlarmWhenGoodsNeg = Check("库存为负时提醒", null);
+            this.chkEditWhenStocktaking = Check("盘点时允许修改单据", null);
+            this.rbShow3 = Radio("数量显示3位小数", 2);
+            this.rbShow2 = Radio("数量显示2位小数", 2);
+            this.rbShow1 = Radio("数量显示1位小数", 2);
+            this.rbShow0 = Radio("数量不显示小数", 2);
             this.EAXfoh4Zx0 = Radio("数量小数位自动", 2);
 
             NewPage("界面");
-            this.wbefgV2J1X = this.chkShowSingleSale = Check("显示单品销售", null);
-            this.iN9fD7fkDc = this.chkShowMultiSale = Check("显示批量销售", null);
-            this.XjIfCXktYN = this.chkShowOtherSale = Check("显示其他销售", null);
-            this.I0qfSynYb7 = this.chkClosePage = Check("在标签页上显示关闭按钮", null);
-            this.efQfUTekcv = this.chkUseHourTip = Check("整点报时", null);
-            this.lBofFSO0bW = this.chkUsePosName = Check("在标题中显示收银台名称", null);
-            this.DlmfRyLlHQ = this.txtPosName = Put(new TextEdit(), "收银台名称:", 200);
-            this.DF7ZqqdKnO = this.chkShowHelpNextTime = Check("启动时显示帮助", null);
-            this.hy6ZeNsqBX = this.chkAutorun = Check("开机自动运行", null);
-            this.IEiZ7Ktw4X = this.chkUpdateInform = Check("有新版本时提醒", null);
-            this.nybZsHZGsw = this.chkImeInform = Check("输入法更新提醒", null);
+            this.chkShowSingleSale = Check("显示单品销售", null);
+            this.chkShowMultiSale = Check("显示批量销售", null);
+            this.chkShowOtherSale = Check("显示其他销售", null);
+            this.chkClosePage = Check("在标签页上显示关闭按钮", null);
+            this.chkUseHourTip = Check("整点报时", null);
+            this.chkUsePosName = Check("在标题中显示收银台名称", null);
+            this.txtPosName = Put(new TextEdit(), "收银台名称:", 200);
+            this.chkShowHelpNextTime = Check("启动时显示帮助", null);
+            this.chkAutorun = Check("开机自动运行", null);
+            this.chkUpdateInform = Check("有新版本时提醒", null);
+            this.chkImeInform = Check("输入法更新提醒", null);
 
             NewPage("小票打印");
-            this.CoxZ0DFHy3 = this.chkUsePrinter = Check("使用小票打印机", new EventHandler(this.chkUsePrinter_CheckedChanged));
-            this.LTHZ6JCTWV = this.cbPrinter = Combo("打印机:");
+            this.chkUsePrinter = Check("使用小票打印机", new EventHandler(this.chkUsePrinter_CheckedChanged));
+            this.cbPrinter = Combo("打印机:");
             this.tePrinterPort = Put(new TextEdit(), "打印机端口:", 200);
             this.tePrinterPort.EditValueChanged += new EventHandler(this.tePrinterPort_EditValueChanged);
             this.btnSavePrinter = Button("保存端口", new EventHandler(this.btnSavePrinter_Click));
-            this.HoEZkWAabb = this.chkInformWhenNotPrint = Check("不打印时提醒", null);
-            this.WjRZmDwRoK = this.chkManualPrint = Check("手动打印", null);
-            this.qcIfrjAAIu = this.optBillTypeDefault = Radio("默认小票格式", 3);
+            this.chkInformWhenNotPrint = Check("不打印时提醒", null);
+            this.chkManualPrint = Check("手动打印", null);
+            this.optBillTypeDefault = Radio("默认小票格式", 3);
             this.optBillTypeDefault.CheckedChanged += new EventHandler(this.optBillTypeDefault_CheckedChanged);
             this.LR6f6npdUH = Radio("自定义小票格式", 3);
             this.pnlBillDefault = Put(new GroupControl(), null, 560);
             this.pnlBillDefault.Text = "默认小票";
             this.pnlBillDefault.Height = 10;
-            this.aoYZfteD2T = this.txtHeader = Put(new MemoEdit(), "小票抬头:", 380);
-            this.jN7ZMOc6sA = this.txtFooter = Put(new MemoEdit(), "小票结尾:", 380);
+            this.txtHeader = Put(new MemoEdit(), "小票抬头:", 380);
+            this.txtFooter = Put(new MemoEdit(), "小票结尾:", 380);
             this.KswZt1PANr = Put(new LabelControl(), null, 380);
             this.NSIZ3e0gQF = Put(new LabelControl(), null, 380);
-            this.J0ZZ1lqFAY = this.cbHeaderFontSize = Spin("字体大小:");
+            this.cbHeaderFontSize = Spin("字体大小:");
             this.cbHeaderFontSize.Properties.IsFloatValue = true;
-            this.VQofNgpXwq = this.txtPrintLenCharCount = Spin("打印线长度:");
-            this.MRkZ8vKRe7 = this.txtPrintAdditionalLines = Spin("额外走纸行数:");
-            this.WgPfkZ2jMB = this.txtPrintAdditionalLinesCmd = Combo("走纸命令:");
+            this.txtPrintLenCharCount = Spin("打印线长度:");
+            this.txtPrintAdditionalLines = Spin("额外走纸行数:");
+            this.txtPrintAdditionalLinesCmd = Combo("走纸命令:");
             this.btnTestPrinter = Button("测试打印", new EventHandler(this.btnTestPrinter_Click));
             this.btnEditBill = Button("详细设置小票", new EventHandler(this.btnEditBill_Click));
 
             NewPage("外部设备");
-            this.aNZZNO7gyu = this.chkUseDisplay = Check("使用客户显示屏", new EventHandler(this.chkDisplay_CheckedChanged));
+            this.chkUseDisplay = Check("使用客户显示屏", new EventHandler(this.chkDisplay_CheckedChanged));
             this.lbDisplayPort = Put(new LabelControl(), null, 200);
             this.lbDisplayPort.Text = "显示屏端口:";
-            this.cb5ft55DV1 = this.cbDisplayPort = Combo("端口:");
-            this.OWMfsP5117 = this.teBaud = Combo("波特率:");
-            this.qflffv5W7A = this.cbDisplayType = Combo("显示屏类型:");
+            this.cbDisplayPort = Combo("端口:");
+            this.teBaud = Combo("波特率:");
+            this.cbDisplayType = Combo("显示屏类型:");
             this.btnTestDisplay = Button("测试显示屏", new EventHandler(this.btnTestDisplay_Click));
             this.lbDisplayNote = Put(new LabelControl(), null, 400);
-            this.zd7ZEmy7xo = this.chkUseBox = Check("使用钱箱", new EventHandler(this.chkBox_CheckedChanged));
-            this.LDZZOXlI6J = this.cbBoxPort = Combo("钱箱端口:");
+            this.chkUseBox = Check("使用钱箱", new EventHandler(this.chkBox_CheckedChanged));
+            this.cbBoxPort = Combo("钱箱端口:");
             this.btnTestBoxPort = Button("测试钱箱", null);
             this.chkUseTest = Check("首次使用说明", new EventHandler(this.CheckBoxUseTest_CheckedChanged));
             this.lbFirstUseNote = Put(new LabelControl(), null, 400);
 
             NewPage("收银");
-            this.mvXZ4CIura = this.chkPosQueryGoods = Check("收银时查询商品", null);
-            this.aeXZ9oiEjE = this.chkPosQueryImmediately = Check("输入时立即查询", null);
-            this.zeOZ2idcVq = this.optDecimalSiSheWuRu = Radio("金额四舍五入", 4);
-            this.mDlZibAlLD = this.optDecimalSheQu = Radio("金额舍去", 4);
-            this.oEDZw7BOKe = this.optDecimalJinWei = Radio("金额进位", 4);
-            this.e5KZhw9Xh7 = this.optDecimalCount2 = Radio("保留二位小数", 5);
-            this.y2IZWrJxyK = this.optDecimalCount1 = Radio("保留一位小数", 5);
-            this.R5AZXvwDaF = this.optDecimalCount0 = Radio("不保留小数", 5);
+            this.chkPosQueryGoods = Check("收银时查询商品", null);
+            this.chkPosQueryImmediately = Check("输入时立即查询", null);
+            this.optDecimalSiSheWuRu = Radio("金额四舍五入", 4);
+            this.optDecimalSheQu = Radio("金额舍去", 4);
+            this.optDecimalJinWei = Radio("金额进位", 4);
+            this.optDecimalCount2 = Radio("保留二位小数", 5);
+            this.optDecimalCount1 = Radio("保留一位小数", 5);
+            this.optDecimalCount0 = Radio("不保留小数", 5);
 
             NewPage("数据备份");
-            this.TZwZJMcNce = this.chkAutoBackup = Check("退出时自动备份", new EventHandler(this.chkAutoBackup_CheckedChanged));
-            this.adwZzPMC6S = this.chkAlarmBackup = Check("备份前提示", null);
+            this.chkAutoBackup = Check("退出时自动备份", new EventHandler(this.chkAutoBackup_CheckedChanged));
+            this.chkAlarmBackup = Check("备份前提示", null);
             this.chkBackupOption = Check("备份到指定目录", null);
-            this.UmSZBPxGiH = this.txtBackupPath = this.teBackupPath = Put(new TextEdit(), "备份目录:", 300);
+            this.txtBackupPath = this.teBackupPath = Put(new TextEdit(), "备份目录:", 300);
             this.btnBrowseBackup = Button("选择目录", new EventHandler(this.btnBrowseBackup_Click));
-            this.I2YfLLowwd = this.chkUseBackupTiming = Check("定时备份", null);
-            this.JY3fl5u1KO = this.txtBackupTimingInterval = Spin("备份间隔(分钟):");
-            this.JKFfAqD107 = this.chkAutoCleanBackupFile = Check("自动清理旧备份", null);
-            this.pL8fTMWM1I = this.txtCleanBackupFileDays = Spin("保留天数:");
+            this.chkUseBackupTiming = Check("定时备份", null);
+            this.txtBackupTimingInterval = Spin("备份间隔(分钟):");
+            this.chkAutoCleanBackupFile = Check("自动清理旧备份", null);
+            this.txtCleanBackupFileDays = Spin("保留天数:");
 
             NewPage("其他");
             this.chkRefillGift = Check("会员充值允许赠送金额", null);
