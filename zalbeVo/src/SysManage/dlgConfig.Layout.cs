@@ -15,16 +15,15 @@ namespace zalbeVo.SysManage
     /// </summary>
     public partial class dlgConfig : DevExpress.XtraEditors.XtraForm
     {
-        private bool gtufp88OjD;
-        private bool m_bLoaded { get { return gtufp88OjD; } }
+        private bool m_bLoaded;
 
         private XtraTabControl tabConfig;
         private SimpleButton btnSave;
         private SimpleButton btnCancel;
-        private SimpleButton aA6ZQo3Ht4;
+        private SimpleButton btnHelp;
 
         // 基本设置
-        private CheckEdit optCostSettleDefault, t6xZbuHOdX;
+        private CheckEdit optCostSettleDefault, optCostSettleAverage;
         private CheckEdit chkUseLibAlarm;
         private CalcEdit txtAlarmCount;
         private CheckEdit chkShowHelpNextTime;
@@ -32,7 +31,7 @@ namespace zalbeVo.SysManage
         private CheckEdit chkShowSingleSale, chkShowMultiSale, chkShowOtherSale;
         private CheckEdit chkUseExpirationAlarm;
         private SpinEdit txtExpirationDaysAlarm;
-        private CheckEdit rbShow3, rbShow2, rbShow1, rbShow0, EAXfoh4Zx0;
+        private CheckEdit rbShow3, rbShow2, rbShow1, rbShow0, rbShowAuto;
         private CheckEdit chkAlarmWhenGoodsNeg;
         private CheckEdit chkClosePage, chkUseHourTip, chkUsePosName;
         private TextEdit txtPosName;
@@ -41,8 +40,8 @@ namespace zalbeVo.SysManage
         private MemoEdit txtHeader, txtFooter;
         private SpinEdit cbHeaderFontSize, txtPrintLenCharCount, txtPrintAdditionalLines;
         private ComboBoxEdit txtPrintAdditionalLinesCmd;
-        private CheckEdit optBillTypeDefault, LR6f6npdUH;
-        private LabelControl KswZt1PANr, NSIZ3e0gQF;
+        private CheckEdit optBillTypeDefault, optBillTypeCustom;
+        private LabelControl lblBillSample1, lblBillSample2;
         private GroupControl pnlBillDefault;
         private ComboBoxEdit cbPrinter;
         private CheckEdit chkUsePrinter, chkInformWhenNotPrint, chkManualPrint;
@@ -76,14 +75,14 @@ namespace zalbeVo.SysManage
             return new Font(this.Font.FontFamily, (float)SysCfg.m_dcBill_FontSize);
         }
 
-        private void simpleButton2_Click(object sender, EventArgs e)
+        private void RefreshDeviceControls(object sender, EventArgs e)
         {
             chkUsePrinter_CheckedChanged(sender, e);
             chkDisplay_CheckedChanged(sender, e);
             chkBox_CheckedChanged(sender, e);
         }
 
-        private void simpleButton3_Click(object sender, EventArgs e)
+        private void RefreshAlarmAndBillControls(object sender, EventArgs e)
         {
             chkUseLibAlarm_CheckedChanged(sender, e);
             optBillTypeDefault_CheckedChanged(sender, e);
@@ -192,12 +191,12 @@ namespace zalbeVo.SysManage
             this.tabConfig = new XtraTabControl();
             this.btnSave = new SimpleButton();
             this.btnCancel = new SimpleButton();
-            this.aA6ZQo3Ht4 = new SimpleButton();
+            this.btnHelp = new SimpleButton();
             this.SuspendLayout();
 
             NewPage("基本设置");
             this.optCostSettleDefault = Radio("成本按最近进价计算", 1);
-            this.t6xZbuHOdX = Radio("成本按平均进价计算", 1);
+            this.optCostSettleAverage = Radio("成本按平均进价计算", 1);
             this.chkUseLibAlarm = Check("启用库存报警", new EventHandler(this.chkUseLibAlarm_CheckedChanged));
             this.txtAlarmCount = Put(new CalcEdit(), "库存报警数量:", 100);
             this.chkUseExpirationAlarm = Check("启用保质期提醒", null);
@@ -208,7 +207,7 @@ namespace zalbeVo.SysManage
             this.rbShow2 = Radio("数量显示2位小数", 2);
             this.rbShow1 = Radio("数量显示1位小数", 2);
             this.rbShow0 = Radio("数量不显示小数", 2);
-            this.EAXfoh4Zx0 = Radio("数量小数位自动", 2);
+            this.rbShowAuto = Radio("数量小数位自动", 2);
 
             NewPage("界面");
             this.chkShowSingleSale = Check("显示单品销售", null);
@@ -233,14 +232,14 @@ namespace zalbeVo.SysManage
             this.chkManualPrint = Check("手动打印", null);
             this.optBillTypeDefault = Radio("默认小票格式", 3);
             this.optBillTypeDefault.CheckedChanged += new EventHandler(this.optBillTypeDefault_CheckedChanged);
-            this.LR6f6npdUH = Radio("自定义小票格式", 3);
+            this.optBillTypeCustom = Radio("自定义小票格式", 3);
             this.pnlBillDefault = Put(new GroupControl(), null, 560);
             this.pnlBillDefault.Text = "默认小票";
             this.pnlBillDefault.Height = 10;
             this.txtHeader = Put(new MemoEdit(), "小票抬头:", 380);
             this.txtFooter = Put(new MemoEdit(), "小票结尾:", 380);
-            this.KswZt1PANr = Put(new LabelControl(), null, 380);
-            this.NSIZ3e0gQF = Put(new LabelControl(), null, 380);
+            this.lblBillSample1 = Put(new LabelControl(), null, 380);
+            this.lblBillSample2 = Put(new LabelControl(), null, 380);
             this.cbHeaderFontSize = Spin("字体大小:");
             this.cbHeaderFontSize.Properties.IsFloatValue = true;
             this.txtPrintLenCharCount = Spin("打印线长度:");
@@ -261,7 +260,7 @@ namespace zalbeVo.SysManage
             this.chkUseBox = Check("使用钱箱", new EventHandler(this.chkBox_CheckedChanged));
             this.cbBoxPort = Combo("钱箱端口:");
             this.btnTestBoxPort = Button("测试钱箱", null);
-            this.chkUseTest = Check("首次使用说明", new EventHandler(this.CheckBoxUseTest_CheckedChanged));
+            this.chkUseTest = Check("首次使用说明", new EventHandler(this.chkUseTest_CheckedChanged));
             this.lbFirstUseNote = Put(new LabelControl(), null, 400);
 
             NewPage("收银");
@@ -329,9 +328,9 @@ namespace zalbeVo.SysManage
             this.btnCancel.Location = new Point(428, 536);
             this.btnCancel.Size = new Size(80, 25);
             this.btnCancel.Text = "取  消(&C)";
-            this.aA6ZQo3Ht4.Location = new Point(518, 536);
-            this.aA6ZQo3Ht4.Size = new Size(80, 25);
-            this.aA6ZQo3Ht4.Text = "帮助(&H)";
+            this.btnHelp.Location = new Point(518, 536);
+            this.btnHelp.Size = new Size(80, 25);
+            this.btnHelp.Text = "帮助(&H)";
             // 
             // dlgConfig
             // 
@@ -341,7 +340,7 @@ namespace zalbeVo.SysManage
             this.Controls.Add(this.tabConfig);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnCancel);
-            this.Controls.Add(this.aA6ZQo3Ht4);
+            this.Controls.Add(this.btnHelp);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -182,7 +182,7 @@ namespace zalbeVo.SysManage
             pnlBillDefault.Enabled = optBillTypeDefault.Checked;
         }
 
-        private void CheckBoxUseTest_CheckedChanged(object sender, EventArgs e)
+        private void chkUseTest_CheckedChanged(object sender, EventArgs e)
         {
             lbFirstUseNote.Enabled = chkUseTest.Checked;
         }

@@ -20,7 +20,7 @@ namespace zalbeVo.SysManage
             // Only one radio of each group is expected to match; a stored value outside the known
             // cases leaves the whole group unchecked.
             this.optCostSettleDefault.Checked = SysCfg.m_nCostSettleType == 0;
-            this.t6xZbuHOdX.Checked = SysCfg.m_nCostSettleType == 1;
+            this.optCostSettleAverage.Checked = SysCfg.m_nCostSettleType == 1;
             this.chkUseLibAlarm.Checked = SysCfg.m_bUseLibAlarm;
             // The alarm count is cast through double to decimal for the spin editor.
             this.txtAlarmCount.Value = (decimal) (double) SysCfg.m_dbAlarmCount;
@@ -35,7 +35,7 @@ namespace zalbeVo.SysManage
             this.rbShow2.Checked = SysCfg.m_gcdType == GoodsCountDemacials.gcd_2;
             this.rbShow1.Checked = SysCfg.m_gcdType == GoodsCountDemacials.gcd_1;
             this.rbShow0.Checked = SysCfg.m_gcdType == GoodsCountDemacials.gcd_0;
-            this.EAXfoh4Zx0.Checked = SysCfg.m_gcdType == GoodsCountDemacials.gcd_Auto;
+            this.rbShowAuto.Checked = SysCfg.m_gcdType == GoodsCountDemacials.gcd_Auto;
             this.txtHeader.Text = SysCfg.m_strBill_Header;
             this.txtFooter.Text = SysCfg.m_strBill_Footer;
             this.chkAutorun.Checked = SysCfg.m_bAutorun;
@@ -55,15 +55,15 @@ namespace zalbeVo.SysManage
                 this.txtPrintAdditionalLinesCmd.SelectedIndex = SysCfg.m_nPrintAdditionalLinesCmd;
             }
             this.optBillTypeDefault.Checked = SysCfg.m_nBillType == 0;
-            this.LR6f6npdUH.Checked = SysCfg.m_nBillType == 1;
+            this.optBillTypeCustom.Checked = SysCfg.m_nBillType == 1;
             // Called with a null sender to run the same refresh as the button clicks, so the
             // dialog opens in the state those handlers produce from the loaded values.
-            this.simpleButton2_Click(null, EventArgs.Empty);
-            this.simpleButton3_Click(null, EventArgs.Empty);
+            this.RefreshDeviceControls(null, EventArgs.Empty);
+            this.RefreshAlarmAndBillControls(null, EventArgs.Empty);
             // Each preview control gets its own font from GetBillFont, so the receipt header,
             // footer and samples show at the configured bill font size.
-            this.KswZt1PANr.Font = this.GetBillFont( );
-            this.NSIZ3e0gQF.Font = this.GetBillFont( );
+            this.lblBillSample1.Font = this.GetBillFont( );
+            this.lblBillSample2.Font = this.GetBillFont( );
             this.txtHeader.Properties.Appearance.Font = this.GetBillFont( );
             this.txtFooter.Properties.Appearance.Font = this.GetBillFont( );
             // The default printer is listed first and then appears again in the full list;
@@ -111,13 +111,13 @@ namespace zalbeVo.SysManage
             this.InitHelp( );
             // Set last so change handlers can tell loading from user edits; moving it earlier
             // would let filling the controls count as changes.
-            this.gtufp88OjD = true;
+            this.m_bLoaded = true;
         }
 
         private void InitHelp()
         {
             HelpManager.Instance.Add(this, HelpType.参数配置);
-            HelpManager.Instance.AddClick(this.aA6ZQo3Ht4, HelpType.参数配置);
+            HelpManager.Instance.AddClick(this.btnHelp, HelpType.参数配置);
         }
     }
 }
