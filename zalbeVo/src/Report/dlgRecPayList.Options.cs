@@ -12,25 +12,25 @@ namespace zalbeVo.Report
 		/// The end value is always one second before the next period starts, so a whole last day is
 		/// included.
 		/// </summary>
-		private void cmrbTDate_Click(object e, EventArgs m)
+		private void cboPeriod_SelectedIndexChanged(object e, EventArgs m)
 		{
 			// Loading is switched off while both editors change, so their own change handlers
 			// cannot reload with one date new and the other old; it is switched back on only if it
 			// was on before.
-			bool blLoaded = JbOJBUNnty;
+			bool blLoaded = m_bLoaded;
 			if (blLoaded)
-				JbOJBUNnty = false;
+				m_bLoaded = false;
 
-			switch (mruJR534tp.Text)
+			switch (cboPeriod.Text)
 			{
 				case GC.DEFINE.QUERY_AIMDATE_TODAY:
-					LFNJalNoCh.EditValue = DateTime.Now.Date;
-					GvvJFwNLdY.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+					dateBegin.EditValue = DateTime.Now.Date;
+					dateEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
 					break;
 
 				case GC.DEFINE.QUERY_AIMDATE_RECENTMONTH:
-					LFNJalNoCh.EditValue = DateTime.Now.AddDays(-30).Date;
-					GvvJFwNLdY.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+					dateBegin.EditValue = DateTime.Now.AddDays(-30).Date;
+					dateEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
 					break;
 
 				case GC.DEFINE.QUERY_AIMDATE_THISMONTH:
@@ -38,16 +38,16 @@ namespace zalbeVo.Report
 					// Begins the month at day 1 through the format string, for example 2024-5-1,
 					// so the range runs from the 1st to the last second of the month.
 					string datStr = $"{DateTime.Now:yyyy-M-1}";
-					LFNJalNoCh.EditValue = datStr.ToDateTime().Date;
-					GvvJFwNLdY.EditValue = LFNJalNoCh.DateTime.AddMonths(1).AddSeconds(-1);
+					dateBegin.EditValue = datStr.ToDateTime().Date;
+					dateEnd.EditValue = dateBegin.DateTime.AddMonths(1).AddSeconds(-1);
 				}
 					break;
 
 				case GC.DEFINE.QUERY_AIMDATE_LASTMONTH:
 				{
 					string datStr = $"{DateTime.Now.AddMonths(-1):yyyy-M}-1";
-					LFNJalNoCh.EditValue = datStr.ToDateTime();
-					GvvJFwNLdY.EditValue = LFNJalNoCh.DateTime.AddMonths(1).AddSeconds(-1);
+					dateBegin.EditValue = datStr.ToDateTime();
+					dateEnd.EditValue = dateBegin.DateTime.AddMonths(1).AddSeconds(-1);
 				}
 					break;
 
@@ -59,16 +59,16 @@ namespace zalbeVo.Report
 					// = 7, so July.
 					int quarterMonth = (now.Month - 1) / 3 * 3 + 1;
 					string datStr = $"{now.Year}-{quarterMonth}-1";
-					LFNJalNoCh.EditValue = datStr.ToDateTime();
-					GvvJFwNLdY.EditValue = LFNJalNoCh.DateTime.AddMonths(3).AddSeconds(-1);
+					dateBegin.EditValue = datStr.ToDateTime();
+					dateEnd.EditValue = dateBegin.DateTime.AddMonths(3).AddSeconds(-1);
 				}
 					break;
 
 				case GC.DEFINE.QUERY_AIMDATE_THISYEAR:
 				{
 					string datStr = $"{DateTime.Now:yyyy}-1-1";
-					LFNJalNoCh.EditValue = datStr.ToDateTime();
-					GvvJFwNLdY.EditValue = LFNJalNoCh.DateTime.AddYears(1).AddSeconds(-1);
+					dateBegin.EditValue = datStr.ToDateTime();
+					dateEnd.EditValue = dateBegin.DateTime.AddYears(1).AddSeconds(-1);
 				}
 					break;
 
@@ -77,32 +77,32 @@ namespace zalbeVo.Report
 					break;
 			}
 
-			LFNJalNoCh.Enabled = mruJR534tp.Text != GC.DEFINE.QUERY_AIMDATE_ALL;
-			GvvJFwNLdY.Enabled = mruJR534tp.Text != GC.DEFINE.QUERY_AIMDATE_ALL;
+			dateBegin.Enabled = cboPeriod.Text != GC.DEFINE.QUERY_AIMDATE_ALL;
+			dateEnd.Enabled = cboPeriod.Text != GC.DEFINE.QUERY_AIMDATE_ALL;
 
 			if (blLoaded)
-				JbOJBUNnty = true;
+				m_bLoaded = true;
 
 			RefreshTheData(null, EventArgs.Empty);
 		}
 
 		// 清除所有查询条件
-		private void cmBtnClear_Click(object	e, EventArgs	m)
+		private void OnClearClick(object	e, EventArgs	m)
 		{
 			// Loading stays off while every filter resets, so the list reloads once at the end
 			// instead of once per control.
-			JbOJBUNnty						= false;
+			m_bLoaded						= false;
 
-			mruJR534tp.Text					= GC.DEFINE.QUERY_AIMDATE_ALL;
+			cboPeriod.Text					= GC.DEFINE.QUERY_AIMDATE_ALL;
 
-			QiDJVwiEat.Text						= "";
-			QxQJCZSrvH.Checked				= true;
+			cboCompany.Text						= "";
+			chkInDebt.Checked				= true;
 
-			xFAJnMr9J7.Checked = true;
+			chkSettled.Checked = true;
 
-			SZrJDGOS7g.Checked				= true;
-			TUFJgJKwLp.Checked				= true;
-			JbOJBUNnty						= true;
+			chkIdle.Checked				= true;
+			chkActive.Checked				= true;
+			m_bLoaded						= true;
 
 			RefreshTheData(null, EventArgs.Empty);
 		}
@@ -112,9 +112,9 @@ namespace zalbeVo.Report
 			RefreshTheData(null, EventArgs.Empty);
 		}
 
-		private void cmrbDetail_Click(object e, EventArgs m)
+		private void OnDetailClick(object e, EventArgs m)
 		{
-			DataRow row = kiDBwO4l7U.GetFocusedDataRow();
+			DataRow row = gridView.GetFocusedDataRow();
 			if (row == null)
 				return;
 
@@ -126,23 +126,23 @@ namespace zalbeVo.Report
 			DateTime dtBegin = DateTime.MinValue;
 			DateTime dtEnd = DateTime.MinValue;
 
-			if (mruJR534tp.Text != GC.DEFINE.QUERY_AIMDATE_ALL)
+			if (cboPeriod.Text != GC.DEFINE.QUERY_AIMDATE_ALL)
 			{
-				dtBegin = (DateTime)LFNJalNoCh.EditValue;
-				dtEnd = (DateTime)GvvJFwNLdY.EditValue;
+				dtBegin = (DateTime)dateBegin.EditValue;
+				dtEnd = (DateTime)dateEnd.EditValue;
 			}
 
 			ShowRecPayDetail(id, isRec, dtBegin, dtEnd);
 		}
 
-		private void cmrbRec_Click(object e, EventArgs m)
+		private void OnRecClick(object e, EventArgs m)
 		{
-			DataRow row = kiDBwO4l7U.GetFocusedDataRow();
+			DataRow row = gridView.GetFocusedDataRow();
 			if (row == null)
 				return;
 
-			int topRow = kiDBwO4l7U.TopRowIndex;
-			int focusedRow = kiDBwO4l7U.FocusedRowHandle;
+			int topRow = gridView.TopRowIndex;
+			int focusedRow = gridView.FocusedRowHandle;
 			long id = (long)row[GC.DEFINE.FIELD_ID];
 			string kind = row[GC.DEFINE.FIELD_BILL_KIND] as string;
 
@@ -154,18 +154,18 @@ namespace zalbeVo.Report
 			{
 				RefreshTheData(null, EventArgs.Empty);
 				// Puts back the scroll position and focused row that were saved before the reload.
-				RestoreGridPosition(kiDBwO4l7U, topRow, focusedRow);
+				RestoreGridPosition(gridView, topRow, focusedRow);
 			}
 		}
 
-		private void cmrbPay_Click(object e, EventArgs m)
+		private void OnPayClick(object e, EventArgs m)
 		{
-			DataRow row = kiDBwO4l7U.GetFocusedDataRow();
+			DataRow row = gridView.GetFocusedDataRow();
 			if (row == null)
 				return;
 
-			int topRow = kiDBwO4l7U.TopRowIndex;
-			int focusedRow = kiDBwO4l7U.FocusedRowHandle;
+			int topRow = gridView.TopRowIndex;
+			int focusedRow = gridView.FocusedRowHandle;
 			long id = (long)row[GC.DEFINE.FIELD_ID];
 			string kind = row[GC.DEFINE.FIELD_BILL_KIND] as string;
 
@@ -175,66 +175,66 @@ namespace zalbeVo.Report
 			if (ShowRecPayBill(id, false))
 			{
 				RefreshTheData(null, EventArgs.Empty);
-				RestoreGridPosition(kiDBwO4l7U, topRow, focusedRow);
+				RestoreGridPosition(gridView, topRow, focusedRow);
 			}
 		}
 
-		void PRINT_DLG_Click(object	e,	 EventArgs	m)
+		void OnPrintClick(object	e,	 EventArgs	m)
 		{
 			Print(true);
 		}
 
-		void cmrbEXPORT_Click(object e, EventArgs m)
+		void OnExportClick(object e, EventArgs m)
 		{
 			Export();
 		}
 
-		private void Type_SelectedIndexChanged(object	e,	 EventArgs	m)
+		private void cboCompanyType_SelectedIndexChanged(object	e,	 EventArgs	m)
 		{
-			switch (A8mJGqt4dP.SelectedIndex)
+			switch (cboCompanyType.SelectedIndex)
 			{
 				case 1:
-					LoadCustomerList(QiDJVwiEat, -1L);
+					LoadCustomerList(cboCompany, -1L);
 					break;
 				case 2:
-					LoadSupplierList(QiDJVwiEat, 1L);
+					LoadSupplierList(cboCompany, 1L);
 					break;
 				default:
-					QiDJVwiEat.Properties.Items.Clear();
-					QiDJVwiEat.Text = "";
+					cboCompany.Properties.Items.Clear();
+					cboCompany.Text = "";
 					break;
 			}
 		}
 
-		void xCmrbDtId_CheckedChanged(object	e,	 EventArgs	m)
+		void chkInDebt_CheckedChanged(object	e,	 EventArgs	m)
 		{
 			// These four handlers keep at least one box of each pair checked, so a filter can
 			// never exclude every row.
-			if (!QxQJCZSrvH.Checked && !xFAJnMr9J7.Checked)
-				xFAJnMr9J7.Checked = true;
+			if (!chkInDebt.Checked && !chkSettled.Checked)
+				chkSettled.Checked = true;
 		}
 
-		void xCmrbOtherId_CheckedChanged(object	e,	 EventArgs	m)
+		void chkSettled_CheckedChanged(object	e,	 EventArgs	m)
 		{
-			if (!QxQJCZSrvH.Checked && !xFAJnMr9J7.Checked)
-				QxQJCZSrvH.Checked = true;
+			if (!chkInDebt.Checked && !chkSettled.Checked)
+				chkInDebt.Checked = true;
 		}
 
-		void xCmrbMthId_CheckedChanged(object	e,  EventArgs	m)
+		void chkActive_CheckedChanged(object	e,  EventArgs	m)
 		{
-			if (!TUFJgJKwLp.Checked && !SZrJDGOS7g.Checked)
-				SZrJDGOS7g.Checked = true;
+			if (!chkActive.Checked && !chkIdle.Checked)
+				chkIdle.Checked = true;
 		}
 
-		void xCmrbYearId_CheckedChanged(object	e,  EventArgs	m)
+		void chkIdle_CheckedChanged(object	e,  EventArgs	m)
 		{
-			if (!TUFJgJKwLp.Checked && !SZrJDGOS7g.Checked)
-				TUFJgJKwLp.Checked = true;
+			if (!chkActive.Checked && !chkIdle.Checked)
+				chkActive.Checked = true;
 		}
 
 		void cmrbFreshList_Click(object e, EventArgs m)
 		{
-			r6jJHk0w05.PerformClick();
+			btnRefresh.PerformClick();
 		}
 
 		private void LoadCustomerList(ComboBoxEdit combo, long nID)

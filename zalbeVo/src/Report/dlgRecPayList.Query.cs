@@ -25,15 +25,15 @@ namespace zalbeVo.Report
         }
         private void dlgRecPayList_Load(object sender, EventArgs e)
         {
-            RA3Luy0o5i6kn0Ff0ha(kiDBwO4l7U);
-            kiDBwO4l7U.DoubleClick += cmrbDetail_Click;
-            A8mJGqt4dP.SelectedIndexChanged += Type_SelectedIndexChanged;
+            RA3Luy0o5i6kn0Ff0ha(gridView);
+            gridView.DoubleClick += OnDetailClick;
+            cboCompanyType.SelectedIndexChanged += cboCompanyType_SelectedIndexChanged;
             InitHelp();
             InitPopMenu();
-            E2SwhW0BkwkxGlmmSwF(NmxAV403D42w1HXJYoE(), kiDBwO4l7U, ppSBkdiFgw, HOYxei0aVNRoAdg3Ouu(this));
+            E2SwhW0BkwkxGlmmSwF(NmxAV403D42w1HXJYoE(), gridView, contextMenu, HOYxei0aVNRoAdg3Ouu(this));
             // Refreshing and filtering do nothing until this flag is set, so all setup above runs
             // without loading data. The first load happens on the next line.
-            JbOJBUNnty = true;
+            m_bLoaded = true;
             RefreshTheData(null, EventArgs.Empty);
         }
         private void InitHelp()
@@ -44,32 +44,32 @@ namespace zalbeVo.Report
         }
         private void InitPeriodCombo()
         {
-            LFNJalNoCh.DateTime = DateTime.Now;
-            GvvJFwNLdY.DateTime = DateTime.Now;
-            LFNJalNoCh.DateTimeChanged += RefreshTheData;
-            GvvJFwNLdY.DateTimeChanged += RefreshTheData;
-            mruJR534tp.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
-            mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13004));
-            mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13012));
-            mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13024));
-            mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13032));
-            mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13040));
-            mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13048));
-            mruJR534tp.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452));
-            mruJR534tp.SelectedIndexChanged += cmrbTDate_Click;
+            dateBegin.DateTime = DateTime.Now;
+            dateEnd.DateTime = DateTime.Now;
+            dateBegin.DateTimeChanged += RefreshTheData;
+            dateEnd.DateTimeChanged += RefreshTheData;
+            cboPeriod.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            cboPeriod.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13004));
+            cboPeriod.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13012));
+            cboPeriod.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13024));
+            cboPeriod.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13032));
+            cboPeriod.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13040));
+            cboPeriod.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13048));
+            cboPeriod.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452));
+            cboPeriod.SelectedIndexChanged += cboPeriod_SelectedIndexChanged;
             // Index 6 is the seventh item, the same text RefreshTheData compares against. That
             // item picks the query that takes no date range.
-            mruJR534tp.SelectedIndex = 6;
+            cboPeriod.SelectedIndex = 6;
         }
         public void RefreshTheData(object sender, EventArgs e) //IRefresh
         {
             string wSql;
             DataTable dt;
-            if (!JbOJBUNnty)
+            if (!m_bLoaded)
                 return;
             // The period is chosen by comparing the displayed text, so this key must match the
             // item added last in InitPeriodCombo.
-            if (mruJR534tp.Text == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452))
+            if (cboPeriod.Text == GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452))
             {
                 wSql = string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(40256));
             }
@@ -77,11 +77,11 @@ namespace zalbeVo.Report
             {
                 // Both dates are formatted into the query as yyyy-MM-dd. The time of day is
                 // dropped, so a one-day period has equal start and end dates.
-                wSql = string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(40886), LFNJalNoCh.DateTime.ToString("yyyy-MM-dd"), GvvJFwNLdY.DateTime.ToString("yyyy-MM-dd"));
+                wSql = string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(40886), dateBegin.DateTime.ToString("yyyy-MM-dd"), dateEnd.DateTime.ToString("yyyy-MM-dd"));
             }
             dt = (DataTable)vJsTxF0z58EQ6387rIg(XF9SuV0n4qRXutkbgOw(), wSql);
             Ldh7CTl6EuUsxi5335l(dt, new string[] { GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(23988), GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(38512) });
-            eQ3BXtt7QQ.DataSource = dt;
+            gridControl.DataSource = dt;
             // Every reload replaces the DataTable, so the current filter has to be applied again
             // to the new table's DefaultView.
             Filter();
@@ -89,22 +89,22 @@ namespace zalbeVo.Report
         protected void Filter()
         {
             string wFilter = "";
-            if (!JbOJBUNnty)
+            if (!m_bLoaded)
                 return;
-            if (QiDJVwiEat.Text.Trim() != "")
-                wFilter += string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(42600), QiDJVwiEat.Text.Trim());
+            if (cboCompany.Text.Trim() != "")
+                wFilter += string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(42600), cboCompany.Text.Trim());
             // The XOR adds a condition only when exactly one box of the pair is checked. When both
             // or neither are checked, no rows are excluded by that pair.
-            if (QxQJCZSrvH.Checked ^ xFAJnMr9J7.Checked)
+            if (chkInDebt.Checked ^ chkSettled.Checked)
             {
-                if (QxQJCZSrvH.Checked)
+                if (chkInDebt.Checked)
                     wFilter += "净欠款>0 or ";
                 else
                     wFilter += "(净欠款=0 and  本期欠款=0) or ";
             }
-            if (TUFJgJKwLp.Checked ^ SZrJDGOS7g.Checked)
+            if (chkActive.Checked ^ chkIdle.Checked)
             {
-                if (TUFJgJKwLp.Checked)
+                if (chkActive.Checked)
                     wFilter += "(本期收款>0 or 本期欠款>0) or ";
                 else
                     wFilter += "not (本期收款>0 or 本期欠款>0) or ";
@@ -119,7 +119,7 @@ namespace zalbeVo.Report
             }
             try
             {
-                (eQ3BXtt7QQ.DataSource as DataTable).DefaultView.RowFilter = wFilter;
+                (gridControl.DataSource as DataTable).DefaultView.RowFilter = wFilter;
             }
             catch (Exception ex)
             {
@@ -134,32 +134,32 @@ namespace zalbeVo.Report
         }
         public void Print(bool bPreview) //IPrint__Implementation
         {
-            VG6dvXlj0wSZQ7p3L35(eQ3BXtt7QQ, this.Text);
+            VG6dvXlj0wSZQ7p3L35(gridControl, this.Text);
         }
         public void Export() //IExport__Implementation
         {
-            Eo2YPqlJUuFVatLSAxc(eQ3BXtt7QQ, this.Text);
+            Eo2YPqlJUuFVatLSAxc(gridControl, this.Text);
         }
         public void InitPopMenu()
         {
-            sCrB8U5Mkm.Click += RefreshOnTotalRow;
-            B9SBmE4eCX.Click += RefreshOnDetailRow;
-            JS9BpEe0FY.Click += ClickRefreshButton;
-            PggB4tpkUG.Click += cmrbPay_Click;
-            fpjB9ycHAe.Click += cmrbRec_Click;
-            OewBhZVinM.Click += ShowChart;
+            mnuTotalRow.Click += RefreshOnTotalRow;
+            mnuDetailRow.Click += RefreshOnDetailRow;
+            mnuRefresh.Click += ClickRefreshButton;
+            mnuPay.Click += OnPayClick;
+            mnuRec.Click += OnRecClick;
+            mnuChart.Click += ShowChart;
         }
         private void RefreshOnTotalRow(object sender, EventArgs e)
         {
             long num;
             int rowHandle;
             int topRowIndex;
-            System.Data.DataRow dr = kiDBwO4l7U.GetFocusedDataRow();
+            System.Data.DataRow dr = gridView.GetFocusedDataRow();
             string rowName;
             bool isTotal;
             if (dr == null) return;
-            topRowIndex = Gsij4OlCumhwPTuLJMm(kiDBwO4l7U);
-            rowHandle = gtmD4JlpuojhSSnJOe2(kiDBwO4l7U);
+            topRowIndex = Gsij4OlCumhwPTuLJMm(gridView);
+            rowHandle = gtmD4JlpuojhSSnJOe2(gridView);
             // The cast needs NUM to be a non-null Int64 in the row, or it throws.
             num = (long)dr["NUM"];
             rowName = dr["NAME"] as string;
@@ -174,19 +174,19 @@ namespace zalbeVo.Report
             RefreshTheData(null, EventArgs.Empty);
             // The focused row and scroll position were captured before the reload. They are
             // restored here because replacing the DataSource resets them.
-            GXmpy3l5XeWcWXoPW6x(kiDBwO4l7U, rowHandle, topRowIndex);
+            GXmpy3l5XeWcWXoPW6x(gridView, rowHandle, topRowIndex);
         }
         private void RefreshOnDetailRow(object sender, EventArgs e)
         {
             long num;
             int rowHandle;
             int topRowIndex;
-            System.Data.DataRow dr = kiDBwO4l7U.GetFocusedDataRow();
+            System.Data.DataRow dr = gridView.GetFocusedDataRow();
             string rowName;
             bool isTotal;
             if (dr == null) return;
-            topRowIndex = Gsij4OlCumhwPTuLJMm(kiDBwO4l7U);
-            rowHandle = gtmD4JlpuojhSSnJOe2(kiDBwO4l7U);
+            topRowIndex = Gsij4OlCumhwPTuLJMm(gridView);
+            rowHandle = gtmD4JlpuojhSSnJOe2(gridView);
             num = (long)dr["NUM"];
             rowName = dr["NAME"] as string;
             isTotal = rowName == "合计";
@@ -197,15 +197,15 @@ namespace zalbeVo.Report
             if (!fca9i4lq4wy0uYP5x5s(num, isTotal))
                 return;
             RefreshTheData(null, EventArgs.Empty);
-            GXmpy3l5XeWcWXoPW6x(kiDBwO4l7U, rowHandle, topRowIndex);
+            GXmpy3l5XeWcWXoPW6x(gridView, rowHandle, topRowIndex);
         }
         private void ShowChart(object sender, EventArgs e)
         {
-            y0gjtFlMkL2rpuj8hxX(kiDBwO4l7U);
+            y0gjtFlMkL2rpuj8hxX(gridView);
         }
         private void ClickRefreshButton(object sender, System.EventArgs e)
         {
-            vBlJO6lLv1wxfeP12U1(r6jJHk0w05);
+            vBlJO6lLv1wxfeP12U1(btnRefresh);
         }
         private void SetPeriod(DateTime dt, DateTime dt2)
         {
@@ -213,11 +213,11 @@ namespace zalbeVo.Report
             // query, and the date editors are left as they are.
             if (dt == DateTime.MinValue)
             {
-                mruJR534tp.SelectedIndex = 6;
+                cboPeriod.SelectedIndex = 6;
                 return;
             }
-            LFNJalNoCh.EditValue = dt;
-            GvvJFwNLdY.EditValue = dt2;
+            dateBegin.EditValue = dt;
+            dateEnd.EditValue = dt2;
         }
         private static void r72hAD0c4o4CeM6vCTO() { dibDlDuDQjY38yJZBn.l0iXGyVbaluT7nnMkm.gG2HWavzYlRER(); }
         // The base constructor call the decompiler left as a proxy; the base constructor has already run.

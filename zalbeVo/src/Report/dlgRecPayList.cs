@@ -16,7 +16,7 @@ namespace zalbeVo.Report
         /// </summary>
         private void InitializeComponent()
         {
-            this.c6qBOnRSKd = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             SuperToolTip superToolTip1 = new SuperToolTip();
             ToolTipItem toolTipItem1 = new ToolTipItem();
             SuperToolTip superToolTip2 = new SuperToolTip();
@@ -43,15 +43,15 @@ namespace zalbeVo.Report
             ToolTipItem toolTipItem12 = new ToolTipItem();
             SuperToolTip superToolTip13 = new SuperToolTip();
             ToolTipItem toolTipItem13 = new ToolTipItem();
-            this.ppSBkdiFgw = new System.Windows.Forms.ContextMenuStrip(this.c6qBOnRSKd);
-            this.sCrB8U5Mkm = new System.Windows.Forms.ToolStripMenuItem();
-            this.B9SBmE4eCX = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.mnuTotalRow = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDetailRow = new System.Windows.Forms.ToolStripMenuItem();
             this.ngbB5NGpw6 = new System.Windows.Forms.ToolStripSeparator();
-            this.JS9BpEe0FY = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuRefresh = new System.Windows.Forms.ToolStripMenuItem();
             this.X2sBu2nYrH = new System.Windows.Forms.ToolStripSeparator();
-            this.OewBhZVinM = new System.Windows.Forms.ToolStripMenuItem();
-            this.PggB4tpkUG = new System.Windows.Forms.ToolStripMenuItem();
-            this.fpjB9ycHAe = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuChart = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPay = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuRec = new System.Windows.Forms.ToolStripMenuItem();
             this.UGoBxCDeJd = new System.Windows.Forms.ToolStripSeparator();
             this.ECGBiomme6 = new System.Windows.Forms.ToolStripMenuItem();
             this.gRBBYy0gfK = new DevExpress.XtraEditors.GroupControl();
@@ -59,109 +59,109 @@ namespace zalbeVo.Report
             this.Dm9BNsNkBt = new DevExpress.XtraEditors.SimpleButton();
             this.LtSBctQhaW = new DevExpress.XtraEditors.SimpleButton();
             this.h7tBECFlwl = new DevExpress.XtraEditors.SimpleButton();
-            this.kiDBwO4l7U = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.U2ZB2qoD2a = new DevExpress.XtraGrid.Columns.GridColumn();
             this.PnRBdyPtNx = new DevExpress.XtraGrid.Columns.GridColumn();
             this.SLOBKnco33 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.Lo1BzAOt2A = new DevExpress.XtraGrid.Columns.GridColumn();
             this.PoOJUEDoPu = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ccxBWAb0lJ = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.eQ3BXtt7QQ = new DevExpress.XtraGrid.GridControl();
-            this.mruJR534tp = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.GvvJFwNLdY = new DevExpress.XtraEditors.DateEdit();
-            this.LFNJalNoCh = new DevExpress.XtraEditors.DateEdit();
+            this.gridControl = new DevExpress.XtraGrid.GridControl();
+            this.cboPeriod = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.dateEnd = new DevExpress.XtraEditors.DateEdit();
+            this.dateBegin = new DevExpress.XtraEditors.DateEdit();
             this.fasJb2S4yI = new DevExpress.XtraEditors.LabelControl();
             this.CtjJvjuOGX = new DevExpress.XtraEditors.LabelControl();
-            this.A8mJGqt4dP = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.QiDJVwiEat = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.QxQJCZSrvH = new DevExpress.XtraEditors.CheckEdit();
-            this.xFAJnMr9J7 = new DevExpress.XtraEditors.CheckEdit();
-            this.TUFJgJKwLp = new DevExpress.XtraEditors.CheckEdit();
-            this.SZrJDGOS7g = new DevExpress.XtraEditors.CheckEdit();
+            this.cboCompanyType = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cboCompany = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.chkInDebt = new DevExpress.XtraEditors.CheckEdit();
+            this.chkSettled = new DevExpress.XtraEditors.CheckEdit();
+            this.chkActive = new DevExpress.XtraEditors.CheckEdit();
+            this.chkIdle = new DevExpress.XtraEditors.CheckEdit();
             this.xrNJobb2B3 = new DevExpress.XtraEditors.SimpleButton();
             this.TGiJeJrtEQ = new DevExpress.XtraEditors.SimpleButton();
             this.B0UJIFL26G = new DevExpress.XtraEditors.SimpleButton();
-            this.r6jJHk0w05 = new DevExpress.XtraEditors.SimpleButton();
-            this.ppSBkdiFgw.SuspendLayout();
+            this.btnRefresh = new DevExpress.XtraEditors.SimpleButton();
+            this.contextMenu.SuspendLayout();
             ((ISupportInitialize)(this.gRBBYy0gfK)).BeginInit();
             this.gRBBYy0gfK.SuspendLayout();
-            ((ISupportInitialize)(this.kiDBwO4l7U)).BeginInit();
-            ((ISupportInitialize)(this.eQ3BXtt7QQ)).BeginInit();
-            ((ISupportInitialize)(this.mruJR534tp.Properties)).BeginInit();
-            ((ISupportInitialize)(this.GvvJFwNLdY.Properties.VistaTimeProperties)).BeginInit();
-            ((ISupportInitialize)(this.GvvJFwNLdY.Properties)).BeginInit();
-            ((ISupportInitialize)(this.LFNJalNoCh.Properties.VistaTimeProperties)).BeginInit();
-            ((ISupportInitialize)(this.LFNJalNoCh.Properties)).BeginInit();
-            ((ISupportInitialize)(this.A8mJGqt4dP.Properties)).BeginInit();
-            ((ISupportInitialize)(this.QiDJVwiEat.Properties)).BeginInit();
-            ((ISupportInitialize)(this.QxQJCZSrvH.Properties)).BeginInit();
-            ((ISupportInitialize)(this.xFAJnMr9J7.Properties)).BeginInit();
-            ((ISupportInitialize)(this.TUFJgJKwLp.Properties)).BeginInit();
-            ((ISupportInitialize)(this.SZrJDGOS7g.Properties)).BeginInit();
+            ((ISupportInitialize)(this.gridView)).BeginInit();
+            ((ISupportInitialize)(this.gridControl)).BeginInit();
+            ((ISupportInitialize)(this.cboPeriod.Properties)).BeginInit();
+            ((ISupportInitialize)(this.dateEnd.Properties.VistaTimeProperties)).BeginInit();
+            ((ISupportInitialize)(this.dateEnd.Properties)).BeginInit();
+            ((ISupportInitialize)(this.dateBegin.Properties.VistaTimeProperties)).BeginInit();
+            ((ISupportInitialize)(this.dateBegin.Properties)).BeginInit();
+            ((ISupportInitialize)(this.cboCompanyType.Properties)).BeginInit();
+            ((ISupportInitialize)(this.cboCompany.Properties)).BeginInit();
+            ((ISupportInitialize)(this.chkInDebt.Properties)).BeginInit();
+            ((ISupportInitialize)(this.chkSettled.Properties)).BeginInit();
+            ((ISupportInitialize)(this.chkActive.Properties)).BeginInit();
+            ((ISupportInitialize)(this.chkIdle.Properties)).BeginInit();
             this.SuspendLayout();
             // 
-            // ppSBkdiFgw
+            // contextMenu
             // 
-            this.ppSBkdiFgw.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.sCrB8U5Mkm,
-                this.B9SBmE4eCX,
+            this.contextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.mnuTotalRow,
+                this.mnuDetailRow,
                 this.ngbB5NGpw6,
-                this.JS9BpEe0FY,
+                this.mnuRefresh,
                 this.X2sBu2nYrH,
-                this.OewBhZVinM,
-                this.PggB4tpkUG,
-                this.fpjB9ycHAe,
+                this.mnuChart,
+                this.mnuPay,
+                this.mnuRec,
                 this.UGoBxCDeJd,
                 this.ECGBiomme6});
-            this.ppSBkdiFgw.Name = "";
-            this.ppSBkdiFgw.Size = new Size(154, 176);
+            this.contextMenu.Name = "";
+            this.contextMenu.Size = new Size(154, 176);
             // 
-            // sCrB8U5Mkm
+            // mnuTotalRow
             // 
-            this.sCrB8U5Mkm.Name = "";
-            this.sCrB8U5Mkm.Size = new Size(153, 22);
-            this.sCrB8U5Mkm.Text = "";
+            this.mnuTotalRow.Name = "";
+            this.mnuTotalRow.Size = new Size(153, 22);
+            this.mnuTotalRow.Text = "";
             // 
-            // B9SBmE4eCX
+            // mnuDetailRow
             // 
-            this.B9SBmE4eCX.Name = "";
-            this.B9SBmE4eCX.Size = new Size(153, 22);
-            this.B9SBmE4eCX.Text = "";
+            this.mnuDetailRow.Name = "";
+            this.mnuDetailRow.Size = new Size(153, 22);
+            this.mnuDetailRow.Text = "";
             // 
             // ngbB5NGpw6
             // 
             this.ngbB5NGpw6.Name = "";
             this.ngbB5NGpw6.Size = new Size(150, 6);
             // 
-            // JS9BpEe0FY
+            // mnuRefresh
             // 
-            this.JS9BpEe0FY.Name = "";
-            this.JS9BpEe0FY.Size = new Size(153, 22);
-            this.JS9BpEe0FY.Text = "大  退";
+            this.mnuRefresh.Name = "";
+            this.mnuRefresh.Size = new Size(153, 22);
+            this.mnuRefresh.Text = "大  退";
             // 
             // X2sBu2nYrH
             // 
             this.X2sBu2nYrH.Name = "";
             this.X2sBu2nYrH.Size = new Size(150, 6);
             // 
-            // OewBhZVinM
+            // mnuChart
             // 
-            this.OewBhZVinM.Name = "";
-            this.OewBhZVinM.ShortcutKeys = ((Keys)((Keys.Control | Keys.C)));
-            this.OewBhZVinM.Size = new Size(153, 22);
-            this.OewBhZVinM.Text = "";
+            this.mnuChart.Name = "";
+            this.mnuChart.ShortcutKeys = ((Keys)((Keys.Control | Keys.C)));
+            this.mnuChart.Size = new Size(153, 22);
+            this.mnuChart.Text = "";
             // 
-            // PggB4tpkUG
+            // mnuPay
             // 
-            this.PggB4tpkUG.Name = "";
-            this.PggB4tpkUG.Size = new Size(153, 22);
-            this.PggB4tpkUG.Text = "添加送货单";
+            this.mnuPay.Name = "";
+            this.mnuPay.Size = new Size(153, 22);
+            this.mnuPay.Text = "添加送货单";
             // 
-            // fpjB9ycHAe
+            // mnuRec
             // 
-            this.fpjB9ycHAe.Name = "";
-            this.fpjB9ycHAe.Size = new Size(153, 22);
-            this.fpjB9ycHAe.Text = "";
+            this.mnuRec.Name = "";
+            this.mnuRec.Size = new Size(153, 22);
+            this.mnuRec.Text = "";
             // 
             // UGoBxCDeJd
             // 
@@ -176,19 +176,19 @@ namespace zalbeVo.Report
             // 
             // gRBBYy0gfK
             // 
-            this.gRBBYy0gfK.Controls.Add(this.r6jJHk0w05);
+            this.gRBBYy0gfK.Controls.Add(this.btnRefresh);
             this.gRBBYy0gfK.Controls.Add(this.TGiJeJrtEQ);
             this.gRBBYy0gfK.Controls.Add(this.B0UJIFL26G);
             this.gRBBYy0gfK.Controls.Add(this.xrNJobb2B3);
-            this.gRBBYy0gfK.Controls.Add(this.SZrJDGOS7g);
-            this.gRBBYy0gfK.Controls.Add(this.TUFJgJKwLp);
-            this.gRBBYy0gfK.Controls.Add(this.xFAJnMr9J7);
-            this.gRBBYy0gfK.Controls.Add(this.QxQJCZSrvH);
-            this.gRBBYy0gfK.Controls.Add(this.A8mJGqt4dP);
-            this.gRBBYy0gfK.Controls.Add(this.QiDJVwiEat);
-            this.gRBBYy0gfK.Controls.Add(this.mruJR534tp);
-            this.gRBBYy0gfK.Controls.Add(this.GvvJFwNLdY);
-            this.gRBBYy0gfK.Controls.Add(this.LFNJalNoCh);
+            this.gRBBYy0gfK.Controls.Add(this.chkIdle);
+            this.gRBBYy0gfK.Controls.Add(this.chkActive);
+            this.gRBBYy0gfK.Controls.Add(this.chkSettled);
+            this.gRBBYy0gfK.Controls.Add(this.chkInDebt);
+            this.gRBBYy0gfK.Controls.Add(this.cboCompanyType);
+            this.gRBBYy0gfK.Controls.Add(this.cboCompany);
+            this.gRBBYy0gfK.Controls.Add(this.cboPeriod);
+            this.gRBBYy0gfK.Controls.Add(this.dateEnd);
+            this.gRBBYy0gfK.Controls.Add(this.dateBegin);
             this.gRBBYy0gfK.Controls.Add(this.fasJb2S4yI);
             this.gRBBYy0gfK.Controls.Add(this.CtjJvjuOGX);
             this.gRBBYy0gfK.Controls.Add(this.wp8BPRnylS);
@@ -212,7 +212,7 @@ namespace zalbeVo.Report
             this.wp8BPRnylS.SuperTip = superToolTip1;
             this.wp8BPRnylS.TabIndex = 12;
             this.wp8BPRnylS.Text = "";
-            this.wp8BPRnylS.Click += new EventHandler(this.cmrbDetail_Click);
+            this.wp8BPRnylS.Click += new EventHandler(this.OnDetailClick);
             // 
             // Dm9BNsNkBt
             // 
@@ -224,7 +224,7 @@ namespace zalbeVo.Report
             this.Dm9BNsNkBt.SuperTip = superToolTip2;
             this.Dm9BNsNkBt.TabIndex = 19;
             this.Dm9BNsNkBt.Text = "";
-            this.Dm9BNsNkBt.Click += new EventHandler(this.cmrbRec_Click);
+            this.Dm9BNsNkBt.Click += new EventHandler(this.OnRecClick);
             // 
             // LtSBctQhaW
             // 
@@ -236,7 +236,7 @@ namespace zalbeVo.Report
             this.LtSBctQhaW.SuperTip = superToolTip3;
             this.LtSBctQhaW.TabIndex = 16;
             this.LtSBctQhaW.Text = "添加送货单";
-            this.LtSBctQhaW.Click += new EventHandler(this.cmrbPay_Click);
+            this.LtSBctQhaW.Click += new EventHandler(this.OnPayClick);
             // 
             // h7tBECFlwl
             // 
@@ -250,21 +250,21 @@ namespace zalbeVo.Report
             this.h7tBECFlwl.TabIndex = 18;
             this.h7tBECFlwl.Text = "添加回款单";
             // 
-            // kiDBwO4l7U
+            // gridView
             // 
-            this.kiDBwO4l7U.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
                 this.U2ZB2qoD2a,
                 this.PnRBdyPtNx,
                 this.SLOBKnco33,
                 this.Lo1BzAOt2A,
                 this.PoOJUEDoPu,
                 this.ccxBWAb0lJ});
-            this.kiDBwO4l7U.GridControl = this.eQ3BXtt7QQ;
-            this.kiDBwO4l7U.Name = "";
-            this.kiDBwO4l7U.OptionsSelection.MultiSelect = true;
-            this.kiDBwO4l7U.OptionsView.ColumnAutoWidth = false;
-            this.kiDBwO4l7U.OptionsView.ShowFooter = true;
-            this.kiDBwO4l7U.OptionsView.ShowGroupPanel = false;
+            this.gridView.GridControl = this.gridControl;
+            this.gridView.Name = "";
+            this.gridView.OptionsSelection.MultiSelect = true;
+            this.gridView.OptionsView.ColumnAutoWidth = false;
+            this.gridView.OptionsView.ShowFooter = true;
+            this.gridView.OptionsView.ShowGroupPanel = false;
             // 
             // U2ZB2qoD2a
             // 
@@ -359,66 +359,66 @@ namespace zalbeVo.Report
             this.ccxBWAb0lJ.VisibleIndex = 5;
             this.ccxBWAb0lJ.Width = 120;
             // 
-            // eQ3BXtt7QQ
+            // gridControl
             // 
-            this.eQ3BXtt7QQ.ContextMenuStrip = this.ppSBkdiFgw;
-            this.eQ3BXtt7QQ.Dock = DockStyle.Fill;
-            this.eQ3BXtt7QQ.Location = new Point(0, 0);
-            this.eQ3BXtt7QQ.MainView = this.kiDBwO4l7U;
-            this.eQ3BXtt7QQ.Name = "";
-            this.eQ3BXtt7QQ.Size = new Size(984, 415);
-            this.eQ3BXtt7QQ.TabIndex = 0;
-            this.eQ3BXtt7QQ.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-                this.kiDBwO4l7U});
+            this.gridControl.ContextMenuStrip = this.contextMenu;
+            this.gridControl.Dock = DockStyle.Fill;
+            this.gridControl.Location = new Point(0, 0);
+            this.gridControl.MainView = this.gridView;
+            this.gridControl.Name = "";
+            this.gridControl.Size = new Size(984, 415);
+            this.gridControl.TabIndex = 0;
+            this.gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+                this.gridView});
             // 
-            // mruJR534tp
+            // cboPeriod
             // 
-            this.mruJR534tp.EnterMoveNextControl = true;
-            this.mruJR534tp.Location = new Point(366, 54);
-            this.mruJR534tp.Name = "";
-            this.mruJR534tp.Properties.Buttons.AddRange(new EditorButton[] {
+            this.cboPeriod.EnterMoveNextControl = true;
+            this.cboPeriod.Location = new Point(366, 54);
+            this.cboPeriod.Name = "";
+            this.cboPeriod.Properties.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
-            this.mruJR534tp.Properties.DropDownRows = 20;
-            this.mruJR534tp.Size = new Size(63, 21);
+            this.cboPeriod.Properties.DropDownRows = 20;
+            this.cboPeriod.Size = new Size(63, 21);
             superToolTip5.AllowHtmlText = DefaultBoolean.True;
             toolTipItem5.Text = "";
             superToolTip5.Items.Add(toolTipItem5);
-            this.mruJR534tp.SuperTip = superToolTip5;
-            this.mruJR534tp.TabIndex = 24;
+            this.cboPeriod.SuperTip = superToolTip5;
+            this.cboPeriod.TabIndex = 24;
             // 
-            // GvvJFwNLdY
+            // dateEnd
             // 
-            this.GvvJFwNLdY.EditValue = null;
-            this.GvvJFwNLdY.EnterMoveNextControl = true;
-            this.GvvJFwNLdY.Location = new Point(223, 54);
-            this.GvvJFwNLdY.Name = "";
-            this.GvvJFwNLdY.Properties.Buttons.AddRange(new EditorButton[] {
+            this.dateEnd.EditValue = null;
+            this.dateEnd.EnterMoveNextControl = true;
+            this.dateEnd.Location = new Point(223, 54);
+            this.dateEnd.Name = "";
+            this.dateEnd.Properties.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
-            this.GvvJFwNLdY.Properties.VistaTimeProperties.Buttons.AddRange(new EditorButton[] {
+            this.dateEnd.Properties.VistaTimeProperties.Buttons.AddRange(new EditorButton[] {
                 new EditorButton()});
-            this.GvvJFwNLdY.Size = new Size(140, 21);
+            this.dateEnd.Size = new Size(140, 21);
             superToolTip6.AllowHtmlText = DefaultBoolean.True;
             toolTipItem6.Text = "";
             superToolTip6.Items.Add(toolTipItem6);
-            this.GvvJFwNLdY.SuperTip = superToolTip6;
-            this.GvvJFwNLdY.TabIndex = 23;
+            this.dateEnd.SuperTip = superToolTip6;
+            this.dateEnd.TabIndex = 23;
             // 
-            // LFNJalNoCh
+            // dateBegin
             // 
-            this.LFNJalNoCh.EditValue = null;
-            this.LFNJalNoCh.EnterMoveNextControl = true;
-            this.LFNJalNoCh.Location = new Point(52, 54);
-            this.LFNJalNoCh.Name = "";
-            this.LFNJalNoCh.Properties.Buttons.AddRange(new EditorButton[] {
+            this.dateBegin.EditValue = null;
+            this.dateBegin.EnterMoveNextControl = true;
+            this.dateBegin.Location = new Point(52, 54);
+            this.dateBegin.Name = "";
+            this.dateBegin.Properties.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
-            this.LFNJalNoCh.Properties.VistaTimeProperties.Buttons.AddRange(new EditorButton[] {
+            this.dateBegin.Properties.VistaTimeProperties.Buttons.AddRange(new EditorButton[] {
                 new EditorButton()});
-            this.LFNJalNoCh.Size = new Size(140, 21);
+            this.dateBegin.Size = new Size(140, 21);
             superToolTip7.AllowHtmlText = DefaultBoolean.True;
             toolTipItem7.Text = "";
             superToolTip7.Items.Add(toolTipItem7);
-            this.LFNJalNoCh.SuperTip = superToolTip7;
-            this.LFNJalNoCh.TabIndex = 21;
+            this.dateBegin.SuperTip = superToolTip7;
+            this.dateBegin.TabIndex = 21;
             // 
             // fasJb2S4yI
             // 
@@ -436,79 +436,79 @@ namespace zalbeVo.Report
             this.CtjJvjuOGX.TabIndex = 20;
             this.CtjJvjuOGX.Text = "";
             // 
-            // A8mJGqt4dP
+            // cboCompanyType
             // 
-            this.A8mJGqt4dP.EditValue = "";
-            this.A8mJGqt4dP.EnterMoveNextControl = true;
-            this.A8mJGqt4dP.Location = new Point(10, 26);
-            this.A8mJGqt4dP.Name = "";
-            this.A8mJGqt4dP.Properties.Buttons.AddRange(new EditorButton[] {
+            this.cboCompanyType.EditValue = "";
+            this.cboCompanyType.EnterMoveNextControl = true;
+            this.cboCompanyType.Location = new Point(10, 26);
+            this.cboCompanyType.Name = "";
+            this.cboCompanyType.Properties.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
-            this.A8mJGqt4dP.Properties.DropDownRows = 20;
-            this.A8mJGqt4dP.Properties.Items.AddRange(new object[] {
+            this.cboCompanyType.Properties.DropDownRows = 20;
+            this.cboCompanyType.Properties.Items.AddRange(new object[] {
                 "",
                 "",
                 ""});
-            this.A8mJGqt4dP.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
-            this.A8mJGqt4dP.Size = new Size(79, 21);
+            this.cboCompanyType.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            this.cboCompanyType.Size = new Size(79, 21);
             toolTipItem8.Text = "";
             superToolTip8.Items.Add(toolTipItem8);
-            this.A8mJGqt4dP.SuperTip = superToolTip8;
-            this.A8mJGqt4dP.TabIndex = 25;
+            this.cboCompanyType.SuperTip = superToolTip8;
+            this.cboCompanyType.TabIndex = 25;
             // 
-            // QiDJVwiEat
+            // cboCompany
             // 
-            this.QiDJVwiEat.EnterMoveNextControl = true;
-            this.QiDJVwiEat.Location = new Point(95, 26);
-            this.QiDJVwiEat.Name = "";
-            this.QiDJVwiEat.Properties.Buttons.AddRange(new EditorButton[] {
+            this.cboCompany.EnterMoveNextControl = true;
+            this.cboCompany.Location = new Point(95, 26);
+            this.cboCompany.Name = "";
+            this.cboCompany.Properties.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
-            this.QiDJVwiEat.Properties.DropDownRows = 20;
-            this.QiDJVwiEat.Size = new Size(133, 21);
+            this.cboCompany.Properties.DropDownRows = 20;
+            this.cboCompany.Size = new Size(133, 21);
             toolTipItem9.Text = "";
             superToolTip9.Items.Add(toolTipItem9);
-            this.QiDJVwiEat.SuperTip = superToolTip9;
-            this.QiDJVwiEat.TabIndex = 26;
+            this.cboCompany.SuperTip = superToolTip9;
+            this.cboCompany.TabIndex = 26;
             // 
-            // QxQJCZSrvH
+            // chkInDebt
             // 
-            this.QxQJCZSrvH.EditValue = true;
-            this.QxQJCZSrvH.Location = new Point(250, 28);
-            this.QxQJCZSrvH.Name = "";
-            this.QxQJCZSrvH.Properties.Caption = "";
-            this.QxQJCZSrvH.Size = new Size(75, 19);
-            this.QxQJCZSrvH.TabIndex = 27;
-            this.QxQJCZSrvH.CheckedChanged += new EventHandler(this.xCmrbDtId_CheckedChanged);
+            this.chkInDebt.EditValue = true;
+            this.chkInDebt.Location = new Point(250, 28);
+            this.chkInDebt.Name = "";
+            this.chkInDebt.Properties.Caption = "";
+            this.chkInDebt.Size = new Size(75, 19);
+            this.chkInDebt.TabIndex = 27;
+            this.chkInDebt.CheckedChanged += new EventHandler(this.chkInDebt_CheckedChanged);
             // 
-            // xFAJnMr9J7
+            // chkSettled
             // 
-            this.xFAJnMr9J7.EditValue = true;
-            this.xFAJnMr9J7.Location = new Point(364, 28);
-            this.xFAJnMr9J7.Name = "";
-            this.xFAJnMr9J7.Properties.Caption = "";
-            this.xFAJnMr9J7.Size = new Size(65, 19);
-            this.xFAJnMr9J7.TabIndex = 27;
-            this.xFAJnMr9J7.CheckedChanged += new EventHandler(this.xCmrbOtherId_CheckedChanged);
+            this.chkSettled.EditValue = true;
+            this.chkSettled.Location = new Point(364, 28);
+            this.chkSettled.Name = "";
+            this.chkSettled.Properties.Caption = "";
+            this.chkSettled.Size = new Size(65, 19);
+            this.chkSettled.TabIndex = 27;
+            this.chkSettled.CheckedChanged += new EventHandler(this.chkSettled_CheckedChanged);
             // 
-            // TUFJgJKwLp
+            // chkActive
             // 
-            this.TUFJgJKwLp.EditValue = true;
-            this.TUFJgJKwLp.Location = new Point(435, 28);
-            this.TUFJgJKwLp.Name = "";
-            this.TUFJgJKwLp.Properties.Caption = "";
-            this.TUFJgJKwLp.Size = new Size(63, 19);
-            this.TUFJgJKwLp.TabIndex = 27;
-            this.TUFJgJKwLp.CheckedChanged += new EventHandler(this.xCmrbMthId_CheckedChanged);
+            this.chkActive.EditValue = true;
+            this.chkActive.Location = new Point(435, 28);
+            this.chkActive.Name = "";
+            this.chkActive.Properties.Caption = "";
+            this.chkActive.Size = new Size(63, 19);
+            this.chkActive.TabIndex = 27;
+            this.chkActive.CheckedChanged += new EventHandler(this.chkActive_CheckedChanged);
             // 
-            // SZrJDGOS7g
+            // chkIdle
             // 
-            this.SZrJDGOS7g.EditValue = true;
-            this.SZrJDGOS7g.Location = new Point(435, 54);
-            this.SZrJDGOS7g.Name = "";
-            this.SZrJDGOS7g.Properties.Caption = "";
-            this.SZrJDGOS7g.Size = new Size(63, 19);
-            this.SZrJDGOS7g.TabIndex = 27;
-            this.SZrJDGOS7g.CheckedChanged += new EventHandler(this.xCmrbYearId_CheckedChanged);
+            this.chkIdle.EditValue = true;
+            this.chkIdle.Location = new Point(435, 54);
+            this.chkIdle.Name = "";
+            this.chkIdle.Properties.Caption = "";
+            this.chkIdle.Size = new Size(63, 19);
+            this.chkIdle.TabIndex = 27;
+            this.chkIdle.CheckedChanged += new EventHandler(this.chkIdle_CheckedChanged);
             // 
             // xrNJobb2B3
             // 
@@ -520,7 +520,7 @@ namespace zalbeVo.Report
             this.xrNJobb2B3.SuperTip = superToolTip10;
             this.xrNJobb2B3.TabIndex = 28;
             this.xrNJobb2B3.Text = "";
-            this.xrNJobb2B3.Click += new EventHandler(this.cmBtnClear_Click);
+            this.xrNJobb2B3.Click += new EventHandler(this.OnClearClick);
             // 
             // TGiJeJrtEQ
             // 
@@ -532,7 +532,7 @@ namespace zalbeVo.Report
             this.TGiJeJrtEQ.SuperTip = superToolTip11;
             this.TGiJeJrtEQ.TabIndex = 29;
             this.TGiJeJrtEQ.Text = "";
-            this.TGiJeJrtEQ.Click += new EventHandler(this.PRINT_DLG_Click);
+            this.TGiJeJrtEQ.Click += new EventHandler(this.OnPrintClick);
             // 
             // B0UJIFL26G
             // 
@@ -544,47 +544,47 @@ namespace zalbeVo.Report
             this.B0UJIFL26G.SuperTip = superToolTip12;
             this.B0UJIFL26G.TabIndex = 30;
             this.B0UJIFL26G.Text = "";
-            this.B0UJIFL26G.Click += new EventHandler(this.cmrbEXPORT_Click);
+            this.B0UJIFL26G.Click += new EventHandler(this.OnExportClick);
             // 
-            // r6jJHk0w05
+            // btnRefresh
             // 
-            this.r6jJHk0w05.Location = new Point(717, 51);
-            this.r6jJHk0w05.Name = "";
-            this.r6jJHk0w05.Size = new Size(75, 23);
+            this.btnRefresh.Location = new Point(717, 51);
+            this.btnRefresh.Name = "";
+            this.btnRefresh.Size = new Size(75, 23);
             toolTipItem13.Text = "";
             superToolTip13.Items.Add(toolTipItem13);
-            this.r6jJHk0w05.SuperTip = superToolTip13;
-            this.r6jJHk0w05.TabIndex = 29;
-            this.r6jJHk0w05.Text = "";
-            this.r6jJHk0w05.Click += new EventHandler(this.RefreshTheData);
+            this.btnRefresh.SuperTip = superToolTip13;
+            this.btnRefresh.TabIndex = 29;
+            this.btnRefresh.Text = "";
+            this.btnRefresh.Click += new EventHandler(this.RefreshTheData);
             // 
             // dlgRecPayList
             // 
             this.AutoScaleDimensions = new SizeF(7F, 14F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(984, 495);
-            this.Controls.Add(this.eQ3BXtt7QQ);
+            this.Controls.Add(this.gridControl);
             this.Controls.Add(this.gRBBYy0gfK);
             this.Name = "";
             this.Text = "";
             this.Load += new EventHandler(this.dlgRecPayList_Load);
-            this.ppSBkdiFgw.ResumeLayout(false);
+            this.contextMenu.ResumeLayout(false);
             ((ISupportInitialize)(this.gRBBYy0gfK)).EndInit();
             this.gRBBYy0gfK.ResumeLayout(false);
             this.gRBBYy0gfK.PerformLayout();
-            ((ISupportInitialize)(this.kiDBwO4l7U)).EndInit();
-            ((ISupportInitialize)(this.eQ3BXtt7QQ)).EndInit();
-            ((ISupportInitialize)(this.mruJR534tp.Properties)).EndInit();
-            ((ISupportInitialize)(this.GvvJFwNLdY.Properties.VistaTimeProperties)).EndInit();
-            ((ISupportInitialize)(this.GvvJFwNLdY.Properties)).EndInit();
-            ((ISupportInitialize)(this.LFNJalNoCh.Properties.VistaTimeProperties)).EndInit();
-            ((ISupportInitialize)(this.LFNJalNoCh.Properties)).EndInit();
-            ((ISupportInitialize)(this.A8mJGqt4dP.Properties)).EndInit();
-            ((ISupportInitialize)(this.QiDJVwiEat.Properties)).EndInit();
-            ((ISupportInitialize)(this.QxQJCZSrvH.Properties)).EndInit();
-            ((ISupportInitialize)(this.xFAJnMr9J7.Properties)).EndInit();
-            ((ISupportInitialize)(this.TUFJgJKwLp.Properties)).EndInit();
-            ((ISupportInitialize)(this.SZrJDGOS7g.Properties)).EndInit();
+            ((ISupportInitialize)(this.gridView)).EndInit();
+            ((ISupportInitialize)(this.gridControl)).EndInit();
+            ((ISupportInitialize)(this.cboPeriod.Properties)).EndInit();
+            ((ISupportInitialize)(this.dateEnd.Properties.VistaTimeProperties)).EndInit();
+            ((ISupportInitialize)(this.dateEnd.Properties)).EndInit();
+            ((ISupportInitialize)(this.dateBegin.Properties.VistaTimeProperties)).EndInit();
+            ((ISupportInitialize)(this.dateBegin.Properties)).EndInit();
+            ((ISupportInitialize)(this.cboCompanyType.Properties)).EndInit();
+            ((ISupportInitialize)(this.cboCompany.Properties)).EndInit();
+            ((ISupportInitialize)(this.chkInDebt.Properties)).EndInit();
+            ((ISupportInitialize)(this.chkSettled.Properties)).EndInit();
+            ((ISupportInitialize)(this.chkActive.Properties)).EndInit();
+            ((ISupportInitialize)(this.chkIdle.Properties)).EndInit();
             this.ResumeLayout(false);
         }
     }
