@@ -18,19 +18,19 @@ namespace zalbeVo.Report
         /// </summary>
         public dlgRecPayList()
         {
-            r72hAD0c4o4CeM6vCTO();
-            Uykcgs0I15MKeqCqia9(this);
+            InitializeRuntime();
+            CallBaseConstructor(this);
             InitializeComponent();
             InitPeriodCombo();
         }
         private void dlgRecPayList_Load(object sender, EventArgs e)
         {
-            RA3Luy0o5i6kn0Ff0ha(gridView);
+            InitGrid(gridView);
             gridView.DoubleClick += OnDetailClick;
             cboCompanyType.SelectedIndexChanged += cboCompanyType_SelectedIndexChanged;
             InitHelp();
             InitPopMenu();
-            E2SwhW0BkwkxGlmmSwF(NmxAV403D42w1HXJYoE(), gridView, contextMenu, HOYxei0aVNRoAdg3Ouu(this));
+            InitGridColumnConfig(GetColumnConfig(), gridView, contextMenu, GetFormName(this));
             // Refreshing and filtering do nothing until this flag is set, so all setup above runs
             // without loading data. The first load happens on the next line.
             m_bLoaded = true;
@@ -38,9 +38,9 @@ namespace zalbeVo.Report
         }
         private void InitHelp()
         {
-            ql6HJq0rt7YV3YGRXrt(P2FjaG0AGqFb6Zv3iYq(), this, ZalneNex.Utility.HelpType.应收应付);
-            odaKIh0EWTuWZb4dv6G(P2FjaG0AGqFb6Zv3iYq(), h7tBECFlwl, ZalneNex.Utility.HelpType.应收应付);
-            odaKIh0EWTuWZb4dv6G(P2FjaG0AGqFb6Zv3iYq(), ECGBiomme6, ZalneNex.Utility.HelpType.应收应付);
+            AddHelp(GetHelpManager(), this, ZalneNex.Utility.HelpType.应收应付);
+            AddHelpClick(GetHelpManager(), h7tBECFlwl, ZalneNex.Utility.HelpType.应收应付);
+            AddHelpClick(GetHelpManager(), ECGBiomme6, ZalneNex.Utility.HelpType.应收应付);
         }
         private void InitPeriodCombo()
         {
@@ -79,7 +79,7 @@ namespace zalbeVo.Report
                 // dropped, so a one-day period has equal start and end dates.
                 wSql = string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(40886), dateBegin.DateTime.ToString("yyyy-MM-dd"), dateEnd.DateTime.ToString("yyyy-MM-dd"));
             }
-            dt = (DataTable)vJsTxF0z58EQ6387rIg(XF9SuV0n4qRXutkbgOw(), wSql);
+            dt = (DataTable)ExecuteForTable(GetDataMgr(), wSql);
             Ldh7CTl6EuUsxi5335l(dt, new string[] { GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(23988), GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(38512) });
             gridControl.DataSource = dt;
             // Every reload replaces the DataTable, so the current filter has to be applied again
@@ -125,7 +125,7 @@ namespace zalbeVo.Report
             {
                 // A filter expression that fails to parse is reported together with its text, and
                 // the previous RowFilter stays in place.
-                URC3eglNMdBoTJLYtvk(ex, PVDDJElDP9b92tJXjbZ(), new string[] { wFilter });
+                ShowExceptionErr(ex, GetCurrentMethod(), new string[] { wFilter });
             }
         }
         private void FilterChanged(object sender, EventArgs e)
@@ -134,11 +134,11 @@ namespace zalbeVo.Report
         }
         public void Print(bool bPreview) //IPrint__Implementation
         {
-            VG6dvXlj0wSZQ7p3L35(gridControl, this.Text);
+            PrintGrid(gridControl, this.Text);
         }
         public void Export() //IExport__Implementation
         {
-            Eo2YPqlJUuFVatLSAxc(gridControl, this.Text);
+            ExportGrid(gridControl, this.Text);
         }
         public void InitPopMenu()
         {
@@ -158,8 +158,8 @@ namespace zalbeVo.Report
             string rowName;
             bool isTotal;
             if (dr == null) return;
-            topRowIndex = Gsij4OlCumhwPTuLJMm(gridView);
-            rowHandle = gtmD4JlpuojhSSnJOe2(gridView);
+            topRowIndex = GetTopRowIndex(gridView);
+            rowHandle = GetFocusedRowHandle(gridView);
             // The cast needs NUM to be a non-null Int64 in the row, or it throws.
             num = (long)dr["NUM"];
             rowName = dr["NAME"] as string;
@@ -169,12 +169,12 @@ namespace zalbeVo.Report
             if (!isTotal)
                 num = 0;
             // If the call returns false, nothing is reloaded and the grid keeps its position.
-            if (!fca9i4lq4wy0uYP5x5s(num, isTotal))
+            if (!ShowRecPayDialog(num, isTotal))
                 return;
             RefreshTheData(null, EventArgs.Empty);
             // The focused row and scroll position were captured before the reload. They are
             // restored here because replacing the DataSource resets them.
-            GXmpy3l5XeWcWXoPW6x(gridView, rowHandle, topRowIndex);
+            SelectGridRow(gridView, rowHandle, topRowIndex);
         }
         private void RefreshOnDetailRow(object sender, EventArgs e)
         {
@@ -185,8 +185,8 @@ namespace zalbeVo.Report
             string rowName;
             bool isTotal;
             if (dr == null) return;
-            topRowIndex = Gsij4OlCumhwPTuLJMm(gridView);
-            rowHandle = gtmD4JlpuojhSSnJOe2(gridView);
+            topRowIndex = GetTopRowIndex(gridView);
+            rowHandle = GetFocusedRowHandle(gridView);
             num = (long)dr["NUM"];
             rowName = dr["NAME"] as string;
             isTotal = rowName == "合计";
@@ -194,18 +194,18 @@ namespace zalbeVo.Report
             // its own NUM.
             if (isTotal)
                 num = 0;
-            if (!fca9i4lq4wy0uYP5x5s(num, isTotal))
+            if (!ShowRecPayDialog(num, isTotal))
                 return;
             RefreshTheData(null, EventArgs.Empty);
-            GXmpy3l5XeWcWXoPW6x(gridView, rowHandle, topRowIndex);
+            SelectGridRow(gridView, rowHandle, topRowIndex);
         }
         private void ShowChart(object sender, EventArgs e)
         {
-            y0gjtFlMkL2rpuj8hxX(gridView);
+            ShowGridChart(gridView);
         }
         private void ClickRefreshButton(object sender, System.EventArgs e)
         {
-            vBlJO6lLv1wxfeP12U1(btnRefresh);
+            PerformClick(btnRefresh);
         }
         private void SetPeriod(DateTime dt, DateTime dt2)
         {
@@ -219,30 +219,30 @@ namespace zalbeVo.Report
             dateBegin.EditValue = dt;
             dateEnd.EditValue = dt2;
         }
-        private static void r72hAD0c4o4CeM6vCTO() { dibDlDuDQjY38yJZBn.l0iXGyVbaluT7nnMkm.gG2HWavzYlRER(); }
+        private static void InitializeRuntime() { dibDlDuDQjY38yJZBn.l0iXGyVbaluT7nnMkm.gG2HWavzYlRER(); }
         // The base constructor call the decompiler left as a proxy; the base constructor has already run.
-        private static void Uykcgs0I15MKeqCqia9(object form) { }
-        private static void RA3Luy0o5i6kn0Ff0ha(object view) { DevFunc.InitGrid((GridView)view); }
-        private static object NmxAV403D42w1HXJYoE() { return DevColumnConfig.Instance; }
-        private static object HOYxei0aVNRoAdg3Ouu(object form) { return ((Form)form).Name; }
-        private static void E2SwhW0BkwkxGlmmSwF(object config, object view, object menu, object name) { ((DevColumnConfig)config).InitGridColumnConfig((DevExpress.XtraGrid.Views.Base.BaseView)view, (ContextMenuStrip)menu, (string)name); }
-        private static object P2FjaG0AGqFb6Zv3iYq() { return ZalneNex.Utility.HelpManager.Instance; }
-        private static void ql6HJq0rt7YV3YGRXrt(object manager, object target, ZalneNex.Utility.HelpType htType) { ((ZalneNex.Utility.HelpManager)manager).Add(target, htType); }
-        private static void odaKIh0EWTuWZb4dv6G(object manager, object target, ZalneNex.Utility.HelpType htType) { ((ZalneNex.Utility.HelpManager)manager).AddClick(target, htType); }
-        private static object XF9SuV0n4qRXutkbgOw() { return zalbeVo.Data.DataMgr.Instance; }
-        private static object vJsTxF0z58EQ6387rIg(object db, string sql) { return ((ZalneNex.Db.Sqlite)db).ExecuteForTable(sql); }
+        private static void CallBaseConstructor(object form) { }
+        private static void InitGrid(object view) { DevFunc.InitGrid((GridView)view); }
+        private static object GetColumnConfig() { return DevColumnConfig.Instance; }
+        private static object GetFormName(object form) { return ((Form)form).Name; }
+        private static void InitGridColumnConfig(object config, object view, object menu, object name) { ((DevColumnConfig)config).InitGridColumnConfig((DevExpress.XtraGrid.Views.Base.BaseView)view, (ContextMenuStrip)menu, (string)name); }
+        private static object GetHelpManager() { return ZalneNex.Utility.HelpManager.Instance; }
+        private static void AddHelp(object manager, object target, ZalneNex.Utility.HelpType htType) { ((ZalneNex.Utility.HelpManager)manager).Add(target, htType); }
+        private static void AddHelpClick(object manager, object target, ZalneNex.Utility.HelpType htType) { ((ZalneNex.Utility.HelpManager)manager).AddClick(target, htType); }
+        private static object GetDataMgr() { return zalbeVo.Data.DataMgr.Instance; }
+        private static object ExecuteForTable(object db, string sql) { return ((ZalneNex.Db.Sqlite)db).ExecuteForTable(sql); }
         // The helper this proxy stood for is not in the sources; the table is bound unchanged.
         private static void Ldh7CTl6EuUsxi5335l(DataTable dt, string[] columns) { }
-        private static object PVDDJElDP9b92tJXjbZ() { return System.Reflection.MethodBase.GetCurrentMethod(); }
-        private static void URC3eglNMdBoTJLYtvk(Exception ex, object method, string[] args) { ZalneNex.Dev.PublicFunc.ShowExceptionErr(ex, (System.Reflection.MethodBase)method, args); }
-        private static void VG6dvXlj0wSZQ7p3L35(object grid, string title) { zalbeVo.Data.ThisPublic.Print((DevExpress.XtraGrid.GridControl)grid, title); }
-        private static void Eo2YPqlJUuFVatLSAxc(object grid, string title) { zalbeVo.Data.ThisPublic.Export((DevExpress.XtraGrid.GridControl)grid, title); }
-        private static int Gsij4OlCumhwPTuLJMm(object view) { return ((GridView)view).TopRowIndex; }
-        private static int gtmD4JlpuojhSSnJOe2(object view) { return ((GridView)view).FocusedRowHandle; }
-        private static void GXmpy3l5XeWcWXoPW6x(object view, int rowHandle, int topRowIndex) { DevFunc.SelectGridRow((GridView)view, rowHandle, topRowIndex); }
-        private static bool fca9i4lq4wy0uYP5x5s(long id, bool bRec) { return zalbeVo.Basic.dlgRecPay.Show(id, bRec); }
+        private static object GetCurrentMethod() { return System.Reflection.MethodBase.GetCurrentMethod(); }
+        private static void ShowExceptionErr(Exception ex, object method, string[] args) { ZalneNex.Dev.PublicFunc.ShowExceptionErr(ex, (System.Reflection.MethodBase)method, args); }
+        private static void PrintGrid(object grid, string title) { zalbeVo.Data.ThisPublic.Print((DevExpress.XtraGrid.GridControl)grid, title); }
+        private static void ExportGrid(object grid, string title) { zalbeVo.Data.ThisPublic.Export((DevExpress.XtraGrid.GridControl)grid, title); }
+        private static int GetTopRowIndex(object view) { return ((GridView)view).TopRowIndex; }
+        private static int GetFocusedRowHandle(object view) { return ((GridView)view).FocusedRowHandle; }
+        private static void SelectGridRow(object view, int rowHandle, int topRowIndex) { DevFunc.SelectGridRow((GridView)view, rowHandle, topRowIndex); }
+        private static bool ShowRecPayDialog(long id, bool bRec) { return zalbeVo.Basic.dlgRecPay.Show(id, bRec); }
         // The chart this menu item showed is not in the sources.
-        private static void y0gjtFlMkL2rpuj8hxX(object view) { }
-        private static void vBlJO6lLv1wxfeP12U1(object button) { ((SimpleButton)button).PerformClick(); }
+        private static void ShowGridChart(object view) { }
+        private static void PerformClick(object button) { ((SimpleButton)button).PerformClick(); }
     }
 }
