@@ -215,10 +215,10 @@ namespace zalbeVo.Tests
                 // The row filter's invalid expression is logged, not shown: no box.
                 Assert.Empty(TestEnv.Drive(() =>
                 {
-                    TestEnv.Get<GridLookUpEdit>(f, "keXrwGHFC9").EditValue = nCustomerID;
+                    TestEnv.Get<GridLookUpEdit>(f, "lookupCustomer").EditValue = nCustomerID;
                     TestEnv.Call(f, "btnRefresh_Click", null, EventArgs.Empty);
                 }));
-                var dt = (System.Data.DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(f, "Ichr7c2DfM").DataSource;
+                var dt = (System.Data.DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(f, "gridControl").DataSource;
                 // The opening row, then the receivable: 100 less the 30 paid.
                 Assert.Equal(2, dt.Rows.Count);
                 Assert.Equal("销售单", dt.Rows[1]["类型"]);

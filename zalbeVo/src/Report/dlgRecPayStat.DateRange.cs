@@ -19,39 +19,39 @@ namespace zalbeVo.Report
         /// Handles a change of period type. It fills in the start and end dates and enables the
         /// date boxes only for the custom period.
         /// </summary>
-        private void dateSelect_click(object e, EventArgs m)
+        private void cboPeriod_SelectedIndexChanged(object e, EventArgs m)
         {
             // Keep the flag's value so it can be cleared while the dates change and then restored,
             // but only if it was set on entry.
-            bool locked = qj56RvNfX0;
+            bool locked = m_bLoaded;
             if (locked)
             {
-                qj56RvNfX0 = false;
+                m_bLoaded = false;
             }
 
-            string dateType = (string)kWBrhXwqKe.EditValue;
+            string dateType = (string)cboPeriod.EditValue;
             switch (dateType)
             {
                 case "本日":
-                    QbprKugrsw.EditValue = DateTime.Now.Date;
+                    dtStart.EditValue = DateTime.Now.Date;
                     // Each end is the period's start plus its length, minus one second, so the
                     // range runs inclusively up to 23:59:59 of the last day.
-                    oFOr8saVXd.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
+                    dtEnd.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
                     break;
                 case "本周":
                     // This case starts 30 days back from today and ends at the end of today.
-                    QbprKugrsw.EditValue = DateTime.Now.AddDays(-30.0).Date;
-                    oFOr8saVXd.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
+                    dtStart.EditValue = DateTime.Now.AddDays(-30.0).Date;
+                    dtEnd.EditValue = DateTime.Now.Date.AddDays(1.0).AddSeconds(-1.0);
                     break;
                 case "本季":
                     // This case starts on the first day of the current month.
-                    QbprKugrsw.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).Date;
-                    oFOr8saVXd.EditValue = ((DateTime)QbprKugrsw.EditValue).AddMonths(1).AddSeconds(-1.0);
+                    dtStart.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-01")).Date;
+                    dtEnd.EditValue = ((DateTime)dtStart.EditValue).AddMonths(1).AddSeconds(-1.0);
                     break;
                 case "本月":
                     // This case covers the whole of the previous month.
-                    QbprKugrsw.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
-                    oFOr8saVXd.EditValue = ((DateTime)QbprKugrsw.EditValue).AddMonths(1).AddSeconds(-1.0);
+                    dtStart.EditValue = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01"));
+                    dtEnd.EditValue = ((DateTime)dtStart.EditValue).AddMonths(1).AddSeconds(-1.0);
                     break;
                 case "去月":
                     {
@@ -59,25 +59,25 @@ namespace zalbeVo.Report
                         // 11 gives (10 / 3) * 3 + 1 = 10.
                         int quarterMonth = (DateTime.Now.Month - 1) / 3 * 3 + 1;
                         string quarterStart = DateTime.Now.ToString("yyyy") + "-" + quarterMonth.ToString();
-                        QbprKugrsw.EditValue = DateTime.Parse(quarterStart);
-                        oFOr8saVXd.EditValue = ((DateTime)QbprKugrsw.EditValue).AddMonths(3).AddSeconds(-1.0);
+                        dtStart.EditValue = DateTime.Parse(quarterStart);
+                        dtEnd.EditValue = ((DateTime)dtStart.EditValue).AddMonths(3).AddSeconds(-1.0);
                     }
                     break;
                 case "本年":
-                    QbprKugrsw.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-01-01"));
-                    oFOr8saVXd.EditValue = ((DateTime)QbprKugrsw.EditValue).AddYears(1).AddSeconds(-1.0);
+                    dtStart.EditValue = DateTime.Parse(DateTime.Now.ToString("yyyy-01-01"));
+                    dtEnd.EditValue = ((DateTime)dtStart.EditValue).AddYears(1).AddSeconds(-1.0);
                     break;
                 // The custom period leaves both dates as they were, for the user to edit.
                 case "自定义":
                     break;
             }
 
-            QbprKugrsw.Enabled = object.Equals(kWBrhXwqKe.EditValue, "自定义");
-            oFOr8saVXd.Enabled = object.Equals(kWBrhXwqKe.EditValue, "自定义");
+            dtStart.Enabled = object.Equals(cboPeriod.EditValue, "自定义");
+            dtEnd.Enabled = object.Equals(cboPeriod.EditValue, "自定义");
 
             if (locked)
             {
-                qj56RvNfX0 = true;
+                m_bLoaded = true;
             }
         }
     }

@@ -14,40 +14,40 @@ namespace zalbeVo.Report
         private IContainer components = null;
         private PanelControl panelTop;
         private LabelControl lblCustomer;
-        private GridLookUpEdit keXrwGHFC9;
+        private GridLookUpEdit lookupCustomer;
         private LabelControl lblSupplier;
-        private GridLookUpEdit ivFrxWfyfa;
-        private ComboBoxEdit kWBrhXwqKe;
-        private DateEdit QbprKugrsw;
-        private DateEdit oFOr8saVXd;
-        private CheckedComboBoxEdit IDWrWoQxrO;
-        private ComboBoxEdit njJrdgWaEX;
-        private ComboBoxEdit JuQrp2QTWw;
-        private TextEdit tq6rE0GI9E;
+        private GridLookUpEdit lookupSupplier;
+        private ComboBoxEdit cboPeriod;
+        private DateEdit dtStart;
+        private DateEdit dtEnd;
+        private CheckedComboBoxEdit ccbRecPayType;
+        private ComboBoxEdit cboCustomer;
+        private ComboBoxEdit cboSupplier;
+        private TextEdit txtBillNo;
         private SimpleButton btnFilter;
         private SimpleButton btnRefresh;
         private SimpleButton btnReset;
-        private SimpleButton AgjrJfmMKy;
-        private SimpleButton Sf5r37cDjc;
-        private GridControl Ichr7c2DfM;
-        private GridView Nrarq3Rb49;
+        private SimpleButton btnHelp;
+        private SimpleButton btnExplain;
+        private GridControl gridControl;
+        private GridView gridView;
         private GridColumn colType;
         private GridColumn colBillNo;
         private GridColumn colDate;
-        private GridColumn g2crk0Qd9s;
-        private GridColumn h8IrmcvMeA;
+        private GridColumn colCustomer;
+        private GridColumn colSupplier;
         private GridColumn colMoney;
         private GridColumn colBalance;
         private GridColumn colMemo;
-        private ContextMenuStrip B3wrL9ypO4;
-        private ToolStripMenuItem pHorM84jl3;
-        private ToolStripMenuItem q36rc38cBP;
-        private ToolStripMenuItem BRCrjf9G8F;
-        private ToolStripMenuItem c1nr1axAhD;
-        private ToolStripMenuItem KLLrZaoldK;
-        private ToolStripMenuItem hVhrf2V5NS;
-        private ToolStripMenuItem lcirOaoyO9;
-        private bool qj56RvNfX0;
+        private ContextMenuStrip contextMenu;
+        private ToolStripMenuItem menuViewBill;
+        private ToolStripMenuItem menuMarkOn;
+        private ToolStripMenuItem menuMarkOff;
+        private ToolStripMenuItem menuDelete;
+        private ToolStripMenuItem menuPrint;
+        private ToolStripMenuItem menuExport;
+        private ToolStripMenuItem menuColumns;
+        private bool m_bLoaded;
 
         protected override void Dispose(bool disposing)
         {
@@ -63,64 +63,64 @@ namespace zalbeVo.Report
             this.components = new Container();
             this.panelTop = new PanelControl();
             this.lblCustomer = new LabelControl();
-            this.keXrwGHFC9 = new GridLookUpEdit();
+            this.lookupCustomer = new GridLookUpEdit();
             this.lblSupplier = new LabelControl();
-            this.ivFrxWfyfa = new GridLookUpEdit();
-            this.kWBrhXwqKe = new ComboBoxEdit();
-            this.QbprKugrsw = new DateEdit();
-            this.oFOr8saVXd = new DateEdit();
-            this.IDWrWoQxrO = new CheckedComboBoxEdit();
-            this.njJrdgWaEX = new ComboBoxEdit();
-            this.JuQrp2QTWw = new ComboBoxEdit();
-            this.tq6rE0GI9E = new TextEdit();
+            this.lookupSupplier = new GridLookUpEdit();
+            this.cboPeriod = new ComboBoxEdit();
+            this.dtStart = new DateEdit();
+            this.dtEnd = new DateEdit();
+            this.ccbRecPayType = new CheckedComboBoxEdit();
+            this.cboCustomer = new ComboBoxEdit();
+            this.cboSupplier = new ComboBoxEdit();
+            this.txtBillNo = new TextEdit();
             this.btnFilter = new SimpleButton();
             this.btnRefresh = new SimpleButton();
             this.btnReset = new SimpleButton();
-            this.AgjrJfmMKy = new SimpleButton();
-            this.Sf5r37cDjc = new SimpleButton();
-            this.Ichr7c2DfM = new GridControl();
-            this.Nrarq3Rb49 = new GridView();
+            this.btnHelp = new SimpleButton();
+            this.btnExplain = new SimpleButton();
+            this.gridControl = new GridControl();
+            this.gridView = new GridView();
             this.colType = new GridColumn();
             this.colBillNo = new GridColumn();
             this.colDate = new GridColumn();
-            this.g2crk0Qd9s = new GridColumn();
-            this.h8IrmcvMeA = new GridColumn();
+            this.colCustomer = new GridColumn();
+            this.colSupplier = new GridColumn();
             this.colMoney = new GridColumn();
             this.colBalance = new GridColumn();
             this.colMemo = new GridColumn();
-            this.B3wrL9ypO4 = new ContextMenuStrip(this.components);
-            this.pHorM84jl3 = new ToolStripMenuItem();
-            this.q36rc38cBP = new ToolStripMenuItem();
-            this.BRCrjf9G8F = new ToolStripMenuItem();
-            this.c1nr1axAhD = new ToolStripMenuItem();
-            this.KLLrZaoldK = new ToolStripMenuItem();
-            this.hVhrf2V5NS = new ToolStripMenuItem();
-            this.lcirOaoyO9 = new ToolStripMenuItem();
+            this.contextMenu = new ContextMenuStrip(this.components);
+            this.menuViewBill = new ToolStripMenuItem();
+            this.menuMarkOn = new ToolStripMenuItem();
+            this.menuMarkOff = new ToolStripMenuItem();
+            this.menuDelete = new ToolStripMenuItem();
+            this.menuPrint = new ToolStripMenuItem();
+            this.menuExport = new ToolStripMenuItem();
+            this.menuColumns = new ToolStripMenuItem();
             ((ISupportInitialize)(this.panelTop)).BeginInit();
             this.panelTop.SuspendLayout();
-            ((ISupportInitialize)(this.Ichr7c2DfM)).BeginInit();
-            ((ISupportInitialize)(this.Nrarq3Rb49)).BeginInit();
-            this.B3wrL9ypO4.SuspendLayout();
+            ((ISupportInitialize)(this.gridControl)).BeginInit();
+            ((ISupportInitialize)(this.gridView)).BeginInit();
+            this.contextMenu.SuspendLayout();
             this.SuspendLayout();
             // 
             // panelTop
             // 
             this.panelTop.Controls.Add(this.lblCustomer);
-            this.panelTop.Controls.Add(this.keXrwGHFC9);
+            this.panelTop.Controls.Add(this.lookupCustomer);
             this.panelTop.Controls.Add(this.lblSupplier);
-            this.panelTop.Controls.Add(this.ivFrxWfyfa);
-            this.panelTop.Controls.Add(this.kWBrhXwqKe);
-            this.panelTop.Controls.Add(this.QbprKugrsw);
-            this.panelTop.Controls.Add(this.oFOr8saVXd);
-            this.panelTop.Controls.Add(this.IDWrWoQxrO);
-            this.panelTop.Controls.Add(this.njJrdgWaEX);
-            this.panelTop.Controls.Add(this.JuQrp2QTWw);
-            this.panelTop.Controls.Add(this.tq6rE0GI9E);
+            this.panelTop.Controls.Add(this.lookupSupplier);
+            this.panelTop.Controls.Add(this.cboPeriod);
+            this.panelTop.Controls.Add(this.dtStart);
+            this.panelTop.Controls.Add(this.dtEnd);
+            this.panelTop.Controls.Add(this.ccbRecPayType);
+            this.panelTop.Controls.Add(this.cboCustomer);
+            this.panelTop.Controls.Add(this.cboSupplier);
+            this.panelTop.Controls.Add(this.txtBillNo);
             this.panelTop.Controls.Add(this.btnFilter);
             this.panelTop.Controls.Add(this.btnRefresh);
             this.panelTop.Controls.Add(this.btnReset);
-            this.panelTop.Controls.Add(this.AgjrJfmMKy);
-            this.panelTop.Controls.Add(this.Sf5r37cDjc);
+            this.panelTop.Controls.Add(this.btnHelp);
+            this.panelTop.Controls.Add(this.btnExplain);
             this.panelTop.Dock = DockStyle.Top;
             this.panelTop.Name = "panelTop";
             this.panelTop.Size = new System.Drawing.Size(900, 70);
@@ -128,45 +128,45 @@ namespace zalbeVo.Report
             this.lblCustomer.Location = new System.Drawing.Point(8, 10);
             this.lblCustomer.Name = "lblCustomer";
             this.lblCustomer.Text = "客户";
-            this.keXrwGHFC9.Location = new System.Drawing.Point(45, 7);
-            this.keXrwGHFC9.Name = "keXrwGHFC9";
-            this.keXrwGHFC9.Size = new System.Drawing.Size(150, 20);
-            this.keXrwGHFC9.TabIndex = 1;
+            this.lookupCustomer.Location = new System.Drawing.Point(45, 7);
+            this.lookupCustomer.Name = "lookupCustomer";
+            this.lookupCustomer.Size = new System.Drawing.Size(150, 20);
+            this.lookupCustomer.TabIndex = 1;
             this.lblSupplier.Location = new System.Drawing.Point(205, 10);
             this.lblSupplier.Name = "lblSupplier";
             this.lblSupplier.Text = "供应商";
-            this.ivFrxWfyfa.Location = new System.Drawing.Point(250, 7);
-            this.ivFrxWfyfa.Name = "ivFrxWfyfa";
-            this.ivFrxWfyfa.Size = new System.Drawing.Size(150, 20);
-            this.ivFrxWfyfa.TabIndex = 2;
-            this.kWBrhXwqKe.Location = new System.Drawing.Point(410, 7);
-            this.kWBrhXwqKe.Name = "kWBrhXwqKe";
-            this.kWBrhXwqKe.Size = new System.Drawing.Size(80, 20);
-            this.kWBrhXwqKe.TabIndex = 3;
-            this.QbprKugrsw.Location = new System.Drawing.Point(495, 7);
-            this.QbprKugrsw.Name = "QbprKugrsw";
-            this.QbprKugrsw.Size = new System.Drawing.Size(100, 20);
-            this.QbprKugrsw.TabIndex = 4;
-            this.oFOr8saVXd.Location = new System.Drawing.Point(600, 7);
-            this.oFOr8saVXd.Name = "oFOr8saVXd";
-            this.oFOr8saVXd.Size = new System.Drawing.Size(100, 20);
-            this.oFOr8saVXd.TabIndex = 5;
-            this.IDWrWoQxrO.Location = new System.Drawing.Point(8, 38);
-            this.IDWrWoQxrO.Name = "IDWrWoQxrO";
-            this.IDWrWoQxrO.Size = new System.Drawing.Size(187, 20);
-            this.IDWrWoQxrO.TabIndex = 6;
-            this.njJrdgWaEX.Location = new System.Drawing.Point(205, 38);
-            this.njJrdgWaEX.Name = "njJrdgWaEX";
-            this.njJrdgWaEX.Size = new System.Drawing.Size(90, 20);
-            this.njJrdgWaEX.TabIndex = 7;
-            this.JuQrp2QTWw.Location = new System.Drawing.Point(300, 38);
-            this.JuQrp2QTWw.Name = "JuQrp2QTWw";
-            this.JuQrp2QTWw.Size = new System.Drawing.Size(100, 20);
-            this.JuQrp2QTWw.TabIndex = 8;
-            this.tq6rE0GI9E.Location = new System.Drawing.Point(410, 38);
-            this.tq6rE0GI9E.Name = "tq6rE0GI9E";
-            this.tq6rE0GI9E.Size = new System.Drawing.Size(185, 20);
-            this.tq6rE0GI9E.TabIndex = 9;
+            this.lookupSupplier.Location = new System.Drawing.Point(250, 7);
+            this.lookupSupplier.Name = "lookupSupplier";
+            this.lookupSupplier.Size = new System.Drawing.Size(150, 20);
+            this.lookupSupplier.TabIndex = 2;
+            this.cboPeriod.Location = new System.Drawing.Point(410, 7);
+            this.cboPeriod.Name = "cboPeriod";
+            this.cboPeriod.Size = new System.Drawing.Size(80, 20);
+            this.cboPeriod.TabIndex = 3;
+            this.dtStart.Location = new System.Drawing.Point(495, 7);
+            this.dtStart.Name = "dtStart";
+            this.dtStart.Size = new System.Drawing.Size(100, 20);
+            this.dtStart.TabIndex = 4;
+            this.dtEnd.Location = new System.Drawing.Point(600, 7);
+            this.dtEnd.Name = "dtEnd";
+            this.dtEnd.Size = new System.Drawing.Size(100, 20);
+            this.dtEnd.TabIndex = 5;
+            this.ccbRecPayType.Location = new System.Drawing.Point(8, 38);
+            this.ccbRecPayType.Name = "ccbRecPayType";
+            this.ccbRecPayType.Size = new System.Drawing.Size(187, 20);
+            this.ccbRecPayType.TabIndex = 6;
+            this.cboCustomer.Location = new System.Drawing.Point(205, 38);
+            this.cboCustomer.Name = "cboCustomer";
+            this.cboCustomer.Size = new System.Drawing.Size(90, 20);
+            this.cboCustomer.TabIndex = 7;
+            this.cboSupplier.Location = new System.Drawing.Point(300, 38);
+            this.cboSupplier.Name = "cboSupplier";
+            this.cboSupplier.Size = new System.Drawing.Size(100, 20);
+            this.cboSupplier.TabIndex = 8;
+            this.txtBillNo.Location = new System.Drawing.Point(410, 38);
+            this.txtBillNo.Name = "txtBillNo";
+            this.txtBillNo.Size = new System.Drawing.Size(185, 20);
+            this.txtBillNo.TabIndex = 9;
             this.btnFilter.Location = new System.Drawing.Point(600, 36);
             this.btnFilter.Name = "btnFilter";
             this.btnFilter.Size = new System.Drawing.Size(60, 24);
@@ -182,42 +182,42 @@ namespace zalbeVo.Report
             this.btnReset.Size = new System.Drawing.Size(60, 24);
             this.btnReset.TabIndex = 12;
             this.btnReset.Text = "重置";
-            this.AgjrJfmMKy.Location = new System.Drawing.Point(795, 36);
-            this.AgjrJfmMKy.Name = "AgjrJfmMKy";
-            this.AgjrJfmMKy.Size = new System.Drawing.Size(45, 24);
-            this.AgjrJfmMKy.TabIndex = 13;
-            this.AgjrJfmMKy.Text = "帮助";
-            this.Sf5r37cDjc.Location = new System.Drawing.Point(845, 36);
-            this.Sf5r37cDjc.Name = "Sf5r37cDjc";
-            this.Sf5r37cDjc.Size = new System.Drawing.Size(45, 24);
-            this.Sf5r37cDjc.TabIndex = 14;
-            this.Sf5r37cDjc.Text = "说明";
+            this.btnHelp.Location = new System.Drawing.Point(795, 36);
+            this.btnHelp.Name = "btnHelp";
+            this.btnHelp.Size = new System.Drawing.Size(45, 24);
+            this.btnHelp.TabIndex = 13;
+            this.btnHelp.Text = "帮助";
+            this.btnExplain.Location = new System.Drawing.Point(845, 36);
+            this.btnExplain.Name = "btnExplain";
+            this.btnExplain.Size = new System.Drawing.Size(45, 24);
+            this.btnExplain.TabIndex = 14;
+            this.btnExplain.Text = "说明";
             // 
-            // Ichr7c2DfM
+            // gridControl
             // 
-            this.Ichr7c2DfM.ContextMenuStrip = this.B3wrL9ypO4;
-            this.Ichr7c2DfM.Dock = DockStyle.Fill;
-            this.Ichr7c2DfM.MainView = this.Nrarq3Rb49;
-            this.Ichr7c2DfM.Name = "Ichr7c2DfM";
-            this.Ichr7c2DfM.TabIndex = 1;
-            this.Ichr7c2DfM.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.Nrarq3Rb49});
+            this.gridControl.ContextMenuStrip = this.contextMenu;
+            this.gridControl.Dock = DockStyle.Fill;
+            this.gridControl.MainView = this.gridView;
+            this.gridControl.Name = "gridControl";
+            this.gridControl.TabIndex = 1;
+            this.gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridView});
             // 
-            // Nrarq3Rb49
+            // gridView
             // 
-            this.Nrarq3Rb49.Columns.AddRange(new GridColumn[] {
+            this.gridView.Columns.AddRange(new GridColumn[] {
             this.colType,
             this.colBillNo,
             this.colDate,
-            this.g2crk0Qd9s,
-            this.h8IrmcvMeA,
+            this.colCustomer,
+            this.colSupplier,
             this.colMoney,
             this.colBalance,
             this.colMemo});
-            this.Nrarq3Rb49.GridControl = this.Ichr7c2DfM;
-            this.Nrarq3Rb49.Name = "Nrarq3Rb49";
-            this.Nrarq3Rb49.OptionsSelection.MultiSelect = true;
-            this.Nrarq3Rb49.OptionsView.ShowGroupPanel = false;
+            this.gridView.GridControl = this.gridControl;
+            this.gridView.Name = "gridView";
+            this.gridView.OptionsSelection.MultiSelect = true;
+            this.gridView.OptionsView.ShowGroupPanel = false;
             this.colType.Caption = "类型";
             this.colType.FieldName = "类型";
             this.colType.Visible = true;
@@ -230,14 +230,14 @@ namespace zalbeVo.Report
             this.colDate.FieldName = "制单日期";
             this.colDate.Visible = true;
             this.colDate.VisibleIndex = 2;
-            this.g2crk0Qd9s.Caption = "客户";
-            this.g2crk0Qd9s.FieldName = "客户";
-            this.g2crk0Qd9s.Visible = true;
-            this.g2crk0Qd9s.VisibleIndex = 3;
-            this.h8IrmcvMeA.Caption = "供应商";
-            this.h8IrmcvMeA.FieldName = "供应商";
-            this.h8IrmcvMeA.Visible = true;
-            this.h8IrmcvMeA.VisibleIndex = 4;
+            this.colCustomer.Caption = "客户";
+            this.colCustomer.FieldName = "客户";
+            this.colCustomer.Visible = true;
+            this.colCustomer.VisibleIndex = 3;
+            this.colSupplier.Caption = "供应商";
+            this.colSupplier.FieldName = "供应商";
+            this.colSupplier.Visible = true;
+            this.colSupplier.VisibleIndex = 4;
             this.colMoney.Caption = "金额";
             this.colMoney.FieldName = "金额记录";
             this.colMoney.Visible = true;
@@ -251,46 +251,46 @@ namespace zalbeVo.Report
             this.colMemo.Visible = true;
             this.colMemo.VisibleIndex = 7;
             // 
-            // B3wrL9ypO4
+            // contextMenu
             // 
-            this.B3wrL9ypO4.Items.AddRange(new ToolStripItem[] {
-            this.pHorM84jl3,
-            this.q36rc38cBP,
-            this.BRCrjf9G8F,
-            this.c1nr1axAhD,
-            this.KLLrZaoldK,
-            this.hVhrf2V5NS,
-            this.lcirOaoyO9});
-            this.B3wrL9ypO4.Name = "B3wrL9ypO4";
-            this.pHorM84jl3.Name = "pHorM84jl3";
-            this.pHorM84jl3.Text = "查看单据";
-            this.q36rc38cBP.Name = "q36rc38cBP";
-            this.q36rc38cBP.Text = "标记对账";
-            this.BRCrjf9G8F.Name = "BRCrjf9G8F";
-            this.BRCrjf9G8F.Text = "取消对账";
-            this.c1nr1axAhD.Name = "c1nr1axAhD";
-            this.c1nr1axAhD.Text = "删除";
-            this.KLLrZaoldK.Name = "KLLrZaoldK";
-            this.KLLrZaoldK.Text = "打印";
-            this.hVhrf2V5NS.Name = "hVhrf2V5NS";
-            this.hVhrf2V5NS.Text = "导出";
-            this.lcirOaoyO9.Name = "lcirOaoyO9";
-            this.lcirOaoyO9.Text = "列设置";
+            this.contextMenu.Items.AddRange(new ToolStripItem[] {
+            this.menuViewBill,
+            this.menuMarkOn,
+            this.menuMarkOff,
+            this.menuDelete,
+            this.menuPrint,
+            this.menuExport,
+            this.menuColumns});
+            this.contextMenu.Name = "contextMenu";
+            this.menuViewBill.Name = "menuViewBill";
+            this.menuViewBill.Text = "查看单据";
+            this.menuMarkOn.Name = "menuMarkOn";
+            this.menuMarkOn.Text = "标记对账";
+            this.menuMarkOff.Name = "menuMarkOff";
+            this.menuMarkOff.Text = "取消对账";
+            this.menuDelete.Name = "menuDelete";
+            this.menuDelete.Text = "删除";
+            this.menuPrint.Name = "menuPrint";
+            this.menuPrint.Text = "打印";
+            this.menuExport.Name = "menuExport";
+            this.menuExport.Text = "导出";
+            this.menuColumns.Name = "menuColumns";
+            this.menuColumns.Text = "列设置";
             // 
             // dlgRecPayStat
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 500);
-            this.Controls.Add(this.Ichr7c2DfM);
+            this.Controls.Add(this.gridControl);
             this.Controls.Add(this.panelTop);
             this.Name = "dlgRecPayStat";
             this.Text = "往来对账";
             ((ISupportInitialize)(this.panelTop)).EndInit();
             this.panelTop.ResumeLayout(false);
-            ((ISupportInitialize)(this.Ichr7c2DfM)).EndInit();
-            ((ISupportInitialize)(this.Nrarq3Rb49)).EndInit();
-            this.B3wrL9ypO4.ResumeLayout(false);
+            ((ISupportInitialize)(this.gridControl)).EndInit();
+            ((ISupportInitialize)(this.gridView)).EndInit();
+            this.contextMenu.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 

@@ -17,24 +17,24 @@ namespace zalbeVo.Report {
         /// its action twice.
         /// </summary>
         public void InitPopMenu() {
-            pHorM84jl3.Click += menuRecordAction_Click;
-            q36rc38cBP.Click += menuMarkOn_Click;
-            KLLrZaoldK.Click += menuPrintPreview_Click;
-            c1nr1axAhD.Click += menuDelete_Click;
-            hVhrf2V5NS.Click += menuExport_Click;
-            lcirOaoyO9.Click += menuGridAction_Click;
-            BRCrjf9G8F.Click += menuMarkOff_Click;
+            menuViewBill.Click += menuViewBill_Click;
+            menuMarkOn.Click += menuMarkOn_Click;
+            menuPrint.Click += menuPrintPreview_Click;
+            menuDelete.Click += menuDelete_Click;
+            menuExport.Click += menuExport_Click;
+            menuColumns.Click += menuColumns_Click;
+            menuMarkOff.Click += menuMarkOff_Click;
         }
         /// <summary>
         /// Marks the focused record only when its state column is 1; otherwise the id sent is 0.
         /// </summary>
         private void menuMarkOn_Click(object sender, EventArgs e) {
-            int viewPosition = q4M2mEb2ud4bAys8SCtu(Nrarq3Rb49);
-            int rowHandle = r3yA9rb2gjZ8duXVn4LD(Nrarq3Rb49);
+            int viewPosition = q4M2mEb2ud4bAys8SCtu(gridView);
+            int rowHandle = r3yA9rb2gjZ8duXVn4LD(gridView);
             // With no focused row the id stays 0, so the call below is never given a real record.
             long recordId = 0L;
             long state = 1L;
-            DataRow row = Nrarq3Rb49.GetFocusedDataRow();
+            DataRow row = gridView.GetFocusedDataRow();
             if (row != null) {
                 recordId = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(97880)];
                 state = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(115940)];
@@ -48,7 +48,7 @@ namespace zalbeVo.Report {
                 RefreshTheData(null, EventArgs.Empty);
                 // Position and handle were read before the refresh, so focus goes back to where
                 // the user was once the rows are reloaded.
-                GQSZ3ub29gKkTaD0OHRw(Nrarq3Rb49, rowHandle, viewPosition);
+                GQSZ3ub29gKkTaD0OHRw(gridView, rowHandle, viewPosition);
             }
         }
         /// <summary>
@@ -56,11 +56,11 @@ namespace zalbeVo.Report {
         /// instead of true.
         /// </summary>
         private void menuMarkOff_Click(object sender, EventArgs e) {
-            int viewPosition = q4M2mEb2ud4bAys8SCtu(Nrarq3Rb49);
-            int rowHandle = r3yA9rb2gjZ8duXVn4LD(Nrarq3Rb49);
+            int viewPosition = q4M2mEb2ud4bAys8SCtu(gridView);
+            int rowHandle = r3yA9rb2gjZ8duXVn4LD(gridView);
             long recordId = 0L;
             long state = 1L;
-            DataRow row = Nrarq3Rb49.GetFocusedDataRow();
+            DataRow row = gridView.GetFocusedDataRow();
             if (row != null) {
                 recordId = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(97880)];
                 state = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(115940)];
@@ -70,23 +70,23 @@ namespace zalbeVo.Report {
             }
             if (TNpdxnb2lhhmRInGZU9e(recordId, false)) {
                 RefreshTheData(null, EventArgs.Empty);
-                GQSZ3ub29gKkTaD0OHRw(Nrarq3Rb49, rowHandle, viewPosition);
+                GQSZ3ub29gKkTaD0OHRw(gridView, rowHandle, viewPosition);
             }
         }
         /// <summary>
         /// This action reads its id from a different column than the mark handlers.
         /// </summary>
-        private void menuRecordAction_Click(object sender, EventArgs e) {
-            DataRow row = Nrarq3Rb49.GetFocusedDataRow();
+        private void menuViewBill_Click(object sender, EventArgs e) {
+            DataRow row = gridView.GetFocusedDataRow();
             if (row == null) {
                 return;
             }
-            int viewPosition = q4M2mEb2ud4bAys8SCtu(Nrarq3Rb49);
-            int rowHandle = r3yA9rb2gjZ8duXVn4LD(Nrarq3Rb49);
+            int viewPosition = q4M2mEb2ud4bAys8SCtu(gridView);
+            int rowHandle = r3yA9rb2gjZ8duXVn4LD(gridView);
             long recordId = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4352)];
             if (uCLkDnb2chPRggHHsKGj(recordId)) {
                 RefreshTheData(null, EventArgs.Empty);
-                GQSZ3ub29gKkTaD0OHRw(Nrarq3Rb49, rowHandle, viewPosition);
+                GQSZ3ub29gKkTaD0OHRw(gridView, rowHandle, viewPosition);
             }
         }
         /// <summary>
@@ -97,7 +97,7 @@ namespace zalbeVo.Report {
             if (!U8uebEb2I5igHDAeXiRM(PowerType.往来管理_应收应付删除)) {
                 return;
             }
-            if (UpshJQb2oNv77oSnXQSW(Nrarq3Rb49) == 0) {
+            if (UpshJQb2oNv77oSnXQSW(gridView) == 0) {
                 EFDFHwb2hWJYNGNdo2b3(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(106924));
                 return;
             }
@@ -109,17 +109,17 @@ namespace zalbeVo.Report {
                 return;
             }
             bool success = true;
-            int[] selectedRows = Nrarq3Rb49.GetSelectedRows();
+            int[] selectedRows = gridView.GetSelectedRows();
             // Safe to index because an empty selection already returned above. The first handle is
             // kept so focus can be restored after the rows are removed.
             int firstRow = selectedRows[0];
-            int viewPosition = q4M2mEb2ud4bAys8SCtu(Nrarq3Rb49);
+            int viewPosition = q4M2mEb2ud4bAys8SCtu(gridView);
             // The call here, paired with the success and failure calls after the loop, wraps every
             // delete in the loop so the batch stands or falls as a whole.
             LYlDxHb2rgRjfYgGGjPJ(onMKEib2jm29wxJXLkh6());
             string message = "";
             foreach (int rowHandle in selectedRows) {
-                DataRow row = Nrarq3Rb49.GetDataRow(rowHandle);
+                DataRow row = gridView.GetDataRow(rowHandle);
                 long recordId = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4352)];
                 string billNo = row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(29312)] as string;
                 // The type column holds a long that is cast to the enum. Only the five types
@@ -164,39 +164,39 @@ namespace zalbeVo.Report {
             if (success) {
                 Yf8P11b2RMTgdUgsaiME(onMKEib2jm29wxJXLkh6());
                 EPZmgAb28HVhyYaiRPFW(RLThckb2O5FwWPwE9lcA());
-                GQSZ3ub29gKkTaD0OHRw(Nrarq3Rb49, firstRow, viewPosition);
+                GQSZ3ub29gKkTaD0OHRw(gridView, firstRow, viewPosition);
                 JvsuLUb2Y25qqFaUmSwE(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13206));
             } else {
                 GNkwUjb2nubIx7jFUTFD(onMKEib2jm29wxJXLkh6());
                 EFDFHwb2hWJYNGNdo2b3(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13220));
             }
         }
-        private void menuGridAction_Click(object sender, EventArgs e) {
-            NxxhZFb2zLXGLWOmJJpV(Nrarq3Rb49);
+        private void menuColumns_Click(object sender, EventArgs e) {
+            NxxhZFb2zLXGLWOmJJpV(gridView);
         }
         private void menuItemAction_Click(object sender, EventArgs e) {
-            wZ907GbX6MjwO3I0YyaX(pHorM84jl3);
+            wZ907GbX6MjwO3I0YyaX(menuViewBill);
         }
         /// <summary>
         /// Both date editors start with the same value, so the initial range covers that one day.
         /// </summary>
         private void InitDateFilter() {
-            QbprKugrsw.EditValue = DhaVuXbXbZbt5GkQlqXN();
-            oFOr8saVXd.EditValue = DhaVuXbXbZbt5GkQlqXN();
-            QbprKugrsw.DateTimeChanged += RefreshTheData;
-            oFOr8saVXd.DateTimeChanged += RefreshTheData;
-            kWBrhXwqKe.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
-            kWBrhXwqKe.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13004));
-            kWBrhXwqKe.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13012));
-            kWBrhXwqKe.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13024));
-            kWBrhXwqKe.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13032));
-            kWBrhXwqKe.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13040));
-            kWBrhXwqKe.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13048));
-            kWBrhXwqKe.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452));
+            dtStart.EditValue = DhaVuXbXbZbt5GkQlqXN();
+            dtEnd.EditValue = DhaVuXbXbZbt5GkQlqXN();
+            dtStart.DateTimeChanged += RefreshTheData;
+            dtEnd.DateTimeChanged += RefreshTheData;
+            cboPeriod.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            cboPeriod.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13004));
+            cboPeriod.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13012));
+            cboPeriod.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13024));
+            cboPeriod.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13032));
+            cboPeriod.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13040));
+            cboPeriod.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13048));
+            cboPeriod.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452));
             // The handler is attached before the index is set, so choosing index 0 here runs it
             // for the initial choice.
-            kWBrhXwqKe.SelectedIndexChanged += dateSelect_click;
-            kWBrhXwqKe.SelectedIndex = 0;
+            cboPeriod.SelectedIndexChanged += cboPeriod_SelectedIndexChanged;
+            cboPeriod.SelectedIndex = 0;
         }
         /// <summary>
         /// DateTime.MinValue as the start means there is no explicit range. In that case the
@@ -205,10 +205,10 @@ namespace zalbeVo.Report {
         /// </summary>
         private void SetDateRange(DateTime startDate, DateTime endDate) {
             if (startDate != DateTime.MinValue) {
-                QbprKugrsw.EditValue = startDate;
-                oFOr8saVXd.EditValue = endDate;
+                dtStart.EditValue = startDate;
+                dtEnd.EditValue = endDate;
             } else {
-                kWBrhXwqKe.SelectedIndex = 6;
+                cboPeriod.SelectedIndex = 6;
             }
         }
         private static int q4M2mEb2ud4bAys8SCtu(object view) { return ((DevExpress.XtraGrid.Views.Grid.GridView)view).TopRowIndex; }

@@ -27,41 +27,41 @@ namespace zalbeVo.Report
         /// </summary>
         void dlgRecPayStat_Load(object sender, EventArgs e)
         {
-            ZalneNex.Dev.DevFunc.InitGrid(this.Nrarq3Rb49);
+            ZalneNex.Dev.DevFunc.InitGrid(this.gridView);
 
             #region 初始化控件
 
             //往来单位关联
-            ZalneNex.Dev.TempInstance.DevGridLookUpEditListInstance.CompanyQuery(this.keXrwGHFC9, true);
-            this.keXrwGHFC9.EditValueChanged +=
+            ZalneNex.Dev.TempInstance.DevGridLookUpEditListInstance.CompanyQuery(this.lookupCustomer, true);
+            this.lookupCustomer.EditValueChanged +=
                 new EventHandler(lookupCustomer_EditValueChanged);
-            ZalneNex.Dev.TempInstance.DevGridLookUpEditListInstance.CompanyQuery(this.ivFrxWfyfa, false);
-            this.ivFrxWfyfa.EditValueChanged +=
+            ZalneNex.Dev.TempInstance.DevGridLookUpEditListInstance.CompanyQuery(this.lookupSupplier, false);
+            this.lookupSupplier.EditValueChanged +=
                 new EventHandler(lookupSupplier_EditValueChanged);
 
-            this.njJrdgWaEX.SelectedIndex = 0;
-            this.JuQrp2QTWw.SelectedIndex = 0;
+            this.cboCustomer.SelectedIndex = 0;
+            this.cboSupplier.SelectedIndex = 0;
 
             //组合类型
-            this.IDWrWoQxrO.Properties.SelectAllItemVisible = true;
-            this.IDWrWoQxrO.Properties.SelectAllItemCaption = "(全选)";
+            this.ccbRecPayType.Properties.SelectAllItemVisible = true;
+            this.ccbRecPayType.Properties.SelectAllItemCaption = "(全选)";
             // Every RecPayType value starts checked, so by default no type is filtered out.
             foreach (RecPayType t in Enum.GetValues(typeof(RecPayType)))
             {
-                this.IDWrWoQxrO.Properties.Items.Add((long)t, t.ToString(), System.Windows.Forms.CheckState.Checked, true);
+                this.ccbRecPayType.Properties.Items.Add((long)t, t.ToString(), System.Windows.Forms.CheckState.Checked, true);
             }
 
             #endregion
 
-            this.Nrarq3Rb49.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView_CustomDrawCell);
+            this.gridView.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView_CustomDrawCell);
 
             InitHelp();
             InitPopMenu();
-            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(this.Nrarq3Rb49, this.B3wrL9ypO4, this.Name);
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(this.gridView, this.contextMenu, this.Name);
 
             // Set last so that the change events raised while the controls are set up above do not
             // trigger a refresh.
-            qj56RvNfX0 = true;
+            m_bLoaded = true;
         }
 
         /// <summary>
@@ -71,18 +71,18 @@ namespace zalbeVo.Report
         {
             // Ignores the change when the box is cleared, which also happens when choosing a
             // customer resets it, so the two handlers do not undo each other.
-            if (!(this.ivFrxWfyfa.EditValue is long))
+            if (!(this.lookupSupplier.EditValue is long))
             {
                 return;
             }
 
             // Supplier and customer are mutually exclusive; choosing one clears the other and
             // relabels the party column.
-            this.keXrwGHFC9.EditValue = null;
-            this.njJrdgWaEX.SelectedIndex = 1;
-            this.JuQrp2QTWw.SelectedIndex = 1;
-            this.g2crk0Qd9s.Caption = "单据";
-            this.h8IrmcvMeA.Caption = "单据";
+            this.lookupCustomer.EditValue = null;
+            this.cboCustomer.SelectedIndex = 1;
+            this.cboSupplier.SelectedIndex = 1;
+            this.colCustomer.Caption = "单据";
+            this.colSupplier.Caption = "单据";
         }
 
         /// <summary>
@@ -90,18 +90,18 @@ namespace zalbeVo.Report
         /// </summary>
         private void lookupCustomer_EditValueChanged(object sender, EventArgs e)
         {
-            if (!(this.keXrwGHFC9.EditValue is long))
+            if (!(this.lookupCustomer.EditValue is long))
             {
                 return;
             }
 
             // Clearing the supplier here sets its value to null, which the supplier handler
             // ignores.
-            this.ivFrxWfyfa.EditValue = null;
-            this.njJrdgWaEX.SelectedIndex = -1;
-            this.JuQrp2QTWw.SelectedIndex = -1;
-            this.g2crk0Qd9s.Caption = "客户";
-            this.h8IrmcvMeA.Caption = "客户";
+            this.lookupSupplier.EditValue = null;
+            this.cboCustomer.SelectedIndex = -1;
+            this.cboSupplier.SelectedIndex = -1;
+            this.colCustomer.Caption = "客户";
+            this.colSupplier.Caption = "客户";
         }
 
         /// <summary>
@@ -122,8 +122,8 @@ namespace zalbeVo.Report
         private void InitHelp()
         {
             HelpManager.Instance.Add(this, HelpType.往来对账);
-            HelpManager.Instance.AddClick(this.AgjrJfmMKy, HelpType.往来对账);
-            HelpManager.Instance.AddClick(this.Sf5r37cDjc, HelpType.往来对账);
+            HelpManager.Instance.AddClick(this.btnHelp, HelpType.往来对账);
+            HelpManager.Instance.AddClick(this.btnExplain, HelpType.往来对账);
         }
         #endregion
 
@@ -135,13 +135,13 @@ namespace zalbeVo.Report
         {
             // Skips work until loading has finished and while the reset handler is changing
             // several filter controls at once.
-            if (!qj56RvNfX0)
+            if (!m_bLoaded)
             {
                 return;
             }
             // Nothing is queried until either a supplier or a customer is chosen.
-            if (this.ivFrxWfyfa.EditValue == null
-                && this.keXrwGHFC9.EditValue == null)
+            if (this.lookupSupplier.EditValue == null
+                && this.lookupCustomer.EditValue == null)
             {
                 return;
             }
@@ -150,14 +150,14 @@ namespace zalbeVo.Report
             //往来单位标记
             bool isCustomer = true;
 
-            if (this.keXrwGHFC9.EditValue is long)
+            if (this.lookupCustomer.EditValue is long)
             {
                 #region 统计客户
                 // The customer box is checked first, so if both boxes somehow hold an id, the
                 // customer statement wins.
                 isCustomer = true;
                 //取得往来单位编号
-                long id = (long)this.keXrwGHFC9.EditValue;
+                long id = (long)this.lookupCustomer.EditValue;
                 //取得往来单位对象
                 CompanyBase t = (CompanyBase)DataCRUD.GetCompanyInfo(id, isCustomer);
 
@@ -167,12 +167,12 @@ namespace zalbeVo.Report
                 // For a date range the opening row carries the initial debt plus the StatInput sum
                 // up to the start date, so the first balance reflects history before the range.
                 // With "全部" only the company's stored initial debt is used.
-                if (this.kWBrhXwqKe.Text != "全部")
+                if (this.cboPeriod.Text != "全部")
                 {
                     string sqlSum = string.Format(@"select sum(ifnull(exp0,收款金额)) from StatInput where 客户ID={0}
                         and  制单日期<'{1}'",
                         id,
-                        ((DateTime)this.QbprKugrsw.EditValue).ToString("yyyy-MM-dd"));
+                        ((DateTime)this.dtStart.EditValue).ToString("yyyy-MM-dd"));
 
                     // A null sum (no StatInput rows) becomes 0, leaving the opening balance equal
                     // to the initial debt.
@@ -225,8 +225,8 @@ namespace zalbeVo.Report
                         new object[] {
                             id,
                             db客户,
-                            ((DateTime)this.QbprKugrsw.EditValue).ToString("yyyy-MM-dd"),
-                            this.oFOr8saVXd.DateTime.ToString("yyyy-MM-dd")
+                            ((DateTime)this.dtStart.EditValue).ToString("yyyy-MM-dd"),
+                            this.dtEnd.DateTime.ToString("yyyy-MM-dd")
                         });
                     #endregion
                 }
@@ -279,7 +279,7 @@ namespace zalbeVo.Report
                 #region 统计供应商
                 isCustomer = false;
                 //取得往来单位编号
-                long id = (long)this.ivFrxWfyfa.EditValue;
+                long id = (long)this.lookupSupplier.EditValue;
                 //取得往来单位对象
                 CompanyBase t = (CompanyBase)DataCRUD.GetCompanyInfo(id, isCustomer);
 
@@ -288,12 +288,12 @@ namespace zalbeVo.Report
 
                 // Same opening-balance rule as the customer branch, keyed on 供应商ID instead of
                 // 客户ID.
-                if (this.kWBrhXwqKe.Text != "全部")
+                if (this.cboPeriod.Text != "全部")
                 {
                     string sqlSum = string.Format(@"select sum(ifnull(exp0,收款金额)) from StatInput where 供应商ID={0}
                     and  制单日期<'{1}'",
                         id,
-                        ((DateTime)this.QbprKugrsw.EditValue).ToString("yyyy-MM-dd"));
+                        ((DateTime)this.dtStart.EditValue).ToString("yyyy-MM-dd"));
 
                     db1 += Convert.ToDouble(ZalneNex.PublicFunc.IsNull(
                         DataMgr.Instance.ExecuteScale(sqlSum, new object[0]), 0d));
@@ -339,8 +339,8 @@ namespace zalbeVo.Report
                         new object[] {
                             id,
                             db1,
-                            ((DateTime)this.QbprKugrsw.EditValue).ToString("yyyy-MM-dd"),
-                            this.oFOr8saVXd.DateTime.ToString("yyyy-MM-dd")
+                            ((DateTime)this.dtStart.EditValue).ToString("yyyy-MM-dd"),
+                            this.dtEnd.DateTime.ToString("yyyy-MM-dd")
                         });
                     #endregion
                 }
@@ -398,7 +398,7 @@ namespace zalbeVo.Report
             // (-30) gives 100, 150, 120.
             CalcBalance(tb1, new string[] { "金额余额", "金额欠额" });
 
-            this.Ichr7c2DfM.DataSource = tb1;
+            this.gridControl.DataSource = tb1;
 
             Filter();//按条件过滤
         }
@@ -410,33 +410,33 @@ namespace zalbeVo.Report
         /// </summary>
         protected void Filter()
         {
-            if (!qj56RvNfX0)
+            if (!m_bLoaded)
             {
                 return;
             }
 
             string filter = "";
             //类型
-            if (this.IDWrWoQxrO.EditValue as string != "")
+            if (this.ccbRecPayType.EditValue as string != "")
             {
                 // 类型 must appear inside the checked-items string, so an empty selection means no
                 // type filter while any checked list keeps only matching types.
-                filter = string.Format(" and locate(类型,'{0}')>0", this.IDWrWoQxrO.EditValue);
+                filter = string.Format(" and locate(类型,'{0}')>0", this.ccbRecPayType.EditValue);
             }
             //供应商
-            if (this.JuQrp2QTWw.Text.Trim() != "")
+            if (this.cboSupplier.Text.Trim() != "")
             {
-                filter += string.Format(" and 供应商 like '%{0}%'", this.JuQrp2QTWw.Text.Trim());
+                filter += string.Format(" and 供应商 like '%{0}%'", this.cboSupplier.Text.Trim());
             }
             //客户
-            if (this.njJrdgWaEX.Text.Trim() != "")
+            if (this.cboCustomer.Text.Trim() != "")
             {
-                filter += string.Format(" and 客户 like '%{0}%'", this.njJrdgWaEX.Text.Trim());
+                filter += string.Format(" and 客户 like '%{0}%'", this.cboCustomer.Text.Trim());
             }
             //单据编号
-            if (this.tq6rE0GI9E.Text.Trim() != "")
+            if (this.txtBillNo.Text.Trim() != "")
             {
-                filter += string.Format(" and 单据编号 like '%{0}%'", this.tq6rE0GI9E.Text.Trim());
+                filter += string.Format(" and 单据编号 like '%{0}%'", this.txtBillNo.Text.Trim());
             }
             if (filter.Length > 0)
             {
@@ -450,7 +450,7 @@ namespace zalbeVo.Report
             // filter.
             try
             {
-                (this.Ichr7c2DfM.DataSource as System.Data.DataTable).DefaultView.RowFilter = filter;
+                (this.gridControl.DataSource as System.Data.DataTable).DefaultView.RowFilter = filter;
             }
             catch (Exception ex)
             {
@@ -474,12 +474,12 @@ namespace zalbeVo.Report
         /// </summary>
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            if (this.ivFrxWfyfa.EditValue == null
-                && this.keXrwGHFC9.EditValue == null)
+            if (this.lookupSupplier.EditValue == null
+                && this.lookupCustomer.EditValue == null)
             {
                 // The error marker is placed on the supplier box even though a customer would also
                 // satisfy the check.
-                this.ivFrxWfyfa.ErrorText = "请选择往来单位";
+                this.lookupSupplier.ErrorText = "请选择往来单位";
                 return;
             }
 
@@ -491,24 +491,24 @@ namespace zalbeVo.Report
         /// </summary>
         private void btnReset_Click(object sender, EventArgs e)
         {
-            if (this.ivFrxWfyfa.EditValue == null
-                && this.keXrwGHFC9.EditValue == null)
+            if (this.lookupSupplier.EditValue == null
+                && this.lookupCustomer.EditValue == null)
             {
-                this.ivFrxWfyfa.ErrorText = "请选择往来单位";
+                this.lookupSupplier.ErrorText = "请选择往来单位";
                 return;
             }
 
             // Suppresses Filter and refresh while the controls are reset, so the data is loaded
             // once at the end with all conditions cleared.
-            qj56RvNfX0 = false;
-            this.JuQrp2QTWw.Text = "";
-            this.njJrdgWaEX.Text = "";
-            this.tq6rE0GI9E.Text = "";
+            m_bLoaded = false;
+            this.cboSupplier.Text = "";
+            this.cboCustomer.Text = "";
+            this.txtBillNo.Text = "";
             // Switching to "全部" makes the next refresh load all dates with only the stored initial
             // debt as the opening balance.
-            this.kWBrhXwqKe.SelectedItem = "全部";
-            this.IDWrWoQxrO.EditValue = "";
-            qj56RvNfX0 = true;
+            this.cboPeriod.SelectedItem = "全部";
+            this.ccbRecPayType.EditValue = "";
+            m_bLoaded = true;
 
             RefreshTheData(null, System.EventArgs.Empty);
         }
@@ -518,7 +518,7 @@ namespace zalbeVo.Report
 
         public void Print(bool bPreview)
         {
-            ThisPublic.Print(this.Ichr7c2DfM, this.Text);
+            ThisPublic.Print(this.gridControl, this.Text);
         }
 
         #endregion
@@ -527,7 +527,7 @@ namespace zalbeVo.Report
 
         public void Export()
         {
-            ThisPublic.Export(this.Ichr7c2DfM, this.Text);
+            ThisPublic.Export(this.gridControl, this.Text);
         }
 
         #endregion
