@@ -29,8 +29,8 @@ namespace zalbeVo.Report {
         /// Marks the focused record only when its state column is 1; otherwise the id sent is 0.
         /// </summary>
         private void menuMarkOn_Click(object sender, EventArgs e) {
-            int viewPosition = q4M2mEb2ud4bAys8SCtu(gridView);
-            int rowHandle = r3yA9rb2gjZ8duXVn4LD(gridView);
+            int viewPosition = GetTopRowIndex(gridView);
+            int rowHandle = GetFocusedRowHandle(gridView);
             // With no focused row the id stays 0, so the call below is never given a real record.
             long recordId = 0L;
             long state = 1L;
@@ -44,11 +44,11 @@ namespace zalbeVo.Report {
             if (state != 1L) {
                 recordId = 0L;
             }
-            if (TNpdxnb2lhhmRInGZU9e(recordId, true)) {
+            if (SetRecPayChecked(recordId, true)) {
                 RefreshTheData(null, EventArgs.Empty);
                 // Position and handle were read before the refresh, so focus goes back to where
                 // the user was once the rows are reloaded.
-                GQSZ3ub29gKkTaD0OHRw(gridView, rowHandle, viewPosition);
+                SelectGridRow(gridView, rowHandle, viewPosition);
             }
         }
         /// <summary>
@@ -56,8 +56,8 @@ namespace zalbeVo.Report {
         /// instead of true.
         /// </summary>
         private void menuMarkOff_Click(object sender, EventArgs e) {
-            int viewPosition = q4M2mEb2ud4bAys8SCtu(gridView);
-            int rowHandle = r3yA9rb2gjZ8duXVn4LD(gridView);
+            int viewPosition = GetTopRowIndex(gridView);
+            int rowHandle = GetFocusedRowHandle(gridView);
             long recordId = 0L;
             long state = 1L;
             DataRow row = gridView.GetFocusedDataRow();
@@ -68,9 +68,9 @@ namespace zalbeVo.Report {
             if (state != 0L) {
                 recordId = 0L;
             }
-            if (TNpdxnb2lhhmRInGZU9e(recordId, false)) {
+            if (SetRecPayChecked(recordId, false)) {
                 RefreshTheData(null, EventArgs.Empty);
-                GQSZ3ub29gKkTaD0OHRw(gridView, rowHandle, viewPosition);
+                SelectGridRow(gridView, rowHandle, viewPosition);
             }
         }
         /// <summary>
@@ -81,12 +81,12 @@ namespace zalbeVo.Report {
             if (row == null) {
                 return;
             }
-            int viewPosition = q4M2mEb2ud4bAys8SCtu(gridView);
-            int rowHandle = r3yA9rb2gjZ8duXVn4LD(gridView);
+            int viewPosition = GetTopRowIndex(gridView);
+            int rowHandle = GetFocusedRowHandle(gridView);
             long recordId = (long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4352)];
-            if (uCLkDnb2chPRggHHsKGj(recordId)) {
+            if (ShowSourceBill(recordId)) {
                 RefreshTheData(null, EventArgs.Empty);
-                GQSZ3ub29gKkTaD0OHRw(gridView, rowHandle, viewPosition);
+                SelectGridRow(gridView, rowHandle, viewPosition);
             }
         }
         /// <summary>
@@ -94,18 +94,18 @@ namespace zalbeVo.Report {
         /// failure returns before anything is changed.
         /// </summary>
         private void menuDelete_Click(object sender, EventArgs e) {
-            if (!U8uebEb2I5igHDAeXiRM(PowerType.往来管理_应收应付删除)) {
+            if (!HasPowerWithMsg(PowerType.往来管理_应收应付删除)) {
                 return;
             }
-            if (UpshJQb2oNv77oSnXQSW(gridView) == 0) {
-                EFDFHwb2hWJYNGNdo2b3(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(106924));
+            if (GetSelectedRowsCount(gridView) == 0) {
+                MsgError(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(106924));
                 return;
             }
-            if (!D1KUOEb23NVdxXLy8RGk(RLThckb2O5FwWPwE9lcA())) {
+            if (!IsOpened(GetDataMgr())) {
                 return;
             }
-            STBLqMb2aSMuyUbnI5QM();
-            if (!k4uoS5b2BKSBM5NJXwyU(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(106954))) {
+            ClearLastError();
+            if (!MsgQuestion(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(106954))) {
                 return;
             }
             bool success = true;
@@ -113,10 +113,10 @@ namespace zalbeVo.Report {
             // Safe to index because an empty selection already returned above. The first handle is
             // kept so focus can be restored after the rows are removed.
             int firstRow = selectedRows[0];
-            int viewPosition = q4M2mEb2ud4bAys8SCtu(gridView);
+            int viewPosition = GetTopRowIndex(gridView);
             // The call here, paired with the success and failure calls after the loop, wraps every
             // delete in the loop so the batch stands or falls as a whole.
-            LYlDxHb2rgRjfYgGGjPJ(onMKEib2jm29wxJXLkh6());
+            BeginTrans(GetTransDataMgr());
             string message = "";
             foreach (int rowHandle in selectedRows) {
                 DataRow row = gridView.GetDataRow(rowHandle);
@@ -126,7 +126,7 @@ namespace zalbeVo.Report {
                 // listed below carry a source document, and any other type falls through with an
                 // empty source and is deleted.
                 RecPayType recPayType = (RecPayType)(long)row[GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(76796)];
-                message = (string)jD2pYMb2LRelgrSRsfnq(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(107032), billNo);
+                message = (string)FormatString(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(107032), billNo);
                 string source = "";
                 switch (recPayType) {
                     case RecPayType.单品采购应付:
@@ -151,38 +151,38 @@ namespace zalbeVo.Report {
                 // earlier in the loop are rolled back in the failure branch, so none of the
                 // selection is removed.
                 if (source.Length > 0) {
-                    EFDFHwb2hWJYNGNdo2b3(fFgl6bb2G5L6uhZ9LbaE(message, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(107150), source));
+                    MsgError(ConcatStrings(message, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(107150), source));
                     success = false;
                     break;
                 }
                 // A failed delete of any single row also ends the loop and undoes the batch.
-                if (!jWOqwub2SS0dPuag5U02(recordId, true)) {
+                if (!DeleteRecPay(recordId, true)) {
                     success = false;
                     break;
                 }
             }
             if (success) {
-                Yf8P11b2RMTgdUgsaiME(onMKEib2jm29wxJXLkh6());
-                EPZmgAb28HVhyYaiRPFW(RLThckb2O5FwWPwE9lcA());
-                GQSZ3ub29gKkTaD0OHRw(gridView, firstRow, viewPosition);
-                JvsuLUb2Y25qqFaUmSwE(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13206));
+                Commit(GetTransDataMgr());
+                CloseDb(GetDataMgr());
+                SelectGridRow(gridView, firstRow, viewPosition);
+                MsgSuccess(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13206));
             } else {
-                GNkwUjb2nubIx7jFUTFD(onMKEib2jm29wxJXLkh6());
-                EFDFHwb2hWJYNGNdo2b3(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13220));
+                Rollback(GetTransDataMgr());
+                MsgError(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13220));
             }
         }
         private void menuColumns_Click(object sender, EventArgs e) {
-            NxxhZFb2zLXGLWOmJJpV(gridView);
+            ShowCustomization(gridView);
         }
         private void menuItemAction_Click(object sender, EventArgs e) {
-            wZ907GbX6MjwO3I0YyaX(menuViewBill);
+            PerformClick(menuViewBill);
         }
         /// <summary>
         /// Both date editors start with the same value, so the initial range covers that one day.
         /// </summary>
         private void InitDateFilter() {
-            dtStart.EditValue = DhaVuXbXbZbt5GkQlqXN();
-            dtEnd.EditValue = DhaVuXbXbZbt5GkQlqXN();
+            dtStart.EditValue = GetNow();
+            dtEnd.EditValue = GetNow();
             dtStart.DateTimeChanged += RefreshTheData;
             dtEnd.DateTimeChanged += RefreshTheData;
             cboPeriod.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
@@ -211,33 +211,33 @@ namespace zalbeVo.Report {
                 cboPeriod.SelectedIndex = 6;
             }
         }
-        private static int q4M2mEb2ud4bAys8SCtu(object view) { return ((DevExpress.XtraGrid.Views.Grid.GridView)view).TopRowIndex; }
-        private static int r3yA9rb2gjZ8duXVn4LD(object view) { return ((DevExpress.XtraGrid.Views.Grid.GridView)view).FocusedRowHandle; }
-        private static void GQSZ3ub29gKkTaD0OHRw(object view, int rowHandle, int topRowIndex) { ZalneNex.Dev.DevFunc.SelectGridRow((DevExpress.XtraGrid.Views.Grid.GridView)view, rowHandle, topRowIndex); }
-        private static bool TNpdxnb2lhhmRInGZU9e(long nID, bool bChecked) { return DataCRUD.SetRecPayChecked(nID, bChecked); }
+        private static int GetTopRowIndex(object view) { return ((DevExpress.XtraGrid.Views.Grid.GridView)view).TopRowIndex; }
+        private static int GetFocusedRowHandle(object view) { return ((DevExpress.XtraGrid.Views.Grid.GridView)view).FocusedRowHandle; }
+        private static void SelectGridRow(object view, int rowHandle, int topRowIndex) { ZalneNex.Dev.DevFunc.SelectGridRow((DevExpress.XtraGrid.Views.Grid.GridView)view, rowHandle, topRowIndex); }
+        private static bool SetRecPayChecked(long nID, bool bChecked) { return DataCRUD.SetRecPayChecked(nID, bChecked); }
         // The sources hold no viewer of a single entry's source bill, so nothing changes.
-        private static bool uCLkDnb2chPRggHHsKGj(long nID) { return false; }
-        private static bool U8uebEb2I5igHDAeXiRM(PowerType ptType) { return DataUser.HasPowerWithMsg(ptType); }
-        private static int UpshJQb2oNv77oSnXQSW(object view) { return ((DevExpress.XtraGrid.Views.Grid.GridView)view).SelectedRowsCount; }
-        private static void EFDFHwb2hWJYNGNdo2b3(object msg) { ZalneNex.Dev.PublicFunc.MsgError((string)msg); }
-        private static object RLThckb2O5FwWPwE9lcA() { return DataMgr.Instance; }
-        private static bool D1KUOEb23NVdxXLy8RGk(object db) { return ((ZalneNex.Db.Sqlite)db).IsOpened; }
+        private static bool ShowSourceBill(long nID) { return false; }
+        private static bool HasPowerWithMsg(PowerType ptType) { return DataUser.HasPowerWithMsg(ptType); }
+        private static int GetSelectedRowsCount(object view) { return ((DevExpress.XtraGrid.Views.Grid.GridView)view).SelectedRowsCount; }
+        private static void MsgError(object msg) { ZalneNex.Dev.PublicFunc.MsgError((string)msg); }
+        private static object GetDataMgr() { return DataMgr.Instance; }
+        private static bool IsOpened(object db) { return ((ZalneNex.Db.Sqlite)db).IsOpened; }
         // Clears the last error of the connection; the program's connection keeps none.
-        private static void STBLqMb2aSMuyUbnI5QM() { }
-        private static bool k4uoS5b2BKSBM5NJXwyU(object msg) { return ZalneNex.Dev.PublicFunc.MsgQuestion((string)msg); }
-        private static object onMKEib2jm29wxJXLkh6() { return DataMgr.Instance; }
-        private static void LYlDxHb2rgRjfYgGGjPJ(object db) { ((ZalneNex.Db.Sqlite)db).BeginTrans(); }
-        private static void Yf8P11b2RMTgdUgsaiME(object db) { ((ZalneNex.Db.Sqlite)db).Commit(); }
-        private static void GNkwUjb2nubIx7jFUTFD(object db) { ((ZalneNex.Db.Sqlite)db).Rollback(); }
+        private static void ClearLastError() { }
+        private static bool MsgQuestion(object msg) { return ZalneNex.Dev.PublicFunc.MsgQuestion((string)msg); }
+        private static object GetTransDataMgr() { return DataMgr.Instance; }
+        private static void BeginTrans(object db) { ((ZalneNex.Db.Sqlite)db).BeginTrans(); }
+        private static void Commit(object db) { ((ZalneNex.Db.Sqlite)db).Commit(); }
+        private static void Rollback(object db) { ((ZalneNex.Db.Sqlite)db).Rollback(); }
         // Closes the connection after the batch; the program keeps its one connection open.
-        private static void EPZmgAb28HVhyYaiRPFW(object db) { }
-        private static object jD2pYMb2LRelgrSRsfnq(object format, object arg) { return string.Format((string)format, arg); }
-        private static string fFgl6bb2G5L6uhZ9LbaE(object a, object b, object c) { return string.Concat(a, b, c); }
-        private static bool jWOqwub2SS0dPuag5U02(long nID, bool bCalcCompany) { return DataCRUD.DeleteRecPay(nID, bCalcCompany); }
-        private static void JvsuLUb2Y25qqFaUmSwE(object msg) { ZalneNex.Dev.PublicFunc.MsgSuccess((string)msg); }
-        private static void NxxhZFb2zLXGLWOmJJpV(object view) { ((DevExpress.XtraGrid.Views.Grid.GridView)view).ShowCustomization(); }
-        private static void wZ907GbX6MjwO3I0YyaX(object item) { ((System.Windows.Forms.ToolStripItem)item).PerformClick(); }
-        private static object DhaVuXbXbZbt5GkQlqXN() { return DateTime.Now; }
+        private static void CloseDb(object db) { }
+        private static object FormatString(object format, object arg) { return string.Format((string)format, arg); }
+        private static string ConcatStrings(object a, object b, object c) { return string.Concat(a, b, c); }
+        private static bool DeleteRecPay(long nID, bool bCalcCompany) { return DataCRUD.DeleteRecPay(nID, bCalcCompany); }
+        private static void MsgSuccess(object msg) { ZalneNex.Dev.PublicFunc.MsgSuccess((string)msg); }
+        private static void ShowCustomization(object view) { ((DevExpress.XtraGrid.Views.Grid.GridView)view).ShowCustomization(); }
+        private static void PerformClick(object item) { ((System.Windows.Forms.ToolStripItem)item).PerformClick(); }
+        private static object GetNow() { return DateTime.Now; }
     }
 }
 
