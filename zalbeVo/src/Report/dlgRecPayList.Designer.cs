@@ -16,12 +16,12 @@ namespace zalbeVo.Report
         private System.Windows.Forms.ToolStripMenuItem mnuPay;
         private System.Windows.Forms.ToolStripMenuItem mnuRec;
         private System.Windows.Forms.ToolStripSeparator UGoBxCDeJd;
-        private System.Windows.Forms.ToolStripMenuItem ECGBiomme6;
+        private System.Windows.Forms.ToolStripMenuItem mnuHelp;
         private DevExpress.XtraEditors.GroupControl gRBBYy0gfK;
         private DevExpress.XtraEditors.SimpleButton wp8BPRnylS;
         private DevExpress.XtraEditors.SimpleButton Dm9BNsNkBt;
         private DevExpress.XtraEditors.SimpleButton LtSBctQhaW;
-        private DevExpress.XtraEditors.SimpleButton h7tBECFlwl;
+        private DevExpress.XtraEditors.SimpleButton btnHelp;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView;
         private DevExpress.XtraGrid.Columns.GridColumn U2ZB2qoD2a;
         private DevExpress.XtraGrid.Columns.GridColumn PnRBdyPtNx;

@@ -39,8 +39,8 @@ namespace zalbeVo.Report
         private void InitHelp()
         {
             AddHelp(GetHelpManager(), this, ZalneNex.Utility.HelpType.应收应付);
-            AddHelpClick(GetHelpManager(), h7tBECFlwl, ZalneNex.Utility.HelpType.应收应付);
-            AddHelpClick(GetHelpManager(), ECGBiomme6, ZalneNex.Utility.HelpType.应收应付);
+            AddHelpClick(GetHelpManager(), btnHelp, ZalneNex.Utility.HelpType.应收应付);
+            AddHelpClick(GetHelpManager(), mnuHelp, ZalneNex.Utility.HelpType.应收应付);
         }
         private void InitPeriodCombo()
         {

@@ -53,12 +53,12 @@ namespace zalbeVo.Report
             this.mnuPay = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuRec = new System.Windows.Forms.ToolStripMenuItem();
             this.UGoBxCDeJd = new System.Windows.Forms.ToolStripSeparator();
-            this.ECGBiomme6 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.gRBBYy0gfK = new DevExpress.XtraEditors.GroupControl();
             this.wp8BPRnylS = new DevExpress.XtraEditors.SimpleButton();
             this.Dm9BNsNkBt = new DevExpress.XtraEditors.SimpleButton();
             this.LtSBctQhaW = new DevExpress.XtraEditors.SimpleButton();
-            this.h7tBECFlwl = new DevExpress.XtraEditors.SimpleButton();
+            this.btnHelp = new DevExpress.XtraEditors.SimpleButton();
             this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.U2ZB2qoD2a = new DevExpress.XtraGrid.Columns.GridColumn();
             this.PnRBdyPtNx = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -112,7 +112,7 @@ namespace zalbeVo.Report
                 this.mnuPay,
                 this.mnuRec,
                 this.UGoBxCDeJd,
-                this.ECGBiomme6});
+                this.mnuHelp});
             this.contextMenu.Name = "";
             this.contextMenu.Size = new Size(154, 176);
             // 
@@ -168,11 +168,11 @@ namespace zalbeVo.Report
             this.UGoBxCDeJd.Name = "";
             this.UGoBxCDeJd.Size = new Size(150, 6);
             // 
-            // ECGBiomme6
+            // mnuHelp
             // 
-            this.ECGBiomme6.Name = "";
-            this.ECGBiomme6.Size = new Size(153, 22);
-            this.ECGBiomme6.Text = "添加回款单";
+            this.mnuHelp.Name = "";
+            this.mnuHelp.Size = new Size(153, 22);
+            this.mnuHelp.Text = "添加回款单";
             // 
             // gRBBYy0gfK
             // 
@@ -194,7 +194,7 @@ namespace zalbeVo.Report
             this.gRBBYy0gfK.Controls.Add(this.wp8BPRnylS);
             this.gRBBYy0gfK.Controls.Add(this.Dm9BNsNkBt);
             this.gRBBYy0gfK.Controls.Add(this.LtSBctQhaW);
-            this.gRBBYy0gfK.Controls.Add(this.h7tBECFlwl);
+            this.gRBBYy0gfK.Controls.Add(this.btnHelp);
             this.gRBBYy0gfK.Dock = DockStyle.Bottom;
             this.gRBBYy0gfK.Location = new Point(0, 415);
             this.gRBBYy0gfK.Name = "";
@@ -238,17 +238,17 @@ namespace zalbeVo.Report
             this.LtSBctQhaW.Text = "添加送货单";
             this.LtSBctQhaW.Click += new EventHandler(this.OnPayClick);
             // 
-            // h7tBECFlwl
+            // btnHelp
             // 
-            this.h7tBECFlwl.Image = zalbeVo.Properties.Resources.XKDRxfW9ls();
-            this.h7tBECFlwl.Location = new Point(807, 51);
-            this.h7tBECFlwl.Name = "";
-            this.h7tBECFlwl.Size = new Size(75, 23);
+            this.btnHelp.Image = zalbeVo.Properties.Resources.XKDRxfW9ls();
+            this.btnHelp.Location = new Point(807, 51);
+            this.btnHelp.Name = "";
+            this.btnHelp.Size = new Size(75, 23);
             toolTipItem4.Text = "";
             superToolTip4.Items.Add(toolTipItem4);
-            this.h7tBECFlwl.SuperTip = superToolTip4;
-            this.h7tBECFlwl.TabIndex = 18;
-            this.h7tBECFlwl.Text = "添加回款单";
+            this.btnHelp.SuperTip = superToolTip4;
+            this.btnHelp.TabIndex = 18;
+            this.btnHelp.Text = "添加回款单";
             // 
             // gridView
             // 
