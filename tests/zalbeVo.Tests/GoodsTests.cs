@@ -294,9 +294,9 @@ namespace zalbeVo.Tests
             dlgCustomerList list = Child<dlgCustomerList>();
             Assert.NotNull(list);
 
-            DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(list, "RUFwhDrAKM").DataSource;
+            DataTable dt = (DataTable)TestEnv.Get<DevExpress.XtraGrid.GridControl>(list, "gridControl").DataSource;
             Assert.Equal(2, dt.Rows.Count);
-            ComboBoxEdit cmbType = TestEnv.Get<ComboBoxEdit>(list, "QXAwyk0s0B");
+            ComboBoxEdit cmbType = TestEnv.Get<ComboBoxEdit>(list, "cmbType");
             Assert.Equal(2, cmbType.Properties.Items.Count);
 
             cmbType.Text = "批发";
@@ -305,7 +305,7 @@ namespace zalbeVo.Tests
             Assert.Equal("李四", dt.DefaultView[0]["客户名称"]);
 
             cmbType.Text = "";
-            TestEnv.Get<TextEdit>(list, "yAC2H0DtCg").Text = "张";
+            TestEnv.Get<TextEdit>(list, "txtName").Text = "张";
             TestEnv.Call(list, "FilterChanged", null, EventArgs.Empty);
             Assert.Equal(1, dt.DefaultView.Count);
             Assert.Equal("张三", dt.DefaultView[0]["客户名称"]);

@@ -23,20 +23,20 @@ namespace zalbeVo.Report
         {
             this.components = new System.ComponentModel.Container();
             this.lblType = new DevExpress.XtraEditors.LabelControl();
-            this.QXAwyk0s0B = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cmbType = new DevExpress.XtraEditors.ComboBoxEdit();
             this.lblName = new DevExpress.XtraEditors.LabelControl();
-            this.yAC2H0DtCg = new DevExpress.XtraEditors.TextEdit();
+            this.txtName = new DevExpress.XtraEditors.TextEdit();
             this.lblCode = new DevExpress.XtraEditors.LabelControl();
-            this.Gji2ow2T9c = new DevExpress.XtraEditors.TextEdit();
+            this.txtCode = new DevExpress.XtraEditors.TextEdit();
             this.lblMobile = new DevExpress.XtraEditors.LabelControl();
-            this.PTfwrrli8v = new DevExpress.XtraEditors.TextEdit();
+            this.txtMobile = new DevExpress.XtraEditors.TextEdit();
             this.lblDate = new DevExpress.XtraEditors.LabelControl();
-            this.e1Y2DV4ciH = new DevExpress.XtraEditors.DateEdit();
-            this.k402v1EMRM = new DevExpress.XtraEditors.DateEdit();
-            this.qd0wE9sS9A = new DevExpress.XtraEditors.SimpleButton();
-            this.cfM217waJA = new DevExpress.XtraEditors.SimpleButton();
-            this.RUFwhDrAKM = new DevExpress.XtraGrid.GridControl();
-            this.r7Mwdy8PHA = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.dtStart = new DevExpress.XtraEditors.DateEdit();
+            this.dtEnd = new DevExpress.XtraEditors.DateEdit();
+            this.btnQuery = new DevExpress.XtraEditors.SimpleButton();
+            this.btnReset = new DevExpress.XtraEditors.SimpleButton();
+            this.gridControl = new DevExpress.XtraGrid.GridControl();
+            this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colCustomerType = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colCustomerName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colCustomerCode = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -47,14 +47,14 @@ namespace zalbeVo.Report
             this.colInitDebt = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDebt = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colRemark = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.qgxwmUcvyS = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.SGs2B8lpGa = new System.Windows.Forms.ToolStripMenuItem();
-            this.Wr6wpPty1v = new System.Windows.Forms.ToolStripMenuItem();
-            this.yshwuU9KQs = new System.Windows.Forms.ToolStripMenuItem();
-            this.Es3w4C808c = new System.Windows.Forms.ToolStripMenuItem();
-            this.dMPwx0Cygb = new System.Windows.Forms.ToolStripMenuItem();
-            this.HapwiLU1WX = new System.Windows.Forms.ToolStripMenuItem();
-            this.KSW2VyNbQU = new System.Windows.Forms.ToolStripMenuItem();
+            this.popupMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.mnuReset = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuAdd = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuExport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGridSetting = new System.Windows.Forms.ToolStripMenuItem();
             this.SuspendLayout();
             // 
             // lblType
@@ -65,13 +65,13 @@ namespace zalbeVo.Report
             this.lblType.Name = "lblType";
             this.lblType.TabIndex = 0;
             // 
-            // QXAwyk0s0B
+            // cmbType
             // 
-            this.QXAwyk0s0B.Location = new System.Drawing.Point(44, 8);
-            this.QXAwyk0s0B.Size = new System.Drawing.Size(90, 21);
-            this.QXAwyk0s0B.Name = "QXAwyk0s0B";
-            this.QXAwyk0s0B.TabIndex = 1;
-            this.QXAwyk0s0B.EditValueChanged += new System.EventHandler(this.FilterChanged);
+            this.cmbType.Location = new System.Drawing.Point(44, 8);
+            this.cmbType.Size = new System.Drawing.Size(90, 21);
+            this.cmbType.Name = "cmbType";
+            this.cmbType.TabIndex = 1;
+            this.cmbType.EditValueChanged += new System.EventHandler(this.FilterChanged);
             // 
             // lblName
             // 
@@ -81,13 +81,13 @@ namespace zalbeVo.Report
             this.lblName.Name = "lblName";
             this.lblName.TabIndex = 2;
             // 
-            // yAC2H0DtCg
+            // txtName
             // 
-            this.yAC2H0DtCg.Location = new System.Drawing.Point(176, 8);
-            this.yAC2H0DtCg.Size = new System.Drawing.Size(100, 21);
-            this.yAC2H0DtCg.Name = "yAC2H0DtCg";
-            this.yAC2H0DtCg.TabIndex = 3;
-            this.yAC2H0DtCg.EditValueChanged += new System.EventHandler(this.FilterChanged);
+            this.txtName.Location = new System.Drawing.Point(176, 8);
+            this.txtName.Size = new System.Drawing.Size(100, 21);
+            this.txtName.Name = "txtName";
+            this.txtName.TabIndex = 3;
+            this.txtName.EditValueChanged += new System.EventHandler(this.FilterChanged);
             // 
             // lblCode
             // 
@@ -97,13 +97,13 @@ namespace zalbeVo.Report
             this.lblCode.Name = "lblCode";
             this.lblCode.TabIndex = 4;
             // 
-            // Gji2ow2T9c
+            // txtCode
             // 
-            this.Gji2ow2T9c.Location = new System.Drawing.Point(318, 8);
-            this.Gji2ow2T9c.Size = new System.Drawing.Size(80, 21);
-            this.Gji2ow2T9c.Name = "Gji2ow2T9c";
-            this.Gji2ow2T9c.TabIndex = 5;
-            this.Gji2ow2T9c.EditValueChanged += new System.EventHandler(this.FilterChanged);
+            this.txtCode.Location = new System.Drawing.Point(318, 8);
+            this.txtCode.Size = new System.Drawing.Size(80, 21);
+            this.txtCode.Name = "txtCode";
+            this.txtCode.TabIndex = 5;
+            this.txtCode.EditValueChanged += new System.EventHandler(this.FilterChanged);
             // 
             // lblMobile
             // 
@@ -113,13 +113,13 @@ namespace zalbeVo.Report
             this.lblMobile.Name = "lblMobile";
             this.lblMobile.TabIndex = 6;
             // 
-            // PTfwrrli8v
+            // txtMobile
             // 
-            this.PTfwrrli8v.Location = new System.Drawing.Point(440, 8);
-            this.PTfwrrli8v.Size = new System.Drawing.Size(100, 21);
-            this.PTfwrrli8v.Name = "PTfwrrli8v";
-            this.PTfwrrli8v.TabIndex = 7;
-            this.PTfwrrli8v.EditValueChanged += new System.EventHandler(this.FilterChanged);
+            this.txtMobile.Location = new System.Drawing.Point(440, 8);
+            this.txtMobile.Size = new System.Drawing.Size(100, 21);
+            this.txtMobile.Name = "txtMobile";
+            this.txtMobile.TabIndex = 7;
+            this.txtMobile.EditValueChanged += new System.EventHandler(this.FilterChanged);
             // 
             // lblDate
             // 
@@ -129,49 +129,49 @@ namespace zalbeVo.Report
             this.lblDate.Name = "lblDate";
             this.lblDate.TabIndex = 8;
             // 
-            // e1Y2DV4ciH
+            // dtStart
             // 
-            this.e1Y2DV4ciH.Location = new System.Drawing.Point(582, 8);
-            this.e1Y2DV4ciH.Size = new System.Drawing.Size(100, 21);
-            this.e1Y2DV4ciH.Name = "e1Y2DV4ciH";
-            this.e1Y2DV4ciH.TabIndex = 9;
-            this.e1Y2DV4ciH.EditValueChanged += new System.EventHandler(this.FilterChanged);
+            this.dtStart.Location = new System.Drawing.Point(582, 8);
+            this.dtStart.Size = new System.Drawing.Size(100, 21);
+            this.dtStart.Name = "dtStart";
+            this.dtStart.TabIndex = 9;
+            this.dtStart.EditValueChanged += new System.EventHandler(this.FilterChanged);
             // 
-            // k402v1EMRM
+            // dtEnd
             // 
-            this.k402v1EMRM.Location = new System.Drawing.Point(688, 8);
-            this.k402v1EMRM.Size = new System.Drawing.Size(100, 21);
-            this.k402v1EMRM.Name = "k402v1EMRM";
-            this.k402v1EMRM.TabIndex = 10;
-            this.k402v1EMRM.EditValueChanged += new System.EventHandler(this.FilterChanged);
+            this.dtEnd.Location = new System.Drawing.Point(688, 8);
+            this.dtEnd.Size = new System.Drawing.Size(100, 21);
+            this.dtEnd.Name = "dtEnd";
+            this.dtEnd.TabIndex = 10;
+            this.dtEnd.EditValueChanged += new System.EventHandler(this.FilterChanged);
             // 
-            // qd0wE9sS9A
+            // btnQuery
             // 
-            this.qd0wE9sS9A.Location = new System.Drawing.Point(794, 8);
-            this.qd0wE9sS9A.Size = new System.Drawing.Size(60, 21);
-            this.qd0wE9sS9A.Text = "查询";
-            this.qd0wE9sS9A.Name = "qd0wE9sS9A";
-            this.qd0wE9sS9A.TabIndex = 11;
-            this.qd0wE9sS9A.Click += new System.EventHandler(this.FilterChanged);
+            this.btnQuery.Location = new System.Drawing.Point(794, 8);
+            this.btnQuery.Size = new System.Drawing.Size(60, 21);
+            this.btnQuery.Text = "查询";
+            this.btnQuery.Name = "btnQuery";
+            this.btnQuery.TabIndex = 11;
+            this.btnQuery.Click += new System.EventHandler(this.FilterChanged);
             // 
-            // cfM217waJA
+            // btnReset
             // 
-            this.cfM217waJA.Location = new System.Drawing.Point(8, 36);
-            this.cfM217waJA.Size = new System.Drawing.Size(60, 21);
-            this.cfM217waJA.Text = "重置";
-            this.cfM217waJA.Name = "cfM217waJA";
-            this.cfM217waJA.TabIndex = 12;
-            this.cfM217waJA.Click += new System.EventHandler(this.txtReset_Click);
+            this.btnReset.Location = new System.Drawing.Point(8, 36);
+            this.btnReset.Size = new System.Drawing.Size(60, 21);
+            this.btnReset.Text = "重置";
+            this.btnReset.Name = "btnReset";
+            this.btnReset.TabIndex = 12;
+            this.btnReset.Click += new System.EventHandler(this.btnReset_Click);
             // 
-            // RUFwhDrAKM
+            // gridControl
             // 
-            this.RUFwhDrAKM.MainView = this.r7Mwdy8PHA;
-            this.RUFwhDrAKM.Name = "RUFwhDrAKM";
+            this.gridControl.MainView = this.gridView;
+            this.gridControl.Name = "gridControl";
             // 
-            // r7Mwdy8PHA
+            // gridView
             // 
-            this.r7Mwdy8PHA.GridControl = this.RUFwhDrAKM;
-            this.r7Mwdy8PHA.Name = "r7Mwdy8PHA";
+            this.gridView.GridControl = this.gridControl;
+            this.gridView.Name = "gridView";
             // 
             // colCustomerType
             // 
@@ -243,62 +243,62 @@ namespace zalbeVo.Report
             this.colRemark.Visible = true;
             this.colRemark.VisibleIndex = 9;
             // 
-            // qgxwmUcvyS
+            // popupMenu
             // 
-            this.qgxwmUcvyS.Name = "qgxwmUcvyS";
+            this.popupMenu.Name = "popupMenu";
             // 
-            // SGs2B8lpGa
+            // mnuReset
             // 
-            this.SGs2B8lpGa.Text = "重置";
+            this.mnuReset.Text = "重置";
             // 
-            // Wr6wpPty1v
+            // mnuAdd
             // 
-            this.Wr6wpPty1v.Text = "添加";
+            this.mnuAdd.Text = "添加";
             // 
-            // yshwuU9KQs
+            // mnuEdit
             // 
-            this.yshwuU9KQs.Text = "修改";
+            this.mnuEdit.Text = "修改";
             // 
-            // Es3w4C808c
+            // mnuDelete
             // 
-            this.Es3w4C808c.Text = "删除";
+            this.mnuDelete.Text = "删除";
             // 
-            // dMPwx0Cygb
+            // mnuPrint
             // 
-            this.dMPwx0Cygb.Text = "打印";
+            this.mnuPrint.Text = "打印";
             // 
-            // HapwiLU1WX
+            // mnuExport
             // 
-            this.HapwiLU1WX.Text = "导出";
+            this.mnuExport.Text = "导出";
             // 
-            // KSW2VyNbQU
+            // mnuGridSetting
             // 
-            this.KSW2VyNbQU.Text = "列设置";
-            this.RUFwhDrAKM.Location = new System.Drawing.Point(0, 68);
-            this.RUFwhDrAKM.Size = new System.Drawing.Size(900, 480);
-            this.RUFwhDrAKM.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.r7Mwdy8PHA.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colCustomerType, this.colCustomerName, this.colCustomerCode, this.colContact, this.colPhone, this.colMobile, this.colAddress, this.colInitDebt, this.colDebt, this.colRemark });
-            this.RUFwhDrAKM.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.r7Mwdy8PHA });
-            this.RUFwhDrAKM.ContextMenuStrip = this.qgxwmUcvyS;
-            this.qgxwmUcvyS.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.SGs2B8lpGa, this.Wr6wpPty1v, this.yshwuU9KQs, this.Es3w4C808c, this.dMPwx0Cygb, this.HapwiLU1WX, this.KSW2VyNbQU });
+            this.mnuGridSetting.Text = "列设置";
+            this.gridControl.Location = new System.Drawing.Point(0, 68);
+            this.gridControl.Size = new System.Drawing.Size(900, 480);
+            this.gridControl.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colCustomerType, this.colCustomerName, this.colCustomerCode, this.colContact, this.colPhone, this.colMobile, this.colAddress, this.colInitDebt, this.colDebt, this.colRemark });
+            this.gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView });
+            this.gridControl.ContextMenuStrip = this.popupMenu;
+            this.popupMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuReset, this.mnuAdd, this.mnuEdit, this.mnuDelete, this.mnuPrint, this.mnuExport, this.mnuGridSetting });
             // 
             // dlgCustomerList
             // 
             this.ClientSize = new System.Drawing.Size(900, 548);
             this.Controls.Add(this.lblType);
-            this.Controls.Add(this.QXAwyk0s0B);
+            this.Controls.Add(this.cmbType);
             this.Controls.Add(this.lblName);
-            this.Controls.Add(this.yAC2H0DtCg);
+            this.Controls.Add(this.txtName);
             this.Controls.Add(this.lblCode);
-            this.Controls.Add(this.Gji2ow2T9c);
+            this.Controls.Add(this.txtCode);
             this.Controls.Add(this.lblMobile);
-            this.Controls.Add(this.PTfwrrli8v);
+            this.Controls.Add(this.txtMobile);
             this.Controls.Add(this.lblDate);
-            this.Controls.Add(this.e1Y2DV4ciH);
-            this.Controls.Add(this.k402v1EMRM);
-            this.Controls.Add(this.qd0wE9sS9A);
-            this.Controls.Add(this.cfM217waJA);
-            this.Controls.Add(this.RUFwhDrAKM);
+            this.Controls.Add(this.dtStart);
+            this.Controls.Add(this.dtEnd);
+            this.Controls.Add(this.btnQuery);
+            this.Controls.Add(this.btnReset);
+            this.Controls.Add(this.gridControl);
             this.Name = "dlgCustomerList";
             this.Text = "客户信息";
             this.Load += new System.EventHandler(this.dlgCustomerList_Load);
@@ -310,20 +310,20 @@ namespace zalbeVo.Report
         #endregion
 
         private DevExpress.XtraEditors.LabelControl lblType;
-        private DevExpress.XtraEditors.ComboBoxEdit QXAwyk0s0B;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbType;
         private DevExpress.XtraEditors.LabelControl lblName;
-        private DevExpress.XtraEditors.TextEdit yAC2H0DtCg;
+        private DevExpress.XtraEditors.TextEdit txtName;
         private DevExpress.XtraEditors.LabelControl lblCode;
-        private DevExpress.XtraEditors.TextEdit Gji2ow2T9c;
+        private DevExpress.XtraEditors.TextEdit txtCode;
         private DevExpress.XtraEditors.LabelControl lblMobile;
-        private DevExpress.XtraEditors.TextEdit PTfwrrli8v;
+        private DevExpress.XtraEditors.TextEdit txtMobile;
         private DevExpress.XtraEditors.LabelControl lblDate;
-        private DevExpress.XtraEditors.DateEdit e1Y2DV4ciH;
-        private DevExpress.XtraEditors.DateEdit k402v1EMRM;
-        private DevExpress.XtraEditors.SimpleButton qd0wE9sS9A;
-        private DevExpress.XtraEditors.SimpleButton cfM217waJA;
-        private DevExpress.XtraGrid.GridControl RUFwhDrAKM;
-        private DevExpress.XtraGrid.Views.Grid.GridView r7Mwdy8PHA;
+        private DevExpress.XtraEditors.DateEdit dtStart;
+        private DevExpress.XtraEditors.DateEdit dtEnd;
+        private DevExpress.XtraEditors.SimpleButton btnQuery;
+        private DevExpress.XtraEditors.SimpleButton btnReset;
+        private DevExpress.XtraGrid.GridControl gridControl;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView;
         private DevExpress.XtraGrid.Columns.GridColumn colCustomerType;
         private DevExpress.XtraGrid.Columns.GridColumn colCustomerName;
         private DevExpress.XtraGrid.Columns.GridColumn colCustomerCode;
@@ -334,14 +334,14 @@ namespace zalbeVo.Report
         private DevExpress.XtraGrid.Columns.GridColumn colInitDebt;
         private DevExpress.XtraGrid.Columns.GridColumn colDebt;
         private DevExpress.XtraGrid.Columns.GridColumn colRemark;
-        private System.Windows.Forms.ContextMenuStrip qgxwmUcvyS;
-        private System.Windows.Forms.ToolStripMenuItem SGs2B8lpGa;
-        private System.Windows.Forms.ToolStripMenuItem Wr6wpPty1v;
-        private System.Windows.Forms.ToolStripMenuItem yshwuU9KQs;
-        private System.Windows.Forms.ToolStripMenuItem Es3w4C808c;
-        private System.Windows.Forms.ToolStripMenuItem dMPwx0Cygb;
-        private System.Windows.Forms.ToolStripMenuItem HapwiLU1WX;
-        private System.Windows.Forms.ToolStripMenuItem KSW2VyNbQU;
-        private bool iLi2ZqGQjp = false;
+        private System.Windows.Forms.ContextMenuStrip popupMenu;
+        private System.Windows.Forms.ToolStripMenuItem mnuReset;
+        private System.Windows.Forms.ToolStripMenuItem mnuAdd;
+        private System.Windows.Forms.ToolStripMenuItem mnuEdit;
+        private System.Windows.Forms.ToolStripMenuItem mnuDelete;
+        private System.Windows.Forms.ToolStripMenuItem mnuPrint;
+        private System.Windows.Forms.ToolStripMenuItem mnuExport;
+        private System.Windows.Forms.ToolStripMenuItem mnuGridSetting;
+        private bool m_bLoaded = false;
     }
 }

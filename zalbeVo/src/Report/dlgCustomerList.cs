@@ -21,20 +21,20 @@ namespace zalbeVo.Report
         {
             // The grid view is set up before the menu is bound to it and before any data is
             // loaded.
-            InitGridView(this.r7Mwdy8PHA);
-            this.QXAwyk0s0B.SelectedIndex = -1;
+            InitGridView(this.gridView);
+            this.cmbType.SelectedIndex = -1;
             InitData();
             this.InitPopMenu();
-            BindGridMenu(GetMainForm(), this.r7Mwdy8PHA, this.qgxwmUcvyS, this.Name);
+            BindGridMenu(GetMainForm(), this.gridView, this.popupMenu, this.Name);
             // This flag lets Filter and RefreshTheData run. It turns on only once every control is
             // ready, so filter events raised while the form loads do nothing.
-            iLi2ZqGQjp = true;
+            m_bLoaded = true;
             this.RefreshTheData(null, EventArgs.Empty);
         }
 
         private void InitData()
         {
-            ThisPublic.InitCustomerTypeInfo(this.QXAwyk0s0B);
+            ThisPublic.InitCustomerTypeInfo(this.cmbType);
         }
 
         #region ZalneNex.Interface
@@ -42,55 +42,55 @@ namespace zalbeVo.Report
         {
             // Skip the refresh while the flag is off, during load or while the filters are being
             // reset.
-            if (!iLi2ZqGQjp)
+            if (!m_bLoaded)
             {
                 return;
             }
             // Save the focused row and scroll position so the user keeps their place after the
             // table is rebound.
-            int n = this.r7Mwdy8PHA.FocusedRowHandle, h = this.r7Mwdy8PHA.TopRowIndex ;
+            int n = this.gridView.FocusedRowHandle, h = this.gridView.TopRowIndex ;
             DataTable tb = GetCustomerTable();
-            RUFwhDrAKM.DataSource = tb;
+            gridControl.DataSource = tb;
             // A new table has no row filter, so the current filter must be applied to it again.
             this.Filter();
-            this.r7Mwdy8PHA.FocusedRowHandle = n;
-            this.r7Mwdy8PHA.TopRowIndex = h;
+            this.gridView.FocusedRowHandle = n;
+            this.gridView.TopRowIndex = h;
         }
         protected void Filter()
         {
-            if (!iLi2ZqGQjp)
+            if (!m_bLoaded)
             {
                 return;
             }
             // Each condition adds a leading " and ". The first one is removed below, so category
             // "A" alone gives "客户类别='A'".
             string sql = "";
-            if (this.QXAwyk0s0B.Text.Trim() != "")
+            if (this.cmbType.Text.Trim() != "")
             {
-                sql += string.Format(" and 客户类别='{0}'", EscapeFilterValue(QXAwyk0s0B.Text.Trim()));
+                sql += string.Format(" and 客户类别='{0}'", EscapeFilterValue(cmbType.Text.Trim()));
             }
-            if (this.e1Y2DV4ciH.EditValue != null && this.e1Y2DV4ciH.Text.Trim() != "")
+            if (this.dtStart.EditValue != null && this.dtStart.Text.Trim() != "")
             {
                 // Both dates use the editor's display text, so they compare in the format that
                 // text has.
-                sql += string.Format(" and 日期>='{0}'", EscapeFilterValue(e1Y2DV4ciH.Text.Trim()));
+                sql += string.Format(" and 日期>='{0}'", EscapeFilterValue(dtStart.Text.Trim()));
             }
-            if (this.k402v1EMRM.EditValue != null && this.k402v1EMRM.Text.Trim() != "")
+            if (this.dtEnd.EditValue != null && this.dtEnd.Text.Trim() != "")
             {
-                sql += string.Format(" and 日期<='{0}'", EscapeFilterValue(k402v1EMRM.Text.Trim()));
+                sql += string.Format(" and 日期<='{0}'", EscapeFilterValue(dtEnd.Text.Trim()));
             }
-            if (this.yAC2H0DtCg.Text.Trim() != "")
+            if (this.txtName.Text.Trim() != "")
             {
                 // The '%' on both sides matches the text anywhere in the field.
-                sql += string.Format(" and 客户名称 like '%{0}%'", EscapeFilterValue(yAC2H0DtCg.Text.Trim()));
+                sql += string.Format(" and 客户名称 like '%{0}%'", EscapeFilterValue(txtName.Text.Trim()));
             }
-            if (this.Gji2ow2T9c.Text.Trim() != "")
+            if (this.txtCode.Text.Trim() != "")
             {
-                sql += string.Format(" and 客户代码 like '%{0}%'", EscapeFilterValue(Gji2ow2T9c.Text.Trim()));
+                sql += string.Format(" and 客户代码 like '%{0}%'", EscapeFilterValue(txtCode.Text.Trim()));
             }
-            if (this.PTfwrrli8v.EditValue != null && this.PTfwrrli8v.Text.Trim() != "")
+            if (this.txtMobile.EditValue != null && this.txtMobile.Text.Trim() != "")
             {
-                sql += string.Format(" and 手机 like '%{0}%'", EscapeFilterValue(PTfwrrli8v.Text.Trim()));
+                sql += string.Format(" and 手机 like '%{0}%'", EscapeFilterValue(txtMobile.Text.Trim()));
             }
             // With no conditions the string stays empty, and an empty RowFilter shows all rows.
             if (sql.Length > 0)
@@ -99,7 +99,7 @@ namespace zalbeVo.Report
             }
             try
             {
-                (RUFwhDrAKM.DataSource as DataTable).DefaultView.RowFilter = sql;
+                (gridControl.DataSource as DataTable).DefaultView.RowFilter = sql;
             }
             catch (Exception e)
             {
@@ -121,47 +121,47 @@ namespace zalbeVo.Report
         }
         public void Print(bool bPreview)
         {
-            ThisPublic.Print(RUFwhDrAKM, this.Text);
+            ThisPublic.Print(gridControl, this.Text);
         }
         public void Export()
         {
-            ThisPublic.Export(RUFwhDrAKM, this.Text);
+            ThisPublic.Export(gridControl, this.Text);
         }
         #endregion
         #region PopMenu
         public void InitPopMenu()
         {
-            this.SGs2B8lpGa.Click += p1mStripMenuItem6_Click;
+            this.mnuReset.Click += mnuReset_Click;
             // 添加
-            this.Wr6wpPty1v.Click += mnuAdd_Click;
+            this.mnuAdd.Click += mnuAdd_Click;
             // 修改
-            this.yshwuU9KQs.Click += p1mStripMenuItem8_Click;
+            this.mnuEdit.Click += mnuEdit_Click;
             // 删除
-            this.Es3w4C808c.Click += PostDatt;
-            this.dMPwx0Cygb.Click += p1mStripMenuItem3_Click;
-            this.HapwiLU1WX.Click += p1mStripMenuItem5_Click;
-            this.KSW2VyNbQU.Click += mnuGridSetting_Click;
+            this.mnuDelete.Click += mnuDelete_Click;
+            this.mnuPrint.Click += mnuPrint_Click;
+            this.mnuExport.Click += mnuExport_Click;
+            this.mnuGridSetting.Click += mnuGridSetting_Click;
         }
-        private void p1mStripMenuItem6_Click(object e, EventArgs m)
+        private void mnuReset_Click(object e, EventArgs m)
         {
-            this.cfM217waJA.PerformClick();
+            this.btnReset.PerformClick();
         }
         private void mnuGridSetting_Click(object e, EventArgs m)
         {
-            ShowGridSetting(this.r7Mwdy8PHA);
+            ShowGridSetting(this.gridView);
         }
         private void QueryShortcut_Click(object e, EventArgs m)
         {
-            this.qd0wE9sS9A.PerformClick();
+            this.btnQuery.PerformClick();
         }
         private void mnuSetFlag_Click(object e, EventArgs m)
         {
-            DataRow dr = r7Mwdy8PHA.GetFocusedDataRow();
+            DataRow dr = gridView.GetFocusedDataRow();
             if (dr == null)
             {
                 return;
             }
-            int h = r7Mwdy8PHA.TopRowIndex, n = r7Mwdy8PHA.FocusedRowHandle;
+            int h = gridView.TopRowIndex, n = gridView.FocusedRowHandle;
             long kehuid = (long)dr["uId"];
             if (!SetCustomerFlag(kehuid, true))
             {
@@ -170,8 +170,8 @@ namespace zalbeVo.Report
             // RefreshTheData keeps its own row position too, but it does nothing while the flag is
             // off, so the position is restored here as well.
             RefreshTheData(null, EventArgs.Empty);
-            r7Mwdy8PHA.FocusedRowHandle = n;
-            r7Mwdy8PHA.TopRowIndex = h;
+            gridView.FocusedRowHandle = n;
+            gridView.TopRowIndex = h;
         }
         private void mnuAdd_Click(object e, EventArgs m)
         {
@@ -181,13 +181,13 @@ namespace zalbeVo.Report
             }
             dlgCustomer.Show(0L);
         }
-        private void p1mStripMenuItem8_Click(object e, EventArgs m)
+        private void mnuEdit_Click(object e, EventArgs m)
         {
             if (false == PowerType.往来管理_客户修改.PowerTest())
             {
                 return;
             }
-            DataRow dr = r7Mwdy8PHA.GetFocusedDataRow();
+            DataRow dr = gridView.GetFocusedDataRow();
             if (dr == null)
             {
                 return;
@@ -203,19 +203,19 @@ namespace zalbeVo.Report
             }
         }
 
-        private void p1mStripMenuItem3_Click(object e, EventArgs m)
+        private void mnuPrint_Click(object e, EventArgs m)
         {
             Print(true);
         }
 
-        private void p1mStripMenuItem5_Click(object e, EventArgs m)
+        private void mnuExport_Click(object e, EventArgs m)
         {
             Export();
         }
         #endregion
         #region 删除
         
-        private void PostDatt(object e, EventArgs m)
+        private void mnuDelete_Click(object e, EventArgs m)
         {
             // Checks run in order: permission, selection, write access, then confirmation. Nothing
             // has been changed when any of them stops the delete.
@@ -223,7 +223,7 @@ namespace zalbeVo.Report
             {
                 return;
             }
-            if (r7Mwdy8PHA.SelectedRowsCount == 0)
+            if (gridView.SelectedRowsCount == 0)
             {
                 ZalneNex.Dev.Dialog.Warning("请先选择要删除的记录。");
                 return;
@@ -237,8 +237,8 @@ namespace zalbeVo.Report
                 return;
             }
             bool bOkDel = true;
-            int[] x = r7Mwdy8PHA.GetSelectedRows();
-            int h = r7Mwdy8PHA.TopRowIndex;
+            int[] x = gridView.GetSelectedRows();
+            int h = gridView.TopRowIndex;
             // The first selected handle is kept so focus can be set near it after the rows are
             // gone.
             int n = x[0];
@@ -249,7 +249,7 @@ namespace zalbeVo.Report
             long kehuid;
             foreach (int j in x)
             {
-                dr = r7Mwdy8PHA.GetDataRow(j);
+                dr = gridView.GetDataRow(j);
                 kehuid = (long)dr["uId"];
                 // A customer that is still referenced stops the whole batch. Rows deleted earlier
                 // in the loop are then rolled back.
@@ -274,8 +274,8 @@ namespace zalbeVo.Report
             // Other views are notified only after the commit succeeds.
             CommitTrans(GetDb());
             NotifyChanged(GetDataStore());
-            r7Mwdy8PHA.FocusedRowHandle = n - 1;
-            r7Mwdy8PHA.TopRowIndex = h;
+            gridView.FocusedRowHandle = n - 1;
+            gridView.TopRowIndex = h;
             RefreshForms("客户往来结算表");
         }
         #endregion
@@ -370,18 +370,18 @@ namespace zalbeVo.Report
         }
         #endregion
 
-        private void txtReset_Click(object sender, EventArgs e)
+        private void btnReset_Click(object sender, EventArgs e)
         {
             // The flag is off while the fields are cleared, so each change does not run Filter on
             // its own. One refresh follows at the end.
-            iLi2ZqGQjp = false;
-            this.QXAwyk0s0B.Text = "";
-            this.e1Y2DV4ciH.EditValue = null;
-            this.k402v1EMRM.EditValue = null;
-            this.yAC2H0DtCg.Text = "";
-            this.Gji2ow2T9c.Text = "";
-            this.PTfwrrli8v.EditValue = null;
-            iLi2ZqGQjp = true;
+            m_bLoaded = false;
+            this.cmbType.Text = "";
+            this.dtStart.EditValue = null;
+            this.dtEnd.EditValue = null;
+            this.txtName.Text = "";
+            this.txtCode.Text = "";
+            this.txtMobile.EditValue = null;
+            m_bLoaded = true;
             this.RefreshTheData(null, EventArgs.Empty);
         }
     }
