@@ -15,37 +15,37 @@ namespace zalbeVo.Report
     public partial class dlgGoodsInDetail : DevExpress.XtraEditors.XtraForm, IRefresh, IPrint,IExport
     {
 
-        private void Okbtn_Click(object sender, EventArgs e)
+        private void btnQuery_Click(object sender, EventArgs e)
         {
             Filter();
         }
 
-        private void Cancelbtn_Click(object sender, EventArgs e)
+        private void btnClear_Click(object sender, EventArgs e)
         {
             // The flag is lowered so clearing each filter box does not trigger a refresh per box;
             // one refresh runs at the end once it is restored.
-            EoDiRq6iQu = false;
-            oNMxTBQWwC.Text = "";
-            C8kxAVLaiR.Text = "";
-            BJ4xBDcF90.Text = "";
-            O00x2sUIxs.Text = "";
-            zVaxuRauqP.Text = "";
-            SSixMvEhLf.Text = "";
-            VdBxjHvxb2.EditValue = null;
+            m_bLoaded = false;
+            cmbType.Text = "";
+            cmbModel.Text = "";
+            cmbSupplier.Text = "";
+            cmbUnit.Text = "";
+            txtGoodsName.Text = "";
+            txtGoodsNo.Text = "";
+            cmbOperator.EditValue = null;
             // Setting the preset fires its own change handler, which refreshes with the flag still
             // lowered; the explicit refresh below follows.
-            qGpxXGaoKK.SelectedItem = "自定义";
-            EoDiRq6iQu = true;
+            cmbTimeType.SelectedItem = "自定义";
+            m_bLoaded = true;
             this.RefreshTheData(null, EventArgs.Empty);
         }
 
         public void Print(bool bPreview)
         {
-            ThisPublic.Print(this.GCnxespx64, this.Text);
+            ThisPublic.Print(this.gridControl, this.Text);
         }
         public void Export()
         {
-            ThisPublic.Export(this.GCnxespx64, this.Text);
+            ThisPublic.Export(this.gridControl, this.Text);
         }
 
         private void printToolStripMenuItem_Click(object sender, EventArgs e)
@@ -60,12 +60,12 @@ namespace zalbeVo.Report
 
         public void InitPopMenu()
         {
-            ULVxOR75IZ.Click += new EventHandler(this.新增单据ToolStripMenuItem_Click);
-            VQxxYZ8Oxy.Click += new EventHandler(this.查看调价记录ToolStripMenuItem_Click);
-            wN6xp7o0NL.Click += new EventHandler(this.修改单据ToolStripMenuItem_Click);
-            qYtxEhlbtO.Click += new EventHandler(this.删除单据ToolStripMenuItem_Click);
-            yC5xNPDUsj.Click += new EventHandler(this.printToolStripMenuItem_Click);
-            ehCxcF84e5.Click += new EventHandler(this.exportToolStripMenuItem_Click);
+            新增单据ToolStripMenuItem.Click += new EventHandler(this.新增单据ToolStripMenuItem_Click);
+            查看调价记录ToolStripMenuItem.Click += new EventHandler(this.查看调价记录ToolStripMenuItem_Click);
+            修改单据ToolStripMenuItem.Click += new EventHandler(this.修改单据ToolStripMenuItem_Click);
+            删除单据ToolStripMenuItem.Click += new EventHandler(this.删除单据ToolStripMenuItem_Click);
+            printToolStripMenuItem.Click += new EventHandler(this.printToolStripMenuItem_Click);
+            exportToolStripMenuItem.Click += new EventHandler(this.exportToolStripMenuItem_Click);
         }
 
         /// <summary>
@@ -73,36 +73,36 @@ namespace zalbeVo.Report
         /// </summary>
         private void cmbTimeType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // EoDiRq6iQu is lowered while both date editors are rewritten, so their change
+            // m_bLoaded is lowered while both date editors are rewritten, so their change
             // handlers do not each start a refresh; the old value is kept so a caller that had it
             // off stays off.
-            bool autoRefresh = EoDiRq6iQu;
+            bool autoRefresh = m_bLoaded;
             if (autoRefresh)
             {
-                EoDiRq6iQu = false;
+                m_bLoaded = false;
             }
-            switch (qGpxXGaoKK.Text)
+            switch (cmbTimeType.Text)
             {
                 case "今天":
-                    lkjxhvUDgg.EditValue = DateTime.Now.Date;
-                    ueexWFHIcE.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    dtStart.EditValue = DateTime.Now.Date;
+                    dtEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                     break;
                 case "本周":
                     // This preset starts 30 days back rather than at the start of the week.
-                    lkjxhvUDgg.EditValue = DateTime.Now.AddDays(-30).Date;
-                    ueexWFHIcE.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
+                    dtStart.EditValue = DateTime.Now.AddDays(-30).Date;
+                    dtEnd.EditValue = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
                     break;
                 case "本月":
                     // Parsing a "yyyy-MM" string yields midnight on the first day of the current
                     // month; the end is one second before the next month starts.
-                    lkjxhvUDgg.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM")).Date;
-                    ueexWFHIcE.EditValue = ((DateTime)lkjxhvUDgg.EditValue).AddMonths(1).AddSeconds(-1);
+                    dtStart.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM")).Date;
+                    dtEnd.EditValue = ((DateTime)dtStart.EditValue).AddMonths(1).AddSeconds(-1);
                     break;
                 case "三个月":
                     // Despite the label, this range starts on the first day of last month and ends
                     // one month later, so it spans exactly one calendar month.
-                    lkjxhvUDgg.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM"));
-                    ueexWFHIcE.EditValue = ((DateTime)lkjxhvUDgg.EditValue).AddMonths(1).AddSeconds(-1);
+                    dtStart.EditValue = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM"));
+                    dtEnd.EditValue = ((DateTime)dtStart.EditValue).AddMonths(1).AddSeconds(-1);
                     break;
                 case "本季度":
                     {
@@ -110,13 +110,13 @@ namespace zalbeVo.Report
                         // gives (7 / 3) * 3 + 1 = 7, so the range is July 1 to the last second of
                         // September.
                         int season = (DateTime.Now.Month - 1) / 3 * 3 + 1;
-                        lkjxhvUDgg.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy") + "-" + season.ToString());
-                        ueexWFHIcE.EditValue = ((DateTime)lkjxhvUDgg.EditValue).AddMonths(3).AddSeconds(-1);
+                        dtStart.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy") + "-" + season.ToString());
+                        dtEnd.EditValue = ((DateTime)dtStart.EditValue).AddMonths(3).AddSeconds(-1);
                     }
                     break;
                 case "今年":
-                    lkjxhvUDgg.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
-                    ueexWFHIcE.EditValue = ((DateTime)lkjxhvUDgg.EditValue).AddYears(1).AddSeconds(-1);
+                    dtStart.EditValue = Convert.ToDateTime(DateTime.Now.ToString("yyyy-01-01"));
+                    dtEnd.EditValue = ((DateTime)dtStart.EditValue).AddYears(1).AddSeconds(-1);
                     break;
                 case "自定义":
                     break;
@@ -124,12 +124,12 @@ namespace zalbeVo.Report
 
             // Date editors can only be typed into for the custom preset; every other preset
             // overwrites them.
-            lkjxhvUDgg.Enabled = qGpxXGaoKK.Text == "自定义";
-            ueexWFHIcE.Enabled = qGpxXGaoKK.Text == "自定义";
+            dtStart.Enabled = cmbTimeType.Text == "自定义";
+            dtEnd.Enabled = cmbTimeType.Text == "自定义";
 
             if (autoRefresh)
             {
-                EoDiRq6iQu = true;
+                m_bLoaded = true;
             }
             // Runs on every preset change, including a switch to custom that leaves the dates
             // untouched.
@@ -149,7 +149,7 @@ namespace zalbeVo.Report
         /// </summary>
         private void 修改单据ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DataRow dr = n7oxIbrSSs.GetFocusedDataRow();
+            DataRow dr = gridView.GetFocusedDataRow();
             if (dr == null)
             {
                 return;
@@ -160,14 +160,14 @@ namespace zalbeVo.Report
             }
             // The scroll and focus positions are captured before the edit so the grid can return
             // to the same place after the data is reloaded.
-            int topRow = n7oxIbrSSs.TopRowIndex;
-            int focusedRow = n7oxIbrSSs.FocusedRowHandle;
+            int topRow = gridView.TopRowIndex;
+            int focusedRow = gridView.FocusedRowHandle;
             long goods = (long)dr["目录"];
             long goodsintype = (long)dr["单据类别"];
             if (Main.Instance.修改入库(goods, (GoodsInType)goodsintype))
             {
                 Main.Instance.RefreshAllForm();
-                DevFunc.SelectGridRow(n7oxIbrSSs, focusedRow, topRow);
+                DevFunc.SelectGridRow(gridView, focusedRow, topRow);
             }
         }
 
@@ -180,7 +180,7 @@ namespace zalbeVo.Report
             {
                 return;
             }
-            if (n7oxIbrSSs.SelectedRowsCount == 0)
+            if (gridView.SelectedRowsCount == 0)
             {
                 ZalneNex.PublicFunc.MsgWarning("请先选择要删除的单据");
                 return;
@@ -193,10 +193,10 @@ namespace zalbeVo.Report
             {
                 return;
             }
-            int topRow = n7oxIbrSSs.TopRowIndex;
+            int topRow = gridView.TopRowIndex;
             // Several selected rows can belong to the same document, so ids already deleted are
             // skipped instead of deleted twice.
-            int[] rows = n7oxIbrSSs.GetSelectedRows();
+            int[] rows = gridView.GetSelectedRows();
             int firstRow = rows[0];
             bool success = true;
             List<long> deleted = new List<long>();
@@ -205,7 +205,7 @@ namespace zalbeVo.Report
             DataMgr.Instance.BeginTrans();
             foreach (int rw in rows)
             {
-                DataRow dr = n7oxIbrSSs.GetDataRow(rw);
+                DataRow dr = gridView.GetDataRow(rw);
                 long goods = (long)dr["目录"];
                 if (deleted.Contains(goods))
                 {
@@ -228,7 +228,7 @@ namespace zalbeVo.Report
             Main.Instance.RefreshAllForm();
             // Focus moves to the row just above the first deleted one; when that was row 0 the
             // handle becomes -1.
-            DevFunc.SelectGridRow(n7oxIbrSSs, firstRow - 1, topRow);
+            DevFunc.SelectGridRow(gridView, firstRow - 1, topRow);
             ZalneNex.PublicFunc.MsgSuccess("删除单据成功");
         }
 
@@ -242,7 +242,7 @@ namespace zalbeVo.Report
             // With no focused row, goods stays 0 and price history is still opened with that
             // value.
             long goods = 0;
-            DataRow dr = n7oxIbrSSs.GetFocusedDataRow();
+            DataRow dr = gridView.GetFocusedDataRow();
             if (dr != null)
                 goods = (long)dr["商品目录"];
             Main.Instance.修改商品(goods);
@@ -250,8 +250,8 @@ namespace zalbeVo.Report
 
         private void dateEdit1_EditValueChanged(object sender, EventArgs e)
         {
-            // Changing a date acts as if the button scgx5eBJnZ were clicked.
-            scgx5eBJnZ.PerformClick();
+            // Changing a date acts as if the button btnQuery were clicked.
+            btnQuery.PerformClick();
         }
         
     }

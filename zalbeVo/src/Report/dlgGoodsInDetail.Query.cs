@@ -25,7 +25,7 @@ namespace zalbeVo.Report
             var f = new dlgGoodsInDetail();
             // The goods number is put in the filter box before the dialog loads, so the first load
             // is already filtered by it.
-            f.SSixMvEhLf.Text = strGoodsNo;
+            f.txtGoodsNo.Text = strGoodsNo;
             f.SetDateRange(dt1, dt2);
             f.ShowDialog();
         }
@@ -46,29 +46,29 @@ namespace zalbeVo.Report
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void XyStockOutSearch_Load(object sender, EventArgs e)
+        private void dlgGoodsInDetail_Load(object sender, EventArgs e)
         {
-            ZalneNex.Dev.DevFunc.InitGrid(this.n7oxIbrSSs);
-            zalbeVo.Data.ThisPublic.SetColumnDateTime(this.TDexHjsmSA);
+            ZalneNex.Dev.DevFunc.InitGrid(this.gridView);
+            zalbeVo.Data.ThisPublic.SetColumnDateTime(this.colDate);
 
-            zalbeVo.Data.ThisPublic.InitGoodsPartInfo(this.C8kxAVLaiR, zalbeVo.Data.GoodsPartInfo.规格);
-            zalbeVo.Data.ThisPublic.InitGoodsPartInfo(this.oNMxTBQWwC, zalbeVo.Data.GoodsPartInfo.类别);
-            zalbeVo.Data.ThisPublic.InitSupplierInfo(this.BJ4xBDcF90, 0);
-            zalbeVo.Data.ThisPublic.InitGoodsPartInfo(this.O00x2sUIxs, zalbeVo.Data.GoodsPartInfo.单位);
+            zalbeVo.Data.ThisPublic.InitGoodsPartInfo(this.cmbModel, zalbeVo.Data.GoodsPartInfo.规格);
+            zalbeVo.Data.ThisPublic.InitGoodsPartInfo(this.cmbType, zalbeVo.Data.GoodsPartInfo.类别);
+            zalbeVo.Data.ThisPublic.InitSupplierInfo(this.cmbSupplier, 0);
+            zalbeVo.Data.ThisPublic.InitGoodsPartInfo(this.cmbUnit, zalbeVo.Data.GoodsPartInfo.单位);
 
-            zalbeVo.Data.ThisPublic.InitGoodsCountPattern(new DevExpress.XtraGrid.Columns.GridColumn[] { this.JHUxVYty9x });
+            zalbeVo.Data.ThisPublic.InitGoodsCountPattern(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colCount });
             // Cost and profit columns are set up according to the user's rights before the data is
             // loaded.
-            zalbeVo.Data.ThisPublic.HasPowerCostOrProfit(true, this.n7oxIbrSSs, this.MV7xCScRZG, this.DnvxD1hFe2, this.ifFx9pmkmX, this.CB3xz5YW1k);
+            zalbeVo.Data.ThisPublic.HasPowerCostOrProfit(true, this.gridView, this.colInPrice, this.colAmount, this.colCostPrice, this.colCostAmount);
 
             InitPopMenu();
             InitPower();
 
-            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(this.n7oxIbrSSs, this.aa4x6ECrhU, this.Name);
+            ZalneNex.Dev.DevColumnConfig.Instance.InitGridColumnConfig(this.gridView, this.popupMenu, this.Name);
 
             // Set only after every control is initialised; from here on date and range changes
             // reload the data.
-            this.EoDiRq6iQu = true;
+            this.m_bLoaded = true;
 
             // First load runs once, after the flag is set, so it sees the final date range chosen
             // by ShowDetail.
@@ -84,8 +84,8 @@ namespace zalbeVo.Report
             ZalneNex.Utility.HelpManager.Instance.Add(this, ZalneNex.Utility.HelpType.入库明细);
 
             //如果没有权限，不能导出
-            ZalneNex.Utility.HelpManager.Instance.AddClick(this.hE1x7SI57K, ZalneNex.Utility.HelpType.入库明细);
-            ZalneNex.Utility.HelpManager.Instance.AddClick(this.j7vxmvimvl, ZalneNex.Utility.HelpType.入库明细);
+            ZalneNex.Utility.HelpManager.Instance.AddClick(this.btnHelp, ZalneNex.Utility.HelpType.入库明细);
+            ZalneNex.Utility.HelpManager.Instance.AddClick(this.helpToolStripMenuItem, ZalneNex.Utility.HelpType.入库明细);
         }
 
         /// <summary>
@@ -98,24 +98,24 @@ namespace zalbeVo.Report
             // The flag is false until the Load handler finishes, so date edits and the range
             // selection made in the constructor or in ShowDetail do not hit the database before
             // the grid and filter controls are set up.
-            if (!EoDiRq6iQu)
+            if (!m_bLoaded)
                 return;
 
             string str = string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(147800), new object[0]);
 
             // The date condition is added only when the range selector is not on the last item
             // added in InitOption, the same item SetDateRange selects for DateTime.MinValue.
-            if (qGpxXGaoKK.Text != GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452))
+            if (cmbTimeType.Text != GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452))
             {
                 str = string.Concat(str, 
                         string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(44436),
-                        ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(lkjxhvUDgg, ueexWFHIcE)));
+                        ZalneNex.Dev.DevDateEdit.FormatBetweenDateTime(dtStart, dtEnd)));
             }
 
             str = string.Concat(str, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(148750));
 
             var dt = (DataTable)zalbeVo.Data.DataMgr.Instance.ExecuteForTable(str);
-            this.GCnxespx64.DataSource = dt;
+            this.gridControl.DataSource = dt;
 
             // The grid filter is reapplied to every new table, because RowFilter belongs to the
             // table that has just been replaced.
@@ -130,70 +130,70 @@ namespace zalbeVo.Report
         /// </summary>
         protected void Filter()
         {
-            if (!EoDiRq6iQu)
+            if (!m_bLoaded)
                 return;
 
             string strWhere = "";
 
-            if (this.oNMxTBQWwC.Text.Trim() != "")
+            if (this.cmbType.Text.Trim() != "")
             {
 
                 strWhere = string.Concat(strWhere,
                     string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(44524),
-                    this.oNMxTBQWwC.Text.Trim()));
+                    this.cmbType.Text.Trim()));
 
             }
 
-            if (SSixMvEhLf.Text.Trim() != "")
+            if (txtGoodsNo.Text.Trim() != "")
             {
 
                 strWhere = string.Concat(strWhere, 
                     string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(35198),
-                    SSixMvEhLf.Text.Trim()));
+                    txtGoodsNo.Text.Trim()));
 
             }
 
-            if (this.C8kxAVLaiR.Text.Trim() != "")
+            if (this.cmbModel.Text.Trim() != "")
             {
                 strWhere = string.Concat(strWhere, 
                     string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(35410),
-                    this.C8kxAVLaiR.Text.Trim()));
+                    this.cmbModel.Text.Trim()));
 
             }
 
 
             // EditValue is checked as well as Text, so an editor showing text without a selected
             // value adds no condition.
-            if (this.VdBxjHvxb2.EditValue != null && this.VdBxjHvxb2.Text.Trim() != "")
+            if (this.cmbOperator.EditValue != null && this.cmbOperator.Text.Trim() != "")
             {
                 strWhere = string.Concat(strWhere, 
                 string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(148812),
-                this.VdBxjHvxb2.Text.Trim())
+                this.cmbOperator.Text.Trim())
                  );
             }
 
-            if (this.BJ4xBDcF90.Text.Trim() != "")
+            if (this.cmbSupplier.Text.Trim() != "")
             {
                 strWhere = string.Concat(strWhere,
                     string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(44616),
-                    this.BJ4xBDcF90.Text.Trim()));
+                    this.cmbSupplier.Text.Trim()));
             }
 
 
-            if (this.zVaxuRauqP.Text.Trim() != "")
+            if (this.txtGoodsName.Text.Trim() != "")
             {
                 strWhere = string.Concat(strWhere, 
                     string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(12948),
-                    this.zVaxuRauqP.Text.Trim())
+                    this.txtGoodsName.Text.Trim())
                    );
             }
 
 
-            if (this.O00x2sUIxs.Text.Trim() != "")
+            if (this.cmbUnit.Text.Trim() != "")
             {
                 strWhere = string.Concat(strWhere, 
                 string.Format(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(148938),
-                this.O00x2sUIxs.Text.Trim())
+                this.cmbUnit.Text.Trim())
                  );
             }
           
@@ -210,7 +210,7 @@ namespace zalbeVo.Report
             try
             {
                
-                (this.GCnxespx64.DataSource as DataTable).DefaultView.RowFilter = strWhere;
+                (this.gridControl.DataSource as DataTable).DefaultView.RowFilter = strWhere;
             }
             catch (Exception ex)
             {
@@ -225,28 +225,28 @@ namespace zalbeVo.Report
         /// </summary>
         void InitOption()
         {
-            this.lkjxhvUDgg.DateTime = DateTime.Now;
-            this.ueexWFHIcE.DateTime = DateTime.Now;
+            this.dtStart.DateTime = DateTime.Now;
+            this.dtEnd.DateTime = DateTime.Now;
 
             // Both date editors reload on every change; during construction this is a no-op
             // because the loaded flag is still false.
-            this.lkjxhvUDgg.EditValueChanged += new EventHandler(RefreshTheData);
-            this.ueexWFHIcE.EditValueChanged += new EventHandler(RefreshTheData);
+            this.dtStart.EditValueChanged += new EventHandler(RefreshTheData);
+            this.dtEnd.EditValueChanged += new EventHandler(RefreshTheData);
 
-            this.qGpxXGaoKK.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            this.cmbTimeType.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
 
-            this.qGpxXGaoKK.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13004));
-            this.qGpxXGaoKK.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13012));
-            this.qGpxXGaoKK.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13024));
-            this.qGpxXGaoKK.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13032));
-            this.qGpxXGaoKK.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13040));
-            this.qGpxXGaoKK.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13048));
-            this.qGpxXGaoKK.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452));
+            this.cmbTimeType.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13004));
+            this.cmbTimeType.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13012));
+            this.cmbTimeType.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13024));
+            this.cmbTimeType.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13032));
+            this.cmbTimeType.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13040));
+            this.cmbTimeType.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(13048));
+            this.cmbTimeType.Properties.Items.Add(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(4452));
 
-            this.qGpxXGaoKK.SelectedIndexChanged += new EventHandler(cmbTimeType_SelectedIndexChanged);
+            this.cmbTimeType.SelectedIndexChanged += new EventHandler(cmbTimeType_SelectedIndexChanged);
             // The handler is attached first so that selecting index 1 applies that range to the
             // date editors at once.
-            this.qGpxXGaoKK.SelectedIndex = 1;
+            this.cmbTimeType.SelectedIndex = 1;
 
         }
 
@@ -261,14 +261,14 @@ namespace zalbeVo.Report
             // and turns the date condition off.
             if (bt == DateTime.MinValue)
             {
-                this.qGpxXGaoKK.SelectedIndex = 6;
+                this.cmbTimeType.SelectedIndex = 6;
                 return;
             }
             // Index 0 is selected before the dates are written, so the range selector's change
             // handler cannot overwrite the explicit dates given here.
-            this.qGpxXGaoKK.SelectedIndex = 0;
-            this.lkjxhvUDgg.EditValue = bt;
-            this.ueexWFHIcE.EditValue = et;
+            this.cmbTimeType.SelectedIndex = 0;
+            this.dtStart.EditValue = bt;
+            this.dtEnd.EditValue = et;
 
         }
 
