@@ -142,19 +142,19 @@ namespace zalbeVo.Report
             this.mnuExport.Click += mnuExport_Click;
             this.mnuGridSetting.Click += mnuGridSetting_Click;
         }
-        private void mnuReset_Click(object e, EventArgs m)
+        private void mnuReset_Click(object sender, EventArgs e)
         {
             this.btnReset.PerformClick();
         }
-        private void mnuGridSetting_Click(object e, EventArgs m)
+        private void mnuGridSetting_Click(object sender, EventArgs e)
         {
             ShowGridSetting(this.gridView);
         }
-        private void QueryShortcut_Click(object e, EventArgs m)
+        private void QueryShortcut_Click(object sender, EventArgs e)
         {
             this.btnQuery.PerformClick();
         }
-        private void mnuSetFlag_Click(object e, EventArgs m)
+        private void mnuSetFlag_Click(object sender, EventArgs e)
         {
             DataRow dr = gridView.GetFocusedDataRow();
             if (dr == null)
@@ -173,7 +173,7 @@ namespace zalbeVo.Report
             gridView.FocusedRowHandle = n;
             gridView.TopRowIndex = h;
         }
-        private void mnuAdd_Click(object e, EventArgs m)
+        private void mnuAdd_Click(object sender, EventArgs e)
         {
             if (false == PowerType.往来管理_客户添加.PowerTest())
             {
@@ -181,7 +181,7 @@ namespace zalbeVo.Report
             }
             dlgCustomer.Show(0L);
         }
-        private void mnuEdit_Click(object e, EventArgs m)
+        private void mnuEdit_Click(object sender, EventArgs e)
         {
             if (false == PowerType.往来管理_客户修改.PowerTest())
             {
@@ -203,19 +203,19 @@ namespace zalbeVo.Report
             }
         }
 
-        private void mnuPrint_Click(object e, EventArgs m)
+        private void mnuPrint_Click(object sender, EventArgs e)
         {
             Print(true);
         }
 
-        private void mnuExport_Click(object e, EventArgs m)
+        private void mnuExport_Click(object sender, EventArgs e)
         {
             Export();
         }
         #endregion
         #region 删除
         
-        private void mnuDelete_Click(object e, EventArgs m)
+        private void mnuDelete_Click(object sender, EventArgs e)
         {
             // Checks run in order: permission, selection, write access, then confirmation. Nothing
             // has been changed when any of them stops the delete.

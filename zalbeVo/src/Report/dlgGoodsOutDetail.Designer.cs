@@ -134,14 +134,14 @@ namespace zalbeVo.Report
             }
 
             bool success = true;
-            int[] hanldes = (int[])GetSelectedRows(gridView);
-            int firstHandle = hanldes[0];
+            int[] handles = (int[])GetSelectedRows(gridView);
+            int firstHandle = handles[0];
 
             BeginTrans(GetDataMgr());
 
-            for (int index = 0; index < hanldes.Length; index++)
+            for (int index = 0; index < handles.Length; index++)
             {
-                DataRow prow = (DataRow)GetDataRow(gridView, hanldes[index]);
+                DataRow prow = (DataRow)GetDataRow(gridView, handles[index]);
                 long nId = (long)GetRowValue(prow, "lngStrId");
                 if (!DeleteGoodsOut(nId))
                 {

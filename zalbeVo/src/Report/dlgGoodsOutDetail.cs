@@ -36,29 +36,29 @@ namespace zalbeVo.Report
             this.InitControls();
         }
 
-        private void SetDateRange(DateTime e, DateTime m)
+        private void SetDateRange(DateTime startTime, DateTime endTime)
         {
             // A start date of DateTime.MinValue means no range; the last period item is selected
             // instead and both date edits keep their values.
-            if (e == DateTime.MinValue)
+            if (startTime == DateTime.MinValue)
             {
                 this.cboPeriod.SelectedIndex = 6;
                 return;
             }
-            this.dtStart.DateTime = e;
-            this.dtEnd.DateTime = m;
+            this.dtStart.DateTime = startTime;
+            this.dtEnd.DateTime = endTime;
         }
 
-        private void dlgGoodsOutDetail_Load(object e, EventArgs m)
+        private void dlgGoodsOutDetail_Load(object sender, EventArgs e)
         {
             this.gridView.BestFitColumns();
             this.colGoodsName.BestFit();
             // The view is made editable and then every visible column is locked, so only the one
             // column enabled below accepts input.
             this.gridView.OptionsBehavior.Editable = true;
-            foreach (GridColumn mn in this.gridView.VisibleColumns)
+            foreach (GridColumn column in this.gridView.VisibleColumns)
             {
-                mn.OptionsColumn.AllowEdit = false;
+                column.OptionsColumn.AllowEdit = false;
             }
             this.colSelect.OptionsColumn.AllowEdit = true;
             this.cboOutType.SelectedIndex = 0;
