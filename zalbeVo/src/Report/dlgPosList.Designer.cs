@@ -24,7 +24,7 @@ private System.ComponentModel.IContainer components;
 
         #region WinForm 设计器生成的代码
 
-private DevExpress.XtraEditors.ComboBoxEdit cmbEvent;
+private DevExpress.XtraEditors.ComboBoxEdit cmbOtherSaleType;
 
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private DevExpress.XtraEditors.LabelControl labelControl1;
@@ -65,17 +65,17 @@ private DevExpress.XtraEditors.ComboBoxEdit cmbEvent;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn6;
         private DevExpress.XtraEditors.CheckEdit cbxShowZeroItem;
         private DevExpress.XtraEditors.CheckEdit cbxShowTakeoutToSaleIn;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbCustomer;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbOperator;
         private DevExpress.XtraEditors.LabelControl labelControl8;
         private DevExpress.XtraGrid.Columns.GridColumn col供应商;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit cmbClientType;
+        private DevExpress.XtraEditors.CheckedComboBoxEdit cmbPosType;
         private DevExpress.XtraEditors.LabelControl labelControl3;
         private DevExpress.XtraEditors.ComboBoxEdit cmbTime;
         private DevExpress.XtraEditors.DateEdit dtpEndtime;
         private DevExpress.XtraEditors.DateEdit dtpDate;
         private DevExpress.XtraEditors.LabelControl labelControl7;
         private DevExpress.XtraEditors.LabelControl labelControl4;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbSatuts;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbCustomer;
         private DevExpress.XtraEditors.LabelControl labelControl5;
         private DevExpress.XtraEditors.TextEdit txtCode;
         private DevExpress.XtraEditors.LabelControl labelControl6;
@@ -91,7 +91,7 @@ private DevExpress.XtraEditors.ComboBoxEdit cmbEvent;
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
             this.cbxShowZeroItem = new DevExpress.XtraEditors.CheckEdit();
             this.cbxShowTakeoutToSaleIn = new DevExpress.XtraEditors.CheckEdit();
-            this.cmbEvent = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cmbOtherSaleType = new DevExpress.XtraEditors.ComboBoxEdit();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.txtMemo = new DevExpress.XtraEditors.TextEdit();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
@@ -129,14 +129,14 @@ private DevExpress.XtraEditors.ComboBoxEdit cmbEvent;
             this.gridColumn5 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn6 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.col供应商 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.cmbClientType = new DevExpress.XtraEditors.CheckedComboBoxEdit();
+            this.cmbPosType = new DevExpress.XtraEditors.CheckedComboBoxEdit();
             this.dtpEndtime = new DevExpress.XtraEditors.DateEdit();
             this.dtpDate = new DevExpress.XtraEditors.DateEdit();
-            this.cmbCustomer = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cmbOperator = new DevExpress.XtraEditors.ComboBoxEdit();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.cmbTime = new DevExpress.XtraEditors.ComboBoxEdit();
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
-            this.cmbSatuts = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cmbCustomer = new DevExpress.XtraEditors.ComboBoxEdit();
             this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
             this.txtCode = new DevExpress.XtraEditors.TextEdit();
             this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
@@ -146,17 +146,17 @@ private DevExpress.XtraEditors.ComboBoxEdit cmbEvent;
             this.groupControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cbxShowZeroItem.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cbxShowTakeoutToSaleIn.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbEvent.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbOtherSaleType.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtMemo.Properties)).BeginInit();
             this.mnuControl.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cktyView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ctrlGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbClientType.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbPosType.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtpEndtime.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtpDate.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbCustomer.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbOperator.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbTime.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbSatuts.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbCustomer.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtCode.Properties)).BeginInit();
             this.SuspendLayout();
             // 
@@ -164,7 +164,7 @@ private DevExpress.XtraEditors.ComboBoxEdit cmbEvent;
             // 
             this.groupControl1.Controls.Add(this.cbxShowZeroItem);
             this.groupControl1.Controls.Add(this.cbxShowTakeoutToSaleIn);
-            this.groupControl1.Controls.Add(this.cmbEvent);
+            this.groupControl1.Controls.Add(this.cmbOtherSaleType);
             this.groupControl1.Controls.Add(this.labelControl1);
             this.groupControl1.Controls.Add(this.txtMemo);
             this.groupControl1.Controls.Add(this.labelControl2);
@@ -189,14 +189,14 @@ private DevExpress.XtraEditors.ComboBoxEdit cmbEvent;
             this.cbxShowTakeoutToSaleIn.Size = new System.Drawing.Size(184, 19);
             this.cbxShowTakeoutToSaleIn.TabIndex = 173;
             // 
-            // cmbEvent
+            // cmbOtherSaleType
             // 
-            this.cmbEvent.Location = new System.Drawing.Point(616, 4);
-            this.cmbEvent.Name = "cmbEvent";
-            this.cmbEvent.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.cmbOtherSaleType.Location = new System.Drawing.Point(616, 4);
+            this.cmbOtherSaleType.Name = "cmbOtherSaleType";
+            this.cmbOtherSaleType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.cmbEvent.Size = new System.Drawing.Size(160, 20);
-            this.cmbEvent.TabIndex = 56;
+            this.cmbOtherSaleType.Size = new System.Drawing.Size(160, 20);
+            this.cmbOtherSaleType.TabIndex = 56;
             // 
             // labelControl1
             // 
@@ -508,20 +508,20 @@ private DevExpress.XtraEditors.ComboBoxEdit cmbEvent;
             this.col供应商.FieldName = "col供应商";
             this.col供应商.Name = "col供应商";
             // 
-            // cmbClientType
+            // cmbPosType
             // 
-            this.cmbClientType.EditValue = "";
-            this.cmbClientType.Location = new System.Drawing.Point(62, 64);
-            this.cmbClientType.Name = "cmbClientType";
-            this.cmbClientType.Properties.AutoHeight = false;
-            this.cmbClientType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.cmbPosType.EditValue = "";
+            this.cmbPosType.Location = new System.Drawing.Point(62, 64);
+            this.cmbPosType.Name = "cmbPosType";
+            this.cmbPosType.Properties.AutoHeight = false;
+            this.cmbPosType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.cmbClientType.Properties.SelectAllItemCaption = "(全部)";
-            this.cmbClientType.Properties.SelectAllValueOnCheck = true;
-            this.cmbClientType.Properties.SeparatorCharacter = ';';
-            this.cmbClientType.Properties.Sorted = true;
-            this.cmbClientType.Size = new System.Drawing.Size(102, 20);
-            this.cmbClientType.TabIndex = 46;
+            this.cmbPosType.Properties.SelectAllItemCaption = "(全部)";
+            this.cmbPosType.Properties.SelectAllValueOnCheck = true;
+            this.cmbPosType.Properties.SeparatorCharacter = ';';
+            this.cmbPosType.Properties.Sorted = true;
+            this.cmbPosType.Size = new System.Drawing.Size(102, 20);
+            this.cmbPosType.TabIndex = 46;
             // 
             // dtpEndtime
             // 
@@ -553,15 +553,15 @@ private DevExpress.XtraEditors.ComboBoxEdit cmbEvent;
             this.dtpDate.Size = new System.Drawing.Size(136, 20);
             this.dtpDate.TabIndex = 49;
             // 
-            // cmbCustomer
+            // cmbOperator
             // 
-            this.cmbCustomer.Location = new System.Drawing.Point(282, 64);
-            this.cmbCustomer.Name = "cmbCustomer";
-            this.cmbCustomer.Properties.AutoHeight = false;
-            this.cmbCustomer.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.cmbOperator.Location = new System.Drawing.Point(282, 64);
+            this.cmbOperator.Name = "cmbOperator";
+            this.cmbOperator.Properties.AutoHeight = false;
+            this.cmbOperator.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.cmbCustomer.Size = new System.Drawing.Size(115, 20);
-            this.cmbCustomer.TabIndex = 32;
+            this.cmbOperator.Size = new System.Drawing.Size(115, 20);
+            this.cmbOperator.TabIndex = 32;
             // 
             // labelControl3
             // 
@@ -589,15 +589,15 @@ private DevExpress.XtraEditors.ComboBoxEdit cmbEvent;
             this.labelControl4.TabIndex = 44;
             this.labelControl4.Text = "→至";
             // 
-            // cmbSatuts
+            // cmbCustomer
             // 
-            this.cmbSatuts.Location = new System.Drawing.Point(58, 108);
-            this.cmbSatuts.Name = "cmbSatuts";
-            this.cmbSatuts.Properties.AutoHeight = false;
-            this.cmbSatuts.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.cmbCustomer.Location = new System.Drawing.Point(58, 108);
+            this.cmbCustomer.Name = "cmbCustomer";
+            this.cmbCustomer.Properties.AutoHeight = false;
+            this.cmbCustomer.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.cmbSatuts.Size = new System.Drawing.Size(102, 20);
-            this.cmbSatuts.TabIndex = 46;
+            this.cmbCustomer.Size = new System.Drawing.Size(102, 20);
+            this.cmbCustomer.TabIndex = 46;
             // 
             // labelControl5
             // 
@@ -645,17 +645,17 @@ private DevExpress.XtraEditors.ComboBoxEdit cmbEvent;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1020, 195);
             this.ControlBox = false;
-            this.Controls.Add(this.cmbSatuts);
+            this.Controls.Add(this.cmbCustomer);
             this.Controls.Add(this.labelControl5);
             this.Controls.Add(this.txtCode);
             this.Controls.Add(this.labelControl6);
             this.Controls.Add(this.labelControl7);
-            this.Controls.Add(this.cmbCustomer);
+            this.Controls.Add(this.cmbOperator);
             this.Controls.Add(this.labelControl3);
             this.Controls.Add(this.cmbTime);
             this.Controls.Add(this.labelControl4);
             this.Controls.Add(this.labelControl8);
-            this.Controls.Add(this.cmbClientType);
+            this.Controls.Add(this.cmbPosType);
             this.Controls.Add(this.dtpEndtime);
             this.Controls.Add(this.dtpDate);
             this.Controls.Add(this.ctrlGrid);
@@ -700,26 +700,26 @@ private DevExpress.XtraEditors.ComboBoxEdit cmbEvent;
             this.mnuExportGrid.Name = "mnuExportGrid";
             this.mnuExportGrid.Text = "导出";
             this.mnuControl.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuDetail, this.mnuPrintReceipt, this.mnuNew, this.mnuModify, this.mnuDelete, this.mnuHelp, this.mnuPrint, this.mnuExportGrid });
-            this.cbxShowTakeoutToSaleIn.CheckedChanged += new System.EventHandler(this.chEdtDateEnable_CheckedChanged);
-            this.cbxShowZeroItem.CheckedChanged += new System.EventHandler(this.chEdtDate2Enable_CheckedChanged);
-            this.cmbClientType.EditValueChanged += new System.EventHandler(this.chkAll_CheckedChanged);
-            this.btnClear.Click += new System.EventHandler(this.btnRefresh_Click);
+            this.cbxShowTakeoutToSaleIn.CheckedChanged += new System.EventHandler(this.cbxShowTakeoutToSaleIn_CheckedChanged);
+            this.cbxShowZeroItem.CheckedChanged += new System.EventHandler(this.cbxShowZeroItem_CheckedChanged);
+            this.cmbPosType.EditValueChanged += new System.EventHandler(this.cmbPosType_EditValueChanged);
+            this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
             this.btnPrint.Click += new System.EventHandler(this.mnuPrint_Click);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.cbxShowZeroItem.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cbxShowTakeoutToSaleIn.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbEvent.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbOtherSaleType.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtMemo.Properties)).EndInit();
             this.mnuControl.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.cktyView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ctrlGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbClientType.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbPosType.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtpEndtime.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtpDate.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbCustomer.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbOperator.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmbTime.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbSatuts.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbCustomer.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtCode.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -17,7 +17,7 @@ namespace zalbeVo.Report
     {
         #region 内部代码
 
-        void mnuDeleteClick(object sender, EventArgs e)
+        void mnuPrintReceipt_Click(object sender, EventArgs e)
         {
             // Without the receipt-print permission nothing is reprinted.
             if (!HasPowerWithMsg(Data.PowerType.商品销售_打印小票))
@@ -45,7 +45,7 @@ namespace zalbeVo.Report
         /// Each date box is ticked back on when both are cleared, so at least one stays ticked;
         /// re-ticking raises this handler again and that pass runs Filter.
         /// </summary>
-        private void chEdtDateEnable_CheckedChanged(object sender, EventArgs e)
+        private void cbxShowTakeoutToSaleIn_CheckedChanged(object sender, EventArgs e)
         {
             if (cbxShowZeroItem.Checked || cbxShowTakeoutToSaleIn.Checked)
             {
@@ -57,7 +57,7 @@ namespace zalbeVo.Report
             }
         }
 
-        private void chEdtDate2Enable_CheckedChanged(object sender, EventArgs e)
+        private void cbxShowZeroItem_CheckedChanged(object sender, EventArgs e)
         {
             if (cbxShowZeroItem.Checked || cbxShowTakeoutToSaleIn.Checked)
             {

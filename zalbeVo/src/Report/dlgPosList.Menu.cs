@@ -20,7 +20,7 @@ namespace zalbeVo.Report
     public partial class dlgPosList : DevExpress.XtraEditors.XtraForm , IRefresh , IPrint , IExport
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void toolSel_DropDownItemClicked(object sender, EventArgs e)
+        void cmbTime_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Keeps the flag's prior value so it can be cleared while the period fields are set
             // and restored to exactly that value afterwards. It is only set back to true if it was
@@ -87,20 +87,20 @@ namespace zalbeVo.Report
             RefreshTheData(null, EventArgs.Empty);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void chkAll_CheckedChanged(object sender, EventArgs e)
+        void cmbPosType_EditValueChanged(object sender, EventArgs e)
         {
             Filter();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void btnRefresh_Click(object sender, EventArgs e)
+        void btnClear_Click(object sender, EventArgs e)
         {
             // The flag is false while the filters are reset, and it is set to true again only
             // after the last field, so that the single refresh runs afterwards.
             flagPos = false;
             txtMemo.Text = "";
-            cmbClientType.EditValue = "";
-            cmbEvent.Text = "";
-            cmbCustomer.Text = "";
+            cmbPosType.EditValue = "";
+            cmbOtherSaleType.Text = "";
+            cmbOperator.Text = "";
             cmbTime.SelectedItem = "";
             cbxShowTakeoutToSaleIn.Checked = true;
             cbxShowZeroItem.Checked = true;
@@ -151,9 +151,9 @@ namespace zalbeVo.Report
         public void InitPopMenu()
         {
             mnuDetail.Click += new EventHandler(this.mnuDetail_Click);
-            mnuPrintReceipt.Click += new EventHandler(this.mnuDeleteClick);
+            mnuPrintReceipt.Click += new EventHandler(this.mnuPrintReceipt_Click);
             mnuNew.Click += new EventHandler(this.mnuNew_Click);
-            mnuModify.Click += new EventHandler(this.gevSale_DoubleClick);
+            mnuModify.Click += new EventHandler(this.mnuModify_Click);
             mnuDelete.Click += new EventHandler(this.mnuDelete_Click);
             mnuHelp.Click += new EventHandler(this.mnuHelp_Click);
             mnuPrint.Click += new EventHandler(this.mnuPrint_Click);
@@ -164,7 +164,7 @@ namespace zalbeVo.Report
 
         #region additional code
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void gevSale_DoubleClick(object sender, EventArgs e)
+        void mnuModify_Click(object sender, EventArgs e)
         {
             // The checks run in this order: the right to modify, then a focused row, then
             // CanModify. Any failure leaves without a message from this method.

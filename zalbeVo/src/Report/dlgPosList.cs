@@ -28,13 +28,13 @@ InitControls();
             if (!StringPool.GetFlag(1220)) return;
             InitGridView(cktyView);
             cktyView.CustomDrawCell+=new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(cktyView_CustomDrawCell);
-            InitOtherSaleTypeCombo(cmbEvent);
-            InitOperatorCombo(cmbCustomer);
-            InitCustomerCombo(cmbSatuts, 0L);
+            InitOtherSaleTypeCombo(cmbOtherSaleType);
+            InitOperatorCombo(cmbOperator);
+            InitCustomerCombo(cmbCustomer, 0L);
 
             PosType[] types = (PosType[])Enum.GetValues(typeof(PosType));
             foreach (PosType type in types)
-                cmbClientType.Properties.Items.Add((long)type, type.ToString(), CheckState.Checked, true);
+                cmbPosType.Properties.Items.Add((long)type, type.ToString(), CheckState.Checked, true);
 
               DevExpress.XtraGrid.Columns.GridColumn[] cols = new DevExpress.XtraGrid.Columns.GridColumn[1];
               cols[0] = col售货小票号;
@@ -94,16 +94,16 @@ protected  void Filter()
             
             // The checked combo joins checked values with ';', and its design-time EditValue is
             // "". An empty string means no type filter is applied.
-            if ((cmbClientType.EditValue as string) != "") WhereSql += StringPool.Get(115868).fmt(cmbClientType.EditValue);
-            if (cmbEvent.Text.Trim() != "") WhereSql += StringPool.Get(12902).fmt(cmbEvent.Text.Trim());
-            if (cmbCustomer.Text.Trim() != "")  WhereSql += StringPool.Get(130060).fmt(cmbCustomer.Text.Trim());
-            if (cmbSatuts.Text.Trim() != "") WhereSql += StringPool.Get(35366).fmt(cmbSatuts.Text.Trim());
+            if ((cmbPosType.EditValue as string) != "") WhereSql += StringPool.Get(115868).fmt(cmbPosType.EditValue);
+            if (cmbOtherSaleType.Text.Trim() != "") WhereSql += StringPool.Get(12902).fmt(cmbOtherSaleType.Text.Trim());
+            if (cmbOperator.Text.Trim() != "")  WhereSql += StringPool.Get(130060).fmt(cmbOperator.Text.Trim());
+            if (cmbCustomer.Text.Trim() != "") WhereSql += StringPool.Get(35366).fmt(cmbCustomer.Text.Trim());
             if (txtMemo.Text.Trim() != "") WhereSql += StringPool.Get(35104).fmt(txtMemo.Text.Trim());
             // The two checkboxes only add a clause when exactly one is ticked. With both ticked or
             // both clear, neither clause is added.
             if (cbxShowTakeoutToSaleIn.Checked && !cbxShowZeroItem.Checked) WhereSql += StringPool.Get(130108).fmt();
             else if (!cbxShowTakeoutToSaleIn.Checked && cbxShowZeroItem.Checked) WhereSql += StringPool.Get(130132).fmt();
-            if (cmbSatuts.Text.Trim() != "") WhereSql += StringPool.Get(35366).fmt(cmbSatuts.Text.Trim());
+            if (cmbCustomer.Text.Trim() != "") WhereSql += StringPool.Get(35366).fmt(cmbCustomer.Text.Trim());
             if (txtCode.Text.Trim() != "") WhereSql += StringPool.Get(12948).fmt(txtCode.Text.Trim());
             if (WhereSql.Length>0)
                 WhereSql=WhereSql.Remove(0, StringPool.Get(12992).Length);//去掉开头的连接词
@@ -133,7 +133,7 @@ cmbTime.Properties.Items.Add(StringPool.Get(13032));
 cmbTime.Properties.Items.Add(StringPool.Get(13040));
 cmbTime.Properties.Items.Add(StringPool.Get(13048));
 cmbTime.Properties.Items.Add(StringPool.Get(4452));
-            cmbTime.SelectedIndexChanged += new EventHandler(toolSel_DropDownItemClicked);
+            cmbTime.SelectedIndexChanged += new EventHandler(cmbTime_SelectedIndexChanged);
 // Index 1 is assigned after the handler is attached, so the handler runs here. This happens before
 // Load, while flagPos is still false.
 cmbTime.SelectedIndex = 1;
