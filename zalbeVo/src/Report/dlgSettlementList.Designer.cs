@@ -42,9 +42,9 @@ namespace zalbeVo.Report
             this.gridControl1 = new DevExpress.XtraGrid.GridControl();
             this.bandedGridView1 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             this.popDetail = new ContextMenuStrip(this.components);
-            this.menuOutDetail = new ToolStripMenuItem();
-            this.menuInDetail = new ToolStripMenuItem();
-            this.menuDeliveryDetail = new ToolStripMenuItem();
+            this.menuNewSettlement = new ToolStripMenuItem();
+            this.menuViewSettlement = new ToolStripMenuItem();
+            this.menuDelete = new ToolStripMenuItem();
             this.toolStripSeparator1 = new ToolStripSeparator();
             this.menuExportExcel = new ToolStripMenuItem();
             this.menuPrint = new ToolStripMenuItem();
@@ -91,13 +91,13 @@ namespace zalbeVo.Report
             // 
             // 弹出菜单
             // 
-            this.menuOutDetail.Text = "新建交班结算";
-            this.menuInDetail.Text = "查看交班结算";
-            this.menuDeliveryDetail.Text = "删除";
+            this.menuNewSettlement.Text = "新建交班结算";
+            this.menuViewSettlement.Text = "查看交班结算";
+            this.menuDelete.Text = "删除";
             this.menuExportExcel.Text = "导出";
             this.menuPrint.Text = "打印";
             this.menuHelp.Text = "帮助";
-            this.popDetail.Items.AddRange(new ToolStripItem[] { this.menuOutDetail, this.menuInDetail, this.menuDeliveryDetail, this.toolStripSeparator1, this.menuExportExcel, this.menuPrint, this.toolStripSeparator2, this.menuHelp });
+            this.popDetail.Items.AddRange(new ToolStripItem[] { this.menuNewSettlement, this.menuViewSettlement, this.menuDelete, this.toolStripSeparator1, this.menuExportExcel, this.menuPrint, this.toolStripSeparator2, this.menuHelp });
             // 
             // gridControl1
             // 

@@ -147,7 +147,7 @@ namespace zalbeVo.Report
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnOpenSettlementClick(object e, EventArgs m)
+		private void OnOpenSaleClick(object e, EventArgs m)
 		{
 			Main.Instance.单品销售();
 		}
@@ -237,10 +237,10 @@ namespace zalbeVo.Report
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void InitPopMenu()
 		{
-			this.menuOpenSale.Click += new EventHandler(this.OnOpenSettlementClick);
-			this.menuOutDetail.Click += new EventHandler(this.OnNewSettlementClick);
-			this.menuInDetail.Click += new EventHandler(this.OnViewClick);
-			this.menuDeliveryDetail.Click += new EventHandler(this.OnDeleteClick);
+			this.menuOpenSale.Click += new EventHandler(this.OnOpenSaleClick);
+			this.menuNewSettlement.Click += new EventHandler(this.OnNewSettlementClick);
+			this.menuViewSettlement.Click += new EventHandler(this.OnViewClick);
+			this.menuDelete.Click += new EventHandler(this.OnDeleteClick);
 			this.menuPrint.Click += new EventHandler(this.OnPrintClick);
 			this.menuExportExcel.Click += new EventHandler(this.OnExportClick);
 		}

@@ -38,9 +38,9 @@ namespace zalbeVo.Report
 
         //弹出菜单.
         private System.Windows.Forms.ContextMenuStrip popDetail;
-        private System.Windows.Forms.ToolStripMenuItem menuOutDetail;
-        private System.Windows.Forms.ToolStripMenuItem menuInDetail;
-        private System.Windows.Forms.ToolStripMenuItem menuDeliveryDetail;
+        private System.Windows.Forms.ToolStripMenuItem menuNewSettlement;
+        private System.Windows.Forms.ToolStripMenuItem menuViewSettlement;
+        private System.Windows.Forms.ToolStripMenuItem menuDelete;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem menuExportExcel;
         private System.Windows.Forms.ToolStripMenuItem menuPrint;
