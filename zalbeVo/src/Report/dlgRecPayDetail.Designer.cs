@@ -47,9 +47,9 @@ namespace zalbeVo.Report
         private DevExpress.XtraEditors.SimpleButton btnPrint;
         private DevExpress.XtraEditors.SimpleButton btnDelete;
         private DevExpress.XtraEditors.SimpleButton btnRefresh;
-        private System.Windows.Forms.ToolStripMenuItem mnuGroupPanel;
+        private System.Windows.Forms.ToolStripMenuItem mnuClear;
         private System.Windows.Forms.ToolStripMenuItem mnuPrint;
-        private System.Windows.Forms.ToolStripMenuItem mnuCustomize;
+        private System.Windows.Forms.ToolStripMenuItem mnuDelete;
         private System.Windows.Forms.ToolStripMenuItem mnuRefresh;
         private System.Windows.Forms.ToolStripMenuItem mnuPrintPreview;
         private System.Windows.Forms.ToolStripMenuItem mnuExport;
@@ -106,9 +106,9 @@ namespace zalbeVo.Report
             this.btnPrint = new DevExpress.XtraEditors.SimpleButton();
             this.btnDelete = new DevExpress.XtraEditors.SimpleButton();
             this.btnRefresh = new DevExpress.XtraEditors.SimpleButton();
-            this.mnuGroupPanel = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuClear = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuPrint = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuCustomize = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDelete = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuRefresh = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuPrintPreview = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuExport = new System.Windows.Forms.ToolStripMenuItem();
@@ -196,9 +196,9 @@ namespace zalbeVo.Report
             this.btnRefresh.Size = new System.Drawing.Size(60, 24);
             this.btnRefresh.Text = "刷新";
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
-            this.mnuGroupPanel.Name = "mnuGroupPanel";
+            this.mnuClear.Name = "mnuClear";
             this.mnuPrint.Name = "mnuPrint";
-            this.mnuCustomize.Name = "mnuCustomize";
+            this.mnuDelete.Name = "mnuDelete";
             this.mnuRefresh.Name = "mnuRefresh";
             this.mnuPrintPreview.Name = "mnuPrintPreview";
             this.mnuExport.Name = "mnuExport";

@@ -203,16 +203,16 @@ namespace zalbeVo.Report
 
         public void InitPopMenu()
         {
-            mnuGroupPanel.Click += new EventHandler(mnuGroupPanel_Click);
+            mnuClear.Click += new EventHandler(mnuClear_Click);
             mnuPrint.Click += new EventHandler(mnuPrint_Click);
-            mnuCustomize.Click += new EventHandler(mnuCustomize_Click);
+            mnuDelete.Click += new EventHandler(mnuDelete_Click);
             mnuRefresh.Click += new EventHandler(mnuRefresh_Click);
             mnuPrintPreview.Click += new EventHandler(mnuPrintPreview_Click);
             mnuExport.Click += new EventHandler(mnuExport_Click);
             mnuGridCustomization.Click += new EventHandler(mnuGridCustomization_Click);
         }
 
-        private void mnuGroupPanel_Click(object sender, EventArgs e)
+        private void mnuClear_Click(object sender, EventArgs e)
         {
             btnClear.PerformClick();
         }
@@ -222,7 +222,7 @@ namespace zalbeVo.Report
             btnPrint.PerformClick();
         }
 
-        private void mnuCustomize_Click(object sender, EventArgs e)
+        private void mnuDelete_Click(object sender, EventArgs e)
         {
             btnDelete.PerformClick();
         }
