@@ -261,7 +261,7 @@ namespace zalbeVo.Report
         {
             #region  右键菜单
             this.menuGoodsInStat.Click += new System.EventHandler(this.OnGoodsInStatClick);
-            this.menuSaleStat.Click += new System.EventHandler(this.OnGoodsStatClick);
+            this.menuSaleStat.Click += new System.EventHandler(this.OnSaleStatClick);
             this.menuAddGoods.Click += new System.EventHandler(this.OnAddGoodsClick);
             this.menuGoodsDetail.Click += new System.EventHandler(this.OnGoodsDetailClick);
             this.menuEditGoods.Click += new System.EventHandler(this.OnGoodsEditClick);
@@ -270,15 +270,15 @@ namespace zalbeVo.Report
             this.menuHelp.Click += new System.EventHandler(this.OnHelpClick);
             this.menuPrint.Click += new System.EventHandler(this.OnPrintClick);
             this.menuExport.Click += new System.EventHandler(this.OnExportClick);
-            this.menuCopy.Click += new System.EventHandler(this.OnViewSettingClick);
+            this.menuCopy.Click += new System.EventHandler(this.OnCopyClick);
             this.menuAdjustStock.Click += new System.EventHandler(this.OnAdjustStockClick);
             #endregion
         }
-        private void OnViewSettingClick(object e, EventArgs m)
+        private void OnCopyClick(object e, EventArgs m)
         {
             CopyGrid(this.gvGoods);
         }
-        private void OnGoodsStatClick(object e, EventArgs m)
+        private void OnSaleStatClick(object e, EventArgs m)
         {
             if (CheckPower(PowerType.商品销售_统计))
             {
