@@ -40,39 +40,39 @@ namespace zalbeVo.Report
                 default:
                     break;
                 case StocktakingStatus.待盘:
-                    SetEnabled(btn按钮1, true);
-                    SetEnabled(btn按钮2, false);
-                    SetEnabled(btn按钮3, false);
-                    SetEnabled(btn按钮4, false);
-                    SetEnabled(btn按钮5, false);
+                    SetEnabled(btnStart, true);
+                    SetEnabled(btnFinish, false);
+                    SetEnabled(btnResetCount, false);
+                    SetEnabled(btnPause, false);
+                    SetEnabled(btnRedress, false);
                     SetEditable(GetOptionsBehavior(gridView1), false);
                     break;
                 case StocktakingStatus.开始盘点:
-                    SetEnabled(btn按钮1, false);
-                    SetEnabled(btn按钮2, true);
-                    SetEnabled(btn按钮3, true);
-                    SetEnabled(btn按钮4, true);
+                    SetEnabled(btnStart, false);
+                    SetEnabled(btnFinish, true);
+                    SetEnabled(btnResetCount, true);
+                    SetEnabled(btnPause, true);
                     // While stocktaking is running and while it is paused, the same button is
                     // shown with different captions, acting as a pause/resume toggle.
-                    SetText(btn按钮4, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119952));
-                    SetEnabled(btn按钮5, false);
+                    SetText(btnPause, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119952));
+                    SetEnabled(btnRedress, false);
                     SetEditable(GetOptionsBehavior(gridView1), true);
                     break;
                 case StocktakingStatus.暂停盘点:
-                    SetEnabled(btn按钮1, false);
-                    SetEnabled(btn按钮2, false);
-                    SetEnabled(btn按钮3, false);
-                    SetEnabled(btn按钮4, true);
-                    SetText(btn按钮4, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119972));
+                    SetEnabled(btnStart, false);
+                    SetEnabled(btnFinish, false);
+                    SetEnabled(btnResetCount, false);
+                    SetEnabled(btnPause, true);
+                    SetText(btnPause, GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(119972));
                     SetEditable(GetOptionsBehavior(gridView1), false);
-                    SetEnabled(btn按钮5, false);
+                    SetEnabled(btnRedress, false);
                     break;
                 case StocktakingStatus.查看盘点:
-                    SetEnabled(btn按钮1, false);
-                    SetEnabled(btn按钮2, false);
-                    SetEnabled(btn按钮3, false);
-                    SetEnabled(btn按钮4, false);
-                    SetEnabled(btn按钮5, true);
+                    SetEnabled(btnStart, false);
+                    SetEnabled(btnFinish, false);
+                    SetEnabled(btnResetCount, false);
+                    SetEnabled(btnPause, false);
+                    SetEnabled(btnRedress, true);
                     SetEditable(GetOptionsBehavior(gridView1), false);
                     break;
             }

@@ -76,11 +76,11 @@ namespace zalbeVo.Report
             this.lbl提示 = new DevExpress.XtraEditors.LabelControl();
             this.lbl部门 = new DevExpress.XtraEditors.LabelControl();
             this.txt部门 = new DevExpress.XtraEditors.ButtonEdit();
-            this.btn按钮5 = new DevExpress.XtraEditors.SimpleButton();
-            this.btn按钮4 = new DevExpress.XtraEditors.SimpleButton();
-            this.btn按钮2 = new DevExpress.XtraEditors.SimpleButton();
-            this.btn按钮3 = new DevExpress.XtraEditors.SimpleButton();
-            this.btn按钮1 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnRedress = new DevExpress.XtraEditors.SimpleButton();
+            this.btnPause = new DevExpress.XtraEditors.SimpleButton();
+            this.btnFinish = new DevExpress.XtraEditors.SimpleButton();
+            this.btnResetCount = new DevExpress.XtraEditors.SimpleButton();
+            this.btnStart = new DevExpress.XtraEditors.SimpleButton();
             this.btn清除查我的 = new DevExpress.XtraEditors.SimpleButton();
             this.btn新建盘点 = new DevExpress.XtraEditors.SimpleButton();
             this.btn退出 = new DevExpress.XtraEditors.SimpleButton();
@@ -205,11 +205,11 @@ namespace zalbeVo.Report
             this.groupControl1.Controls.Add(this.lbl提示);
             this.groupControl1.Controls.Add(this.lbl部门);
             this.groupControl1.Controls.Add(this.txt部门);
-            this.groupControl1.Controls.Add(this.btn按钮5);
-            this.groupControl1.Controls.Add(this.btn按钮4);
-            this.groupControl1.Controls.Add(this.btn按钮2);
-            this.groupControl1.Controls.Add(this.btn按钮3);
-            this.groupControl1.Controls.Add(this.btn按钮1);
+            this.groupControl1.Controls.Add(this.btnRedress);
+            this.groupControl1.Controls.Add(this.btnPause);
+            this.groupControl1.Controls.Add(this.btnFinish);
+            this.groupControl1.Controls.Add(this.btnResetCount);
+            this.groupControl1.Controls.Add(this.btnStart);
             this.groupControl1.Dock = System.Windows.Forms.DockStyle.Top;
             this.groupControl1.Location = new System.Drawing.Point(0, 0);
             this.groupControl1.Name = "groupControl1";
@@ -284,65 +284,65 @@ namespace zalbeVo.Report
             this.txt部门.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.BarCode_ButtonPressed);
             this.txt部门.KeyDown += new System.Windows.Forms.KeyEventHandler(this.BarCode_KeyDown);
             // 
-            // btn按钮5
+            // btnRedress
             // 
-            this.btn按钮5.Location = new System.Drawing.Point(724, 30);
-            this.btn按钮5.Name = "btn按钮5";
-            this.btn按钮5.Size = new System.Drawing.Size(96, 23);
+            this.btnRedress.Location = new System.Drawing.Point(724, 30);
+            this.btnRedress.Name = "btnRedress";
+            this.btnRedress.Size = new System.Drawing.Size(96, 23);
             toolTipItem4.Text = "按钮5";
             superToolTip4.Items.Add(toolTipItem4);
-            this.btn按钮5.SuperTip = superToolTip4;
-            this.btn按钮5.TabIndex = 10;
-            this.btn按钮5.Text = "按钮5";
-            this.btn按钮5.Click += new System.EventHandler(this.cmdRedress_Click);
+            this.btnRedress.SuperTip = superToolTip4;
+            this.btnRedress.TabIndex = 10;
+            this.btnRedress.Text = "按钮5";
+            this.btnRedress.Click += new System.EventHandler(this.cmdRedress_Click);
             // 
-            // btn按钮4
+            // btnPause
             // 
-            this.btn按钮4.Location = new System.Drawing.Point(612, 61);
-            this.btn按钮4.Name = "btn按钮4";
-            this.btn按钮4.Size = new System.Drawing.Size(96, 23);
+            this.btnPause.Location = new System.Drawing.Point(612, 61);
+            this.btnPause.Name = "btnPause";
+            this.btnPause.Size = new System.Drawing.Size(96, 23);
             toolTipItem5.Text = "按钮4";
             superToolTip5.Items.Add(toolTipItem5);
-            this.btn按钮4.SuperTip = superToolTip5;
-            this.btn按钮4.TabIndex = 9;
-            this.btn按钮4.Text = "按钮4";
-            this.btn按钮4.Click += new System.EventHandler(this.uc_btnPause_Click);
+            this.btnPause.SuperTip = superToolTip5;
+            this.btnPause.TabIndex = 9;
+            this.btnPause.Text = "按钮4";
+            this.btnPause.Click += new System.EventHandler(this.uc_btnPause_Click);
             // 
-            // btn按钮2
+            // btnFinish
             // 
-            this.btn按钮2.Location = new System.Drawing.Point(612, 30);
-            this.btn按钮2.Name = "btn按钮2";
-            this.btn按钮2.Size = new System.Drawing.Size(96, 23);
+            this.btnFinish.Location = new System.Drawing.Point(612, 30);
+            this.btnFinish.Name = "btnFinish";
+            this.btnFinish.Size = new System.Drawing.Size(96, 23);
             toolTipItem6.Text = "按钮2";
             superToolTip6.Items.Add(toolTipItem6);
-            this.btn按钮2.SuperTip = superToolTip6;
-            this.btn按钮2.TabIndex = 7;
-            this.btn按钮2.Text = "按钮2";
-            this.btn按钮2.Click += new System.EventHandler(this.uc_btnClose_Click);
+            this.btnFinish.SuperTip = superToolTip6;
+            this.btnFinish.TabIndex = 7;
+            this.btnFinish.Text = "按钮2";
+            this.btnFinish.Click += new System.EventHandler(this.uc_btnFinish_Click);
             // 
-            // btn按钮3
+            // btnResetCount
             // 
-            this.btn按钮3.Location = new System.Drawing.Point(497, 61);
-            this.btn按钮3.Name = "btn按钮3";
-            this.btn按钮3.Size = new System.Drawing.Size(96, 23);
+            this.btnResetCount.Location = new System.Drawing.Point(497, 61);
+            this.btnResetCount.Name = "btnResetCount";
+            this.btnResetCount.Size = new System.Drawing.Size(96, 23);
             toolTipItem7.Text = "按钮3";
             superToolTip7.Items.Add(toolTipItem7);
-            this.btn按钮3.SuperTip = superToolTip7;
-            this.btn按钮3.TabIndex = 8;
-            this.btn按钮3.Text = "按钮3";
-            this.btn按钮3.Click += new System.EventHandler(this.ResetCount_Click);
+            this.btnResetCount.SuperTip = superToolTip7;
+            this.btnResetCount.TabIndex = 8;
+            this.btnResetCount.Text = "按钮3";
+            this.btnResetCount.Click += new System.EventHandler(this.ResetCount_Click);
             // 
-            // btn按钮1
+            // btnStart
             // 
-            this.btn按钮1.Location = new System.Drawing.Point(497, 30);
-            this.btn按钮1.Name = "btn按钮1";
-            this.btn按钮1.Size = new System.Drawing.Size(96, 23);
+            this.btnStart.Location = new System.Drawing.Point(497, 30);
+            this.btnStart.Name = "btnStart";
+            this.btnStart.Size = new System.Drawing.Size(96, 23);
             toolTipItem8.Text = "按钮1";
             superToolTip8.Items.Add(toolTipItem8);
-            this.btn按钮1.SuperTip = superToolTip8;
-            this.btn按钮1.TabIndex = 6;
-            this.btn按钮1.Text = "按钮1";
-            this.btn按钮1.Click += new System.EventHandler(this.uc_btnStart_Click);
+            this.btnStart.SuperTip = superToolTip8;
+            this.btnStart.TabIndex = 6;
+            this.btnStart.Text = "按钮1";
+            this.btnStart.Click += new System.EventHandler(this.uc_btnStart_Click);
             // 
             // btn清除查我的
             // 
@@ -681,11 +681,11 @@ namespace zalbeVo.Report
         private DevExpress.XtraEditors.LabelControl lbl提示;
         private DevExpress.XtraEditors.ButtonEdit txt部门;
         public DevExpress.XtraEditors.LabelControl lbl部门;
-        private DevExpress.XtraEditors.SimpleButton btn按钮1;
-        private DevExpress.XtraEditors.SimpleButton btn按钮2;
-        private DevExpress.XtraEditors.SimpleButton btn按钮3;
-        private DevExpress.XtraEditors.SimpleButton btn按钮4;
-        private DevExpress.XtraEditors.SimpleButton btn按钮5;
+        private DevExpress.XtraEditors.SimpleButton btnStart;
+        private DevExpress.XtraEditors.SimpleButton btnFinish;
+        private DevExpress.XtraEditors.SimpleButton btnResetCount;
+        private DevExpress.XtraEditors.SimpleButton btnPause;
+        private DevExpress.XtraEditors.SimpleButton btnRedress;
         public DevExpress.XtraEditors.ComboBoxEdit cbo类型;
         public DevExpress.XtraEditors.LabelControl lbl类型;
         private DevExpress.XtraEditors.TextEdit txt查我的;

@@ -22,7 +22,7 @@ namespace zalbeVo.Report
             if (m_status == StocktakingStatus.开始盘点)
             {
                 if (ZalneNex.PublicFunc.MsgQuestion("是否暂停本次盘点？"))
-                    btn按钮4.PerformClick();
+                    btnPause.PerformClick();
             }
         }
 
@@ -188,7 +188,7 @@ namespace zalbeVo.Report
             }
         }
 
-        void uc_btnClose_Click(object sender, EventArgs e)
+        void uc_btnFinish_Click(object sender, EventArgs e)
         {
             if (!ZalneNex.PublicFunc.MsgQuestion("<finish-confirm>"))
                 return;
