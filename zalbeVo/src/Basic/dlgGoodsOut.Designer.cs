@@ -256,6 +256,6 @@ namespace zalbeVo.Basic
         }
 
 
-        private bool IsValueChanged(CalcEdit edit, int nDigits) { return ZalneNex.Dev.DevFunc.Round(edit, nDigits); }
+        private bool IsRounded(CalcEdit edit, int nDigits) { return ZalneNex.Dev.DevFunc.Round(edit, nDigits); }
     }
 }

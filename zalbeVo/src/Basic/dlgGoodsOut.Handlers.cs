@@ -182,7 +182,7 @@ namespace zalbeVo.Basic
         private void OnQuantityChanged(object sender, EventArgs e)
         {
             // The three-decimal comparison ignores changes smaller than the stored precision.
-            if (IsValueChanged(calcCount, 3))
+            if (IsRounded(calcCount, 3))
             {
                 calcCostTotal.Value = Math.Round(calcCount.Value * calcOutPrice.Value);
                 RecalcCount();
