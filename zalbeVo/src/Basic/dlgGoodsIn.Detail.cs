@@ -109,7 +109,7 @@ namespace zalbeVo.Basic
         /// <summary>
         ///   输入改变事件
         /// </summary>
-        private void cmbSupplier_EditValueChanged(object sender, EventArgs e)
+        private void txtGoodsCode_EditValueChanged(object sender, EventArgs e)
         {
             // Code edits are handled only when adding a new receipt and when both flags are set.
             if (m_bIsEdit)

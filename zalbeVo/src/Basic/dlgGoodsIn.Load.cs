@@ -124,7 +124,7 @@ namespace zalbeVo.Basic
 
             DevDateEdit.InitDateTime(dateBill);
             KeyDown += new KeyEventHandler(dlgGoodsIn_KeyDown);
-            dateBill.EditValueChanged += new EventHandler(dateEdit日期_EditValueChanged);
+            dateBill.EditValueChanged += new EventHandler(dateBill_EditValueChanged);
             DevGridLookUpEditListInstance.GoodsQuery(lueGoods, true);
             lueGoods.EditValueChanged += new EventHandler(lueGoods_EditValueChanged);
 
@@ -205,7 +205,7 @@ namespace zalbeVo.Basic
             txtGoodsCode.Focus();
         }
 
-        protected void dateEdit日期_EditValueChanged(object sender, EventArgs e)
+        protected void dateBill_EditValueChanged(object sender, EventArgs e)
         {
             ShowBillNo();
         }

@@ -450,7 +450,7 @@ namespace zalbeVo.Basic
             this.btnSaveBill.Text = "保存";
             this.btnSaveBill.Click += new System.EventHandler(this.btnSave_Click);
             this.tpBase.Controls.Add(this.btnSaveBill);
-            this.txtGoodsCode.EditValueChanged += new System.EventHandler(this.cmbSupplier_EditValueChanged);
+            this.txtGoodsCode.EditValueChanged += new System.EventHandler(this.txtGoodsCode_EditValueChanged);
             this.calcQuantity.EditValueChanged += new System.EventHandler(this.Amount_EditValueChanged);
             this.calcPriceIn.EditValueChanged += new System.EventHandler(this.Amount_EditValueChanged);
             this.calcAmount.EditValueChanged += new System.EventHandler(this.Amount_EditValueChanged);

@@ -446,7 +446,7 @@ namespace zalbeVo.Basic
             this.chkBZQ.Properties.Caption = "使用保质期";
             this.chkKCBJ.Properties.Caption = "使用库存报警";
             this.btnAddLine.Text = "添加到列表";
-            this.btnAddLine.Click += new EventHandler(this.xxbtnOk_Click);
+            this.btnAddLine.Click += new EventHandler(this.btnAddLine_Click);
             this.m_lueGoods.Properties.View = new GridView();
             this.dgvList.Dock = DockStyle.Fill;
             this.dgvList.MainView = this.gridView1;
@@ -476,11 +476,11 @@ namespace zalbeVo.Basic
             this.txtYFJE.EditValueChanged += new EventHandler(this.txtYFJE_ValueChanged);
             this.txtDIJE.EditValueChanged += new EventHandler(this.txtDIJE_ValueChanged);
             this.txtFK.EditValueChanged += new EventHandler(this.txtFK_ValueChanged);
-            this.m_deRQ.EditValueChanged += new EventHandler(this.dateExp_EditValueChanged);
-            this.chkBZQ.CheckedChanged += new EventHandler(this.chkSimpleMode_CheckedChanged);
-            this.chkKCBJ.CheckedChanged += new EventHandler(this.changeEdit);
-            this.deSCRQ.EditValueChanged += new EventHandler(this.controlKeyUp);
-            this.deDQRQ.EditValueChanged += new EventHandler(this.controlKeyUp);
+            this.m_deRQ.EditValueChanged += new EventHandler(this.m_deRQ_EditValueChanged);
+            this.chkBZQ.CheckedChanged += new EventHandler(this.chkBZQ_CheckedChanged);
+            this.chkKCBJ.CheckedChanged += new EventHandler(this.chkKCBJ_CheckedChanged);
+            this.deSCRQ.EditValueChanged += new EventHandler(this.Date_EditValueChanged);
+            this.deDQRQ.EditValueChanged += new EventHandler(this.Date_EditValueChanged);
             this.txtBZQ.EditValueChanged += new EventHandler(this.shelfLifeDays_EditValueChanged);
             this.ClientSize = new System.Drawing.Size(770, 560);
             this.Name = "dlgGoodsIn_Batch";
@@ -517,7 +517,7 @@ namespace zalbeVo.Basic
             dgvList.DataSource = dt;
             ThisPublic.InitSupplierInfo(m_cbxGYS, nSupplierID);
             ShowBillNo();
-            SetSimpleMode();
+            UpdateShelfLifeState();
             InitPopMenu();
             m_bLoaded = true;
             txtBH.Focus();

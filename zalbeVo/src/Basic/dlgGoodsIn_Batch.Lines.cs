@@ -44,7 +44,7 @@ namespace zalbeVo.Basic
         /// <summary>
         /// 提交-保存
         /// </summary>
-        void xxbtnOk_Click(object sender, EventArgs e)
+        void btnAddLine_Click(object sender, EventArgs e)
         {
             #region 输入检查
 
@@ -145,20 +145,20 @@ namespace zalbeVo.Basic
             txtSPJE.Value = Convert.ToDecimal(total);
         }
 
-        void dateExp_EditValueChanged(object sender, EventArgs e)
+        void m_deRQ_EditValueChanged(object sender, EventArgs e)
         {
             ShowBillNo();
         }
 
-        void chkSimpleMode_CheckedChanged(object sender, EventArgs e)
+        void chkBZQ_CheckedChanged(object sender, EventArgs e)
         {
-            SetSimpleMode();
+            UpdateShelfLifeState();
         }
 
         /// <summary>
         /// 简单模式
         /// </summary>
-        void SetSimpleMode()
+        void UpdateShelfLifeState()
         {
             // These three editors can only be edited while the box is checked. Otherwise they are
             // read-only.

@@ -20,7 +20,7 @@ namespace zalbeVo.Basic
 	/// </summary>
 	public partial class dlgGoodsIn_Batch : dlgBaseAddEdit
 	{
-		void controlKeyUp(object sender, System.EventArgs e)
+		void Date_EditValueChanged(object sender, System.EventArgs e)
 		{
 			if (!m_bSyncDates)
 			{
@@ -46,7 +46,7 @@ namespace zalbeVo.Basic
 		}
 
 
-		void changeEdit(object sender, System.EventArgs e)
+		void chkKCBJ_CheckedChanged(object sender, System.EventArgs e)
 		{
 			// Bulk quantity stays read-only unless bulk selling is ticked.
 			txtKCBJ.Properties.ReadOnly = !chkKCBJ.Checked;
