@@ -80,7 +80,7 @@ namespace zalbeVo.Tests
             {
                 shown = Query(d, "admin");
                 TestEnv.Call(d, "btnSave_Click", null, EventArgs.Empty);
-                TestEnv.Call(d, "simpleButton3_Click", null, EventArgs.Empty);
+                TestEnv.Call(d, "btnPrint_Click", null, EventArgs.Empty);
             }));
             // Only "统计完成" after the query.
             Assert.Single(answered);

@@ -25,7 +25,7 @@ namespace zalbeVo.Basic
 
 		private DevExpress.XtraEditors.TextEdit txtPassword;
 		private DevExpress.XtraEditors.LabelControl lblPassword;
-		private DevExpress.XtraEditors.SimpleButton simpleButton3;
+		private DevExpress.XtraEditors.SimpleButton btnPrint;
 		private DevExpress.XtraEditors.GroupControl grpA;
 		private DevExpress.XtraEditors.TextEdit txtA6;
 		private DevExpress.XtraEditors.LabelControl lblA6;
@@ -72,11 +72,11 @@ namespace zalbeVo.Basic
 		private DevExpress.XtraEditors.LabelControl lblDate2;
 		private DevExpress.XtraEditors.LabelControl lblDate1;
 		private DevExpress.XtraEditors.LabelControl lblInfo;
-		private DevExpress.XtraEditors.SimpleButton simpleButton4;
+		private DevExpress.XtraEditors.SimpleButton btnExport;
 		private DevExpress.XtraEditors.LabelControl lblInfoValue;
 
 		// Print button: the ticket of the saved settlement.
-		private void simpleButton3_Click(object sender, EventArgs e)
+		private void btnPrint_Click(object sender, EventArgs e)
 		{
 			if (this.m_info == null || this.m_info.ID <= 0)
 			{

@@ -74,7 +74,7 @@ namespace zalbeVo.Basic
             DevExpress.Utils.ToolTipItem toolTipItem28 = new DevExpress.Utils.ToolTipItem();
             this.txtPassword = new DevExpress.XtraEditors.TextEdit();
             this.lblPassword = new DevExpress.XtraEditors.LabelControl();
-            this.simpleButton3 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnPrint = new DevExpress.XtraEditors.SimpleButton();
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
             this.grpA = new DevExpress.XtraEditors.GroupControl();
             this.txtA6 = new DevExpress.XtraEditors.TextEdit();
@@ -123,7 +123,7 @@ namespace zalbeVo.Basic
             this.lblDate1 = new DevExpress.XtraEditors.LabelControl();
             this.lblInfo = new DevExpress.XtraEditors.LabelControl();
             this.btnOk = new DevExpress.XtraEditors.SimpleButton();
-            this.simpleButton4 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnExport = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton2 = new DevExpress.XtraEditors.SimpleButton();
             this.lblInfoValue = new DevExpress.XtraEditors.LabelControl();
@@ -181,17 +181,17 @@ namespace zalbeVo.Basic
             this.lblPassword.TabIndex = 2;
             this.lblPassword.Text = "";
             // 
-            // simpleButton3
+            // btnPrint
             // 
-            this.simpleButton3.Location = new System.Drawing.Point(197, 535);
-            this.simpleButton3.Name = "simpleButton3";
-            this.simpleButton3.Size = new System.Drawing.Size(75, 23);
+            this.btnPrint.Location = new System.Drawing.Point(197, 535);
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Size = new System.Drawing.Size(75, 23);
             toolTipItem2.Text = "";
             superToolTip2.Items.Add(toolTipItem2);
-            this.simpleButton3.SuperTip = superToolTip2;
-            this.simpleButton3.TabIndex = 12;
-            this.simpleButton3.Text = "";
-            this.simpleButton3.Click += new System.EventHandler(this.simpleButton3_Click);
+            this.btnPrint.SuperTip = superToolTip2;
+            this.btnPrint.TabIndex = 12;
+            this.btnPrint.Text = "";
+            this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             // 
             // btnCancel
             // 
@@ -756,17 +756,17 @@ namespace zalbeVo.Basic
             this.btnOk.Text = "";
             this.btnOk.Click += new System.EventHandler(this.btnSave_Click);
             // 
-            // simpleButton4
+            // btnExport
             // 
-            this.simpleButton4.Location = new System.Drawing.Point(301, 535);
-            this.simpleButton4.Name = "simpleButton4";
-            this.simpleButton4.Size = new System.Drawing.Size(75, 23);
+            this.btnExport.Location = new System.Drawing.Point(301, 535);
+            this.btnExport.Name = "btnExport";
+            this.btnExport.Size = new System.Drawing.Size(75, 23);
             toolTipItem26.Text = "";
             superToolTip26.Items.Add(toolTipItem26);
-            this.simpleButton4.SuperTip = superToolTip26;
-            this.simpleButton4.TabIndex = 13;
-            this.simpleButton4.Text = "";
-            this.simpleButton4.Click += new System.EventHandler(this.btnExport_Click);
+            this.btnExport.SuperTip = superToolTip26;
+            this.btnExport.TabIndex = 13;
+            this.btnExport.Text = "";
+            this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
             // 
             // simpleButton1
             // 
@@ -822,8 +822,8 @@ namespace zalbeVo.Basic
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.simpleButton1);
             this.Controls.Add(this.btnOk);
-            this.Controls.Add(this.simpleButton4);
-            this.Controls.Add(this.simpleButton3);
+            this.Controls.Add(this.btnExport);
+            this.Controls.Add(this.btnPrint);
             this.Controls.Add(this.txtPassword);
             this.Controls.Add(this.lblInfoValue);
             this.Controls.Add(this.lblInfo);
