@@ -21,10 +21,10 @@ namespace zalbeVo.POS
 
         private void SendToDisplay()
         {
-            int[] rowHandleser = lueGoodsView.GetSelectedRows();
+            int[] selectedRows = lueGoodsView.GetSelectedRows();
             double amount = (double)ToDouble(GetCalcValue(this.calcPrice));
             // The customer display is only updated while a grid row is selected.
-            if (rowHandleser.Length <= 0)
+            if (selectedRows.Length <= 0)
             {
                 return;
             }

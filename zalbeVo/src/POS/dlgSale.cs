@@ -35,8 +35,8 @@ namespace zalbeVo.POS
             InitHelpKey();
             //加入全局事件
             this.KeyDown += dlgSale_KeyDown;
-            this.txtCash.EditValueChanged += RealTotal_Changed;
-            this.txtGoodsNo.ButtonClick += BuildNo_ButtonClick;
+            this.txtCash.EditValueChanged += txtCash_EditValueChanged;
+            this.txtGoodsNo.ButtonClick += txtGoodsNo_ButtonClick;
             this.txtChange.KeyDown += txtChange_KeyDown;
             this.btnDebt.Click += btnDebt_Click;
             this.lblSerialNo.DoubleClick += OnSelectDateClick;
@@ -115,12 +115,12 @@ namespace zalbeVo.POS
             this.txtGoodsNo.BringToFront();
         }
 
-        void BuildNo_ButtonClick(object sender, ButtonPressedEventArgs e)
+        void txtGoodsNo_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             XtraMessageBox.Show(Language.GetValue("POS销售单_4"));
         }
 
-        void RealTotal_Changed(object sender, EventArgs e)
+        void txtCash_EditValueChanged(object sender, EventArgs e)
         {
             CalcCharge();
         }
