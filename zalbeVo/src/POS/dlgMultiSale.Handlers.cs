@@ -219,7 +219,7 @@ namespace zalbeVo.POS
             CalcTotal();
         }
 
-        private void edit_KeyDown(object sender, KeyEventArgs e)
+        private void txtChange_KeyDown(object sender, KeyEventArgs e)
         {
             // Only the keypad minus key triggers the button click; every other key passes through.
             if (e.KeyCode != Keys.Subtract)

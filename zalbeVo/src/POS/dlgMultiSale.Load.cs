@@ -50,8 +50,8 @@ namespace zalbeVo.POS
             this.txtDue.EditValueChanged += new EventHandler(txtDue_EditValueChanged);
             this.payEdit.EditValueChanged += new EventHandler(payEdit_EditValueChanged);
             this.numEdit.KeyDown += new KeyEventHandler(OnEnterAddGoodsRow);
-            this.chkWholesale.KeyDown += new KeyEventHandler(CheckEdit_KeyDown);
-            this.txtChange.KeyDown += new KeyEventHandler(edit_KeyDown);
+            this.chkWholesale.KeyDown += new KeyEventHandler(chkWholesale_KeyDown);
+            this.txtChange.KeyDown += new KeyEventHandler(txtChange_KeyDown);
             this.btnDebt.Click += new EventHandler(btnDebt_Click);
             this.txtQuery.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(txtQuery_ButtonClick);
             this.lblSerialNo.DoubleClick += new EventHandler(OnSelectDateClick);
@@ -109,7 +109,7 @@ namespace zalbeVo.POS
             // Set last, so handlers that check _loaded can tell the loading is over.
             this._loaded = true;
         }
-        private void CheckEdit_KeyDown(object sender, KeyEventArgs e)
+        private void chkWholesale_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {

@@ -18,19 +18,19 @@ namespace zalbeVo.POS
         /// </summary>
         public void InitPopMenu()
         {
-            this.menuGoodsSummary.Click += new System.EventHandler(this.ResHz_Click);
-            this.menuClear.Click += new System.EventHandler(this.ResBz_Click);
-            this.menuCountAdd.Click += new System.EventHandler(this.MenuHzCalc_Click);
+            this.menuGoodsSummary.Click += new System.EventHandler(this.menuGoodsSummary_Click);
+            this.menuClear.Click += new System.EventHandler(this.menuClear_Click);
+            this.menuCountAdd.Click += new System.EventHandler(this.menuCountAdd_Click);
             this.menuSelectInput.Click += new System.EventHandler(this.MenuSelectInput_Click);
-            this.menuCountSub.Click += new System.EventHandler(this.MenuDelRow_Click);
-            this.menuSummaryMode.Click += new System.EventHandler(this.CancelSelItem_Click);
+            this.menuCountSub.Click += new System.EventHandler(this.menuCountSub_Click);
+            this.menuSummaryMode.Click += new System.EventHandler(this.menuSummaryMode_Click);
         }
 
 
         /// <summary>
         /// 数量合计运算
         /// </summary>
-        private void MenuHzCalc_Click(object sender, EventArgs e)
+        private void menuCountAdd_Click(object sender, EventArgs e)
         {
             DataRow drow;
             drow = (DataRow)(this.gridView.GetFocusedDataRow());
@@ -42,10 +42,10 @@ namespace zalbeVo.POS
             }
             // Same helper as the delete action, with step +1 instead of -1.
             this.AddCounter(drow, 1);
-        } // private void MenuHzCalc_Click(...
+        } // private void menuCountAdd_Click(...
 
 
-        private void MenuDelRow_Click(object sender, EventArgs e)
+        private void menuCountSub_Click(object sender, EventArgs e)
         {
             DataRow drow;
             drow = (DataRow)(this.gridView.GetFocusedDataRow());
@@ -54,13 +54,13 @@ namespace zalbeVo.POS
                 return;
             }
             this.AddCounter(drow, -1);
-        } // private void MenuDelRow_Click(...
+        } // private void menuCountSub_Click(...
 
 
-        private void ResBz_Click(object sender, EventArgs e)
+        private void menuClear_Click(object sender, EventArgs e)
         {
             this.Clear();
-        } // private void ResBz_Click(...
+        } // private void menuClear_Click(...
 
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace zalbeVo.POS
         /// <summary>
         /// 商品信息汇总
         /// </summary>
-        private void ResHz_Click(object sender, EventArgs e)
+        private void menuGoodsSummary_Click(object sender, EventArgs e)
         {
             ShowInfoMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(54780));
         }
@@ -84,10 +84,10 @@ namespace zalbeVo.POS
         /// <summary>
         /// 汇总模式 
         /// </summary>
-        private void CancelSelItem_Click(object sender, EventArgs e)
+        private void menuSummaryMode_Click(object sender, EventArgs e)
         {
             ShowInfoMessage(GFgoG6hb0ef38yYlUi.sYhPqSLFsTC0bEKSuX.lLjh8o474k(54792));
-        } // private void CancelSelItem_Click(...
+        } // private void menuSummaryMode_Click(...
 
 
         /// <summary>

@@ -301,11 +301,11 @@ namespace zalbeVo.POS
             DataRow row = (DataRow)
                 GetViewDataRow(this.gridView, selectedRows[0]);
             // A null row still sends the total, with the unit price shown as 0.
-            double charge = 0.0;
+            double price = 0.0;
 
             if (row != null)
             {
-                charge = (double)
+                price = (double)
                     GetRowValue(row, 
                     "进价"
                     );
@@ -313,7 +313,7 @@ namespace zalbeVo.POS
 
             DisplayHandler.SendData(
                 DisplayHandler.DisplayCommand.总计,
-                charge,
+                price,
                 this._due);
         }
 
