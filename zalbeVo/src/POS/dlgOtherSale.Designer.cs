@@ -198,7 +198,7 @@ namespace zalbeVo.POS
             this.txtTotal.Size = new System.Drawing.Size(300, 22);
             this.txtTotal.Name = "txtTotal";
             this.txtTotal.Text = "0.00";
-            this.txtTotal.Leave += new System.EventHandler(this.TotalChanged);
+            this.txtTotal.Leave += new System.EventHandler(this.txtTotal_Leave);
             this.tpBase.Controls.Add(this.txtTotal);
             // 
             // lblTotal
@@ -300,7 +300,7 @@ namespace zalbeVo.POS
             this.KeyPreview = true;
             this.Name = "dlgOtherSale";
             this.Text = "其他销售";
-            this.Load += new System.EventHandler(this.dlgGoodsInfoAddEdit_Load);
+            this.Load += new System.EventHandler(this.dlgOtherSale_Load);
             this.ResumeLayout(false);
         }
     }

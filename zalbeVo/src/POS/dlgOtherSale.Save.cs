@@ -163,7 +163,7 @@ namespace zalbeVo.POS
                 CalcTotal();
         }
 
-        void TotalChanged(Object sender, EventArgs e)
+        void txtTotal_Leave(Object sender, EventArgs e)
         {
             double nTotal;
             if (!double.TryParse(txtTotal.Text.Trim(), out nTotal))
@@ -216,7 +216,7 @@ namespace zalbeVo.POS
             lblSerialNo.Text = temp;
         }
 
-        void RecordDateChanged(Object sender, EventArgs e)
+        void lblSerialNo_Click(Object sender, EventArgs e)
         {
             DateTime time = dlgSaleDate.Show(m_dtSale);
             // SelectDate returns DateTime.MaxValue when nothing was chosen, and the current date

@@ -69,18 +69,18 @@ namespace zalbeVo.POS
             return dlg.ShowDialog() == DialogResult.OK;
         }
 
-        private void dlgGoodsInfoAddEdit_Load(object sender, EventArgs e)
+        private void dlgOtherSale_Load(object sender, EventArgs e)
         {
             DevGridLookUpEditListInstance.OtherGoodsQuery(lueGoods);
             ThisPublic.InitOtherSaleTypeComboInfo(cboType);
             ThisPublic.InitOtherSaleBrandComboInfo(cboBrand);
             DevGridLookUpEditListInstance.CompanyQuery(lueCustomer, true, true, true, false);
             InitHelp();
-            this.KeyDown += new KeyEventHandler(dlgGoodsInfoAddEdit_KeyDown);
+            this.KeyDown += new KeyEventHandler(dlgOtherSale_KeyDown);
             txtReceiveMoney.TextChanged += new EventHandler(txtReceiveMoney_TextChanged);
             txtReturnMoney.KeyDown += new KeyEventHandler(txtReturnMoney_KeyDown);
             btnPayBack.Click += new EventHandler(btnPayBack_Click);
-            lblSerialNo.Click += new EventHandler(RecordDateChanged);
+            lblSerialNo.Click += new EventHandler(lblSerialNo_Click);
             WriteRecordDate();
             // In edit mode the stored sale is loaded into the controls. The stored total and
             // received amount are copied into the fields as well, so the recalculation below
@@ -130,7 +130,7 @@ namespace zalbeVo.POS
             CalculateChangePay();
         }
 
-        private void dlgGoodsInfoAddEdit_KeyDown(object sender, KeyEventArgs e)
+        private void dlgOtherSale_KeyDown(object sender, KeyEventArgs e)
         {
             Console.WriteLine(e.KeyCode);
             Keys key = e.KeyCode;
