@@ -275,7 +275,7 @@ namespace zalbeVo.Report
 
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void GridAction_Click(object _Sender, EventArgs _EventArgs)
+        private void Copy_Click(object _Sender, EventArgs _EventArgs)
         {
             CopyGrid(gridView1);
         }

@@ -120,7 +120,7 @@ namespace zalbeVo.Report
             System.Windows.Forms.ToolStripMenuItem tsmiImport = new System.Windows.Forms.ToolStripMenuItem("导入盘点信息");
             tsmiImport.Click += new System.EventHandler(this.uc_btnImport_Click);
             this.弹出菜单代码.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmiSetStocktaking, tsmiImport, this.tsmiPrint, this.tsmiExport, this.tsmiHelp });
-            this.菜单复制.Click += new System.EventHandler(this.GridAction_Click);
+            this.菜单复制.Click += new System.EventHandler(this.Copy_Click);
             this.gridView1.DoubleClick += new System.EventHandler(this.GridView_DoubleClick);
             this.弹出菜单代码.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
@@ -639,7 +639,7 @@ namespace zalbeVo.Report
             this.Controls.Add(this.panel1);
             this.Name = "dlgStocktaking";
             this.Text = "示例进销存-12盘点单(CYVETO-12PDD)";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.dlgGoods_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.dlgStocktaking_FormClosing);
             this.Load += new System.EventHandler(this.dlgStocktaking_Load);
             this.弹出菜单代码.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();

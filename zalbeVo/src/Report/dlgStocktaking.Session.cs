@@ -14,7 +14,7 @@ namespace zalbeVo.Report
 {
     public partial class dlgStocktaking : XtraForm, IRefresh, IPrint, IExport
     {
-        private void dlgGoods_FormClosing(object sender, FormClosingEventArgs e)
+        private void dlgStocktaking_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Only a user-initiated close during an active count offers to pause; closes by the
             // system or application are never prompted.
