@@ -131,7 +131,7 @@ namespace zalbeVo.Tests
             Focus(gv, "编号", "G001");
             var e = new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs(gv.FocusedRowHandle, null, null, "", null,
                 Rectangle.Empty, new DevExpress.Utils.AppearanceObject());
-            TestEnv.Call(view, "gridView1_CustomDrawCell", gv, e);
+            TestEnv.Call(view, "gvGoods_CustomDrawCell", gv, e);
             Assert.Equal(Color.Red, e.Appearance.ForeColor);
         }
 

@@ -24,7 +24,7 @@ namespace zalbeVo.Report {
 
         private void InitCtrl(object sender, EventArgs e) {
             InitGridView(gvGoods);
-            gvGoods.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView1_CustomDrawCell);
+            gvGoods.CustomDrawCell += new RowCellCustomDrawEventHandler(gvGoods_CustomDrawCell);
             InitSupplierCombo(cmbSupplier, 0L);
 
             InitGoodsPartCombo(cmbSpec, GoodsPartInfo.规格);
@@ -60,7 +60,7 @@ namespace zalbeVo.Report {
             cmbPeriod.Focus();
         }
 
-        private void gridView1_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e) {
+        private void gvGoods_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e) {
             if (!SysCfg.m_bUseLibAlarm) {
                 return;
             }
