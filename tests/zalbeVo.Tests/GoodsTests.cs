@@ -135,6 +135,19 @@ namespace zalbeVo.Tests
             Assert.Equal(Color.Red, e.Appearance.ForeColor);
         }
 
+        // 1b. a user with the cost right but not the profit right keeps the cost columns only
+        [Fact]
+        public void GoodsBrowse_CostRightWithoutProfitRightKeepsCostColumns()
+        {
+            DataUser.SetCurrentUser(new UserInfo { ID = 99, 姓名 = "clerk",
+                权限 = string.Format("{0}#{1}", (int)PowerType.商品管理_浏览, (int)PowerType.其他功能_查看成本) });
+            dlgGoodsView view = OpenGoodsView();
+            GridView gv = TestEnv.Get<GridView>(view, "gvGoods");
+            var columns = System.Linq.Enumerable.Cast<DevExpress.XtraGrid.Columns.GridColumn>(gv.Columns);
+            Assert.Contains(TestEnv.Get<DevExpress.XtraGrid.Columns.GridColumn>(view, "colCostRef"), columns);
+            Assert.DoesNotContain(TestEnv.Get<DevExpress.XtraGrid.Columns.GridColumn>(view, "colProfit"), columns);
+        }
+
         // 2. add a goods record from the browse list's menu
         [Fact]
         public void GoodsAdd_SavesRecordAndRefusesExistingCode()

@@ -529,10 +529,9 @@ namespace zalbeVo.Data
                 }
                 return;
             }
-            // This point is reached when bCost is false, or when bCost is true and the cost
-            // permission is held. Either way the same columns still need the profit permission to
-            // stay visible.
-            if (DataUser.HasPower(PowerType.其他功能_查看利润))
+            // Cost columns that got here have the cost permission and stay. Profit columns
+            // (bCost false) need the profit permission to stay visible.
+            if (bCost || DataUser.HasPower(PowerType.其他功能_查看利润))
                 return;
             foreach (DevExpress.XtraGrid.Columns.GridColumn col in cols)
             {
