@@ -83,9 +83,10 @@ namespace zalbeVo.Basic
             txtRemark.Text = m_Info.备注;
             txtPhone.Text = m_Info.电话;
             txtCardNo.Text = m_Info.卡号;
-            // Setting the opening debt raises EditValueChanged, which fills the current-debt
-            // label. m_Info must already be loaded at this point because the handler reads it.
+            // The handler fills the current-debt label from m_Info, which must already be loaded.
+            // It is called as well, as setting an unchanged value (0) raises no EditValueChanged.
             calcInitDebt.Value = (decimal)m_Info.初始欠额;
+            calcInitDebt_EditValueChanged(calcInitDebt, EventArgs.Empty);
             txtBank.Text = m_Info.开户行;
 
             // View-only applies only when an existing record was loaded; a view request with no
