@@ -239,9 +239,9 @@ namespace zalbeVo.Data
 
             DataCRUD.SyncSumCustomerRecPayReceivable(nCustomerID);
 
-            // The result reflects only the last statement run, the PosDetail delete, so a sale
-            // with no detail rows returns false.
-            return i > 0;
+            // The result reflects only the last statement run, the PosDetail delete: -1 is a
+            // failure, while a sale with no detail rows deletes none and still succeeds.
+            return i >= 0;
         }
     }
 }
