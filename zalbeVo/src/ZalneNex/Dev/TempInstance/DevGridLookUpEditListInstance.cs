@@ -146,7 +146,10 @@ namespace ZalneNex.Dev.TempInstance
         /// <param name="edit">目标编辑</param>
         public static DevGridLookUpEditList NothingQuery(GridLookUpEdit edit)
         {
-            // Unlike the other queries, this always builds a new list and does not check edit.Tag.
+            // Unlike the other queries, this always builds a new list; a list already on the
+            // editor is reset first, so its button and handlers are not added twice.
+            if (edit.Tag is DevGridLookUpEditList)
+                Reset(edit);
             DevGridLookUpEditList gle = new DevGridLookUpEditList(edit);
 
             gle.AddColumn("Name", 150, "Name");
