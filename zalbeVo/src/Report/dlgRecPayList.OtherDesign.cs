@@ -175,9 +175,6 @@ namespace zalbeVo.Report
                                       editorButton});
             btnItem1.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.repositoryItemButtonEdit1_ButtonClick);
             this.barEditControl1.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {btnItem1});
-            // When detail display is allowed, the notes panel is opened once at startup through
-            // the same toggle.
-            if(bHasDetail)repositoryItemButtonEdit1_ButtonClick(null,null);
             
             cbCompany.SelectedIndexChanged += delegate 
             {
@@ -225,6 +222,9 @@ namespace zalbeVo.Report
             ToolStripItem item = this.strip.Items.Add("复制(&C)");
             item.Click += OnBtnCopy;
             gridControl1.ContextMenuStrip = strip;
+            // When detail display is allowed, the notes panel is opened once at startup through
+            // the same toggle, after the menu whose first item it renames exists.
+            if(bHasDetail)repositoryItemButtonEdit1_ButtonClick(null,null);
             npos = 0;
             Refresh1();
         }
