@@ -307,8 +307,8 @@ namespace zalbeVo.Report
                 }
                 DataTable tb2 = (this.gridControl1.DataSource as DataSet).Tables[0];
                 Global.Instance.NAm_BeforePaymentSum = Math.Round(tb2.Compute("Sum(" + tb2.Columns[Columns34].ColumnName + ")", "").TToDecimal(), 2);       //总后付款金额
-                Global.Instance.T24_PaymentCurrencyInfo = tb2.Rows[0]["U35_PaymentBalanceInfo"].ToString().Trim().Trim(new char[] { '(', ')' }); //粒子
-                Global.Instance.U35_PaymentBalanceInfo = tb2.Rows[0]["V36_PayBalanceInfo"].ToString().Trim().Trim(new char[] { '(', ')' }); //账户
+                Global.Instance.T24_PaymentCurrencyInfo = tb2.Rows[0]["T24_PaymentCurrencyInfo"].ToString().Trim().Trim(new char[] { '(', ')' }); //粒子
+                Global.Instance.U35_PaymentBalanceInfo = tb2.Rows[0]["U35_PaymentBalanceInfo"].ToString().Trim().Trim(new char[] { '(', ')' }); //账户
                 Global.Instance.M_AfterPaymentBalsSum = Math.Round(tb2.Compute("Sum(M_AfterPaymentBals)", "").TToDecimal(), 2); //付款后余额
             }
 		}
