@@ -434,9 +434,8 @@ namespace zalbeVo
         }
         protected bool dlg_eProgressFunc()
         {
-            // Clears the database before Common.RunProcess runs, so the check runs on a cleared
-            // store; if the dialog returns OK, every open child is closed and the window list is
-            // rebuilt.
+            // Compacts the database file (vacuum, no data removed) before the recalculation; if the
+            // dialog returns OK, every open child is closed and the window list is rebuilt.
             DataMgr.Instance.ShrinkDb();
 
             return CallRecalcDataInfo(true, true, true, true);
