@@ -355,16 +355,21 @@ namespace zalbeVo.Tests
             OpenMain();
             long nID = DataCRUD.SaveSupplierInfo(new SupplierInfo { 名称 = "大华公司", 简拼 = "DHGS" });
             Assert.True(nID > 0);
+            // owed 100 with no opening debt: the owed label shows the 100
+            DataMgr.Instance.ExecuteNonQuery("update xy_SupplierInfo set 尚欠金额=? where ID=?", 100, nID);
             bool bOk = false;
+            string strOwed = null;
             TestEnv.Drive(() => bOk = dlgSupplier.Show(nID), DialogResult.OK,
                 Later<dlgSupplier>(d =>
                 {
                     Assert.Equal("大华公司", TestEnv.Get<TextEdit>(d, "txtName").Text);
+                    strOwed = TestEnv.Get<LabelControl>(d, "lblOwedAmount").Text;
                     TestEnv.Get<TextEdit>(d, "txtContact").Text = "王经理";
                     TestEnv.Call(d, "btnOK_Click", null, EventArgs.Empty);
                 }));
             Assert.True(bOk);
             Assert.Equal("王经理", Scalar("select 联系人 from xy_SupplierInfo where ID=?", nID));
+            Assert.Contains("100", strOwed);
         }
     }
 }

@@ -76,6 +76,8 @@ namespace zalbeVo.Basic
             txtAddress.Text = m_supplierInfo.地址;
             memoRemark.Text = m_supplierInfo.备注;
             calcInitDebt.Value = Convert.ToDecimal(m_supplierInfo.初始欠额);
+            // An unchanged value (0) raises no EditValueChanged, so the owed label is filled here.
+            calcInitDebt_EditValueChanged(calcInitDebt, EventArgs.Empty);
 
             // View-only mode applies only to an existing record, since add mode returned earlier.
             if (!m_bViewOnly)
